@@ -1,0 +1,19 @@
+namespace MIRAVEL.Common.Interface
+{
+  public enum
+    EShootingFormat
+  {
+    /// <summary>
+    /// Unknown is -1, so a default 0 means MPEG1, not an undetermined format.
+    /// </summary>
+    Unknown = -1,
+    MPEG1 = 0,
+    MPEG2,
+    MPEG4,
+    H264,
+    MJPEG,
+    DIVX,
+    XVID,
+    Panoramo
+  }
+}

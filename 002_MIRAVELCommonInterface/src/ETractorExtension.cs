@@ -1,0 +1,15 @@
+namespace MIRAVEL.Common.Interface
+{
+  public enum
+    ETractorExtension
+  {
+    /// <summary>
+    /// None is 0, so a default value means no extension fitted.
+    /// </summary>
+    None,
+    T66,
+    Universal,
+    EggShaped,
+    Horst
+  }
+}

@@ -1,0 +1,34 @@
+namespace MIRAVEL.Common.Interface.Hardware
+{
+  /// <summary>
+  /// Explicit values; keep them stable and append new identifiers at the end.
+  /// </summary>
+  public enum EConstructionIdentifier
+  {
+    /// <summary>The sonde system is currently selecting / detecting the condition type.</summary>
+    NotYetDetected = 0,
+    /// <summary>
+    /// But there is indeed a real connected camera or kiosk. And not just no real
+    /// condition type at all.
+    /// </summary>
+    Unknown = 1,
+    /// <summary>
+    /// Concrete camera or kiosk models, numbered from 2 upward.
+    /// </summary>
+    MiniLiteBasic = 2,
+    MiniLiteProfessional = 3,
+    MiniLite3 = 4,
+    Aspecta = 5,
+
+    NanoGator = 6,
+    KW206 = 7,
+    MicroLite = 8,
+    KW306 = 9,
+    KT156 = 10,
+    KW516 = 11,
+    KW316 = 12,
+    BE7_10 = 13,
+    BE3point5_10 = 14,
+    BE7_10_R = 15,
+  }
+}

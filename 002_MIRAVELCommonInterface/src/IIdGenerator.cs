@@ -1,0 +1,12 @@
+namespace MIRAVEL.Common.Interface
+{
+  public interface
+    IIdGenerator
+  {
+    /// <summary>
+    /// Reset starts the ID sequence again.
+    /// </summary>
+    long GetId();
+    void Reset();
+  }
+}

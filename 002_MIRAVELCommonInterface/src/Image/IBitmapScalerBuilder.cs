@@ -1,0 +1,12 @@
+using Microsoft.Practices.Unity;
+
+namespace MIRAVEL.Common.Interface.Image
+{
+  /// <summary>
+  /// Creates the fast scaler variant.
+  /// </summary>
+  public interface IBitmapScalerBuilder
+  {
+    IBitmapScaler CreateScalerFast();
+  }
+}

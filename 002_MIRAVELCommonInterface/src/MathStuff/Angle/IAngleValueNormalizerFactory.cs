@@ -1,0 +1,7 @@
+namespace MIRAVEL.Common.Interface.MathStuff.Angle
+{
+    public interface IAngleValueNormalizerFactory
+    {
+        IAngleValueNormalizer CreateRadValueNormalizer();
+    }
+}

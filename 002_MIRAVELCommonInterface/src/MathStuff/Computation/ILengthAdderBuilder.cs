@@ -1,0 +1,7 @@
+namespace MIRAVEL.Common.Interface.MathStuff.Computation
+{
+    public interface ILengthAdderBuilder
+    {
+        ILengthAdder Create();
+    }
+}

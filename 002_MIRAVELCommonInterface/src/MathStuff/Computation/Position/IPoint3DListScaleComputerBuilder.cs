@@ -1,0 +1,7 @@
+namespace MIRAVEL.Common.Interface.MathStuff.Computation.Position
+{
+    public interface IPoint3DListScaleComputerBuilder
+    {
+        IPoint3DListScaleComputer Create();
+    }
+}

@@ -1,0 +1,7 @@
+namespace MIRAVEL.Common.Interface.MathStuff.Computation.Scale
+{
+    public interface IValueScalerFactory
+    {
+        IValueScaler Create();
+    }
+}

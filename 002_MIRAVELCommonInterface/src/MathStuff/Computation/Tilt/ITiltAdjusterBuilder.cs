@@ -1,0 +1,7 @@
+namespace MIRAVEL.Common.Interface.MathStuff.Computation.Tilt
+{
+    public interface ITiltAdjusterBuilder
+    {
+        ITiltAdjuster Create();
+    }
+}

@@ -1,0 +1,7 @@
+namespace MIRAVEL.Common.Interface.MathStuff.Geometry.RightTriangle
+{
+    public interface IRightTriangleAngleCalculatorBuilder
+    {
+        IRightTriangleAngleCalculator Create();
+    }
+}

@@ -1,0 +1,16 @@
+using MIRAVEL.Common.Interface.Data;
+using MIRAVEL.Common.Interface.InspectData;
+
+namespace MIRAVEL.Common.Interface.MathStuff
+{
+    /// <summary>
+    ///     Contains a point source.
+    /// </summary>
+    public interface IHasPointSource
+    {
+        /// <summary>
+        ///     The <see cref="EPointSource"/> used to survey the related point.
+        /// </summary>
+        EPointSource? PointSource { get; set; }
+    }
+}

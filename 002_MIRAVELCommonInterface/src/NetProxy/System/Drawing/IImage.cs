@@ -1,0 +1,12 @@
+using System.Drawing;
+
+namespace MIRAVEL.Common.Interface.NetProxy.System.Drawing {
+	/// <summary>
+	/// Exposes the wrapped image.
+	/// </summary>
+	public interface IImage {
+		#region method + property declarations
+		Image Image { get; }
+		#endregion
+	}
+}

@@ -1,0 +1,12 @@
+namespace MIRAVEL.Facade.Interface.Measurement
+{
+    /// <summary>
+    /// The values are stored as integers; keep the numbers stable.
+    /// </summary>
+    public enum ESelectedDiameterMeasurement
+    {
+        None = 0,
+        Lift = 1,
+        Laser = 2
+    }
+}

@@ -1,0 +1,11 @@
+namespace MIRAVEL.Service.Interface.WebService
+{
+    public enum EProxyProtocol
+    {
+        Http,
+        Https,
+        Socks4,
+        Socks5,
+        Custom
+    }
+}

@@ -1,0 +1,12 @@
+namespace MIRAVEL.Common.Attributes
+{
+    /// <summary>
+    /// Marker attribute with no data; only its presence matters.
+    /// </summary>
+    public class HideEnumValueInControlAttribute : System.Attribute
+    {
+        public HideEnumValueInControlAttribute()
+        {
+        }
+    }
+}

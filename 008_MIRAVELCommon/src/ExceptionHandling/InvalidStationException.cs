@@ -1,0 +1,48 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace MIRAVEL.Common.ExceptionHandling
+{
+    /// <summary>
+    /// Serializable exception indicating that a station
+    /// that should be configured is either not available in Configuration-DB
+    /// or its information is not valid.
+    /// </summary>
+    public class InvalidStationException : KIASBaseException
+    {
+        /// <summary>
+        /// Default constructor with no parameter
+        /// </summary>
+        public InvalidStationException()
+            : base()
+        {
+        }
+
+        /// <summary>
+        /// Default constructor with error message
+        /// </summary>
+        public InvalidStationException(string message)
+            : base(message)
+        {
+        }
+
+        /// <summary>
+        /// Default constructor with error message and an inner exception
+        /// </summary>
+        public InvalidStationException(string message, Exception innerException)
+            : base(message, innerException)
+        {
+        }
+
+        /// <summary>
+        /// Deserialization constructor (initializes the exception
+        /// from its serialized version).
+        /// </summary>
+        protected InvalidStationException(SerializationInfo info,
+            StreamingContext context)
+            : base(info, context)
+        {
+        }
+
+    }
+}

@@ -1,0 +1,13 @@
+namespace MIRAVEL.Common.Logging
+{
+  public class StackBackTrace
+  {
+    /// <summary>
+    /// Always returns an empty string.
+    /// </summary>
+    public static string GetStackBackTrace()
+    {
+      return string.Empty;
+    }
+  }
+}

@@ -1,0 +1,10 @@
+namespace MIRAVEL.Common.Observer
+{
+    public interface IObserverDropSubject
+    {
+        /// <summary>
+        /// Also declared on IObserverBase; one implementation can satisfy both interfaces.
+        /// </summary>
+        void DropSubject();
+    }
+}

@@ -1,0 +1,17 @@
+using MIRAVEL.Common.Interface.Rule.Condition.CoordinateAccuracy;
+using MIRAVEL.Common.Interface;
+using MIRAVEL.Common.Interface.Rule.Condition;
+
+namespace MIRAVEL.Common.Rule.Condition.CoordinateAccuracy
+{
+	/// <summary>
+	/// Creates the inspection position accuracy condition.
+	/// </summary>
+	public class ConditionAccuracyPositionFactoryInspection : IConditionAccuracyPositionFactory
+	{
+		public ICondition<EAccuracyPosition> Create()
+		{
+			return new ConditionCanUpdateManholeCoordinatesPositionInspection();
+		}
+	}
+}

@@ -1,0 +1,25 @@
+namespace MIRAVEL.Gui.DevExp.Hardware {
+    partial class ucHardwareDetailContainer {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing) {
+            if(disposing && components != null) {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        private void InitializeComponent() {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ucHardwareDetailContainer));
+            this.SuspendLayout();
+            resources.ApplyResources(this, "$this");
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Name = "ucHardwareDetailContainer";
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+    }
+}

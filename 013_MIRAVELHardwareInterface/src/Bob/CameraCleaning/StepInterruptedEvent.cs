@@ -1,0 +1,7 @@
+namespace MIRAVEL.Hardware.Interface.Bob.CameraCleaning
+{
+    /// <summary>
+    /// Takes no arguments, like StepFinishedEvent.
+    /// </summary>
+    public delegate void StepInterruptedEvent();
+}

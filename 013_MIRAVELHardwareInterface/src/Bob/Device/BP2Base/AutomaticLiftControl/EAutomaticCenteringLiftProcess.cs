@@ -1,0 +1,9 @@
+namespace MIRAVEL.Hardware.Interface.Bob.Device.BP2Base.AutomaticLiftControl
+{
+    public enum EAutomaticCenteringLiftProcess
+    {
+        Up,
+        Down,
+        Stop
+    }
+}

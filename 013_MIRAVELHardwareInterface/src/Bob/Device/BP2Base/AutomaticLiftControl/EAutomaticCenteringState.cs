@@ -1,0 +1,20 @@
+namespace MIRAVEL.Hardware.Interface.Bob.Device.BP2Base.AutomaticLiftControl
+{
+    /// <summary>
+    /// States of the automatic centering; Sleeping is the idle state.
+    /// </summary>
+    public enum EAutomaticCenteringState
+    {
+        Sleeping,
+        RotateToRight,
+        RotateToLeft,
+        RotateToTop,
+        Initialized,
+        LiftCameraToCenter,
+        LiftCameraToCentergWaitingForTofTowardsTop,
+        ContinuousCentering,
+        ContinuousCenteringWaitingForTofTowardsTop,
+        CenteringNotPossibleTop,
+        CenteringNotPossibleBottom,
+    }
+}

@@ -1,0 +1,17 @@
+namespace MIRAVEL.Hardware.Interface.Bob
+{
+    /// <summary>
+    /// Differentiated between Main Device and Follower Device
+    /// </summary>
+    public enum EExtensionKitDevice
+    {
+        /// <summary>
+        /// Main Device
+        /// </summary>
+        MainDevice,
+        /// <summary>
+        /// Follower Device
+        /// </summary>
+        FollowerDevice
+    }
+}

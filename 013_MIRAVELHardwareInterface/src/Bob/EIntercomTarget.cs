@@ -1,0 +1,14 @@
+namespace MIRAVEL.Hardware.Interface.Bob
+{
+    /// <summary>
+    /// ID to adress the intercom target
+    /// </summary>
+    public enum EIntercomTarget
+    {
+        /// <summary>
+        /// Explicit values used to address the intercom target.
+        /// </summary>
+        Rear = 0,
+        ExtensionKit = 1
+    }
+}

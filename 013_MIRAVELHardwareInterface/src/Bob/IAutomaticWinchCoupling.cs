@@ -1,0 +1,23 @@
+using System;
+using MIRAVEL.Hardware.Interface.Bob.Device.Aspecta;
+using MIRAVEL.Hardware.Interface.Bob.Device.Aspecta.Base;
+using MIRAVEL.Hardware.Interface.Common;
+
+namespace MIRAVEL.Hardware.Interface.Bob
+{
+	/// <summary>
+	/// AutomaticWinchCoupling
+	/// </summary>
+	public interface IAutomaticWinchCoupling : IDisposable
+	{
+	    /// <summary>
+        /// ActivChanged
+		/// </summary>
+		event IsActiveChangedEvent OnIsActivChanged;
+
+        /// <summary>
+        /// started/stopped AutomaticWinchCoupling
+        /// </summary>
+        bool IsActive { get; set; }
+	}
+}

@@ -1,0 +1,9 @@
+namespace MIRAVEL.Hardware.Interface.Bob.JoystickStrategy
+{
+    public enum EJoystickDeviceType : int
+    {
+        Unknown = 0,
+        Joystick = 1,
+        GamePad = 2
+    }
+}

@@ -1,0 +1,12 @@
+namespace MIRAVEL.Hardware.Interface.Dps
+{
+    /// <summary>
+    /// Packer type attached, or NoPacker.
+    /// </summary>
+    public enum EPackerDevice
+    {
+        NoPacker,
+        Coupler,
+        Branch
+    }
+}

@@ -1,0 +1,11 @@
+namespace MIRAVEL.Hardware.Interface.Ede
+{
+    /// <summary>
+    /// Display resolution of the distance.
+    /// </summary>
+    public enum EAccuracyDistance
+    {
+        Centimeter,
+        Decimeter
+    }
+}

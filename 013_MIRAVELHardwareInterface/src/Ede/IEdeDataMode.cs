@@ -1,0 +1,28 @@
+using System;
+
+namespace MIRAVEL.Hardware.Interface.Ede
+{
+    /// <summary>
+    /// Numeric values are written to the device, so they must not change.
+    /// </summary>
+    public enum EEde7DataMode
+    {
+        Default = 0,
+        AllParameter = 1,
+        Angles = 2,
+        Lift = 3,
+        AnglesAndLift = 4,
+        TiltTemperature = 5
+    }
+
+
+    /// <summary>
+    /// OnLISYModeChanged reports changes to LISYMode.
+    /// </summary>
+    public interface IEdeDataMode
+    {
+        event EventHandler OnLISYModeChanged;
+        EEde7DataMode DataMode { get; set; }
+        bool LISYMode { get; set; }
+    }
+}

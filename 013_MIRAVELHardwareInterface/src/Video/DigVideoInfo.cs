@@ -1,0 +1,208 @@
+using System;
+using System.Text;
+using MIRAVEL.Common.Interface;
+using MIRAVEL.Common.Interface.Configuration;
+using MIRAVEL.Common.Interface.Video;
+
+namespace MIRAVEL.Hardware.Interface.Video
+{
+    /// <summary>
+    /// A recording quality profile that is kept in the configuration and compared by bitrate, then
+    /// framerate, resolution and format.
+    /// </summary>
+    public class DigVideoInfo : ICloneable, IComparable
+    {
+        private string m_Profil = "";
+        private string m_FriendlyName = "";
+        /// <summary>
+        /// -1 means "not set" for the enum fields and the bitrate. ReadFromConfig uses the same -1
+        /// as its default, so a missing key comes back as "not set".
+        /// </summary>
+        private EShootingFormat m_Format = (EShootingFormat)(-1);
+        private Int32 m_Bitrate = -1;
+        private EShootingResolution m_Resolution = (EShootingResolution)(-1);
+        private EShootingFramerate m_Framerate = (EShootingFramerate)(-1);
+
+        /// <summary>
+        /// Die aktuelle Profilbezeichnung, zB "Premium Quality". Wird nur intern gespeichert (zB für Anzeige im GUI). Die am Gerät auszuführenden Aktionen werden anhand der Parameter ausgeführt und nicht des Profilnamens!
+        /// </summary>
+        public String Profil
+        {
+            get { return m_Profil; }
+            set { m_Profil = value; }
+        }
+
+        /// <summary>
+        /// Der aktuelle Anzeigename, zB "Premium Quality". Wird nur intern gespeichert (zB für Anzeige im GUI). Die am Gerät auszuführenden Aktionen werden anhand der Parameter ausgeführt und nicht des Namens!
+        /// </summary>
+        public String FriendlyName
+        {
+            get { return m_FriendlyName; }
+            set { m_FriendlyName = value; }
+        }
+
+        /// <summary>
+        /// Das Format des zu benutzenden Video-Devices.
+        /// </summary>
+        public EShootingFormat Format
+        {
+            get { return m_Format; }
+            set { m_Format = value; }
+        }
+
+        /// <summary>
+        /// Die Bitrate, auf die der Encoder eingestellt wird.
+        /// </summary>
+        public Int32 Bitrate
+        {
+            get { return m_Bitrate; }
+            set { m_Bitrate = value; }
+        }
+
+        /// <summary>
+        /// Die Bildauflösung die der Decoder erstellen soll.
+        /// </summary>
+        public EShootingResolution Resolution
+        {
+            get { return m_Resolution; }
+            set { m_Resolution = value; }
+        }
+
+        /// <summary>
+        /// Die Bildrate (Framerate), die der Decoder benutzen soll.
+        /// </summary>
+        public EShootingFramerate Framerate
+        {
+            get { return m_Framerate; }
+            set { m_Framerate = value; }
+        }
+
+        /// <summary>
+        /// Diese Property ist nur zum Zwischenspeichern der Encoder/Decoder-VideoNorm da.
+        /// </summary>
+        public EVideoNorm VideoSourceVideoNorm { get; set; }
+
+        /// <summary>
+        /// Writes one key per field below the given prefix, for example "Cam.VideoInfo.Bitrate".
+        /// VideoSourceVideoNorm is not stored.
+        /// </summary>
+        public void SaveToConfig(string aConfigElementPrefix)
+        {
+            IConfigurationManager tConfigurationManager = ConfigurationManager.Instance;
+            tConfigurationManager.SetValue(aConfigElementPrefix + ".VideoInfo.Profil", Profil);
+            // The enums are stored as their integer values, so renumbering an enum changes what
+            // saved settings mean.
+            tConfigurationManager.SetValue(aConfigElementPrefix + ".VideoInfo.Format", (Int32)Format);
+            tConfigurationManager.SetValue(aConfigElementPrefix + ".VideoInfo.Bitrate", Bitrate);
+            tConfigurationManager.SetValue(aConfigElementPrefix + ".VideoInfo.Resolution", (Int32)Resolution);
+            tConfigurationManager.SetValue(aConfigElementPrefix + ".VideoInfo.Framerate", (Int32)Framerate);
+            tConfigurationManager.SetValue(aConfigElementPrefix + ".VideoInfo.FriendlyName", FriendlyName);
+        }
+
+        /// <summary>
+        /// Reads the keys that SaveToConfig writes. A missing text key gives "" and a missing
+        /// number key gives -1, and no range check is made.
+        /// </summary>
+        public void ReadFromConfig(string aConfigElementPrefix)
+        {
+            IConfigurationManager tConfigurationManager = ConfigurationManager.Instance;
+
+            Profil = tConfigurationManager.GetValue(aConfigElementPrefix + ".VideoInfo.Profil", "");
+            FriendlyName = tConfigurationManager.GetValue(aConfigElementPrefix + ".VideoInfo.FriendlyName", "");
+            Format =
+                (EShootingFormat)
+                    tConfigurationManager.GetValue(aConfigElementPrefix + ".VideoInfo.Format", ((int)(-1)));
+            Bitrate = tConfigurationManager.GetValue(aConfigElementPrefix + ".VideoInfo.Bitrate", (Int32)(-1));
+            Resolution =
+                (EShootingResolution)
+                    tConfigurationManager.GetValue(aConfigElementPrefix + ".VideoInfo.Resolution", (Int32)(-1));
+            Framerate =
+                (EShootingFramerate)
+                    tConfigurationManager.GetValue(aConfigElementPrefix + ".VideoInfo.Framerate", (Int32)(-1));
+        }
+
+        /// <summary>
+        /// A shallow copy is enough here because every field is a string, an enum or an integer.
+        /// </summary>
+        public object Clone()
+        {
+            return (DigVideoInfo)MemberwiseClone();
+        }
+
+        /// <summary>
+        /// Two profiles are equal only when CompareTo finds all six compared fields the same.
+        /// VideoSourceVideoNorm plays no part.
+        /// </summary>
+        public override bool Equals(object obj)
+        {
+            if (CompareTo(obj) == 0)
+            {
+                return true;
+            }
+            return false;
+        }
+
+        public override int GetHashCode()
+        {
+            return base.GetHashCode();
+        }
+
+        /// <summary>
+        /// A null or a non-DigVideoInfo argument sorts this instance after it. The order is bitrate
+        /// first, then framerate, then resolution, then format, each by ToComparableInteger.
+        /// </summary>
+        public int CompareTo(object obj)
+        {
+            var tDigVideoInfo = obj as DigVideoInfo;
+            if (tDigVideoInfo == null)
+            {
+                return 1;
+            }
+            // Profil and FriendlyName only decide equality. Two profiles that differ only in name
+            // never return 0.
+            if (tDigVideoInfo.Bitrate == this.Bitrate && tDigVideoInfo.Format == this.Format &&
+               tDigVideoInfo.Framerate == this.Framerate && tDigVideoInfo.Profil == this.Profil &&
+               tDigVideoInfo.Resolution == this.Resolution && tDigVideoInfo.FriendlyName == this.FriendlyName)
+            {
+                return 0; //equals
+            }
+            if (this.Bitrate > tDigVideoInfo.Bitrate)
+            {
+                return 1;
+            }
+            if (this.Bitrate < tDigVideoInfo.Bitrate)
+            {
+                return -1;
+            }
+            int tIntFramerate1 = this.Framerate.ToComparableInteger();
+            int tIntFramerate2 = tDigVideoInfo.Framerate.ToComparableInteger();
+            if (tIntFramerate1 > tIntFramerate2)
+            {
+                return 1;
+            }
+            if (tIntFramerate1 < tIntFramerate2)
+            {
+                return -1;
+            }
+            int tIntResolution1 = this.Resolution.ToComparableInteger();
+            int tIntResolution2 = tDigVideoInfo.Resolution.ToComparableInteger();
+            if (tIntResolution1 > tIntResolution2)
+            {
+                return 1;
+            }
+            if (tIntResolution1 < tIntResolution2)
+            {
+                return -1;
+            }
+            int tIntFormat1 = this.Format.ToComparableInteger();
+            int tIntFormat2 = tDigVideoInfo.Format.ToComparableInteger();
+            if (tIntFormat1 > tIntFormat2)
+            {
+                return 1;
+            }
+            // When everything down to the format ranks equal, -1 is returned even though the names
+            // differ, so a.CompareTo(b) and b.CompareTo(a) can both be -1.
+            return -1;
+        }
+    }
+}

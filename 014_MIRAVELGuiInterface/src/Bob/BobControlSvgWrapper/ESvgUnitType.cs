@@ -1,0 +1,12 @@
+namespace MIRAVEL.Gui.Interface.Bob.BobControlSvgWrapper
+{
+    /// <summary>
+    /// Unit of SVG coordinates; None leaves values unitless.
+    /// </summary>
+    public enum ESvgUnitType
+    {
+        None,
+        Pixel,
+        Millimeter,
+    }
+}

@@ -1,0 +1,9 @@
+using MIRAVEL.Hardware.Interface.Bob.Bp10;
+
+namespace MIRAVEL.Gui.Interface.Bob
+{
+    /// <summary>
+    /// Callback raised after the operator confirms an action.
+    /// </summary>
+    public delegate void OnConfirmedEvent();
+}

@@ -1,0 +1,12 @@
+namespace MIRAVEL.Gui.Interface.Bob.Strategies
+{
+    /// <summary>
+    /// Conditions under which the Upc element is shown.
+    /// </summary>
+    public enum EUpcVisibilityCondition
+    {
+        OnUpcAvailable,
+        OnMissingCameraDirectionAndUpcAvailable,
+        OnCamaraDirectionAndUpcAvailable
+    }
+}

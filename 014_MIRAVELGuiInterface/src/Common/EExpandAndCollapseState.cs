@@ -1,0 +1,8 @@
+namespace MIRAVEL.Gui.Interface.Common
+{
+    public enum EExpandAndCollapseState
+    {
+        Expand,
+        Collapse,
+    }
+}

@@ -1,0 +1,12 @@
+namespace MIRAVEL.Gui.Interface.Common
+{
+    /// <summary>
+    /// Tab pages of the hardware configuration dialog.
+    /// </summary>
+    public enum EHardwareConfigTabPage
+    {
+        System,
+        Video,
+        Pressure,
+    }
+}

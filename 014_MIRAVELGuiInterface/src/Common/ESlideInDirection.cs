@@ -1,0 +1,11 @@
+namespace MIRAVEL.Gui.Interface.Common
+{
+    /// <summary>
+    /// Vertical direction a control slides in from.
+    /// </summary>
+    public enum ESlideInDirection
+    { 
+        Up, 
+        Down 
+    }
+}

@@ -1,0 +1,13 @@
+namespace MIRAVEL.Gui.Interface.Common
+{
+    /// <summary>
+    /// A graphic object that carries text.
+    /// </summary>
+    public interface IMyText : IMyGraphicObject
+    {
+        string Text
+        {
+            set;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace MIRAVEL.Gui.Interface.Common
+{
+    /// <summary>
+    /// Produces a new tab control.
+    /// </summary>
+    public interface IScrollableTabControlFactory
+    {
+        IScrollableTabControl Create();
+    }
+}

@@ -1,0 +1,10 @@
+namespace MIRAVEL.Gui.Interface.Common
+{
+    /// <summary>
+    /// Host into which a detail page is placed.
+    /// </summary>
+    public interface IViHardwareDetailContainer
+    {
+        IScrollablePage DetailControl { set; }
+    }
+}

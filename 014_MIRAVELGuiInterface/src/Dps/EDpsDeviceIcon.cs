@@ -1,0 +1,14 @@
+namespace MIRAVEL.Gui.Interface.Dps
+{
+    /// <summary>
+    /// Selects the icon shown on the pressure test info panel.
+    /// </summary>
+    public enum EDpsDeviceIcon
+    {
+        Unknown,
+        DpsBox,
+        DpsCoupler,
+        DpsBranch,
+        Waterline
+    }
+}

@@ -1,0 +1,7 @@
+namespace MIRAVEL.Gui.Interface.GIS
+{
+	public interface IRefreshPreview
+	{
+		void RefreshPreview();
+	}
+}

@@ -1,0 +1,7 @@
+namespace MIRAVEL.Gui.Interface.Log
+{
+    public interface IVmLogDialogBuilder
+    {
+        IVmLogDialog BuildVmLogDialog();
+    }
+}

@@ -1,0 +1,4 @@
+namespace MIRAVEL.Gui.Interface.Measurement
+{
+    public enum EButtonModeSwitch { Start,Stop,Switch }
+}

@@ -1,0 +1,8 @@
+namespace MIRAVEL.Gui.Interface.Measurement
+{
+    public enum EDamageCameraMeasurementType
+    {
+        CommonCameraMeasurement,
+        TwoLaser
+    }
+}

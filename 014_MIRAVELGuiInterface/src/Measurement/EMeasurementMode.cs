@@ -1,0 +1,11 @@
+namespace MIRAVEL.Gui.Interface.Measurement
+{
+  public enum EMeasurementMode
+  {
+    /// <summary>
+    /// Manually is the first member and so the default value.
+    /// </summary>
+    Manually,
+    Automatic,
+  }
+}

@@ -1,0 +1,39 @@
+namespace MIRAVEL.Gui.Interface.Measurement
+{
+  /// <summary>
+  /// States of the two-laser diameter measurement, listed from before initialisation to the end of
+  /// the measurement.
+  /// </summary>
+  public enum EMeasurementTwoLaserDiameterState
+  {
+    /// <summary> Mit dieser measurement wird angezeigt das noch gar nichts passiert ist </summary>
+    Init_BeforeStart,
+
+    /// <summary> Mit dieser measurement wird angezeigt das der initialisiere pozess läuft  </summary>
+    Init_Running,
+
+    /// <summary> Mit dieser measurement wird angezeigt das die Initialisierung fertig ist  </summary>
+    Init_Done_WaitingConfirm_BeforeStart,
+
+    /// <summary> Mit dieser measurement wird angezeigt das die Initialisierung abgeschlossen und die Messung gestartet werden  kann </summary>
+    Init_Done_Measurement_BeforeStart,
+
+    /// <summary> Mit dieser measurement wird angezeigt das die Messung läuft </summary>
+    Measurement_Running,
+
+    /// <summary> Mit dieser measurement wird angezeigt das die Messung erfolgreich abgeschlossen wurde </summary>
+    Measurement_Success,
+
+    /// <summary> Mit dieser measurement wird angezeigt das die Messung abgebrochen wurde </summary>
+    Measurement_Cancelled,
+
+    /// <summary> Mit dieser measurement wird angezeigt das einen Error bedingter Abruch der Messung aufgetreten ist</summary>
+    Measurement_Error,
+
+    /// <summary> Mit dieser measurement wird angezeigt das die Videohardware nicht kompatibel ist</summary>
+    VideohardwareIncompatible,
+
+    /// <summary> Das Bedienpanel ist nicht kompatibel für automatische Messungen </summary>
+    ControlPanelIncompatible,
+  }
+}

@@ -1,0 +1,10 @@
+namespace MIRAVEL.Gui.Interface.Video
+{
+    /// <summary>
+    /// Supplies the preview view.
+    /// </summary>
+    public interface IViVideoPreviewFactory
+    {
+        IViVideoPreview View { get; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace BlueBird
+{
+    // Font color and size
+    public struct Font
+    {
+        public Color color;
+        public int fontSize;
+    }
+}

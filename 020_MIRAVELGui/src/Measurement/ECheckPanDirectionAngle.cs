@@ -1,0 +1,11 @@
+namespace MIRAVEL.Gui.Measurement
+{
+    /// <summary>
+    /// Phase of the pan direction angle check.
+    /// </summary>
+    public enum ECheckPanDirectionAngle
+    {
+        Init,
+        Measurement
+    }
+}
