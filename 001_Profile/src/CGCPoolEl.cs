@@ -1,4 +1,5 @@
 using System;
+using Profile;
 using System.Windows.Forms;
 using System.Drawing;
 /*
