@@ -17,5 +17,6 @@ namespace MIRAVEL.Common.Interface
         /// Same as for MIRAVEL with the case, that the damage is not found on bad distortions
         /// </summary>
         MIRAVELPoorDist,
+        PoorDist
     }
 }

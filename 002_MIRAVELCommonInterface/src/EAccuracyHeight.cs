@@ -76,5 +76,7 @@ namespace MIRAVEL.Common.Interface
         /// 1000 marks the absence of an accuracy value.
         /// </summary>
         MIRAVELAccuracyNull = 1000,
+        AbsoluteHoehe570, Decimeter, Unbekannt, _600, _300, _1000, StubEnd, FROMGPS, VERIFIEDTOZEROHEIGHT,
+        VERIFIEDTODISTANCE
     }
 }

@@ -92,5 +92,8 @@ namespace MIRAVEL.Common.Interface
         /// 1000 marks the absence of an accuracy value, the same as in EAccuracyHeight.
         /// </summary>
         MIRAVELAccuracyNull = 1000,
+        _200, _210, _220, _230, _240, _250, _260, _270, _300, _600, _1000, _201, _211, _221, _231, _241,
+        _251, _261, _271, _0, _1, _2, _3, _4, _5, _6, _7, _8, _490, _500, _9, _450, _550, _700, _510, _570,
+        Decimeter, StubEnd
     }
 }

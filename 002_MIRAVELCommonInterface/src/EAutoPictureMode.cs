@@ -22,6 +22,7 @@ namespace MIRAVEL.Common.Interface
         /// <summary>
         /// Like OnSave, but limited by the name to entries with a damage.
         /// </summary>
-        OnSaveOnlyWhenDamage = 3
+        OnSaveOnlyWhenDamage = 3,
+        None, StationBegin, StationEnd
     }
 }

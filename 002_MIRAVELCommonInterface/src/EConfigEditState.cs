@@ -27,5 +27,6 @@ namespace MIRAVEL.Common.Interface
 		/// The no changes
 		/// </summary>
 		NoChanges = 3,
+		CfgState_Changed, CfgState_New, Supplement, ReadSupplement, ReadChange
 	}
 }

@@ -73,5 +73,7 @@ namespace MIRAVEL.Common.Interface
         /// The bg2_1
         /// </summary>
         Bg2_1 = 13,
+        UNKNOWN, Coax, CA_41, Cutter, CA_41_NB_2, NB_85_2, NB_85_3, ADM_340, ADM_340_RC, CX, FuseBrush,
+        CA_41_NB_1, NB_85_1, NB_95_1, NB_95_2
     }
 }

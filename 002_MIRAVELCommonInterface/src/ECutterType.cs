@@ -19,5 +19,6 @@ namespace MIRAVEL.Common.Interface
         /// Nano Gator Cutter
         /// </summary>
         NanoGator,
+        None, MicroGator
     }
 }

@@ -84,6 +84,8 @@ namespace MIRAVEL.Common.Interface
     /// </summary>
     MIRAVEL_RAP_Bottom = 10001, /// Storage or Compound Face Bottom
 
-    MIRAVEL_TA = 10002 /// touching area
+    MIRAVEL_TA = 10002, /// touching area
+    RapTopAttribute, RapBottomAttribute, Rap, TopSewerRAP, BottomSewerRap, SaugPumpe, Auslass, Lichtraum,
+    Abruchkante
   }
 }

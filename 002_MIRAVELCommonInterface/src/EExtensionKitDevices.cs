@@ -34,5 +34,7 @@ namespace MIRAVEL.Common.Interface
         /// The FKT box
         /// </summary>
         FktBox = 6,
+        NONE, MINILITE2, MINILITE2SL, MINILITE2BL, AudioVoipDevice, LicFrame_MiniLite_HQ,
+        LicFrame_MiniLite_HD, LicFrame_MannedEntry
     }
 }

@@ -18,5 +18,7 @@ namespace MIRAVEL.Common.Interface
         /// The up stream
         /// </summary>
         UpStream,
+        ECSTRKA_NachUnten, Upstream, Downstream, ECSTRKA_NachOben, None, Backward360, Forward360, Backwards,
+        Undefined, Forward, Backward, InspectionDirection, ContraInspectionDirection, Forwards
     }
 }

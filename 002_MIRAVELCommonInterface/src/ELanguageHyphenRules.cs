@@ -22,6 +22,7 @@ namespace MIRAVEL.Common.Interface
         /// <summary>
         /// The not defined
         /// </summary>
-        NotDefined
+        NotDefined,
+        EN, Dummy, De_DE
     }
 }

@@ -27,6 +27,7 @@ namespace MIRAVEL.Common.Interface
         /// <summary>
         /// The t66
         /// </summary>
-        T66
+        T66,
+        LISY, CCLIFT
     }
 }

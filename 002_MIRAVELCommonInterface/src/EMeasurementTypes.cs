@@ -180,6 +180,14 @@ namespace MIRAVEL.Common.Interface
         /// <summary>
         /// The waterlevel percent of diameter
         /// </summary>
-        WaterlevelPercentOfDiameter
+        WaterlevelPercentOfDiameter,
+        VisualInspection, Thickening, VisualMeasurement, RoughInspection, Inspection3D,
+        MeasureDamage2LaserMillimeter, MeasureDamage2LaserInch, ReferenceLength, ReferenceDepth, Lift,
+        ObjectSize, DamageSize, Gap, ObjectSizeInch, ObjectSizePercentDiameter, DiameterLaserMeasurment,
+        Deformation, ForeignObjectDamageMeasurement, DynamicVisualReferenceMeasurement,
+        DynamicReferenceMeasurement, ReferenceRotationAngle, QUERSCHNITTSVERLUST_INPROZENT,
+        DEFORMATION_WANDVERDICKUNGSRING, DEFORMATION_REDUKTIONINPROZENT, Laser, DRPro, DRMM, CSAP, Umfang,
+        Height, Width, OrdinalDistance, RORDURCHMESSER_DN, ORIGINALDURCHMESSER, ROHRDURCHMESSER,
+        DamageDirection, MeasureDamage2LaserAngle, DN, QuickViewDN, ToolStripDN
     }
 }

@@ -40,6 +40,7 @@ namespace MIRAVEL.Common.Interface
         /// <summary>
         /// Bottom right
         /// </summary>
-        BottomRight = 9
+        BottomRight = 9,
+        Center
     }
 }

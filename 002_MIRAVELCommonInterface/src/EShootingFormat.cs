@@ -14,6 +14,7 @@ namespace MIRAVEL.Common.Interface
     MJPEG,
     DIVX,
     XVID,
-    Panoramo
+    Panoramo,
+    IsoMpeg2, IsoMpeg4, custom, AVCHD, AVCHD3D, AVCHD50HZ, Dual, Dual3D, Dual3D_L, Dual3D_R, dat, dat3D
   }
 }

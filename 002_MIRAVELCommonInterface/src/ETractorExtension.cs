@@ -10,6 +10,8 @@ namespace MIRAVEL.Common.Interface
     T66,
     Universal,
     EggShaped,
-    Horst
+    Horst,
+    InvertingHydraulic, UnknownDueToIbpElectricDriveInput, NoExtension, AllNotBetribOptimiert, Electric,
+    Hydraulic, Extension_0, CCLift, Pylon, UniversalPylon, EggshapedPylon
   }
 }

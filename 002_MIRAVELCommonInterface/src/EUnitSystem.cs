@@ -14,6 +14,7 @@ namespace MIRAVEL.Common.Interface
     /// Metric is 0 and is therefore the default unit system.
     /// </summary>
     Metric = 0,
-    Imperial
+    Imperial,
+    INCHBASED, Unit_ISO_m, Inch, IMPERIAL, imperial, English, METRIC, None
   }
 }

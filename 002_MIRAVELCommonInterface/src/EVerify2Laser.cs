@@ -8,6 +8,7 @@ namespace MIRAVEL.Common.Interface
     /// </summary>
     Ok = 0,
     Wearning,
-    Error
+    Error,
+    OK, Warning, Well, Enough, NotGood
   }
 }

@@ -21,6 +21,6 @@ namespace MIRAVEL.Common.Interface
     /// <summary>
     /// SetTask takes a task returning Unit, while Job is read back as a plain Task.
     /// </summary>
-    void SetTask( Func< CancellationToken, Task< Unit > > aTask );
+    void SetTask( Func< CancellationToken, Task< System.Reactive.Unit > > aTask );
   }
 }

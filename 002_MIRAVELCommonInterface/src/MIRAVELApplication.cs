@@ -1,6 +1,6 @@
 using System.ComponentModel;
 
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace MIRAVEL.Common.Interface
 {

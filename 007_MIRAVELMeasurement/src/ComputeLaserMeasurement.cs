@@ -80,7 +80,7 @@ namespace MIRAVEL.Measurement
         /// Fits an ellipse to the points and reports its deviation from the mean of Rx and Ry.
         /// Returns false only when the fit throws ApplicationException; other exceptions propagate.
         /// </summary>
-        public bool ComputeDeformation(System.Collections.Generic.List<Interface.MeasuringPoint> aListMeasPoint, ref double aDiameterReductionPercent, ref double aDiameterReductionMm, ref double aCrossSectionReductionPercent)
+        public bool ComputeDeformation(System.Collections.Generic.List<Interface.MeasuringPoint> aListMeasPoint, ref double aDiameterReductionPercent, ref double aDiameterReductionMm, ref double aCrossSectionReductionPercent, ref double aMinDiameter, ref double aMaxDiameter, ref double aAverageDiameter)
         {
             // The shared point manager must be emptied first, otherwise points from an earlier
             // call would enter this fit.
@@ -120,6 +120,9 @@ namespace MIRAVEL.Measurement
             aDiameterReductionMm = Math.Max(Rx, Ry) - d;
             aCrossSectionReductionPercent = ((1 - (Rx * Ry)
                 / (Math.Pow(d, 2))) * 100);
+            aMinDiameter = 2 * Math.Min(Rx, Ry);
+            aMaxDiameter = 2 * Math.Max(Rx, Ry);
+            aAverageDiameter = 2 * d;
             return true;
         }
 

@@ -110,6 +110,18 @@ namespace MIRAVEL.Measurement
             return calcTotalHeightOfStroke();
         }
 
+        // IMeasurementDamage (019) reports errors by exceptions: XmlException when measurement.xml cannot be read
+        void Interface.IMeasurementDamage.SetParameter(double aDiameter, string aTractor, bool aCentered, bool aLiftAvailable,
+            double aHeightOfStroke, string aWheelset, Interface.EWheelType aWheeltype,
+            bool aTractorAttachment, int aCamConnector, int aHeightPosition)
+        {
+            int ret = SetParameter(aDiameter, aTractor, aCentered, aLiftAvailable, aHeightOfStroke, aWheelset, aWheeltype, aTractorAttachment, aCamConnector, aHeightPosition);
+            if (ret == XML_ERR)
+                throw new System.Xml.XmlException("measurement.xml");
+            if (ret != PARAM_OK)
+                throw new ArgumentException("SetParameter: error " + ret);
+        }
+
 
         /******************************************************************/
         /*
@@ -303,6 +315,12 @@ namespace MIRAVEL.Measurement
             }
 
             return false;
+        }
+
+        void Interface.IMeasurementDamage.SetMeasuringPoint(double aRotationAngle, double aPanAngle)
+        {
+            if (!SetMeasuringPoint(aRotationAngle, aPanAngle))
+                throw new Exceptions.InvalidMeasuringPointException();
         }
 
         // checks if panAngle ist between +PI and -PI and if rotAngle is between +PI and -PI

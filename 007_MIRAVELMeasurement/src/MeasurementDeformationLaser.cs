@@ -2,14 +2,14 @@ using MIRAVEL.Measurement.Interface;
 
 namespace MIRAVEL.Measurement
 {
-    public class MeasurementDeformationLaser : MeasurementLaser, IMeasurementDeformationLaser
+    public class MeasurementDeformationLaser : MeasurementLaser, IMeasurementDeformationLaser, IMeasurementDeformationLaserIntern
     {
         /// <summary>
         /// computes the pipe deformation
         /// </summary>
         /// <param name="aDiameterReductionPercent"></param>
         /// <returns>return true if the measurement is computed, return false otherwise</returns>
-        public bool ComputeDeformation(ref double aDiameterReductionPercent, ref double aDiameterReductionMm, ref double aCrossSectionReductionPercent)
+        public bool ComputeDeformation(ref double aDiameterReductionPercent, ref double aDiameterReductionMm, ref double aCrossSectionReductionPercent, ref double aMinDiameter, ref double aMaxDiameter, ref double aAverageDiameter)
         {
             // Placeholder outputs, overwritten by the strategy; they are left as they are when no
             // strategy is set.
@@ -23,9 +23,15 @@ namespace MIRAVEL.Measurement
             }
 
             // No point count is checked here; the strategy gets the live list.
-            bool retval = ComputeStrategy.ComputeDeformation(base.MeasPoint, ref aDiameterReductionPercent, ref aDiameterReductionMm, ref aCrossSectionReductionPercent);
+            bool retval = ComputeStrategy.ComputeDeformation(base.MeasPoint, ref aDiameterReductionPercent, ref aDiameterReductionMm, ref aCrossSectionReductionPercent, ref aMinDiameter, ref aMaxDiameter, ref aAverageDiameter);
 
             return retval;
+        }
+
+        bool IMeasurementDeformationLaser.ComputeDeformation(ref double aDiameterReductionPercent, ref double aDiameterReductionMm, ref double aCrossSectionReductionPercent)
+        {
+            double min = 0, max = 0, avg = 0;
+            return ComputeDeformation(ref aDiameterReductionPercent, ref aDiameterReductionMm, ref aCrossSectionReductionPercent, ref min, ref max, ref avg);
         }
 
         public override bool IsValidMeasuringPoint(double aRotationAngle, double aPanAngle)

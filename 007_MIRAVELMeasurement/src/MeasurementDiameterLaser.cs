@@ -7,7 +7,7 @@ namespace MIRAVEL.Measurement
     /// Diameter from exactly three laser points, then matched to a nominal size with the ranges
     /// read in the constructor.
     /// </summary>
-    public class MeasurementDiameterLaser : MeasurementLaser, IMeasurementDiameterLaser
+    public class MeasurementDiameterLaser : MeasurementLaser, IMeasurementDiameterLaser, IMeasurementDiameterLaserIntern
     {
         
         private ClassifyRange[] mClassifyRange;
@@ -52,6 +52,13 @@ namespace MIRAVEL.Measurement
 
             return retval;
 
+        }
+
+        // IMeasurementDiameterLaserIntern (019) reports a failed computation by an exception
+        void IMeasurementDiameterLaserIntern.ComputeDiameter(ref double aDiameter)
+        {
+            if (!ComputeDiameter(ref aDiameter))
+                throw new InvalidOperationException("Diameter not computed");
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using MIRAVEL.Common.Interface;
 using MIRAVEL.Measurement.Interface;
 
 namespace MIRAVEL.Measurement
@@ -9,7 +10,7 @@ namespace MIRAVEL.Measurement
     /// base class of all laser computations
     /// encapsulates the creation of measuring points and contains the active strategy to compute the measurement 
     /// </summary>
-    public abstract class MeasurementLaser : IMeasurementLaser
+    public abstract class MeasurementLaser : IMeasurementLaser, IMeasurementLaserIntern
     {
         /// <summary>List with the already created measuring points</summary>
         private List<MeasuringPoint> mMeasPoint = new List<MeasuringPoint>();
@@ -117,6 +118,25 @@ namespace MIRAVEL.Measurement
             }
 
             return OK_VAL;
+        }
+
+        // IMeasurementLaserIntern (019): ECameraDevices starts with the members of ECameraType, same values; failures throw
+        void IMeasurementLaserIntern.SetCameraParams(ECameraDevices aCameraType, int aP1, int aP2, int aP3)
+        {
+            if (SetCameraParams((ECameraType)aCameraType, aP1, aP2, aP3) != OK_VAL)
+                throw new NotSupportedException("Unknown camera type: " + aCameraType);
+        }
+
+        // no compute strategy takes the constants k1/k2 directly (Argus4 has none, see above)
+        void IMeasurementLaserIntern.SetCameraParams(ECameraDevices aCameraDevice, double aK1, double aK2)
+        {
+            throw new NotSupportedException("Unknown camera type: " + aCameraDevice);
+        }
+
+        void IMeasurementLaserIntern.SetMeasuringPoint(double aRotationAngle, double aPanAngle)
+        {
+            if (!SetMeasuringPoint(aRotationAngle, aPanAngle))
+                throw new Exceptions.InvalidMeasuringPointException();
         }
 
         /// <summary>

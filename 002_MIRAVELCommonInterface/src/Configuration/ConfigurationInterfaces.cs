@@ -18,7 +18,8 @@ namespace MIRAVEL.Common.Interface.Configuration
     String = 8,
     Long = 16,
     Guid = 32,
-    Decimal = 64
+    Decimal = 64,
+    DOUBLE, DECIMAL, INT, LONG, eString, BOOL, DATE, STRING, GUID
   }
 
   [Flags]
@@ -47,7 +48,10 @@ namespace MIRAVEL.Common.Interface.Configuration
     /// <summary>
     /// Copy carries LastValue into CurrentValue and then into DefaultValue.
     /// </summary>
-    Copy = 12                        //copies any content from LastValue to CurrValue to DefaultValue
+    Copy = 12,                        //copies any content from LastValue to CurrValue to DefaultValue
+    ModifyForUsageInViewer, SapUpdateOnlyDefault, SapUpdateOnlyCurrent, SapUpdateOnlyDatatype,
+    SapUpdateAllExceptDefault, SapUpdateAllExceptCurrent, SapUpdateDatatype, SapUpdateOnly,
+    SapUpdatePathOnly, SapModify, SapDelete, SapModifyOnlyIfAbsent
   }
 
   public enum
@@ -58,7 +62,8 @@ namespace MIRAVEL.Common.Interface.Configuration
     /// </summary>
     Current,
     Default,
-    Last
+    Last,
+    CURRENT, DEFAULT, LAST_CURRENT
   }
 
   /// <summary>
@@ -75,7 +80,9 @@ namespace MIRAVEL.Common.Interface.Configuration
     CurrentValue,   // fuer ungültige Typkonvertierung von CurrValue aufgrund von DataType aus Save
     DataType,       // fuer ungültige Typkonvertierung von CurrValue aufgrund von DataType aus Konstruktor und State Inkonsistenz
     DefaultValue,   // fuer ungültige Typkonvertierung von DefaultValue aufgrund von DataType aus Save
-    None
+    None,
+    NamingError, CurrentValueError, DefaultValueError, CfgErr_Name, CfgErr_Value, CfgErr_Datatype,
+    CfgErr_DefaultValue, DataTypeError
   }
 
   /// <summary>

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Microsoft.Practices.Unity;
+using Unity;
 using MIRAVEL.Common.Interface.Container;
 
 namespace MIRAVEL.Common.Interface.Container {

@@ -34,6 +34,6 @@ namespace MIRAVEL.Common.Interface.Container
 
     public class Ctrl
     {
-        public String DevExprControlFactoryContainerName { get { return "DevExprControlFactory"; } }
+        public string DevExprControlFactoryContainerName { get { return "DevExprControlFactory"; } }
     }
 }

@@ -1,7 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using Microsoft.Practices.Unity;
+using Unity;
+using Unity.Lifetime;
 
 namespace MIRAVEL.Common.Interface.Container
 {
@@ -325,7 +326,7 @@ namespace MIRAVEL.Common.Interface.Container
             return new ContainerControlledLifetimeManager();
         }
 
-        private static LifetimeManager CreateSingletonPerThreadLifetimeManager()
+        private static ITypeLifetimeManager CreateSingletonPerThreadLifetimeManager()
         {
             // A PerThreadLifetimeManager gives one instance per thread, so objects created on
             // different threads are never shared.

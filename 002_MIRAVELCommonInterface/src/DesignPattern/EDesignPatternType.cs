@@ -8,6 +8,7 @@ namespace MIRAVEL.Common.Interface.DesignPattern
     ChainOfResponsibility,
     Composite,
     Dekorator,
-    Strategy
+    Strategy,
+    ChainHasOneCtorParam
   }
 }

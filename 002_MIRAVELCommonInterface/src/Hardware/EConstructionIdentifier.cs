@@ -30,5 +30,7 @@ namespace MIRAVEL.Common.Interface.Hardware
     BE7_10 = 13,
     BE3point5_10 = 14,
     BE7_10_R = 15,
+    miniLite, miniMicro, Aspecta2G, BP100_2DW3DW, BP100_3DW_Ver2, BP100_3DW, BP100, BP100_KRD, BS10X,
+    BS10X_KRA, MINILITE, MINILITE_2, MINILITE_2_DW3, MINILITE_3, NANOGATOR, PKWBob, NOT_SUPPORTED, Bob3
   }
 }

@@ -19,5 +19,7 @@ namespace MIRAVEL.Common.Interface.Hardware
     /// sectional tightness.
     /// </summary>
     Danger = 2,
+    eCritical, eWarning, None, Critical, Error, Critical_State, OK, Normal_State, Warning_State, eNormal, Ok,
+    NoFailure
   }
 }

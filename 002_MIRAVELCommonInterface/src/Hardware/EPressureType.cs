@@ -30,6 +30,7 @@ namespace MIRAVEL.Common.Interface.Hardware
     LisyRotaryAndTiltDrive = 9,
     /// <summary> System pressure of electrical push solution. </summary>
     ElecticPush = 10,
+    InternalPressureA, RearCamera, RotaryAxisTorque, ElectricPush
     #endregion
   }
 }

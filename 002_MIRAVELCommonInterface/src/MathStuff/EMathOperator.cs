@@ -12,6 +12,7 @@ namespace MIRAVEL.Common.Interface.MathStuff
     /// <summary>times</summary>
     Multiply,
     /// <summary>divided by</summary>
-    Divide
+    Divide,
+    Plus, Minus
   }
 }

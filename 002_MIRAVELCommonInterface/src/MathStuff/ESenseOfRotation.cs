@@ -9,6 +9,7 @@ namespace MIRAVEL.Common.Interface.MathStuff
     /// <summary>A positive change of angle is equal to rotate to the right.</summary>
     Clockwise,
     /// <summary>A positive change of angle is equal to rotate to the left.</summary>
-    CounterClockwise
+    CounterClockwise,
+    SensOfClock
   }
 }

@@ -1,5 +1,3 @@
-using MIRAVEL.Common.Interface.Data;
-using MIRAVEL.Common.Interface.InspectData;
 
 namespace MIRAVEL.Common.Interface.MathStuff
 {

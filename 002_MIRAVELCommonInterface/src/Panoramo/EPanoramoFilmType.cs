@@ -6,6 +6,7 @@ namespace MIRAVEL.Common.Interface.Panoramo {
 		NoPanoramoFilmType = 0,
 		IPS = 1,
 		IPF = 2,
-		IPW = 3
+		IPW = 3,
+		Unknown
 	}
 }

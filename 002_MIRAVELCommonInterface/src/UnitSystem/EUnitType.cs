@@ -21,6 +21,7 @@ namespace MIRAVEL.Common.Interface.UnitSystem
         Area,
         Temperature,
         Pressure,
-        VolumeFlowRate
+        VolumeFlowRate,
+        Undefined
     }
 }

@@ -12,6 +12,6 @@ namespace MIRAVEL.Common.Interface.UnitSystem
         /// This is an attempt to let those libraries instantiate an IConversionResult via this Factory,
         /// if these libraries dont want to implement ConversionResults for themselves.
         /// </summary>
-        IUnitConversionResult<T> CreateConversionResult<T>(T aValue, bool aSuccess);
+        IUnitConversionResult<T> CreateConversionResult<T>(T aValue, bool aSuccess = true);
     }
 }

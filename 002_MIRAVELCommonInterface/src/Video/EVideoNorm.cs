@@ -23,6 +23,7 @@ namespace MIRAVEL.Common.Interface.Video
         /// <summary>
         /// DVT 720x512 Anzeige von 2 Halbbildern
         /// </summary>
-        TWO_EYES
+        TWO_EYES,
+        ntsc, pal, Unknow, BT709_1080p_50, Undefined, videoNormUnknown
     }
 }

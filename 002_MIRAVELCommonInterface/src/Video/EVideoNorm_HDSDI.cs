@@ -14,5 +14,6 @@ namespace MIRAVEL.Common.Interface.Video
         HDSDI720p = 4,
         HDSDI1080i = 5,
         HDSDI1080p = 6,
+        None, videoNormUnknown
     }
 }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using MIRAVEL.Measurement.Interface;
 using MIRAVEL.Measurement.Interface.Manager;
 
 namespace MIRAVEL.Measurement.Manager

@@ -41,6 +41,7 @@ namespace MIRAVEL.Common.Interface.MathStuff.Algebra
         /// <summary>
         ///     Calculates the normals of the boundaries of the tube based upon the segment on a plane with same height of the <see cref="IPoint3D"/>.
         /// </summary>
-        SameHeight
+        SameHeight,
+        SegmentToPoint, SameHeigh
     }
 }

@@ -7,6 +7,6 @@ namespace MIRAVEL.Common.Interface.MathStuff.Algebra.Vector3D
         /// <summary>
         /// Converts to the WPF Media3D struct for use with WPF 3D types.
         /// </summary>
-        Vector3D ToVector3D(IVector3D aVector);
+        System.Windows.Media.Media3D.Vector3D ToVector3D(IVector3D aVector);
     }
 }

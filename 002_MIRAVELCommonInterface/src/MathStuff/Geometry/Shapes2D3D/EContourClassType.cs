@@ -11,5 +11,6 @@ namespace MIRAVEL.Common.Interface.MathStuff.Geometry.Shapes2D3D
         Rectangle,
         Ovoid,
         ArchSection,
+        Convex, Full1QuadrantRotation, Full4QuadrantRotation, NoneRotation
     }
 }

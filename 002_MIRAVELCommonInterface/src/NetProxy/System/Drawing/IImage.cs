@@ -6,7 +6,7 @@ namespace MIRAVEL.Common.Interface.NetProxy.System.Drawing {
 	/// </summary>
 	public interface IImage {
 		#region method + property declarations
-		Image Image { get; }
+		global::System.Drawing.Image Image { get; }
 		#endregion
 	}
 }

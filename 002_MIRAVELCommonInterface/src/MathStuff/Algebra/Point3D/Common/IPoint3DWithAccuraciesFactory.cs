@@ -1,4 +1,3 @@
-using MIRAVEL.Common.Interface.MathStuff.Algebra.Point3D.Common.Simple;
 
 namespace MIRAVEL.Common.Interface.MathStuff.Algebra.Point3D.Common
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using MIRAVEL.Common.Interface.MathStuff.FileIO;
 
 
 namespace MIRAVEL.Common.Interface.MathStuff.Geometry.Shapes2D3D.Parameters {

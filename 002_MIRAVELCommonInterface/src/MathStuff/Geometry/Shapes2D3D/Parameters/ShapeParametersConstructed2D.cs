@@ -42,6 +42,8 @@ namespace MIRAVEL.Common.Interface.MathStuff.Geometry.Shapes2D3D.Parameters
         /// Gets the type of the shape.
         /// </summary>
         public EShapeType ShapeType { get;  }
+
+        public double[] ToArray() => new double[4] { CenterX, CenterY, Radius, RotationAngleRad };
     }
 
     /// <summary>

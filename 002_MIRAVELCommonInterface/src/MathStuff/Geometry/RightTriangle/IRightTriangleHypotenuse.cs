@@ -1,0 +1,6 @@
+namespace MIRAVEL.Common.Interface.MathStuff.Geometry.RightTriangle
+{
+    public interface IRightTriangleHypotenuse : IRightTriangleSide
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace MIRAVEL.Common.Interface.Unit
+{
+    public interface IDoubleWithUnit : IValueWithUnit<double>
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using MIRAVEL.Common.Interface.DesignPattern;
+
+namespace MIRAVEL.Common.Interface.UnitSystem
+{
+    /// <summary>
+    /// Builds the chain of the unit converters.
+    /// </summary>
+    public interface IUnitsConverterBuilder : IChainOfResponsibilityBuilder<IUnitsConverter>
+    {
+    }
+}
