@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace MIRAVEL
 {
     /// <summary>
-    /// The program's start: opens the main window and runs the message loop until it is closed.
+    /// The program's start: joins the parts, opens the main window and runs the message loop until it is closed.
     /// </summary>
     public static class Program
     {
@@ -13,8 +13,10 @@ namespace MIRAVEL
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            KIASApplication application = Startup.Initialize();
             using (var mainWindow = new MainWindow())
             {
+                application.SetMainWindow(mainWindow);
                 Application.Run(mainWindow);
             }
             return 0;

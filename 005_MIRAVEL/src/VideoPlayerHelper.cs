@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using DirectShowLib;
 using DirectShowLib.DES;
 using MIRAVEL.Utils.ZalteRen;
+using Marshal = MIRAVEL.Utils.Marshal;
 using System.Diagnostics;
 
 /// <summary>

@@ -11,6 +11,12 @@ namespace MIRAVEL.Service.Interface
         Unknown,
         NotAvailable,
         OK,
-        Error
+        Error,
+        Available,
+        Created,
+        Disconnected,
+        Present,
+        Ready,
+        DISCONNECTED = Disconnected
     }
 }

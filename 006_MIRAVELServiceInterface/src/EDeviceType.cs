@@ -7,6 +7,10 @@ namespace MIRAVEL.Service.Interface
         /// </summary>
         Sensoray2253,
         Vitec,
-        HASP
+        HASP,
+        Bob,
+        Camera,
+        Dongle,
+        MID2253
     }
 }

@@ -11,6 +11,10 @@ namespace MIRAVEL.Service.Interface
         Unknown = 0,
         Section,
         Lateral,
-        Manhole
+        Manhole,
+        HORIZONTAL,
+        LOCATION,
+        LONGITUDE,
+        NO_OBJECT
     }
 }

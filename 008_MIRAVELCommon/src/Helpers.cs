@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Globalization;
 
 namespace MIRAVEL.Common
 {
@@ -55,6 +57,32 @@ namespace MIRAVEL.Common
         {
             // True only for DBNull.Value itself, false for null.
             return Object.Equals(System.DBNull.Value, obj);
+        }
+
+        /// <summary>
+        /// True for a boxed value of a numeric type; a string is not a number here.
+        /// </summary>
+        public static bool IsNumber(this object @this)
+        {
+            return @this is sbyte || @this is byte || @this is short || @this is ushort || @this is int || @this is uint
+                   || @this is long || @this is ulong || @this is float || @this is double || @this is decimal;
+        }
+
+        /// <summary>
+        /// True when the text is a number in the invariant culture.
+        /// </summary>
+        public static bool IsNumber(this string @this)
+        {
+            return double.TryParse(@this, NumberStyles.Number, CultureInfo.InvariantCulture, out _);
+        }
+
+        /// <summary>
+        /// Every interface the type implements or, for an interface, inherits, at any depth; not
+        /// the type itself.
+        /// </summary>
+        public static IEnumerable<Type> GetAllInterfacesRecursive(this Type @this)
+        {
+            return @this.GetInterfaces();
         }
     }
 }

@@ -183,9 +183,10 @@ namespace MIRAVEL.Common
             // therefore read through one instance for the whole application rather than per
             // consumer.
             ContainerProvider.RegisterTypeAsSingleton<IUnitSystemProvider, UnitSystemFromConfig>();
+            ContainerProvider.RegisterTypeAsSingleton<IConfigurationUnitSystemHelper, ConfigurationUnitSystemHelper>();
             ContainerProvider.RegisterType<IUnitResourceTextsProvider, UnitResourceTextsProvider>();
             ContainerProvider.RegisterType<IValueWithUnitFactory, ValueWithUnitFactory>();
-            ContainerProvider.RegisterTypeAsSingleton<IUnitHelper, UnitHelper>();
+            ContainerProvider.RegisterTypeAsSingleton<IUnitHelper, MIRAVEL.Common.UnitSystem.UnitHelper>();
         }
 
         private void RegisterStringTypes()
@@ -202,10 +203,10 @@ namespace MIRAVEL.Common
         private void RegisterNetProxyTypes()
         {
             ContainerProvider.RegisterTypeAsSingleton<IColorConverter, ColorConverterProxy>();
-            ContainerProvider.RegisterType<ITimerFactory, TimerFactory>();
+            ContainerProvider.RegisterType<ITimerFactory, MIRAVEL.Common.NetProxy.System.TimerFactory>();
             // Registered per request, so two consumers each get a separate port object. Whether
             // two objects may open the same physical port at once is not decided here.
-            ContainerProvider.RegisterType<ISerialPort, SerialPortProxy>();
+            ContainerProvider.RegisterType<ISerialPort, MIRAVEL.Common.NetProxy.System.IO.SerialPortProxy>();
             // ILockProxy is registered per request. Two consumers that each resolve it get
             // different objects, so they share no lock unless one instance is passed between them.
             ContainerProvider.RegisterType<ILockProxy, LockProxy>();
@@ -266,7 +267,7 @@ namespace MIRAVEL.Common
             ContainerProvider.RegisterType<ICronJob, CronJob>();
             ContainerProvider.RegisterType<ITupleListFactory, TupleListFactory>();
             ContainerProvider.RegisterType<IConditionalMethodCallerBuilder, ConditionalMethodCallerBuilder>();
-            ContainerProvider.RegisterType<IMonitorSelectionHelper, MonitorSelectionHelper>();
+            ContainerProvider.RegisterType<IMonitorSelectionHelper, MIRAVEL.Common.Tools.MonitorSelectionHelper>();
             ContainerProvider.RegisterType<IMonitorPositionSelectionHelper, MonitorPositionSelectionHelper>();
             ContainerProvider.RegisterType<ILoggerFactory, LoggerFactory>();
             ContainerProvider.RegisterType<IExceptionProxy, ExceptionProxy>();
@@ -302,7 +303,7 @@ namespace MIRAVEL.Common
             ContainerProvider.RegisterTypeAsSingleton<ISummaryStatisticsComputerBuilder, SummaryStatisticsComputerBuilder>();
             ContainerProvider.RegisterTypeAsSingleton<ILengthAdderFactory, LengthAdderFactory>();
             ContainerProvider.RegisterTypeAsSingleton<ILengthAdderBuilder, LengthAdderBuilder>();
-            ContainerProvider.RegisterTypeAsSingleton<IAngleFactory, AngleFactory>();
+            ContainerProvider.RegisterTypeAsSingleton<IAngleFactory, MIRAVEL.Common.MathStuff.AngleFactory>();
             ContainerProvider.RegisterTypeAsSingleton<IAngleComputationBuilder, AngleComputationBuilder>();
             ContainerProvider.RegisterTypeAsSingleton<IAngleComputationFactory, AngleComputationFactory>();
             ContainerProvider.RegisterTypeAsSingleton<IPoint3DTools, Point3DTools>();
@@ -418,8 +419,8 @@ namespace MIRAVEL.Common
             ContainerProvider.RegisterType<IPoint3DListHelper, Point3DListHelper>();
             ContainerProvider.RegisterType<INumericalDerivativeHelper, NumericalDerivativeHelper>();
             ContainerProvider.RegisterType<IPoint3DHelper, Point3DHelper>();
-            ContainerProvider.RegisterTypeAsSingleton<IRangeFactory, RangeFactory>();
-            ContainerProvider.RegisterType<ICircularSectorFactory, CircularSectorFactory>();
+            ContainerProvider.RegisterTypeAsSingleton<IRangeFactory, MIRAVEL.Common.MathStuff.RangeFactory>();
+            ContainerProvider.RegisterType<ICircularSectorFactory, MIRAVEL.Common.MathStuff.CircularSectorFactory>();
             ContainerProvider.RegisterType<IHeightRestrictionApplier, HeightRestrictionApplier>();
             ContainerProvider.RegisterTypeAsSingleton<IDimensionsFactory, DimensionsFactory>();
             ContainerProvider.RegisterType<IPointOnPolylineCalculatorBuilder, PointOnPolylineCalculatorBuilder>();

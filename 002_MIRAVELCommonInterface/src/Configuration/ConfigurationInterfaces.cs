@@ -19,7 +19,7 @@ namespace MIRAVEL.Common.Interface.Configuration
     Long = 16,
     Guid = 32,
     Decimal = 64,
-    DOUBLE, DECIMAL, INT, LONG, eString, BOOL, DATE, STRING, GUID
+    DOUBLE = Double, DECIMAL = Decimal, INT = Int, LONG = Long, eString = String, BOOL = Bool, DATE = DateTime, STRING = String, GUID = Guid
   }
 
   [Flags]
@@ -63,7 +63,7 @@ namespace MIRAVEL.Common.Interface.Configuration
     Current,
     Default,
     Last,
-    CURRENT, DEFAULT, LAST_CURRENT
+    CURRENT = Current, DEFAULT = Default, LAST_CURRENT = Last
   }
 
   /// <summary>

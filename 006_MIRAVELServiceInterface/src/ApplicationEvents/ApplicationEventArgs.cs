@@ -6,7 +6,7 @@ namespace MIRAVEL.Service.Interface.ApplicationEvents
     /// <summary>
     /// Payload for application events. Everything except Handled is fixed at construction.
     /// </summary>
-    public class ApplicationEventArgs : System.EventArgs
+    public class ApplicationEventArgs : System.EventArgs, IApplicationEventArgs
     {
         /// <summary>
         /// Only the event name is required. By default the event is an After event sent by the

@@ -3,7 +3,20 @@ namespace MIRAVEL.Service.Interface.ApplicationEvents
     public enum EApplicationEventType
     {
         Before,
-        After
+        After,
+        Async,
+        Begin,
+        Change,
+        End,
+        ForceFocusToVideoApplication,
+        Generic,
+        Info,
+        MessageboxShowText,
+        Notification,
+        Request,
+        SetProcessValue,
+        SystemDrive,
+        APPEVT_TYPE_INFO = Info
     }
     /// <summary>
     /// Tells where an event came from: the Master, a Slave, or a Remote side.
@@ -13,6 +26,13 @@ namespace MIRAVEL.Service.Interface.ApplicationEvents
         Master,
         Slave,
         Remote,
+        GUI,
+        Hardware,
+        None,
+        Server,
+        User,
+        Gui = GUI,
+        APPEVT_SENDER_TYPE_NONE = None
     }
     /// <summary>
     /// Local reaches only this process. The Remote variants also pass the event to
@@ -24,6 +44,14 @@ namespace MIRAVEL.Service.Interface.ApplicationEvents
         RemoteAndLocal,
         Remote,
         SpecificClientRemoteAndLocal,
-        SpecificClientRemote
+        SpecificClientRemote,
+        All,
+        Async,
+        CurrentThreadContextOnly,
+        LocalAndRemoteClients,
+        LocalClient,
+        None,
+        Thread,
+        NONE = None
     }
 }

@@ -18,6 +18,17 @@ namespace MIRAVEL.Service.Interface.GrpcAutoCam
         ConnectionToAiServerError = 7,
         CameraNotAiCompatibleError = 8,
         LostConnectionToAiServer = 9,
-        UnkownError = 10
+        UnkownError = 10,
+        AiCommunicationError,
+        Error,
+        ErrorAi,
+        ErrorAiCompatibleCameraMissing,
+        ErrorConnectToAiServer,
+        ErrorCreateServerForAi,
+        PausedAIPanLimit,
+        Running,
+        StoppedManual,
+        StoppedManualControl,
+        UnknownError = UnkownError
     }
 }

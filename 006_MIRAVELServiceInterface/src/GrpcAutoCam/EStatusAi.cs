@@ -14,5 +14,12 @@ namespace MIRAVEL.Service.Interface.GrpcAutoCam
         Return = 3,
         Finished = 4,
         Error = 5,
+        AiCleaning,
+        AiDriving,
+        AiError,
+        AiFinished,
+        ManualCleaning,
+        NotRegistered,
+        Ready
     }
 }

@@ -6,6 +6,12 @@ namespace MIRAVEL.Service.Interface.WebService
         Https,
         Socks4,
         Socks5,
-        Custom
+        Custom,
+        None,
+        Undefined,
+        ftp,
+        http = Http,
+        https = Https,
+        socks4 = Socks4
     }
 }

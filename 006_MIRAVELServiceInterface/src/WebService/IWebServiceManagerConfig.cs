@@ -37,6 +37,7 @@ namespace MIRAVEL.Service.Interface.WebService
     {
         None = 0x00,
         AllStates = 0x01,
-        CurrentProject = 0x02
+        CurrentProject = 0x02,
+        EnterpriseOnly = 0x04
     }
 }

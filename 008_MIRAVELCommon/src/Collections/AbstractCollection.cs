@@ -16,6 +16,33 @@ namespace MIRAVEL.Common.Collections
 
     public abstract IEnumerator<T> GetEnumerator();
 
+    // ReSharper disable once VirtualMemberNeverOverridden.Global
+    public virtual void Clear()
+    {
+      throw new InvalidOperationException();
+    }
+
+    public virtual bool Contains(T item)
+    {
+      EqualityComparer<T> comparer = EqualityComparer<T>.Default;
+      foreach (T element in this)
+      {
+        if (comparer.Equals(element, item))
+        {
+          return true;
+        }
+      }
+      return false;
+    }
+
+    public void CopyTo(T[] array, int arrayIndex)
+    {
+      foreach (T element in this)
+      {
+        array[arrayIndex++] = element;
+      }
+    }
+
     #endregion
 
     #region Properties: ICollection<T>

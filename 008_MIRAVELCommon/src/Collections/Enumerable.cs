@@ -130,7 +130,7 @@ namespace MIRAVEL.Common.Collections
             IEqualityComparer<TSource> comparer = null)
         {
             var modified = false;
-            var set = new Set<TSource>(comparer);
+            var set = new HashSet<TSource>(comparer);
             foreach (var sourceItem in second)
             {
                 set.Add(sourceItem);

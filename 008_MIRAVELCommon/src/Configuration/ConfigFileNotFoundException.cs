@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Runtime.Serialization;
 
 namespace MIRAVEL.Common.Configuration

@@ -3,7 +3,7 @@ using MIRAVEL.Common.Interface.DesignPattern;
 
 namespace MIRAVEL.Common.DesignPattern
 {
-    [DesignPattern(EDesignPatternType.ChainHasOneCtorParam)]
+    [DesignPatternAttribute(EDesignPatternType.ChainHasOneCtorParam)]
     public class ChainOfResponsibilityItemBase<T> : IChainOfResponsibilityItem<T>
     {
         #region members

@@ -86,7 +86,7 @@ namespace MIRAVEL.Common.EnumHelper
             return string.IsNullOrEmpty(aTag) ? string.Empty : "_" + aTag;
         }
 
-        public static Image GetImage(Enum aEnum)
+        public static System.Drawing.Image GetImage(Enum aEnum)
         {
             if (aEnum == null)
             {
@@ -94,7 +94,7 @@ namespace MIRAVEL.Common.EnumHelper
             }
 
             // Images are stored under "IMAGE_" plus the value name, e.g. "IMAGE_Red".
-            return GetObject(aEnum, "IMAGE_" + aEnum?.ToString()) as Image;
+            return GetObject(aEnum, "IMAGE_" + aEnum?.ToString()) as System.Drawing.Image;
         }
 
         /// <summary>

@@ -1,7 +1,7 @@
 using MIRAVEL.Common.Interface.IMU;
 using MIRAVEL.Common.Interface.MathStuff.Angle;
 using MIRAVEL.Common.Interface.MathStuff.Computation;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace MIRAVEL.Common.IMU
 {

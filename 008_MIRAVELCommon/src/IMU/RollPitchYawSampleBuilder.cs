@@ -1,7 +1,7 @@
 using MIRAVEL.Common.Interface;
 using MIRAVEL.Common.Interface.IMU;
 using MIRAVEL.Common.Interface.MathStuff;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace MIRAVEL.Common.IMU
 {

@@ -2,7 +2,7 @@ using System.Drawing;
 using MIRAVEL.Common.Interface.Image;
 using MIRAVEL.Common.Interface.MathStuff;
 using MIRAVEL.Common.MathStuff;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace MIRAVEL.Common.Image
 {

@@ -99,6 +99,8 @@ namespace MIRAVEL.Common.Image
 
         Minus_8,
         Minus_12,
-        Minus_16
+        Minus_16,
+        Information,
+        LOADING
     }
 }

@@ -4,6 +4,8 @@ namespace MIRAVEL.Common.Logging
   using System.ComponentModel;
   using System.IO;
   using System.Linq;
+  using log4net;
+  using log4net.Appender;
 
   public partial class LogFileCleanupTask
   {
@@ -17,6 +19,18 @@ namespace MIRAVEL.Common.Logging
       tmpCleanUpWorker.DoWork += ((aDays, aPattern) => cleanUpThread_DoWork(aDayCount, aSearchPattern));
 
       tmpCleanUpWorker.RunWorkerAsync();
+    }
+
+    /// <summary>
+    /// Cleans up beside every rolling log file of the log4net configuration: the folder is the
+    /// file's folder, the prefix its file name.
+    /// </summary>
+    private static void cleanUpThread_DoWork(int aDayCount, string aSearchPattern)
+    {
+      foreach (RollingFileAppender tmpAppender in LogManager.GetRepository().GetAppenders().OfType<RollingFileAppender>())
+      {
+        CleanUp(Path.GetDirectoryName(tmpAppender.File), Path.GetFileName(tmpAppender.File), aDayCount, aSearchPattern);
+      }
     }
 
     private static void CleanUp(string aLogDirectory, string aLogPrefix, int aDayCount, string aSearchPattern)

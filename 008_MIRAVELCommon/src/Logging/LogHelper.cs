@@ -2,6 +2,7 @@ namespace MIRAVEL.Common.Logging
 {
   using log4net;
   using System.Diagnostics;
+  using System.Runtime.CompilerServices;
 
   /// <summary>
   /// Helpers that log method names at Debug level; a null logger is ignored.
@@ -31,7 +32,7 @@ namespace MIRAVEL.Common.Logging
     /// The level is checked before the string is built, so no concatenation is done when Debug is
     /// off.
     /// </summary>
-    public static void LogDebugMethodEnterIfDebugEnabled(ILog aLog, string aMethodName)
+    public static void LogDebugMethodEnterIfDebugEnabled(ILog aLog, [CallerMemberName] string aMethodName = null)
     {
       if (aLog != null && aLog.IsDebugEnabled)
       {
@@ -39,7 +40,7 @@ namespace MIRAVEL.Common.Logging
       }
     }
 
-    public static void LogDebugMethodLeaveIfDebugEnabled(ILog aLog, string aMethodName)
+    public static void LogDebugMethodLeaveIfDebugEnabled(ILog aLog, [CallerMemberName] string aMethodName = null)
     {
       if (aLog != null && aLog.IsDebugEnabled)
       {

@@ -3,7 +3,6 @@ namespace MIRAVEL.Common.MathStuff
     using System.Collections.Generic;
     using MIRAVEL.Common.Interface.MathStuff;
     using MIRAVEL.Common.Interface.Rule.Condition;
-    using MIRAVEL.Common.MathStuff.Factories;
 
 
     /// <summary>

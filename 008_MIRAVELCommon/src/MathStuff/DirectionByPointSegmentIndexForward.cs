@@ -4,7 +4,6 @@ namespace MIRAVEL.Common.MathStuff
     using System.Linq;
     using MIRAVEL.Common.Interface.MathStuff;
     using MIRAVEL.Common.Interface.Rule.Condition;
-    using MIRAVEL.Common.MathStuff.Factories;
 
 
     /// <summary>

@@ -3,7 +3,6 @@ namespace MIRAVEL.Common.MathStuff
     using System.Collections.Generic;
     using System.Linq;
     using MIRAVEL.Common.Interface.MathStuff;
-    using MIRAVEL.Common.MathStuff.Factories;
 
 
     /// <summary>

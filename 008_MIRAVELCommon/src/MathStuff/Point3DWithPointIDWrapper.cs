@@ -8,7 +8,7 @@ namespace MIRAVEL.Common.MathStuff
     /// Wrapper that keeps the point ID of the wrapped point available while applying the wrapper
     /// conditions and defaults to its coordinates.
     /// </summary>
-    public class Point3DWithPointIDWrapper : Point3DWrapperBase, IPoint3DWithPointID
+    public class Point3DWithPointIDWrapper : Point3DWrapperBase, IPoint3DWithPointID, IPoint3DWrapper
     {
         private readonly IPoint3DWithPointID m_PointWithID;
 

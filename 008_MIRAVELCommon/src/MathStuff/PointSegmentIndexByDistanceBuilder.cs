@@ -1,6 +1,6 @@
 using MIRAVEL.Common.Interface.MathStuff;
 using MIRAVEL.Common.Interface.Rule.Condition.Comparable;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace MIRAVEL.Common.MathStuff
 {

@@ -1,4 +1,3 @@
-using MIRAVEL.Common.Interface.RuleExecution;
 
 namespace MIRAVEL.Common.Panoramo
 {

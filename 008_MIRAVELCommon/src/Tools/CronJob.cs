@@ -10,6 +10,7 @@ using log4net;
 
 namespace MIRAVEL.Common.Tools
 {
+    using Unit = System.Reactive.Unit; // the namespace MIRAVEL.Common.Unit hides the type
     /// <summary>
     /// Runs Job repeatedly every Timespan until Stop is called; runs never overlap because they are
     /// chained with Concat.

@@ -11,6 +11,9 @@ namespace MIRAVEL.Common.Tools
         BottomRight,
         BottomLeft,
         BottomCenter,
-        Right
+        Right,
+        eSuperposition,
+        CENTER = Center,
+        CENTER_CENTER = Center
     }
 }

@@ -37,26 +37,26 @@ namespace MIRAVEL.Common.UnitSystem
                 // The double factor is cast to decimal before multiplying, so the arithmetic stays
                 // in decimal; for example 0.5 l/s becomes 30000 ml/min.
                 decimal lDecimalParameter = aValueToConvert * (decimal)LITER_PER_SECOND_TO_MILLILITER_PER_MINUTE_FACTOR;
-                result = ConversionResultFactory.CreateConversionResult(lDecimalParameter);
+                result = ConversionResultFactory.CreateConversionResult(lDecimalParameter, true);
             }
             else if (aSourceUnit == EUnits.MilliliterPerMinute && aDestinationUnit == EUnits.LitersPerSecond)
             {
                 // Inverse of the conversion above; for example 120 ml/min divided by 60000 gives
                 // 0.002 l/s.
                 decimal lDecimalParameter = aValueToConvert / (decimal)LITER_PER_SECOND_TO_MILLILITER_PER_MINUTE_FACTOR;
-                result = ConversionResultFactory.CreateConversionResult(lDecimalParameter);
+                result = ConversionResultFactory.CreateConversionResult(lDecimalParameter, true);
             }
             else if (aSourceUnit == EUnits.LitersPerSecond && aDestinationUnit == EUnits.FlOzPerMinute)
             {
                 //1 l/s in fl.oz/min 
                 decimal lDecimalParameter = aValueToConvert * (decimal)LITER_PER_SECOND_TO_FL_OZ_PER_MINUTE_FACTOR;
-                result = ConversionResultFactory.CreateConversionResult(lDecimalParameter);
+                result = ConversionResultFactory.CreateConversionResult(lDecimalParameter, true);
             }
             else if (aSourceUnit == EUnits.MilliliterPerMinute && aDestinationUnit == EUnits.FlOzPerMinute)
             {
                 //1 ml/min in fl.oz/min 
                 decimal lDecimalParameter = aValueToConvert * (decimal)MILLILITER_PER_MINUTE_TO_FL_OZ_PER_MINUTE_FACTOR;
-                result = ConversionResultFactory.CreateConversionResult(lDecimalParameter);
+                result = ConversionResultFactory.CreateConversionResult(lDecimalParameter, true);
             }
 
             return result;

@@ -97,14 +97,21 @@ namespace MIRAVEL.Common.WebService
     {
       // WMI query; only the first processor's ID is used.
       ManagementObjectSearcher mgmtObjSearcher = new ManagementObjectSearcher("Select ProcessorId From Win32_processor");
-      ManagementObjectCollection moCollection = mgmtObjSearcher.Get();
       // If no processor is returned, the entropy is just the pre-salt.
       string processorId = "";
 
-      foreach (ManagementObject mo in moCollection)
+      try
       {
-        processorId = mo.Properties["ProcessorId"].Value.ToString();
-        break;
+        ManagementObjectCollection moCollection = mgmtObjSearcher.Get();
+        foreach (ManagementObject mo in moCollection)
+        {
+          processorId = mo.Properties["ProcessorId"].Value.ToString();
+          break;
+        }
+      }
+      catch (NotImplementedException)
+      {
+        // Mono has no WMI: as when no processor is returned.
       }
 
       // Entropy = processor ID followed by the static pre-salt, encoded as UTF-16.

@@ -8,6 +8,13 @@ namespace MIRAVEL.Hardware.Interface.Bob
         Water = 0,
         WaterInfinite,
         AirAndWiper,
-        WaterAndWiper
+        WaterAndWiper,
+        CLEANING_METHOD_1 = 4,
+        CLEANING_METHOD_3 = 5,
+        CombinedBlowingAndWiping = 6,
+        CombinedFlushingAndWiping = 7,
+        Flush = 8,
+        Flushing = 9,
+        PassiveFlushing = 10
     }
 }

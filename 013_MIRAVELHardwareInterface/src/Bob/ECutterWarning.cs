@@ -50,5 +50,18 @@ namespace MIRAVEL.Hardware.Interface.Bob
 		CriticalMotorWindingTemperature,
 		CriticalHumidityReached,
 		CriticalHumidity,
+		CutterCriticalHumidity = 13,
+		CutterCriticalHumiditySwitchOff = 14,
+		CutterCriticalTemperature = 15,
+		CutterMotorExternalControlOvertaken = 16,
+		CutterMotorWindingTemperature = 17,
+		FilterLifetime = 18,
+		MillPressure = 19,
+		MillPressureCritical = 20,
+		MotorPressure = 21,
+		MotorPressureCritical = 22,
+		SmoothPressure = 23,
+		SmoothPressureCritical = 24,
+		TempomatOn = 25
     }
 }

@@ -12,6 +12,10 @@ namespace MIRAVEL.Hardware.Interface.Bob
         /// <summary>
         /// Follower Device
         /// </summary>
-        FollowerDevice
+        FollowerDevice,
+        HdWinch_Gen2,
+        LisyDevice,
+        None,
+        Unknown
     }
 }

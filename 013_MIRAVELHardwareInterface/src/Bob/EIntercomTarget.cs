@@ -9,6 +9,12 @@ namespace MIRAVEL.Hardware.Interface.Bob
         /// Explicit values used to address the intercom target.
         /// </summary>
         Rear = 0,
-        ExtensionKit = 1
+        ExtensionKit = 1,
+        Extension = 2,
+        Intercom = 3,
+        None = 4,
+        SurfaceControl = 5,
+        etExtensionKit = 6,
+        etRear = 7
     }
 }

@@ -10,6 +10,11 @@ namespace MIRAVEL.Hardware.Interface.Bob
         /// </summary>
         Off = 0,
         AlwaysOnReversing,
-        OnlyOnStoppedRecordingAndReversing
+        OnlyOnStoppedRecordingAndReversing,
+        OnReversing = 3,
+        OnTouristingVehicleOrReversing = 4,
+        ReverseAutomatic = 5,
+        ReverseGearAndRecordingStop = 6,
+        ReverseGearAutomatic = 7
     }
 }

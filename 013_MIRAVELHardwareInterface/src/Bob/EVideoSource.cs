@@ -11,6 +11,10 @@ namespace MIRAVEL.Hardware.Interface.Bob
         InspectionCamera = 0,
         RearCamera,
         ObserverCamera,
-        FrontCamera
+        FrontCamera,
+        Front = FrontCamera,
+        Inspection = InspectionCamera,
+        Observer = ObserverCamera,
+        Rear = RearCamera
     }
 }

@@ -1,6 +1,4 @@
 using System;
-using MIRAVEL.Hardware.Interface.Bob.Device.Aspecta;
-using MIRAVEL.Hardware.Interface.Bob.Device.Aspecta.Base;
 using MIRAVEL.Hardware.Interface.Common;
 
 namespace MIRAVEL.Hardware.Interface.Bob

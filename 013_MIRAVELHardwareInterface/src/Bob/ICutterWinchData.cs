@@ -7,7 +7,7 @@ namespace MIRAVEL.Hardware.Interface.Bob
     /// <summary>
     /// Cutter winch state: water, ventilation, blasting and length counter.
     /// </summary>
-    public interface ICutterWinchData : IWinchData
+    public interface ICutterWinchData : IWinchData, IBp2Feature
     {
         #region Events
 

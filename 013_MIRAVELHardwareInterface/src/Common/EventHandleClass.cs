@@ -2,6 +2,7 @@ using System;
 
 namespace MIRAVEL.Hardware.Interface.Common
 {
+#if false // second copy: these delegates are declared in DataChangedDelegates.cs and ICommonHardware.cs
     #region EventItems & Handler
     /// <summary>
     /// handler for OnDoubleDataChanged
@@ -51,6 +52,7 @@ namespace MIRAVEL.Hardware.Interface.Common
     public delegate void BoolDataChangedEventHandler(object sender, bool aBoolDataChangedEventHandler);
 
     #endregion
+#endif
 
     /// <summary>
     /// handle central the events like BoolDataChange

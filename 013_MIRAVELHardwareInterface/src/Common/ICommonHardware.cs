@@ -172,11 +172,13 @@ namespace MIRAVEL.Hardware.Interface.Common
         event EventHandler<string> OnPortChanged;
     }
 
+#if false // second copy: IServiceHardware is declared in full in IServiceHardware.cs
     public interface IServiceHardware
     {
         IHardwareDeviceBase ModelBob { get; }
         IHardwareDeviceBase ModelEde { get; }
     }
+#endif
 
     public interface IOSDControl
     {

@@ -33,7 +33,27 @@ namespace MIRAVEL.Hardware.Interface.Common
 		ErrorMeasuringSecondMeasPoint,
 		NotFoundThirdMeasPoint,
 		ErrorMeasuringThirdMeasPoint,
-		AutoMeasurementNotAvailable = 255
+		AutoMeasurementNotAvailable = 255,
+		AM_1ST_POINT_MEASURED = 256,
+		AM_1ST_POINT_REACHED = 257,
+		AM_2ND_POINT_MEASURED = 258,
+		AM_2ND_POINT_REACHED = 259,
+		AM_3RD_POINT_MEASURED = 260,
+		AM_3RD_POINT_REACHED = 261,
+		AM_DEVICE_NOT_AVAILABLE = 262,
+		AM_FINISHED_DN_FOUND = 263,
+		AM_FINISHED_DN_NOT_FOUND = 264,
+		AM_GO_TO_1ST_POINT = 265,
+		AM_GO_TO_2ND_POINT = 266,
+		AM_GO_TO_3RD_POINT = 267,
+		AM_PREPARE_CAMERA_MOVEMENTS = 268,
+		AM_READY = 269,
+		AM_RESET_CAMERA_AT_NULL = 270,
+		AM_SEARCH_FOR_TARGET_ERROR = 271,
+		Finished = 272,
+		Idle = 273,
+		None = 274,
+		Started = 275
 	}
 
 	public enum EAudioSource
@@ -62,7 +82,18 @@ namespace MIRAVEL.Hardware.Interface.Common
 		zennoNexCamera,
 		Panoramo,
 		IsObserverCamera,
-		CannotRotAndPan
+		CannotRotAndPan,
+		AngleOfView = 19,
+		BinnedProperty = 20,
+		CameraModusTiltHead = 21,
+		ECameraDevicePropertiesVerticalViewingDirection = 22,
+		LISYFrontCameraEqualsMainCamera = 23,
+		PanHeadPosition = 24,
+		TWOLASERCALIBRATION = 25,
+		TwoLaserCalibration = 26,
+		TwoLaserCam = 27,
+		ViewDirectionDegree = 28,
+		ZENNONEXCam = 29
 	}
 
 	public enum EDefaultHeadPositions
@@ -70,7 +101,15 @@ namespace MIRAVEL.Hardware.Interface.Common
 		Right90 = 0,
 		Left90,
 		Top90,
-		Bottom90
+		Bottom90,
+		BOTTOM_SIDE = 4,
+		LEFT_SIDE = 5,
+		RIGHT_SIDE = 6,
+		TOP_SIDE = 7,
+		hp0 = 8,
+		hp180 = 9,
+		hp270 = 10,
+		hp90 = 11
 	}
 
 	public enum ELateralWinchDevice
@@ -143,7 +182,64 @@ namespace MIRAVEL.Hardware.Interface.Common
 		ActiveReverseDriveTractor,
 		VideoChannel,
 		TraktorExtentionInvertDirectionOn,
-		BrakeLevel2On
+		BrakeLevel2On,
+		ATCOn = 59,
+		ATCTractor = 60,
+		AtcManual = 61,
+		AtcRunning = 62,
+		BOB_MOTOR = 63,
+		BPDevice = 64,
+		CutterMotorAmperagePercent = 65,
+		CutterMotorIsActive = 66,
+		CutterMotorRotation = 67,
+		DriveDirection = 68,
+		DriveDirectionLisyTractor = 69,
+		EdeDevice = 70,
+		EexProtection = 71,
+		FKTConnected = 72,
+		FKTStatus = 73,
+		FahrwagenDevice = 74,
+		HadrwareInfoChange = 75,
+		HardwareInfoReady = 76,
+		HomeInformation = 77,
+		HotzoneWinchSignalDevice = 78,
+		IsEexProtectionAvailable = 79,
+		KRA_BrakeLevel2On = 80,
+		KRA_BrakeOn = 81,
+		KRA_HoldingCurrent = 82,
+		KRA_HoldingCurrentOn = 83,
+		KRA_ReverseDriveOn = 84,
+		KRA_SteeringOn = 85,
+		KraType = 86,
+		LC = 87,
+		LaserConstants = 88,
+		LaserConstantsState = 89,
+		LateralCameraChanged = 90,
+		LateralCameraDevice = 91,
+		LateralWinchSpeed = 92,
+		LiftDevice = 93,
+		LiftHeightState = 94,
+		LiftImage = 95,
+		LiftType = 96,
+		LisyAvailable = 97,
+		METRIC = 98,
+		MotorCurrentPercent = 99,
+		MotorVoltagePercent = 100,
+		Pan = 101,
+		PanAngleState = 102,
+		Parameter = 103,
+		PosBackSpeedMotor = 104,
+		PosSpeedMotor = 105,
+		PullPowerBalanceRunning = 106,
+		ROLLANGLE = 107,
+		RotAngleState = 108,
+		Rotation = 109,
+		SERVICE_LENGTH_COUNTER = 110,
+		Speed = 111,
+		SystemType = 112,
+		TractorAvailableFuelType = 113,
+		TractorConnection = 114,
+		TractorExtensionOn = 115
 	}
 
 	public enum ETempomatState
@@ -151,7 +247,10 @@ namespace MIRAVEL.Hardware.Interface.Common
 		Stop = 0,
 		Forwards,
 		Backwards,
-		BackwardsWithAutoStop
+		BackwardsWithAutoStop,
+		AutoOff = 4,
+		ConstantSpeedWithLocalSpeedLimit = 5,
+		TMX_T_MODE_SPEED_ABS_NEG = 6
 	}
 
 	public enum EWinchDevice
@@ -169,7 +268,9 @@ namespace MIRAVEL.Hardware.Interface.Common
 		KW305,
 		KT157,
 		KW207,
-		KW307
+		KW307,
+		Blast = 14,
+		GetText = 15
 	}
 
 	/// <summary>

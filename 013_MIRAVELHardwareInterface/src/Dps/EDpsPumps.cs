@@ -6,6 +6,7 @@ namespace MIRAVEL.Hardware.Interface.Dps
     public enum EDpsPumps
     {
         BeckerVasf1Point8,
-        BeckerVasf2Point8
+        BeckerVasf2Point8,
+        None
     }
 }

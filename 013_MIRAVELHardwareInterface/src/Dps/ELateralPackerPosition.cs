@@ -7,6 +7,7 @@ namespace MIRAVEL.Hardware.Interface.Dps
     {
         NoLateralPacker,
         InsideBranchPacker,
-        OutsideBranchPacker
+        OutsideBranchPacker,
+        HORIZONTAL
     }
 }

@@ -7,6 +7,13 @@ namespace MIRAVEL.Hardware.Interface.Dps
     {
         NoPacker,
         Coupler,
-        Branch
+        Branch,
+        BranchPacker,
+        CouplerPacker,
+        Dps,
+        PackerMedium,
+        PackerSmall,
+        SlidingAndPacker,
+        WinchAndPacker
     }
 }

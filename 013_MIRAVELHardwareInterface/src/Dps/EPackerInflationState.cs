@@ -6,6 +6,8 @@ namespace MIRAVEL.Hardware.Interface.Dps
     public enum EPackerInflationState
     {
         Deflated,
-        Inflated
+        Inflated,
+        FLAT,
+        INFLATED
     }
 }

@@ -11,7 +11,11 @@ namespace MIRAVEL.Hardware.Interface.Dps
         Fill,
         WaitingForFill,
         Hold,
-        Vent
+        Vent,
+        Neither,
+        PneuAir_Deflate,
+        PneuAir_Hold,
+        PneuAir_Inflate
     }
 
     /// <summary>

@@ -10,7 +10,8 @@ namespace MIRAVEL.Hardware.Interface.Dps
     {
         Closed,
         Opened,
-        Neutral   // Das was Interessant wird, sind die definierten Zustände
+        Neutral,   // Das was Interessant wird, sind die definierten Zustände
+        Open
     }
 
     /// <summary>
@@ -22,7 +23,10 @@ namespace MIRAVEL.Hardware.Interface.Dps
         Unknown,
         OverPressure,
         LowPressure,
-        Neutral
+        Neutral,
+        Closing,
+        Opening,
+        Venting
     }
 
     public interface IDpsHardwareLockUnit

@@ -10,7 +10,10 @@ namespace MIRAVEL.Hardware.Interface.Dps
     {
         Inflated,
         Deflated,
-        Neutral // aufgelüftet, dann nicht klar wie: Dann auffüllen oder evakuieren
+        Neutral, // aufgelüftet, dann nicht klar wie: Dann auffüllen oder evakuieren
+        SatellitDeflated,
+        SatellitInflated,
+        SatellitNeutral
     }
 
     public enum ESatellitePackerValveState

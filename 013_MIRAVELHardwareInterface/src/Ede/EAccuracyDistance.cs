@@ -6,6 +6,10 @@ namespace MIRAVEL.Hardware.Interface.Ede
     public enum EAccuracyDistance
     {
         Centimeter,
-        Decimeter
+        Decimeter,
+        EAccuracyDistanceHigh,
+        EAccuracyDistanceLow,
+        Point01,
+        Point1
     }
 }

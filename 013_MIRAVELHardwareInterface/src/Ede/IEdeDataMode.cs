@@ -12,7 +12,12 @@ namespace MIRAVEL.Hardware.Interface.Ede
         Angles = 2,
         Lift = 3,
         AnglesAndLift = 4,
-        TiltTemperature = 5
+        TiltTemperature = 5,
+        ExternalMode = 6,
+        Full = 7,
+        MasterMode = 8,
+        Minimum = 9,
+        Off = 10
     }
 
 

@@ -107,12 +107,12 @@ namespace MIRAVEL.Hardware.Interface.Video
         {
             IConfigurationManager tConfigurationManager = ConfigurationManager.Instance;
 
-            Profil = tConfigurationManager.GetValue(aConfigElementPrefix + ".VideoInfo.Profil", "");
-            FriendlyName = tConfigurationManager.GetValue(aConfigElementPrefix + ".VideoInfo.FriendlyName", "");
+            Profil = (string)tConfigurationManager.GetValue(aConfigElementPrefix + ".VideoInfo.Profil", "");
+            FriendlyName = (string)tConfigurationManager.GetValue(aConfigElementPrefix + ".VideoInfo.FriendlyName", "");
             Format =
                 (EShootingFormat)
                     tConfigurationManager.GetValue(aConfigElementPrefix + ".VideoInfo.Format", ((int)(-1)));
-            Bitrate = tConfigurationManager.GetValue(aConfigElementPrefix + ".VideoInfo.Bitrate", (Int32)(-1));
+            Bitrate = (int)tConfigurationManager.GetValue(aConfigElementPrefix + ".VideoInfo.Bitrate", (Int32)(-1));
             Resolution =
                 (EShootingResolution)
                     tConfigurationManager.GetValue(aConfigElementPrefix + ".VideoInfo.Resolution", (Int32)(-1));
@@ -174,8 +174,8 @@ namespace MIRAVEL.Hardware.Interface.Video
             {
                 return -1;
             }
-            int tIntFramerate1 = this.Framerate.ToComparableInteger();
-            int tIntFramerate2 = tDigVideoInfo.Framerate.ToComparableInteger();
+            int tIntFramerate1 = ShootingFramerate.ToComparableInteger(this.Framerate);
+            int tIntFramerate2 = ShootingFramerate.ToComparableInteger(tDigVideoInfo.Framerate);
             if (tIntFramerate1 > tIntFramerate2)
             {
                 return 1;
@@ -184,8 +184,8 @@ namespace MIRAVEL.Hardware.Interface.Video
             {
                 return -1;
             }
-            int tIntResolution1 = this.Resolution.ToComparableInteger();
-            int tIntResolution2 = tDigVideoInfo.Resolution.ToComparableInteger();
+            int tIntResolution1 = ShootingResolution.ToComparableInteger(this.Resolution);
+            int tIntResolution2 = ShootingResolution.ToComparableInteger(tDigVideoInfo.Resolution);
             if (tIntResolution1 > tIntResolution2)
             {
                 return 1;
@@ -194,8 +194,8 @@ namespace MIRAVEL.Hardware.Interface.Video
             {
                 return -1;
             }
-            int tIntFormat1 = this.Format.ToComparableInteger();
-            int tIntFormat2 = tDigVideoInfo.Format.ToComparableInteger();
+            int tIntFormat1 = ShootingFormat.ToComparableInteger(this.Format);
+            int tIntFormat2 = ShootingFormat.ToComparableInteger(tDigVideoInfo.Format);
             if (tIntFormat1 > tIntFormat2)
             {
                 return 1;

@@ -22,8 +22,16 @@ namespace MIRAVEL.Hardware.Interface.Video
         Search = 9,		    // suchen
         SearchFound = 10,	// gefunden
         StepBack = 11,		// Einzelbild zurück
-        StepForward = 12	// Einzelbild vor
-
+        StepForward = 12,	// Einzelbild vor
+        Continued = 13,
+        FreezeFrame = 14,
+        Inactive = 15,
+        PAUSE = 16,
+        Pause = 17,
+        RECORD = 18,
+        Ready = 19,
+        RecordPause = 20,
+        Running = 21
     }
 
 }

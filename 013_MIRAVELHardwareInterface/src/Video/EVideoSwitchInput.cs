@@ -12,5 +12,8 @@ namespace MIRAVEL.Hardware.Interface.Video
         Main = 0,            // Default: Camera for Horizontal inspection
         Lateral = 1,         // Lateral Camera for Connection Exploration (SiSt / XP / IBISWalk)
         Cutter = 2,          // Cutter, only Preview
+        kEthernetRxInput = 3,
+        kLateralInput = 4,
+        kMainInput = 5
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using MIRAVEL.Common.Interface.Video;
-using MIRAVEL.Measurement.Interface.Video;
 
 namespace MIRAVEL.Hardware.Interface.Video
 {

@@ -1,7 +1,6 @@
 using MIRAVEL.Common.Interface.Video;
 using MIRAVEL.Hardware.Interface.Common;
 using MIRAVEL.Measurement.Interface;
-using MIRAVEL.Measurement.Interface.Video;
 using System;
 
 

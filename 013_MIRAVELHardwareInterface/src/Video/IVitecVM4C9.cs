@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using MIRAVEL.Common.Interface.Video;
-using MIRAVEL.Measurement.Interface.Video;
 using MIRAVEL.Hardware.Interface.Common;
 using MIRAVEL.Measurement.Interface;
 

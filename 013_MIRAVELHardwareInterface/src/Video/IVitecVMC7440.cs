@@ -1,6 +1,5 @@
 using System;
 using MIRAVEL.Common.Interface.Video;
-using MIRAVEL.Measurement.Interface.Video;
 using MIRAVEL.Hardware.Interface.Common;
 using MIRAVEL.Measurement.Interface;
 

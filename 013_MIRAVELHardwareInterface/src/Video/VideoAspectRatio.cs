@@ -23,7 +23,12 @@ namespace MIRAVEL.Hardware.Interface.Video
             /// <summary>
             /// 6 : 4
             /// </summary>
-            ar6to4 = 3
+            ar6to4 = 3,
+            _16_9 = ar16to9,
+            _16by10 = 5,
+            _16by9 = ar16to9,
+            _4_3 = ar4to3,
+            _4by3 = ar4to3
         }
 
         /// <summary>

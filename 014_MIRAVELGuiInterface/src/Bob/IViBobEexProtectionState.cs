@@ -5,7 +5,7 @@ namespace MIRAVEL.Gui.Interface.Bob
     /// <summary>
     /// Eex status icon; it needs the pop-up panel manager to open its menu.
     /// </summary>
-    public interface IViBobEexProtectionState : IViBobBase
+    public interface IViBobEexProtectionState : IViBobBase, IViBobEexProtection
     {
         IPopUpMenuPanelManager PopUpMenuPanelManagingControl { set; }
 

@@ -3,7 +3,7 @@ namespace MIRAVEL.Gui.Interface.Bob
     /// <summary>
     /// Lift view; height value and unit text are set separately.
     /// </summary>
-    public interface IViBobLift : IViBobBase
+    public interface IViBobLift : IViBobBase, IViBobLiftForLiftCenter
     {
         IVmBobLift ViewModelLift { get; set; }
         bool TraktorHubeinrichtungVorhanden { get; set; }

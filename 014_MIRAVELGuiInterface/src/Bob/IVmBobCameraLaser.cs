@@ -1,5 +1,4 @@
 using MIRAVEL.Hardware.Interface.Common;
-using MIRAVEL.Hardware.Interface.Common.Outputs;
 
 namespace MIRAVEL.Gui.Interface.Bob
 {

@@ -1,7 +1,6 @@
 using System;
 using MIRAVEL.Common.Interface.Logging;
 using MIRAVEL.Common.Interface;
-using MIRAVEL.Hardware.Interface.Bob.CameraLightWeighted;
 
 namespace MIRAVEL.Gui.Interface.Bob
 {

@@ -1,5 +1,4 @@
 using MIRAVEL.Common.Interface;
-using MIRAVEL.Common.Interface.Limits;
 using MIRAVEL.Common.Interface.Logging;
 using MIRAVEL.Hardware.Interface.Bob;
 

@@ -1,4 +1,3 @@
-using MIRAVEL.Hardware.Interface.Bob.Bp10;
 
 namespace MIRAVEL.Gui.Interface.Bob
 {

@@ -4,5 +4,7 @@ namespace MIRAVEL.Gui.Interface.Common
     {
         Expand,
         Collapse,
+        Collapsed,
+        Expanded
     }
 }

@@ -12,6 +12,11 @@ namespace MIRAVEL.Gui.Interface.Common
         MoveXY,
         RotateRoll,
         RotatePitch,
-        RotateYaw
+        RotateYaw,
+        Down,
+        Left,
+        Right,
+        Rotate,
+        Up
     }
 }

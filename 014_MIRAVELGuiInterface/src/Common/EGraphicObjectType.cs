@@ -16,5 +16,6 @@ namespace MIRAVEL.Gui.Interface.Common
         Bend,
         Grid,
         RefenceMeasurementWindow,
+        ReferenceMeasurementWindow
     }
 }

@@ -8,5 +8,8 @@ namespace MIRAVEL.Gui.Interface.Common
         System,
         Video,
         Pressure,
+        ConfigTabPagePressure,
+        ConfigTabPageSystem,
+        ConfigTabPageVideo
     }
 }

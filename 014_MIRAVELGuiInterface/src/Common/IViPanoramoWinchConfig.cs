@@ -1,4 +1,5 @@
 using MIRAVEL.Gui.Interface.Device;
+using MIRAVEL.Hardware.Interface.Common;
 
 namespace MIRAVEL.Gui.Interface.Common
 {

@@ -17,6 +17,7 @@ namespace MIRAVEL.Gui.Interface.Dialogs
         /// <summary>
         /// Einblende-Effekt.
         /// </summary>
-        Blend
+        Blend,
+        Default
     }
 }

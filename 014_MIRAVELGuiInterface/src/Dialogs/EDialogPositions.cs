@@ -54,6 +54,24 @@ namespace MIRAVEL.Gui.Interface.Dialogs
         /// <summary>
         /// Das Dialogfenster wird ganz unten/rechts in das Elternfenster eingeblendet.
         /// </summary>
-        BottomRight
+        BottomRight,
+        BelowDocked,
+        Bottom_Left,
+        Bottom_Mid,
+        Bottom_Right,
+        Center,
+        CenterScreen,
+        LastlyUsedPosition,
+        MidMid,
+        Mid_Left,
+        Mid_Mid,
+        Mid_Right,
+        MiddleCenter,
+        RightOfMouseCursor,
+        RightTopRightBottom,
+        Top_Left,
+        Top_Mid,
+        Top_Right,
+        UnderEditControl
     }
 }

@@ -106,6 +106,26 @@ namespace MIRAVEL.Gui.Interface.Dialogs
         /// <summary>
         /// Licensing
         /// </summary>
-        License
+        License,
+        Certificate,
+        EexLogo,
+        EexProtectionConfirm,
+        Exclamation,
+        FatalError,
+        FraeserWarningOn,
+        Icon_Error,
+        Info,
+        Information,
+        LiftWarning,
+        PowerOff,
+        QUESTIONMARK,
+        Question,
+        TempomatAutoOff,
+        Verify2LaserFocusBad,
+        WARNING,
+        Warn,
+        WarningMB,
+        about,
+        warning
     }
 }

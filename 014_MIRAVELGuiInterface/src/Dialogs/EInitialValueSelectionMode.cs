@@ -24,6 +24,9 @@ namespace MIRAVEL.Gui.Interface.Dialogs
         /// <summary>
         /// Cursor at the end of the text
         /// </summary>
-        NoneCursorBehind
+        NoneCursorBehind,
+        CursorAtEnd,
+        Empty,
+        FirstLineSelected
     }
 }

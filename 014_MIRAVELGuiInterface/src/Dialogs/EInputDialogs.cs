@@ -14,6 +14,12 @@ namespace MIRAVEL.Gui.Interface.Dialogs
         String,
         Numeric,
         NumericStep,
-        DateTime
+        DateTime,
+        Driven_Distance,
+        InputDecimal,
+        InputLine,
+        InputWithChanged,
+        NumOnly,
+        RestrictedKeyboardNumeric
     }
 }

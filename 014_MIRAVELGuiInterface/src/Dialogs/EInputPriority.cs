@@ -44,5 +44,6 @@ namespace MIRAVEL.Gui.Interface.Dialogs
         /// AOKFZ-Protektion
         /// </summary>
         Configurable,
+        MandatoryInput = 5
     }
 }

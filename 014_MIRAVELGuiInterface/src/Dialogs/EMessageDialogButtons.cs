@@ -50,6 +50,10 @@ namespace MIRAVEL.Gui.Interface.Dialogs
         /// <summary>
         /// Abbruch
         /// </summary>
-        Cancel
+        Cancel,
+        Ok,
+        OkCancel,
+        YES_NO,
+        ok
     }
 }

@@ -39,6 +39,15 @@ namespace MIRAVEL.Gui.Interface.Dialogs
         /// <summary>
         /// Keine.
         /// </summary>
-        None
+        None,
+        ERROR,
+        Exclamation,
+        INFO,
+        Info,
+        OK,
+        OKOnly,
+        Stop,
+        UIEventDlg,
+        information
     }
 }

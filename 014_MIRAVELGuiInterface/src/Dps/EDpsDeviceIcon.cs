@@ -9,6 +9,14 @@ namespace MIRAVEL.Gui.Interface.Dps
         DpsBox,
         DpsCoupler,
         DpsBranch,
-        Waterline
+        Waterline,
+        Medium,
+        PressureAir,
+        PressureBranch,
+        PressureCoupler,
+        PressureMeter,
+        PressureWater,
+        PressureWaterline,
+        Small
     }
 }

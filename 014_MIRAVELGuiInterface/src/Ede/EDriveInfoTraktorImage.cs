@@ -59,5 +59,19 @@ namespace MIRAVEL.Gui.Interface.Ede
         /// Image with Brakes On (+ tempomat active)
         /// </summary>
         BrakePlusOn = 10,
+        Anchored = 11,
+        AnchoredActive = 12,
+        Brake = 13,
+        BrakeKoppelungBremse = 14,
+        BrakePlus_Active = 15,
+        Hold = 16,
+        Hold_Active = 17,
+        None = 18,
+        NotLoaded = 19,
+        NotLoadedActive = 20,
+        Reverse = 21,
+        ReverseActive = 22,
+        Reverse_Active = 23,
+        SecondBrakeCircle = 24
     }
 }

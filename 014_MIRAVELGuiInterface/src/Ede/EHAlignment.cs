@@ -18,6 +18,8 @@ namespace MIRAVEL.Gui.Interface.Ede
         /// <summary>
         /// Rechtsbündig
         /// </summary>
-        Far = 2
+        Far = 2,
+        Left = 3,
+        Right = 4
     }
 }

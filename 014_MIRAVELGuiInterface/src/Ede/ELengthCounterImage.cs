@@ -10,6 +10,15 @@ namespace MIRAVEL.Gui.Interface.Ede
         /// </summary>
         NoImage = 0,
         Traktor = 1,
-        ElectricPush = 2
+        ElectricPush = 2,
+        Drive = 3,
+        EJoystickCameraElectricPush = 4,
+        EJoystickCameraTraktor = 5,
+        ELengthCounterImageConnected = 6,
+        FKT = 7,
+        LC1 = 8,
+        SmallCameraIcon = 9,
+        Steering = 10,
+        Winch = 11
     }
 }

@@ -13,6 +13,16 @@ namespace MIRAVEL.Gui.Interface.Ede
         RearCameraAutomaticOnCameraOn = 2,
         RearCameraAutomaticOnCameraOff = 3,
         RearCameraAutomaticAtStoppedRecordingOnCameraOn = 4,
-        RearCameraAutomaticAtStoppedRecordingOnCameraOff = 5
+        RearCameraAutomaticAtStoppedRecordingOnCameraOff = 5,
+        AutoReverseModeOff = 6,
+        AutoReverseModeOn = 7,
+        AutoVideoModeOff = 8,
+        AutoVideoModeOn = 9,
+        ManualOff = 10,
+        ManualOn = 11,
+        RearCameraOffWithAnalogMotionDetection = 12,
+        RearCameraOffWithAutomaticLight = 13,
+        RearCameraOnWithAnalogMotionDetection = 14,
+        RearCameraOnWithAutomaticLight = 15
     }
 }

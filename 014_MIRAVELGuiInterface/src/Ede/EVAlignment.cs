@@ -10,6 +10,7 @@ namespace MIRAVEL.Gui.Interface.Ede
         /// </summary>
         Top = 0,
         Middle = 1,
-        Bottom = 2
+        Bottom = 2,
+        Center = 3
     }
 }

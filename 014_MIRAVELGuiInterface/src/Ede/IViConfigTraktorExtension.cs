@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using MIRAVEL.Common.Interface.Bob;
 using MIRAVEL.Common.Interface;
 using MIRAVEL.Gui.Interface.Common;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using MIRAVEL.Common.Interface;
-using MIRAVEL.Common.Interface.Bob;
 
 namespace MIRAVEL.Gui.Interface.Ede
 {

@@ -10,7 +10,14 @@ namespace MIRAVEL.Gui.Interface.Ede
         Info,
         Running,
         Cancle,
-        Finished
+        Finished,
+        LeaveProcess,
+        ProcessFinished,
+        Start,
+        StartProcess,
+        Stop,
+        Stopped,
+        WaitForConfirmation
     }
 
     /// <summary>

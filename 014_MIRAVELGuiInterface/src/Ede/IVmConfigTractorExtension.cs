@@ -1,6 +1,5 @@
 using MIRAVEL.Hardware.Interface.Bob;
 using MIRAVEL.Common.Interface;
-using MIRAVEL.Common.Interface.Bob;
 
 namespace MIRAVEL.Gui.Interface.Ede
 {

@@ -14,6 +14,14 @@ namespace MIRAVEL.Gui.Interface.Measurement
         Calculate = 6,
         Back = 7,
         Apply = 8,
-        Cancel = 9
+        Cancel = 9,
+        Abort = 10,
+        Calc = 11,
+        Home = 12,
+        Measure = 13,
+        NoButtonText = 14,
+        Ok = 15,
+        OkumPos = 16,
+        Snapshot = 17
     }
 }

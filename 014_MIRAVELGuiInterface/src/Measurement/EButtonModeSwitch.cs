@@ -1,4 +1,6 @@
 namespace MIRAVEL.Gui.Interface.Measurement
 {
-    public enum EButtonModeSwitch { Start,Stop,Switch }
+    public enum EButtonModeSwitch { Start,Stop,Switch,
+        Normal
+    }
 }

@@ -3,6 +3,8 @@ namespace MIRAVEL.Gui.Interface.Measurement
     public enum EDamageCameraMeasurementType
     {
         CommonCameraMeasurement,
-        TwoLaser
+        TwoLaser,
+        CameraMeasurement,
+        TwoLaserCamera
     }
 }

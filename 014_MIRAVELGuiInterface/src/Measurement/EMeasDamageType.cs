@@ -9,6 +9,9 @@ namespace MIRAVEL.Gui.Interface.Measurement
     {
         Object = 1,
         Damage = 2,
-        Misalignment = 3
+        Misalignment = 3,
+        Gap = 4,
+        HazardousLocation = 5,
+        Location = 6
     }
 }

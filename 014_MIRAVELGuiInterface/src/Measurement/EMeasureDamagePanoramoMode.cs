@@ -9,6 +9,7 @@ namespace MIRAVEL.Gui.Interface.Measurement
         Track = 1,
         TrackPerspective = 2,
         Object3D = 3,
-        Perspective = 4
+        Perspective = 4,
+        MeasureCircumference = 5
     }
 }

@@ -8,5 +8,9 @@ namespace MIRAVEL.Gui.Interface.Measurement
     Unknown,
     Diameter,
     Deformation,
+    DEFORMATION,
+    DIAMETER,
+    MaxiChecker,
+    Profile
   }
 }

@@ -7,5 +7,8 @@ namespace MIRAVEL.Gui.Interface.Measurement
     /// </summary>
     Manually,
     Automatic,
+    AUTOMATIC,
+    MANUAL,
+    Manual
   }
 }

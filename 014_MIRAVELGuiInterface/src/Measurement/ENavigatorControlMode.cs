@@ -12,6 +12,13 @@ namespace MIRAVEL.Gui.Interface.Measurement
         /// <summary> Damage </summary>
         Damage,
         /// <summary> Check 2 laser focus </summary>
-        Verify2LaserFocus
+        Verify2LaserFocus,
+        Focus,
+        ImageMeasure3D,
+        Measurement_Calibration2LaserCameraLiveImage,
+        Navigator,
+        None,
+        RecordingStopButtonVisible,
+        Zoom
     }
 }

@@ -7,6 +7,9 @@ namespace MIRAVEL.Gui.Interface.Measurement
   {
     NotVerified,
     Okay,
-    Bad
+    Bad,
+    NotUsed,
+    Verified,
+    VerifyOk
   }
 }

@@ -20,6 +20,12 @@ namespace MIRAVEL.Gui.Interface.Measurement
 
     /// <summary> Status Intialisierung fertig: Laser defekt </summary>
     Init_Done_LaserBad,
-     
+    Bad,
+    Begin,
+    InitDoing,
+    KameraCheckedBad,
+    KameraCheckedGood,
+    StartVerify2LaserFocus,
+    Verified
   }
 }

@@ -8,5 +8,9 @@ namespace MIRAVEL.Gui.Interface.Measurement
     Stop,
     Record,
     RecordPause,
+    Off,
+    On,
+    Pause,
+    Recording
   }
 }

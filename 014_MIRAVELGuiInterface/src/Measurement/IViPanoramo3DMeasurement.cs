@@ -1,5 +1,4 @@
 using MIRAVEL.Common.Interface;
-using MIRAVEL.Gui.Interface.Panoramo;
 
 using System.Diagnostics.CodeAnalysis;
 

@@ -5,7 +5,6 @@ using MIRAVEL.Common.Interface;
 using MIRAVEL.Common.Interface.Panoramo;
 using MIRAVEL.Gui.Interface.Common;
 
-using MIRAVEL.Gui.Interface.Panoramo;
 
 namespace MIRAVEL.Gui.Interface.Measurement
 {

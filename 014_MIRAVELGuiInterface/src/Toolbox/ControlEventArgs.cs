@@ -10,7 +10,13 @@ namespace MIRAVEL.Gui.Interface.Toolbox
         Info,
         Warning,
         Error,
-        ConfigError
+        ConfigError,
+        ErrorConfigMessage = 6,
+        ErrorMessage = 7,
+        InfoMessage = 8,
+        NoMessage = 9,
+        OkMessage = 10,
+        WarningMessage = 11
     }
 
     public delegate void EditControlMessageHandler(object aSender, EditControlMessageEventArgs aEditControlMessageEventArgs);

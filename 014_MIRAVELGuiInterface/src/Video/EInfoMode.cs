@@ -10,6 +10,8 @@ namespace MIRAVEL.Gui.Interface.Video
         /// Numbers are fixed because the choice is also stored as a program option.
         /// </summary>
         MemoryCapacity = 0,
-        RemainingRecordTime = 1
+        RemainingRecordTime = 1,
+        All = 2,
+        RecorderTimeOnly = 3
     }
 }

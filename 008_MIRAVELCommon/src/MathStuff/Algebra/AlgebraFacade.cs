@@ -203,7 +203,7 @@ namespace MIRAVEL.Common.MathStuff.Algebra
 
         #region IIPoint3DToPoint3D
 
-        public Point3D ToPoint3D(IPoint3D aPoint)
+        public System.Windows.Media.Media3D.Point3D ToPoint3D(IPoint3D aPoint)
         {
             return Point3DTools.ToPoint3D(aPoint);
         }
@@ -225,7 +225,7 @@ namespace MIRAVEL.Common.MathStuff.Algebra
         /// The path length comes from a builder-created adder, not directly from the container, so
         /// all overloads share whatever configuration the builder applies.
         /// </summary>
-        public double GetLength(System.Collections.Generic.IEnumerable<Point3D> aPositions)
+        public double GetLength(System.Collections.Generic.IEnumerable<System.Windows.Media.Media3D.Point3D> aPositions)
         {
             return LengthAdder.GetLength(aPositions);
         }

@@ -4,7 +4,6 @@ using MIRAVEL.Common.Interface.Container;
 using MIRAVEL.Common.Interface.MathStuff;
 using MIRAVEL.Common.Interface.MathStuff.Algebra;
 using MIRAVEL.Common.MathStuff.Algebra.Point3D.Common;
-using MIRAVEL.Common.MathStuff.Algebra.Vector3D;
 
 namespace MIRAVEL.Common.MathStuff.Algebra
 {

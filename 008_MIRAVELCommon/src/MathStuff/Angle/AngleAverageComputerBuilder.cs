@@ -14,10 +14,10 @@ namespace MIRAVEL.Common.MathStuff.Angle
         private readonly ISummaryStatisticsComputerFactory m_SummaryStatisticsComputerFactory;
         private readonly MIRAVEL.Common.Interface.MathStuff.IAngleFactory m_AngleFactory;
 
-        public AngleAverageComputerBuilder([Microsoft.Practices.Unity.Dependency] IAngleAverageComputerFactory aAngleAverageComputerFactory,
-                                           [Microsoft.Practices.Unity.Dependency] IAngleValueNormalizerFactory aAngleValueNormalizerFactory,
-                                           [Microsoft.Practices.Unity.Dependency] ISummaryStatisticsComputerFactory aSummaryStatisticsComputerFactory,
-                                           [Microsoft.Practices.Unity.Dependency] MIRAVEL.Common.Interface.MathStuff.IAngleFactory aAngleFactory)
+        public AngleAverageComputerBuilder([Unity.Dependency] IAngleAverageComputerFactory aAngleAverageComputerFactory,
+                                           [Unity.Dependency] IAngleValueNormalizerFactory aAngleValueNormalizerFactory,
+                                           [Unity.Dependency] ISummaryStatisticsComputerFactory aSummaryStatisticsComputerFactory,
+                                           [Unity.Dependency] MIRAVEL.Common.Interface.MathStuff.IAngleFactory aAngleFactory)
         {
             m_AngleAverageComputerFactory = aAngleAverageComputerFactory;
             m_AngleValueNormalizerFactory = aAngleValueNormalizerFactory;

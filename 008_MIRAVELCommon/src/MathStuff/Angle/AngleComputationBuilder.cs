@@ -14,7 +14,7 @@ namespace MIRAVEL.Common.MathStuff.Angle
         private readonly IAngleFactory m_AngleFactory;
         private readonly IMath m_MathProxy;
 
-        public AngleComputationBuilder([Microsoft.Practices.Unity.Dependency] IAngleComputationFactory aAngleComputationFactory, [Microsoft.Practices.Unity.Dependency] IAngleFactory aAngleFactory, [Microsoft.Practices.Unity.Dependency] IMath aMathProxy)
+        public AngleComputationBuilder([Unity.Dependency] IAngleComputationFactory aAngleComputationFactory, [Unity.Dependency] IAngleFactory aAngleFactory, [Unity.Dependency] IMath aMathProxy)
         {
             m_AngleComputationFactory = aAngleComputationFactory;
             m_AngleFactory = aAngleFactory;

@@ -2,7 +2,7 @@ using MIRAVEL.Common.Interface.MathStuff;
 using MIRAVEL.Common.Interface.MathStuff.Angle;
 using MIRAVEL.Common.Interface.NetProxy.System;
 using MIRAVEL.Common.Interface.Rule.Condition.Double;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace MIRAVEL.Common.MathStuff.Angle
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using MIRAVEL.Common.Interface.Container;
 using MIRAVEL.Common.Interface.MathStuff;
 using MIRAVEL.Common.Interface.MathStuff.Geometry;
-using Microsoft.Practices.Prism;
 
 namespace MIRAVEL.Common.MathStuff.Geometry
 {

@@ -3,7 +3,7 @@ using MIRAVEL.Common.Interface.MathStuff.Algebra.Point2D;
 using MIRAVEL.Common.Interface.MathStuff.Angle;
 using MIRAVEL.Common.Interface.MathStuff.PolarCoordinates;
 using MIRAVEL.Common.MathStuff.PolarCoordinates;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace MIRAVEL.Common.MathStuff.PolarCoordinates
 {

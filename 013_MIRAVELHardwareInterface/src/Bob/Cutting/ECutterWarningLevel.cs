@@ -8,5 +8,10 @@ namespace MIRAVEL.Hardware.Interface.Bob.Cutting
         None,
         Warning,
         Critical,
+        CutterOff,
+        Danger,
+        Normal,
+        Ok,
+        Power
     }
 }

@@ -8,6 +8,13 @@ namespace MIRAVEL.Hardware.Interface.Bob.Cutting
         Stop = 0,
         Move = 1,
         Cutting = 2,
-        None = 3
+        None = 3,
+        Cutter = 4,
+        MIXED = 5,
+        MOVE = 6,
+        Manual = 7,
+        READY_FOR_CUTTING = 8,
+        STOPPED = 9,
+        Winch = 10
     }
 }

@@ -14,5 +14,11 @@ namespace MIRAVEL.Hardware.Interface.Bob.JoystickStrategy
         ButtonDef6 = 5,
         ButtonLeft = 6,
         ButtonRight = 7,
+        A = 8,
+        B = 9,
+        C = 10,
+        D = 11,
+        E = 12,
+        F = 13
     }
 }

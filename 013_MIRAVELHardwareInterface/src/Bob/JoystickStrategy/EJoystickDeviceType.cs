@@ -4,6 +4,7 @@ namespace MIRAVEL.Hardware.Interface.Bob.JoystickStrategy
     {
         Unknown = 0,
         Joystick = 1,
-        GamePad = 2
+        GamePad = 2,
+        XBOX_360_JOYSTICK = 3
     }
 }

@@ -11,20 +11,42 @@ namespace MIRAVEL.Hardware.Interface.Bob.JoystickStrategy
 	public enum EJoystickMasterMode
 	{
 		MasterModeLisy = 0,
-		MasterModeTractor
+		MasterModeTractor,
+		Fahrzeug0 = 2,
+		Fahrzeug1 = 3,
+		Gantry = 4,
+		Lisy = 5,
+		NoMaster = 6,
+		Tractor = 7
 	}
 
 	public enum EJoystickLisyMode
 	{
 		ModeLisyStandardF0 = 0,
 		ModeLisyFunnelF1,
-		ModeLisyPropF2
+		ModeLisyPropF2,
+		F0 = 3,
+		F1 = 4,
+		F2 = 5,
+		FocalLength = 6,
+		Lateral = 7,
+		LengthCounter = 8,
+		MasterInspectionMode = 9,
+		Off = 10,
+		PositioningMode = 11,
+		Push = 12,
+		PushMode = 13,
+		Standard = 14
 	}
 
 	public enum EJoystickSensivityMode
 	{
 		SensivityModeManual = 0,
-		SensivityModeAuto
+		SensivityModeAuto,
+		Manual = 2,
+		Standard = 3,
+		eAuto = 4,
+		eMan = 5
 	}
 
 	public enum EJoystickSensivityType

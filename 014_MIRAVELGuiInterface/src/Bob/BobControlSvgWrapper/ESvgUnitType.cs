@@ -8,5 +8,11 @@ namespace MIRAVEL.Gui.Interface.Bob.BobControlSvgWrapper
         None,
         Pixel,
         Millimeter,
+        Centimeter,
+        NotDefined,
+        Ratio,
+        mm,
+        px,
+        svg_UnitType_Pixel
     }
 }

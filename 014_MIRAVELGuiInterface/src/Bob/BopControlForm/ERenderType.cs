@@ -8,5 +8,9 @@ namespace MIRAVEL.Gui.Interface.Bob.BopControlForm
         None,
         Image,
         Svg,
+        Bitmap,
+        Device,
+        PicBox,
+        ReanderChartOfBobRollAngle
     }
 }

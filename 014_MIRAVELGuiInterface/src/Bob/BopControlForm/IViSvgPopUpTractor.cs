@@ -3,7 +3,7 @@ namespace MIRAVEL.Gui.Interface.Bob.BopControlForm
     /// <summary>
     /// Tractor pop-up combining tractor settings, lateral guide and cutter views.
     /// </summary>
-    public interface IViSvgPopUpTractor : ITouchPanelPopUp
+    public interface IViSvgPopUpTractor : ITouchPanelPopUp, IViBobTractorSettings, IViBobLisy
     {
         IVmPopUpTractor ViewModelPopUpTractor { get; set; }
         IVmBobTractorSettings ViewModelTractorSettings { get; set; }

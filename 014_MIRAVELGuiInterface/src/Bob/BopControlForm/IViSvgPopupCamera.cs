@@ -5,7 +5,7 @@ namespace MIRAVEL.Gui.Interface.Bob.BopControlForm
     /// <summary>
     /// Camera pop-up with laser, tilt mode and light extension controls.
     /// </summary>
-    public interface IViSvgPopupCamera : ITouchPanelPopUp
+    public interface IViSvgPopupCamera : ITouchPanelPopUp, System.ComponentModel.ISynchronizeInvoke
     {
         IVmSvgPopupCamera ViewModelPopupSvgCamera { get; set; }
         IVmBobCameraLaser ViewModelBobCameraLaser { get; set; }

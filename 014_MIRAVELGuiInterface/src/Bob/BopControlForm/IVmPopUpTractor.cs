@@ -1,6 +1,5 @@
 using MIRAVEL.Common.Interface;
 using MIRAVEL.Hardware.Interface.Bob;
-using MIRAVEL.Hardware.Interface.Bob.Bp10;
 using IVmSvgPopup = MIRAVEL.Gui.Interface.Bob.BopControlForm.IVmSvgPopup;
 
 namespace MIRAVEL.Gui.Interface.Bob.BopControlForm

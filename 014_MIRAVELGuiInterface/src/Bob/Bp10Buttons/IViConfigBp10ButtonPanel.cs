@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using MIRAVEL.Hardware.Interface.Bob.Button;
 
 namespace MIRAVEL.Gui.Interface.Bob.Bp10Buttons
 {

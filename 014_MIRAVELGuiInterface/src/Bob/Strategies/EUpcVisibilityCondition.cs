@@ -7,6 +7,12 @@ namespace MIRAVEL.Gui.Interface.Bob.Strategies
     {
         OnUpcAvailable,
         OnMissingCameraDirectionAndUpcAvailable,
-        OnCamaraDirectionAndUpcAvailable
+        OnCamaraDirectionAndUpcAvailable,
+        LightToggle,
+        MissingCameraViewingDirection,
+        Rxd2AndFromTypeFahrpanelIsAvailable,
+        UpcAvailability,
+        UpcNotFoldedOut,
+        ViewingDirectionAvailable
     }
 }

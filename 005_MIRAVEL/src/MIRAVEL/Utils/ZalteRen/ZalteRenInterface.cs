@@ -239,6 +239,7 @@ namespace MIRAVEL.Utils.ZalteRen
     public enum EVideoplayerType
     {
         AnyPlayer = 0,
+        NotSet = AnyPlayer,
         DirectShowPlayer = 1,
         MediafoundationPlayer = 2
     }

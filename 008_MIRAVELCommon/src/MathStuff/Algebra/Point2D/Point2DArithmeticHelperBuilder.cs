@@ -1,6 +1,6 @@
 using MIRAVEL.Common.Interface.MathStuff.Algebra.Point2D;
 using MIRAVEL.Common.Interface.NetProxy.System;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace MIRAVEL.Common.MathStuff.Algebra.Point2D
 {

@@ -4,7 +4,7 @@ using MIRAVEL.Common.Interface.MathStuff.Algebra;
 using MIRAVEL.Common.Interface.MathStuff.Algebra.Point3D.Common;
 using MIRAVEL.Common.Interface.MathStuff.Computation.Position;
 using MIRAVEL.Common.MathStuff.Algebra.Point3D.Common;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace MIRAVEL.Common.MathStuff.Computation.Position
 {

@@ -1,7 +1,7 @@
 using MIRAVEL.Common.Interface.MathStuff;
 using MIRAVEL.Common.Interface.MathStuff.Algebra;
 using MIRAVEL.Common.Interface.MathStuff.Computation.Position;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace MIRAVEL.Common.MathStuff.Computation.Position
 {

@@ -1,6 +1,6 @@
 namespace MIRAVEL.Common.MathStuff.Computation.Tilt
 {
-    using Microsoft.Practices.Unity;
+    using Unity;
 
     using MIRAVEL.Common.Interface.MathStuff;
     using MIRAVEL.Common.Interface.MathStuff.Computation.Tilt;

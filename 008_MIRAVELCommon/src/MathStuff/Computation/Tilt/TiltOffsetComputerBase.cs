@@ -3,7 +3,7 @@ using MIRAVEL.Common.Interface.MathStuff.Angle;
 using MIRAVEL.Common.Interface.MathStuff.Computation;
 using MIRAVEL.Common.Interface.MathStuff.Computation.Tilt;
 using MIRAVEL.Common.Interface.MathStuff.Geometry.RightTriangle;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace MIRAVEL.Common.MathStuff.Computation.Tilt
 {

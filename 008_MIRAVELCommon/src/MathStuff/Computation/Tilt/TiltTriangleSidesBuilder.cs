@@ -1,6 +1,6 @@
 using MIRAVEL.Common.Interface.MathStuff.Geometry.RightTriangle;
 using MIRAVEL.Common.Interface.MathStuff.Computation.Tilt;
-using Microsoft.Practices.Unity;
+using Unity;
 namespace MIRAVEL.Common.MathStuff.Computation.Tilt
 {
     /// <summary>

@@ -1,5 +1,5 @@
 using MIRAVEL.Common.Interface.NetProxy.System;
-using Microsoft.Practices.Unity;
+using Unity;
 using MIRAVEL.Common.Interface.MathStuff.Geometry.RightTriangle;
 
 namespace MIRAVEL.Common.MathStuff.Geometry.RightTriangle

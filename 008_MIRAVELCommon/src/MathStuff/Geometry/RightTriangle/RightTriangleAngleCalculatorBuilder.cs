@@ -1,4 +1,4 @@
-using Microsoft.Practices.Unity;
+using Unity;
 using MIRAVEL.Common.Interface.MathStuff;
 using MIRAVEL.Common.Interface.MathStuff.Geometry.RightTriangle;
 

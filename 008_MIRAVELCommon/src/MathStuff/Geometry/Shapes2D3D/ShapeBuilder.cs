@@ -21,13 +21,13 @@ namespace MIRAVEL.Common.MathStuff.Geometry.Shapes2D3D
 		/// built.
 		/// </summary>
 		public ShapeBuilder(
-			[Microsoft.Practices.Unity.Dependency] MIRAVEL.Common.Interface.MathStuff.Geometry.Shapes2D3D.IShapeFactory aShapeFactory,
-			[Microsoft.Practices.Unity.Dependency] MIRAVEL.Common.Interface.MathStuff.IPoint3DDoubleFactory aPoint3DFactory,
-			[Microsoft.Practices.Unity.Dependency] MIRAVEL.Common.Interface.MathStuff.IVector3DDoubleFactory aVector3DFactory,
-			[Microsoft.Practices.Unity.Dependency] MIRAVEL.Common.Interface.MathStuff.Algebra.Point2D.IPoint2DFactory aPoint2DFactory,
-			[Microsoft.Practices.Unity.Dependency] MIRAVEL.Common.Interface.MathStuff.IAngleFactory aAngleFactory,
-			[Microsoft.Practices.Unity.Dependency] MIRAVEL.Common.Interface.MathStuff.Geometry.Shapes2D3D.IBSplineControlPointFactory aControlPointFactory,
-			[Microsoft.Practices.Unity.Dependency] MIRAVEL.Common.Interface.MathStuff.Geometry.Shapes2D3D.Parameters.IShapeParametersRectangle2DConverter aParametersRectangle2DConverter
+			[Unity.Dependency] MIRAVEL.Common.Interface.MathStuff.Geometry.Shapes2D3D.IShapeFactory aShapeFactory,
+			[Unity.Dependency] MIRAVEL.Common.Interface.MathStuff.IPoint3DDoubleFactory aPoint3DFactory,
+			[Unity.Dependency] MIRAVEL.Common.Interface.MathStuff.IVector3DDoubleFactory aVector3DFactory,
+			[Unity.Dependency] MIRAVEL.Common.Interface.MathStuff.Algebra.Point2D.IPoint2DFactory aPoint2DFactory,
+			[Unity.Dependency] MIRAVEL.Common.Interface.MathStuff.IAngleFactory aAngleFactory,
+			[Unity.Dependency] MIRAVEL.Common.Interface.MathStuff.Geometry.Shapes2D3D.IBSplineControlPointFactory aControlPointFactory,
+			[Unity.Dependency] MIRAVEL.Common.Interface.MathStuff.Geometry.Shapes2D3D.Parameters.IShapeParametersRectangle2DConverter aParametersRectangle2DConverter
 		)
 		{
 			m_ShapeFactory = aShapeFactory;

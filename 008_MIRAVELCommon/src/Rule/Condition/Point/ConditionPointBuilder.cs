@@ -3,7 +3,7 @@ using MIRAVEL.Common.Interface.Rule.Condition;
 using MIRAVEL.Common.Interface.Rule.Condition.Comparable;
 using MIRAVEL.Common.Interface.Rule.Condition.Point;
 using System;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace MIRAVEL.Common.Rule.Condition.Point
 {

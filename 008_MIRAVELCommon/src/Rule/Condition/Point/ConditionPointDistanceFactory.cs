@@ -4,7 +4,7 @@ using MIRAVEL.Common.Interface.MathStuff.Algebra.Point3D.Common;
 using MIRAVEL.Common.Interface.Rule.Condition.Point3D;
 using MIRAVEL.Common.Interface.Rule.Condition.Point;
 using System;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace MIRAVEL.Common.Rule.Condition.Point
 {

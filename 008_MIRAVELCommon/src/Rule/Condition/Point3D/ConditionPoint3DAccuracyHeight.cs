@@ -5,6 +5,7 @@ using System;
 
 namespace MIRAVEL.Common.Rule.Condition.Point3D
 {
+using Boolean = System.Boolean; // the namespace MIRAVEL.Common.Rule.Condition.Boolean hides the type
 /// <summary>
 /// Checks a point's height accuracy grade through the given condition.
 /// </summary>

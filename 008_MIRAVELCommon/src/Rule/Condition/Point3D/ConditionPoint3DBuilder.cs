@@ -12,6 +12,7 @@ using MIRAVEL.Common.Interface.Rule.Condition.CoordinateAccuracy;
 
 namespace MIRAVEL.Common.Rule.Condition.Point3D
 {
+using Double = System.Double; // the namespace MIRAVEL.Common.Rule.Condition.Double hides the type
 /// <summary>
 /// Combines the lower-level point, double and boolean factories into the named rules used for
 /// manhole points.

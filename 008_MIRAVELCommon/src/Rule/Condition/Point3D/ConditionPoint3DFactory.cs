@@ -8,6 +8,7 @@ using MIRAVEL.Common.Interface;
 using MIRAVEL.Common.Interface.Rule.Condition.Double;
 namespace MIRAVEL.Common.Rule.Condition.Point3D
 {
+using Boolean = System.Boolean; // the namespace MIRAVEL.Common.Rule.Condition.Boolean hides the type
 /// <summary>
 /// Creates the concrete point conditions; each call returns a new instance and keeps no state.
 /// </summary>

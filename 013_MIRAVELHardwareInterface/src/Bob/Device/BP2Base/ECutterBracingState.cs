@@ -6,6 +6,8 @@ namespace MIRAVEL.Hardware.Interface.Bob.Device.BP2Base
     public enum ECutterBracingState
     {
         Off = 0,
-        On = 1,   
+        On = 1,
+        None = 2,
+        TractorBraced = 3
     }
 }

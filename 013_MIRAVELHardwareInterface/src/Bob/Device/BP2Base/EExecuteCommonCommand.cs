@@ -34,5 +34,6 @@ namespace MIRAVEL.Hardware.Interface.Bob.Device.BP2Base
         DpsSatellitePackerFill = 76,
         DpsSatellitePackerHold = 77,
         DpsSatellitePackerEvacuate = 78,
+        DeactivateExProtect = 79
     }
 }

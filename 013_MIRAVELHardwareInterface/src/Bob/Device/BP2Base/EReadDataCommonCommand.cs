@@ -19,5 +19,6 @@ namespace MIRAVEL.Hardware.Interface.Bob.Device.BP2Base
         ExtensionKitInfo = 40,
         DpsInfo = 41,
         DpsData = 42,
+        HashValue = 43
     }
 }

@@ -10,7 +10,9 @@ namespace MIRAVEL.Hardware.Interface.Ede.Device.MIRAVEL79
     public enum EEde79DateFormat
     {
         MMDDYY = 0,
-        DDMMYY = 1
+        DDMMYY = 1,
+        DayMonthYear = 2,
+        Format_ddmmmyy = 3
     }
 
     /// <summary>
@@ -36,7 +38,32 @@ namespace MIRAVEL.Hardware.Interface.Ede.Device.MIRAVEL79
         magenta = 16,
         rot = 17,
         gruengelb = 18,
-        hellgrau = 19
+        hellgrau = 19,
+        Black = 20,
+        Blue = 21,
+        DarkBlue = 22,
+        DarkBlue2 = 23,
+        DarkGray = 24,
+        Gray = 25,
+        Green = 26,
+        LightBlue = 27,
+        Magenta = 28,
+        NavyBlue = 29,
+        Olive = 30,
+        Orange = 31,
+        Salmon = 32,
+        WaterBlue = 33,
+        White = 34,
+        Yellow = 35,
+        black = 36,
+        blue = 37,
+        blueGreen = 38,
+        darkblue = 39,
+        gray = 40,
+        green = 41,
+        red = 42,
+        white = 43,
+        yellow = 44
     }
 
     /// <summary>
@@ -57,7 +84,8 @@ namespace MIRAVEL.Hardware.Interface.Ede.Device.MIRAVEL79
         FIN = 10,
         ELL = 11,
         SWE = 12,
-        POR = 13
+        POR = 13,
+        English = 14
     }
 
     public enum EEde79TempUnit
@@ -72,7 +100,19 @@ namespace MIRAVEL.Hardware.Interface.Ede.Device.MIRAVEL79
     public enum EEde79Toggle
     {
         On = 1,
-        Off = 0
+        Off = 0,
+        C4_37_30 = Off,
+        C4_37_31 = On,
+        Hide = Off,
+        OFF = Off,
+        ON = On,
+        Show = On,
+        TOGGLE_OFF = Off,
+        TOGGLE_ON = On,
+        eEde79Toggle_Off = Off,
+        eEde79Toggle_On = On,
+        off = Off,
+        on = On
     }
    
     /// <summary>
@@ -89,7 +129,12 @@ namespace MIRAVEL.Hardware.Interface.Ede.Device.MIRAVEL79
     public enum ELCUnit
     {
         ft = 3,
-        m = 4
+        m = 4,
+        Feet = 5,
+        LCUft = 6,
+        MMPERS = 7,
+        Meter = 8,
+        NotDefined = 9
     }
  
     /// <summary>

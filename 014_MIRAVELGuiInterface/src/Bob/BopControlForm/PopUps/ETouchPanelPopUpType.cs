@@ -6,6 +6,10 @@ namespace MIRAVEL.Gui.Interface.Bob.BopControlForm.PopUps
     public enum ETouchPanelPopUpType
     {
         MainMenu,
-        SubMenu
+        SubMenu,
+        Main,
+        SubMenu_Level_2,
+        TouchPanelPopUp,
+        Unknown
     }
 }

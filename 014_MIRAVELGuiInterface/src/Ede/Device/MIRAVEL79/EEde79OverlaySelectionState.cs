@@ -10,6 +10,7 @@ namespace MIRAVEL.Gui.Interface.Ede.Device.MIRAVEL79
         /// </summary>
         NotSelected = 0,
         Selected = 1,
-        SelectedMaster = 2
+        SelectedMaster = 2,
+        Master = 3
     }
 }

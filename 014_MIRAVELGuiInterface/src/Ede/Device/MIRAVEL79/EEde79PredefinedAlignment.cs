@@ -9,6 +9,7 @@ namespace MIRAVEL.Gui.Interface.Ede.Device.MIRAVEL79
         /// AllDown is zero and is the default predefined alignment.
         /// </summary>
         AllDown = 0,
-        UpDown = 1
+        UpDown = 1,
+        Normal = 2
     }
 }

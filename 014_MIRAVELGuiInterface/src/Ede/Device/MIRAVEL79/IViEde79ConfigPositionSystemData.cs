@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using MIRAVEL.Common.Interface.Converters;
 using MIRAVEL.Hardware.Interface.Common;
 using MIRAVEL.Hardware.Interface.Ede;
 

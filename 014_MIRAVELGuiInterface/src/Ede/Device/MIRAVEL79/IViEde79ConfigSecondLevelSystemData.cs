@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using MIRAVEL.Hardware.Interface.Common;
 using MIRAVEL.Hardware.Interface.Ede.Device.MIRAVEL79;
-using MIRAVEL.Common.Interface.Converters;
 using MIRAVEL.Common.Interface;
 
 namespace MIRAVEL.Gui.Interface.Ede.Device.MIRAVEL79

@@ -1,7 +1,6 @@
 using MIRAVEL.Gui.Interface.Ede.Device.MIRAVEL79;
 using MIRAVEL.Hardware.Interface;
 using MIRAVEL.Hardware.Interface.Common;
-using MIRAVEL.Hardware.Interface.Plc;
 using MIRAVEL.Hardware.Interface.Ede.Device.MIRAVEL79;
 using MIRAVEL.Hardware.Interface.Ede.Device.zennoNex;
 

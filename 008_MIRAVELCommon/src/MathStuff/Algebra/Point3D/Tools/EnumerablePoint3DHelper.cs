@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using MIRAVEL.Common.Interface.MathStuff.Algebra.Point3D.Tools;
 using MIRAVEL.Common.Interface.MathStuff;
 using MIRAVEL.Common.Interface.MathStuff.Algebra.Point3D.Wrapper;
-using Microsoft.Practices.ObjectBuilder2;
+using System.Linq;
 
 namespace MIRAVEL.Common.MathStuff.Algebra.Point3D.Tools
 {
@@ -35,7 +35,7 @@ namespace MIRAVEL.Common.MathStuff.Algebra.Point3D.Tools
         public IEnumerable<IPoint3D> CreateZZeroWrappedPoint3Ds(IEnumerable<IPoint3D> aPoint3Ds)
         {
             var lZZeroWrappedPoint3Ds = new List<IPoint3D>();
-            aPoint3Ds.ForEach(p => lZZeroWrappedPoint3Ds.Add((IPoint3D) m_Point3DWrapperFactory.CreateWrap(p)));
+            lZZeroWrappedPoint3Ds.AddRange(aPoint3Ds.Select(p => (IPoint3D) m_Point3DWrapperFactory.CreateWrap(p)));
             return lZZeroWrappedPoint3Ds;
         }
 
@@ -45,7 +45,7 @@ namespace MIRAVEL.Common.MathStuff.Algebra.Point3D.Tools
         public IEnumerable<IPoint3D> CreateZZeroIfZIsNaNWrappedPoint3Ds(IEnumerable<IPoint3D> aPoint3Ds)
         {
             var lZZeroWrappedPoint3Ds = new List<IPoint3D>();
-            aPoint3Ds.ForEach(p => lZZeroWrappedPoint3Ds.Add((IPoint3D) m_ZToZeroIfZIsNaNFactory.CreateWrap(p)));
+            lZZeroWrappedPoint3Ds.AddRange(aPoint3Ds.Select(p => (IPoint3D) m_ZToZeroIfZIsNaNFactory.CreateWrap(p)));
             return lZZeroWrappedPoint3Ds;
         }
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using MIRAVEL.Common.Interface.MathStuff.Geometry.Shapes2D3D;
 using MIRAVEL.Common.Interface.MathStuff.Geometry.Shapes2D3D.Parameters;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace MIRAVEL.Common.MathStuff.Geometry.Shapes2D3D.Parameters
 {

@@ -17,7 +17,7 @@ namespace MIRAVEL.Common.MathStuff.Geometry.Shapes2D3D.Parameters
 
         private readonly IShapeParametersBuilderEllipse3D m_ParametersBuilderEllipse3D;
 
-        public ShapeParameters3DBuilder([Microsoft.Practices.Unity.Dependency] IShapeParametersBuilderCircle3D aParametersBuilderCircle3D, [Microsoft.Practices.Unity.Dependency] IShapeParametersBuilderEllipse3D aParametersBuilderEllipse3D)
+        public ShapeParameters3DBuilder([Unity.Dependency] IShapeParametersBuilderCircle3D aParametersBuilderCircle3D, [Unity.Dependency] IShapeParametersBuilderEllipse3D aParametersBuilderEllipse3D)
         {
             m_ParametersBuilderCircle3D = aParametersBuilderCircle3D;
             m_ParametersBuilderEllipse3D = aParametersBuilderEllipse3D;

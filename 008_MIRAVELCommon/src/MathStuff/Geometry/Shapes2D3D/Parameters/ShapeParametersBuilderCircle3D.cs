@@ -1,7 +1,7 @@
 using MIRAVEL.Common.Interface.MathStuff.Geometry.Shapes2D3D;
 using MIRAVEL.Common.Interface.MathStuff.Geometry.Shapes2D3D.Parameters;
 using MIRAVEL.Common.Interface.MathStuff.Geometry.Shapes2D3D.Parameters;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace MIRAVEL.Common.MathStuff.Geometry.Shapes2D3D.Parameters
 {

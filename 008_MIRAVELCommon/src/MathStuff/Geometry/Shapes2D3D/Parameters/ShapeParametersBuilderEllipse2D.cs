@@ -1,9 +1,8 @@
 using MIRAVEL.Common.Interface.MathStuff.Geometry.Shapes2D3D;
 using MIRAVEL.Common.Interface.MathStuff.Geometry.Shapes2D3D.Parameters;
-using MIRAVEL.Common.Interface.Tools.LinearInterpolation;
 using MIRAVEL.Common.MathStuff.Geometry.Shapes2D3D;
 using MIRAVEL.Common.MathStuff.Geometry.Shapes2D3D.Parameters;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace MIRAVEL.Common.MathStuff.Geometry.Shapes2D3D.Parameters
 {

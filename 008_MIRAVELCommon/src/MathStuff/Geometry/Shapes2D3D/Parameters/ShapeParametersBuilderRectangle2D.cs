@@ -10,7 +10,7 @@ namespace MIRAVEL.Common.MathStuff.Geometry.Shapes2D3D.Parameters
 
         private const int NUM_PARAMS_RACTANGLE = 6;
 
-        public ShapeParametersBuilderRectangle2D([Microsoft.Practices.Unity.Dependency] IShapeParametersFactory aParametersFactory, [Microsoft.Practices.Unity.Dependency] IShapeParametersRectangle2DConverter aParametersRectangle2DConverter) : base(aParametersFactory) => m_ParametersRectangle2DConverter = aParametersRectangle2DConverter;
+        public ShapeParametersBuilderRectangle2D([Unity.Dependency] IShapeParametersFactory aParametersFactory, [Unity.Dependency] IShapeParametersRectangle2DConverter aParametersRectangle2DConverter) : base(aParametersFactory) => m_ParametersRectangle2DConverter = aParametersRectangle2DConverter;
 
 
         /// <summary>

@@ -47,5 +47,18 @@ namespace MIRAVEL.Common.MathStuff.Geometry.Shapes2D3D.Parameters
 			return CreateFromDoubleArray(doubleArray.ToArray());
 		}
 
+		/// <summary>
+		/// A null shape, or a shape's null object, gives the null parameters.
+		/// </summary>
+		public TParameters CreateFromShape(TShape aShape)
+		{
+			if (aShape == null || aShape.IsNull)
+			{
+				return CreateParametersNull();
+			}
+
+			return CreateFromShapeSpecialized(aShape);
+		}
+
 	}
 }

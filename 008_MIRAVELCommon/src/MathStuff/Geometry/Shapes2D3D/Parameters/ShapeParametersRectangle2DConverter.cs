@@ -1,7 +1,7 @@
 using MIRAVEL.Common.Interface.MathStuff.Algebra.Point2D;
 using MIRAVEL.Common.Interface.MathStuff.Geometry.Shapes2D3D.Parameters;
 using MIRAVEL.Common.Interface.NetProxy.System;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace MIRAVEL.Common.MathStuff.Geometry.Shapes2D3D.Parameters
 {

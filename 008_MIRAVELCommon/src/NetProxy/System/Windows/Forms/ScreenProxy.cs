@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using MIRAVEL.Common.Interface.NetProxy.System.Drawing;
 using MIRAVEL.Common.Interface.NetProxy.System.Windows.Forms;
+using Screen = System.Windows.Forms.Screen; // MIRAVEL.Common.Interface.NetProxy.System.Windows.Forms.Screen shares the name
 
 namespace MIRAVEL.Common.NetProxy.System.Windows.Forms
 {

@@ -4,6 +4,13 @@ namespace MIRAVEL.Hardware.Interface.Bob.Device.BP2Base.AutomaticLiftControl
     {
         Up,
         Down,
-        Stop
+        Stop,
+        CenteringDown,
+        CenteringFinished,
+        CenteringUp,
+        Lower,
+        None,
+        Reference,
+        Upper
     }
 }

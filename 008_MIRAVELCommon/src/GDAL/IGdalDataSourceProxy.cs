@@ -1,0 +1,8 @@
+using OSGeo.OGR;
+
+namespace MIRAVEL.Common.GDAL
+{
+    public interface IGdalDataSourceProxy : IGdalObjectProxy<DataSource>
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using OSGeo.GDAL;
+
+namespace MIRAVEL.Common.GDAL
+{
+    public interface IGdalDatasetProxy : IGdalObjectProxy<Dataset>
+    {
+    }
+}

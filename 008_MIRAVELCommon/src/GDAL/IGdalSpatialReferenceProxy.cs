@@ -1,0 +1,8 @@
+using OSGeo.OSR;
+
+namespace MIRAVEL.Common.GDAL
+{
+    public interface IGdalSpatialReferenceProxy : IGdalObjectProxy<SpatialReference>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace MIRAVEL.Gui.Interface.Milling
+{
+    /// <summary>
+    /// Milling view of the NanoGator.
+    /// </summary>
+    public interface IViMillingNanoGator
+    {
+    }
+}

@@ -1,0 +1,39 @@
+using MIRAVEL.Common.Interface.MathStuff;
+using MIRAVEL.Common.Interface.MathStuff.Algebra.Point2D;
+using MIRAVEL.Common.Interface.MathStuff.Computation.Tilt;
+using MIRAVEL.Common.Interface.MathStuff.Geometry.RightTriangle;
+using MIRAVEL.Common.Interface.MathStuff.PolarCoordinates;
+using Xunit;
+
+namespace MIRAVEL.Tests._008
+{
+    public class GeometryTests
+    {
+        [Fact]
+        public void TiltFollowsTheSignOfTheAltitudeDifference()
+        {
+            var sides = Container008.Get<IRightTriangleSideFactory>();
+            ITiltComputerRightTriangle tilt = Container008.Get<ITiltComputerRightTriangleBuilder>().Create();
+
+            Assert.Equal(45.0, tilt.ComputeTilt(sides.CreateCathetus(1), sides.CreateCathetus(1)).DegValue, 9);
+            Assert.Equal(-30.0, tilt.ComputeTilt(sides.CreateCathetus(-1), sides.CreateHypotenuse(2)).DegValue, 9);
+        }
+
+        [Fact]
+        public void PolarCoordinatesConvertAndMoveToAnotherOrigin()
+        {
+            var angles = Container008.Get<IAngleFactory>();
+            var polars = Container008.Get<IPolarCoordinateFactory>();
+            var points = Container008.Get<IPoint2DFactory>();
+
+            IPoint2D point = Container008.Get<IPolarCoordinateHelperBuilder>().Create().ToPoint2D(polars.Create(2, angles.CreateDeg(90)));
+            Assert.Equal(0.0, point.X, 9);
+            Assert.Equal(2.0, point.Y, 9);
+
+            IPolarCoordinate polar = polars.Create(2, angles.CreateDeg(0));
+            Container008.Get<IPolarCoordinateTransformerBuilder>().Create(points.Create(2, 2)).Transform(polar);
+            Assert.Equal(2.0, polar.Radius, 9);
+            Assert.Equal(-90.0, polar.Angle.DegValue, 9);
+        }
+    }
+}
