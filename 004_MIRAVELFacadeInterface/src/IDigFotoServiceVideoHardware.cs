@@ -12,7 +12,11 @@ namespace MIRAVEL.Facade.Interface
         MPEGPlayer,
         PanoramoViewer,
         PictureFile,
-        Unknown
+        Unknown,
+        Camera,
+        LivestreamerShortRangeCamera,
+        NoError,
+        LiveVideo
     }
 
     /// <summary>

@@ -23,7 +23,6 @@ using MIRAVEL.Gui.Interface.Bob.BopControlForm.SvgIndicators;
 using MIRAVEL.Gui.Interface.Bob.Strategies;
 using MIRAVEL.Gui.Interface.Common;
 using MIRAVEL.Gui.Interface.Common.Mouse;
-using MIRAVEL.Gui.Interface.Dada;
 using MIRAVEL.Gui.Interface.Device;
 using MIRAVEL.Gui.Interface.Dialogs;
 using MIRAVEL.Gui.Interface.Dps;
@@ -42,9 +41,6 @@ using MIRAVEL.KIAS.Gui.Milling;
 using MIRAVEL.Gui.Dps;
 using MIRAVEL.Gui.Video.Device;
 using MIRAVEL.Gui.Video.Device.Miravel;
-using MIRAVEL.Gui.Interface.Video.Device.Miravel;
-using MIRAVEL.Gui.Interface.Device.Miravel;
-using MIRAVEL.Gui.Device.Miravel;
 using MIRAVEL.Gui.Interface.Log;
 
 namespace MIRAVEL.Gui
@@ -123,13 +119,13 @@ namespace MIRAVEL.Gui
       ContainerProvider.RegisterTypeAsSingleton<IBpControlFormCreator, BpControlFormCreator>();
 
       ContainerProvider.RegisterType<IVmBpControlForm, VmBpControlForm>();
-      ContainerProvider.RegisterTypeAsSingleton<IUpcVisibilityStrategyFactory, UpcVisibilityStrategyFactory>();
+      ContainerProvider.RegisterTypeAsSingleton<IUpcVisibilityStrategyFactory, Bob.Strategies.UpcVisibilityStrategyFactory>();
 
       ContainerProvider.RegisterType<IVmSvgPopupCamera, VmPopupSvgCamera>();
       ContainerProvider.RegisterType<IVmPopUpSvgRearCamera, VmPopUpSvgRearCamera>();
       ContainerProvider.RegisterType<IVmPopUpSvgLift, VmPopUpSvgLift>();
       ContainerProvider.RegisterType<IVmPopUpTractor, VmPopUpTractor>();
-      ContainerProvider.RegisterType<IBobSvgModifierFactory, BobSvgModifierFactory>();
+      ContainerProvider.RegisterType<IBobSvgModifierFactory, Bob.BpControlForm.BobSvgModifierFactory>();
       ContainerProvider.RegisterType<IVmSvgPopUpObserverCamera, VmSvgPopUpObserverCamera>();
       ContainerProvider.RegisterType<IVmSvgPopUpLisy, VmSvgPopUpLisy>();
       ContainerProvider.RegisterType<IVmPopUpSvgDpsPacker, VmPopUpSvgDpsPacker>();
@@ -165,7 +161,7 @@ namespace MIRAVEL.Gui
     private void RegisterBobFactories()
     {
       // One shared factory makes the camera activity view models.
-      ContainerProvider.RegisterTypeAsSingleton<IVmBobCameraActivityFactory, VmBobCameraActivityFactory>();
+      ContainerProvider.RegisterTypeAsSingleton<IVmBobCameraActivityFactory, Bob.BpControlForm.VmBobCameraActivityFactory>();
     }
 
     private void RegisterBobViewModels()

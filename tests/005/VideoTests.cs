@@ -65,6 +65,8 @@ namespace MIRAVEL.Tests._005
         {
             ConfigurationManager.Instance = null;
             m_Window.Dispose();
+            File.Delete(m_File);
+            File.Delete(m_File + ".mp4");
         }
 
         private static ITextStorage Storage(params EdeText[] aTexts) =>

@@ -53,5 +53,9 @@ namespace MIRAVEL.Common.Interface.UnitSystem
         bool AreUnitsCompatible(EUnits aUnit, EUnits aWantedUnit);
         bool IsMetricUnit(EUnits aUnit);
         bool IsImperialUnit(EUnits aUnit);
+        /// <summary>
+        /// Format string for a length in the current unit system: whole millimetres, inches with one digit.
+        /// </summary>
+        string getUnitSystemFormatString();
     }
 }

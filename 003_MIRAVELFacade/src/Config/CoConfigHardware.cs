@@ -336,7 +336,7 @@ namespace MIRAVEL.Facade.Config
                     ((Action)(() =>
                     {
                         m_ViewDlg.IsPanoramoConnectionWarning = aIsConnectionWarning;
-                    }));
+                    }), new object[0]);
             }
         }
 

@@ -6,7 +6,6 @@ using MIRAVEL.Gui.Interface.Dialogs;
 using MIRAVEL.Measurement;
 using MIRAVEL.Gui.Interface.Measurement;
 using MIRAVEL.Common.Interface.Container;
-using MIRAVEL.Gui.Interface.Equipment;
 using System.Drawing;
 
 namespace MIRAVEL.Facade.Measurement
@@ -166,6 +165,20 @@ namespace MIRAVEL.Facade.Measurement
         }
 
         /// <summary>
+        /// Startet eine Kalibriermessung mit der 2-Laser-Messung; das Ergebnis geht an das
+        /// Kalibrier-ViewModel.
+        /// </summary>
+        public bool StartCalibrationMeasurement(int aZoomlevel)
+        {
+            if (!ViewModelDNMeasurement2Laser.Init(VmCalibration2LaserCamera.OnCalibMeasurementFinished, aZoomlevel))
+            {
+                return false;
+            }
+            CoOverview?.EnableScrollablePage(EScrollablePages.MeasurementDiameter2LaserEquipment, true);
+            return true;
+        }
+
+        /// <summary>
         /// Init View und Model
         /// </summary>
         private void InitAndRegister2LaserMeasurement()
@@ -229,6 +242,15 @@ namespace MIRAVEL.Facade.Measurement
                 return false;
             }
             return m_ControllerVerify2LaserFocus.StartVerify2LaserFocus();
+        }
+
+        /// <summary>
+        /// Nach erfolgreicher Fokus-Prüfung zurück zur Kalibrierung und die Messung starten.
+        /// </summary>
+        public void StartMeasurementAfterVerify2LaserFocus()
+        {
+            CoOverview.CloseCurrentScrollablePagesState();
+            VmCalibration2LaserCamera.OnClickStart();
         }
 
         public void OnVerify2LaserFocusDone(EVerify2LaserFocusState aVerify2LaserFocusState)

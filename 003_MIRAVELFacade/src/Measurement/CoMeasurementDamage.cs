@@ -354,7 +354,7 @@ namespace MIRAVEL.Facade.Measurement
 
             VmMeasurementDamage2Laser.ControlsView = ViewMeasurementDamage2LaserControls;
             VmMeasurementDamage2Laser.ImageView = ViewNavigatorImage;
-            VmMeasurementDamage2Laser.Controller = this;
+            ((IVmCoNavigator)VmMeasurementDamage2Laser).Controller = this;
             ViewMeasurementDamage2LaserControls.ViewModel = VmMeasurementDamage2Laser;
             ViewNavigatorImage.ViewModel = VmMeasurementDamage2Laser;
             if (!ScrollablePageRegistry.IsRegistered(EScrollablePages.MeasurementDamage2Laser.ToString()))
@@ -486,7 +486,7 @@ namespace MIRAVEL.Facade.Measurement
             }
             m_DigFotoService.Initilialize(CoOverview);
 
-            VmReferenceMeasurement.Controller = this;
+            ((IVmCoNavigator)VmReferenceMeasurement).Controller = this;
             ViewNavigatorImage.ViewModel = VmReferenceMeasurement;
             VmReferenceMeasurement.ImageView = ViewNavigatorImage;
 

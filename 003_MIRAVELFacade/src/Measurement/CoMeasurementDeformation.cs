@@ -4,14 +4,10 @@ using System.Drawing;
 using MIRAVEL.Common.Interface;
 using MIRAVEL.Common.EnumHelper;
 using MIRAVEL.Common.MessageString;
-using MIRAVEL.Channel;
-using MIRAVEL.Common.Interface.Navigation;
-using MIRAVEL.Common.Interface.Device;
 using MIRAVEL.Facade.Interface.Measurement;
 using MIRAVEL.Gui.Interface.Dialogs;
 using MIRAVEL.Common.Interface.Container;
 using MIRAVEL.Hardware.Interface.Common;
-using MIRAVEL.Common.Interface.ResultData;
 using TimeAdapter = MIRAVEL.Common.TimeAdapter;
 using Configuration = MIRAVEL.Common.Interface.Configuration;
 
@@ -139,7 +135,7 @@ namespace MIRAVEL.Facade.Measurement
             // "No License" even when it is also in push mode.
             if (TimeAdapter.TimeConverter.FeatureAvailable(TimeAdapter.EFeatureType.FEATURE_TRACTORPUSH) != TimeAdapter.EFeatureAvailableStatus.Enabled)
             {
-                MessageDialog.Instance.ShowMessageBox("No License", EMessageDialogButtons.Ok);
+                MessageDialog.Instance.ShowMessageBox("No License", EMessageDialogButtons.Ok, EMessageDialogType.Information);
                 return false;
             }
 
@@ -331,7 +327,7 @@ namespace MIRAVEL.Facade.Measurement
             }
             // A failed Init stops the setup before the chart view is wired and before the page is
             // registered.
-            if (ViewModelDNMeasurement2Laser.Init() == false)
+            if (ViewModelDNMeasurement2Laser.Init(null, 0) == false)
             {
                 return false;
             }

@@ -215,7 +215,7 @@ namespace MIRAVEL.Facade.Measurement
                     if (!ViewModelDNMeasurement2Laser.CheckVideoHardwareStateForTwoLaserMeasurement())
                     {
                         MessageDialog.Instance.ShowMessageBox(
-                            string.Format(resMessageText.DnMeasurementWithCameraNotAvailableWhileRecoring, EnumHelper.EnumHelper.GetText(ServiceSystemData.CameraDevice)),
+                            string.Format(resMessageText.DnMeasurementWithCameraNotAvailableWhileRecoring, MIRAVEL.Common.EnumHelper.EnumHelper.GetText(ServiceSystemData.CameraDevice)),
                             resMessageText.OperationNotPossible, EMessageDialogType.Info, false);
 
                         ViewModelDNMeasurement2Laser.MeasurementClose();

@@ -133,7 +133,7 @@ namespace MIRAVEL.Facade.Measurement
             {
                 // 360 samples over a full turn of relative angles, one per degree, taken from the
                 // already centred spline.
-                IPoint2DList pointList = m_PointProvider.GetPointsByRelativeAngles((IShape2D)aBSpline2DFromSlice, 360, m_AngleFactory.CreateDeg(0), m_AngleFactory.CreateDeg(360));
+                var pointList = m_PointProvider.GetPointsByRelativeAngles((IShape2D)aBSpline2DFromSlice, 360, m_AngleFactory.CreateDeg(0), m_AngleFactory.CreateDeg(360));
                 foreach (IPoint2D pt in pointList)
                 {
                     IPolarCoordinate polar = m_PolarCoordinateHelper.ToPolarCoordinate(pt);
@@ -201,7 +201,7 @@ namespace MIRAVEL.Facade.Measurement
             {
                 // The reference shape uses absolute angles, while the fitted spline uses relative
                 // ones. Both produce 360 samples.
-                IPoint2DList pointList = m_PointProvider.GetPointsByAbsoluteAngles(m_ReferenceShape, 360, m_AngleFactory.CreateDeg(0), m_AngleFactory.CreateDeg(360));
+                var pointList = m_PointProvider.GetPointsByAbsoluteAngles(m_ReferenceShape, 360, m_AngleFactory.CreateDeg(0), m_AngleFactory.CreateDeg(360));
                 foreach (IPoint2D pt in pointList)
                 {
                     IPolarCoordinate polar = m_PolarCoordinateHelper.ToPolarCoordinate(pt);
@@ -517,6 +517,17 @@ namespace MIRAVEL.Facade.Measurement
 
             }
             m_DiameterMiddelSlice = meanExt * m_FactorFromCmInX;
+        }
+        #endregion
+
+        #region GetShapeTypeHeightWidthFromSlice
+        /// <summary>
+        /// The slice holds only image data, so shape type, height and width are those of the
+        /// reference profile (m_ReferenceShapeType, m_ReferenceHeight, m_ReferenceWidth).
+        /// </summary>
+        private EShapeType GetShapeTypeHeightWidthFromSlice(ITwoLaserLibSlice aSlice)
+        {
+            return m_ReferenceShapeType;
         }
         #endregion
 

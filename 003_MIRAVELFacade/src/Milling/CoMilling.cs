@@ -22,7 +22,7 @@ namespace MIRAVEL.Facade.Milling
             set { m_ViewMillingBase = value; }
         }
 
-        public IVmMillingBase VmMilling
+        public IVmMillingBase VmMillingBase
         {
             get { return m_ViewModelMillingNanoMicroGator ?? (m_ViewModelMillingNanoMicroGator = ContainerProvider.GetInstance<IVmMillingBase>("VmMilling")); }
             set { m_ViewModelMillingNanoMicroGator = value; }
@@ -88,7 +88,7 @@ namespace MIRAVEL.Facade.Milling
             m_ViewModelMillingNanoMicroGator.Initialize();
         }
 
-        public IVmCoMillingNanoMicroGator ViewModelMillingNanoMicroGator { get { return VmMilling; } }
+        public IVmCoMillingNanoMicroGator ViewModelMillingNanoMicroGator { get { return VmMillingBase; } }
 
         public void OnScrollVisibleComplete()
         {

@@ -40,7 +40,7 @@ namespace MIRAVEL.Facade.Overview
                 // selected.
                 if (currentScrollablePageConfig.SubPages != null && currentScrollablePageConfig.SubPages.Count > 0)
                 {
-                    IScrollablePage groupPage = ScrollablePageRegistry.GetPage(scrollablePagesState.CurrentPage);
+                    IScrollablePageContainer groupPage = ScrollablePageRegistry.GetPage(scrollablePagesState.CurrentPage);
                     return (groupPage.ScrollablePage as IScrollableTabControl)?.CurrentTabPage ?? scrollablePagesState.CurrentPage;
                 }
 
@@ -321,7 +321,7 @@ namespace MIRAVEL.Facade.Overview
                         if(subPageConfig.NaviMenuName != null && !IsSubPageInProductAvailable(subPageConfig.NaviMenuName))
                             continue;
 
-                        IScrollablePage subPage = ScrollablePageRegistry.GetPage(subPageConfig.Name);
+                        IScrollablePageContainer subPage = ScrollablePageRegistry.GetPage(subPageConfig.Name);
                         if (subPage != null)
                         {
                             scrollablePage.AddPage(subPage.ScrollablePage, subPageConfig.Name);
@@ -391,7 +391,7 @@ namespace MIRAVEL.Facade.Overview
         private void OnLoadState(EScrollablePagesStates aName)
         {
             IApplicationEventManager applicationEventManager = (IApplicationEventManager)((IObjectFactory)ContextRegistry.GetContext()).GetObject("ApplicationEventManager");
-            IApplicationEventArgs eventArgs = new ApplicationEventArgs(EIBAKApplicationEvent.EIBAK_EVENT_FACADE_ON_PAGELOADED.ToString(), EApplicationEventType.APPEVT_TYPE_INFO, aName, null, null, this, EApplicationEventSenderType.APPEVT_SENDER_TYPE_NONE);
+            ApplicationEventArgs eventArgs = new ApplicationEventArgs(EIBAKApplicationEvent.EIBAK_EVENT_FACADE_ON_PAGELOADED.ToString(), EApplicationEventType.APPEVT_TYPE_INFO, aName, null, null, this, EApplicationEventSenderType.APPEVT_SENDER_TYPE_NONE);
             applicationEventManager.RaiseEvent(eventArgs, ESyncEventReceiver.NONE);
         }
 
@@ -543,7 +543,7 @@ namespace MIRAVEL.Facade.Overview
         private void OnCloseState()
         {
             IApplicationEventManager applicationEventManager = (IApplicationEventManager)((IObjectFactory)ContextRegistry.GetContext()).GetObject("ApplicationEventManager");
-            IApplicationEventArgs eventArgs = new ApplicationEventArgs(EIBAKApplicationEvent.EIBAK_EVENT_FACADE_ON_PAGECLOSED.ToString(), EApplicationEventType.APPEVT_TYPE_INFO, null, null, null, this, EApplicationEventSenderType.APPEVT_SENDER_TYPE_NONE);
+            ApplicationEventArgs eventArgs = new ApplicationEventArgs(EIBAKApplicationEvent.EIBAK_EVENT_FACADE_ON_PAGECLOSED.ToString(), EApplicationEventType.APPEVT_TYPE_INFO, null, null, null, this, EApplicationEventSenderType.APPEVT_SENDER_TYPE_NONE);
             applicationEventManager.RaiseEvent(eventArgs, ESyncEventReceiver.NONE);
         }
 

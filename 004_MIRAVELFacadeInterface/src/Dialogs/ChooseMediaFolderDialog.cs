@@ -1,7 +1,6 @@
 using MIRAVEL.Common.Interface.Configuration;
 using MIRAVEL.Common.Interface.Container;
 using MIRAVEL.Gui.Interface.Common;
-using MIRAVEL.Gui.Interface.Common.Interaction;
 
 namespace MIRAVEL.Facade.Interface.Dialogs
 {

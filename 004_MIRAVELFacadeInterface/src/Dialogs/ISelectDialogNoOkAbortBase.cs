@@ -13,6 +13,6 @@ namespace MIRAVEL.Facade.Interface.Dialogs
         /// aForceShow appears to control whether the dialog opens even when little choice is
         /// offered.
         /// </summary>
-        T ShowModal<T>(string aCaption, string aText, EDlgIcons? aDialogIcon, IList<T> aList, StringList aIconList, string aCaptionProperty, bool aForceShow);
+        T ShowModal<T>(string aCaption, string aText, EDlgIcons? aDialogIcon, IList<T> aList, StringList aIconList = null, string aCaptionProperty = null, bool aForceShow = false);
     }
 }

@@ -7,6 +7,8 @@ namespace MIRAVEL.Facade.Interface.Measurement
     {
         None = 0,
         Lift = 1,
-        Laser = 2
+        Laser = 2,
+        DiameterWithLift = Lift,
+        Laser2 = Laser
     }
 }

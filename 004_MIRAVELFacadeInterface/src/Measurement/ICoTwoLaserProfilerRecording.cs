@@ -64,6 +64,21 @@ namespace MIRAVEL.Facade.Interface.Measurement
         /// </summary>
         void CreateProfiler(TwoLaserParameterCamera aTwoLaserParameterCamera, DateTime aDateStart, bool aCameraKnownMeasurement, decimal aCalibrationMeasuredValue01, decimal aCalibrationMeasuredValue02, decimal aCalibrationMeasuredValue03, decimal aCalibrationReferenceValue01, decimal aCalibrationReferenceValue02, decimal aCalibrationReferenceValue03, int aCalibrationDate, int aCameraRevision, string aSoftwareVersionRecording, string aCameraSerialNumber,
                                 double? aRecordingTestDiameter, string aRecordingImagePictureName);
+
+        /// <summary>
+        /// Is a tilt measurement even possible
+        /// </summary>
+        bool TiltMeasurementAvailable { get; }
+
+        /// <summary>
+        /// Can a profiler be deleted
+        /// </summary>
+        bool DeleteProfilerAvailable { get; }
+
+        /// <summary>
+        /// Can the camera position be set
+        /// </summary>
+        bool SetCamPositionAvailable { get; }
     }
 
     /// <summary>

@@ -56,7 +56,7 @@ namespace MIRAVEL.Common.EnumHelper
             return aType;
         }
 
-        public static string GetText(Enum aEnum)
+        public static string GetText(this Enum aEnum)
         {
             return GetTextByEnumAndTag(aEnum);
         }

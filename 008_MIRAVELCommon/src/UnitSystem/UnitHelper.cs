@@ -250,5 +250,13 @@ namespace MIRAVEL.Common.UnitSystem
         {
             return UnitSystemTypeDeterminator.IsImperialUnit(aUnit);
         }
+
+        /// <summary>
+        /// Same choice as ConvertValue: inches in an imperial project, millimetres otherwise.
+        /// </summary>
+        public string getUnitSystemFormatString()
+        {
+            return GetUnitSystem() == EUnitSystem.Imperial ? "{0:0.0}" : "{0:0}";
+        }
     }
 }

@@ -269,8 +269,7 @@ namespace MIRAVEL.Hardware.Interface.Common
 		KT157,
 		KW207,
 		KW307,
-		Blast = 14,
-		GetText = 15
+		Blast = 14
 	}
 
 	/// <summary>

@@ -20,6 +20,7 @@ namespace MIRAVEL.Gui.Interface.Bob
         bool HideAfterTimeout { get; }
         bool Visible { get; set; }
         event EventHandler OnPopUpSizeChanged;
+        event EventHandler BeforePopUpIsShowing;
         void PreparePopUp();
         bool TogglePopUp(IPopUpPositioningStrategy aStrategy);
         void HidePopUp();

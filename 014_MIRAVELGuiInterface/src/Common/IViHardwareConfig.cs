@@ -12,7 +12,7 @@ namespace MIRAVEL.Gui.Interface.Common
     /// <summary>
     /// Aggregate hardware setup view, exposing one sub view per device kind.
     /// </summary>
-    public interface IViHardwareConfig : IHandledSynchronizable
+    public interface IViHardwareConfig : IHandledSynchronizable, IScrollablePage
     {
         ICoVideoHardwareConfig Controller { get; set; }
         IViHardwareDevicesHardwareConfig EdeHardwareConfig { get; }

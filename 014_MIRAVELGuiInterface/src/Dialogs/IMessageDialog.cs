@@ -14,7 +14,7 @@ namespace MIRAVEL.Gui.Interface.Dialogs
         /// <param name="aMessageText">Nachrichtentext.</param>
         /// <param name="aMessageType">Icon der Meldung übergeben.</param>
         /// <param name="aSync">sync gemacht werden? true if yes</param>
-        void ShowMessageBox(string aMessageText, EMessageDialogType aMessageType, bool aSync = false);
+        void ShowMessageBox(string aMessageText, EMessageDialogType aMessageType = EMessageDialogType.Information, bool aSync = false);
 
         /// <summary>
         /// Anzeige einer Meldung in normalem Thema (KEINE Standardbuttons)!
@@ -42,7 +42,7 @@ namespace MIRAVEL.Gui.Interface.Dialogs
         /// <param name="aCaptionText">Titel.</param>
         /// <param name="aButtons">Buttons.</param>
         /// <returns></returns>
-        EDialogResult ShowMessageBox(EDlgIcons aDialogIcon, string aMessageText, string aCaptionText, EMessageDialogButtons aButtons);
+        EDialogResult ShowMessageBox(EDlgIcons aDialogIcon, string aMessageText, string aCaptionText, EMessageDialogButtons aButtons = EMessageDialogButtons.OK);
 
         /// <summary>
         /// Anzeige einer Meldung in normalem Thema  mit Buttons, die in b mitgegeben werden.

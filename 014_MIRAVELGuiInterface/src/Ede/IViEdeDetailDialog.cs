@@ -5,7 +5,7 @@ namespace MIRAVEL.Gui.Interface.Ede
     /// <summary>
     /// View interface of EDE Dialog.
     /// </summary>
-    public interface IViEdeDetailDialog : IWin32Window
+    public interface IViEdeDetailDialog : IWin32Window, Common.IScrollablePage
     {
 
         /// <summary>

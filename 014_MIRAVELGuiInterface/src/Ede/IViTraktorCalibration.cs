@@ -1,4 +1,5 @@
 using MIRAVEL.Hardware.Interface.Bob;
+using MIRAVEL.Gui.Interface.Common;
 
 namespace MIRAVEL.Gui.Interface.Ede
 {
@@ -24,7 +25,7 @@ namespace MIRAVEL.Gui.Interface.Ede
     /// Shows active and new pull power values at 15 V and 45 V for each side; all values are write
     /// only.
     /// </summary>
-    public interface IViTraktorCalibration
+    public interface IViTraktorCalibration : IScrollablePage
     {
         IVmConfigTraktor ViewModel { get; set; }
         TraktorCalibrationState State { get; set; }

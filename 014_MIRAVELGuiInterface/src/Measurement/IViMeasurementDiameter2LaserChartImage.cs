@@ -12,7 +12,7 @@ namespace MIRAVEL.Gui.Interface.Measurement
   /// Chart view of the two-laser measurement; it shares the view model type with the measurement
   /// view.
   /// </summary>
-  public interface IViMeasurementDiameter2LaserChartImage
+  public interface IViMeasurementDiameter2LaserChartImage : Common.ICustomTabPage
   {
     IVmMeasurementDiameter2Laser ViewModel { get; set; }
     Control SynchronizingObject { get; }

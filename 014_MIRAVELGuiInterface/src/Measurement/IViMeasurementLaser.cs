@@ -38,6 +38,7 @@ namespace MIRAVEL.Gui.Interface.Measurement
 
     bool SetMeasPointEnable { set; }
     bool ResetButtonEnabled { set; }
+    bool NextMeasPointEnabled { set; }
 
     string Instruction { set; }
     string ClassDN { set; }

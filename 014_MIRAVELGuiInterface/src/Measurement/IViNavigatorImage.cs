@@ -11,7 +11,7 @@ namespace MIRAVEL.Gui.Interface.Measurement
     /// <summary>
     /// Interface for View of a navigator image
     /// </summary>
-    public interface IViNavigatorImage
+    public interface IViNavigatorImage : ICustomTabPage
     {
         /// <summary>
         /// Gets or sets ViewModel

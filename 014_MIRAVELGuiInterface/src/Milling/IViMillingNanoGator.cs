@@ -3,7 +3,7 @@ namespace MIRAVEL.Gui.Interface.Milling
     /// <summary>
     /// Milling view of the NanoGator.
     /// </summary>
-    public interface IViMillingNanoGator
+    public interface IViMillingNanoGator : IViMillingBase
     {
     }
 }

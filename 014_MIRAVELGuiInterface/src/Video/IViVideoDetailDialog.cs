@@ -5,7 +5,7 @@ namespace MIRAVEL.Gui.Interface.Video
     /// <summary>
     /// Interface zur den Edit-Dialogen der Videogeräte 
     /// </summary>
-    public interface IViVideoDetailDialog
+    public interface IViVideoDetailDialog : Common.IScrollablePage
     {
         /// <summary>
         ///   Setter/getter für ViewModel 

@@ -27,7 +27,7 @@ namespace MIRAVEL.Gui.Bob
     /// </summary>
     public class AudioVoIpHelper
     {
-        private readonly ILog m_Log = ContainerProvider.GetInstance<Common.Interface.Logging.ILog4NetFactory>().Create(MethodBase.GetCurrentMethod()?.DeclaringType);
+        private readonly ILog m_Log = ContainerProvider.GetInstance<MIRAVEL.Common.Interface.Logging.ILog4NetFactory>().Create(MethodBase.GetCurrentMethod()?.DeclaringType);
 
         public IAudioVoIpDevice AudioDevice { get; private set; } = ContainerProvider.GetInstance<IAudioVoIpDevice>();
 

@@ -18,6 +18,11 @@ namespace MIRAVEL.Gui.Bob
         public event Interface.Bob.TractorExtensionChanged OnTractorExtensionChanged;
         public event Interface.Bob.AvailableTractorExtensionChanged OnAvailableTractorExtensionChanged;
 
+        /// <summary>
+        /// Die im Container registrierte Instanz (als Singleton registriert).
+        /// </summary>
+        public static Interface.Bob.IBobTractorExtension Instance => MIRAVEL.Common.Interface.Container.ContainerProvider.Container.GetInstance<Interface.Bob.IBobTractorExtension>();
+
         public BobTractorExtension()
         {
             // Hardware info can arrive after construction, so the subscriptions are rebuilt each

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using MIRAVEL.Common.Interface.Logging;
 using MIRAVEL.Common.Interface.Container;
 using MIRAVEL.Common.Interface.Configuration;
-using MIRAVEL.Common.Interface.SynchronizationContext;
 using MIRAVEL.Common.Interface.Tools;
 using MIRAVEL.Common.Interface.NetProxy.System.Threading;
 using MIRAVEL.Hardware.Interface.Bob;
@@ -76,7 +75,7 @@ namespace MIRAVEL.Gui.Bob
         {
             get
             {
-                return MonitorSelectionHelper.Instance.LoadSelectedMonitor(
+                return MIRAVEL.Common.Interface.Tools.MonitorSelectionHelper.Instance.LoadSelectedMonitor(
                     ConfigurationManager.Keys.Hardware.System.BpControlFormMonitorId,
                     ConfigurationManager.Keys.Hardware.System.ShowBpControlFormMonitor,
                     false
@@ -85,7 +84,7 @@ namespace MIRAVEL.Gui.Bob
 
             set
             {
-                MonitorSelectionHelper.Instance.SaveSelectedMonitor(
+                MIRAVEL.Common.Interface.Tools.MonitorSelectionHelper.Instance.SaveSelectedMonitor(
                     value,
                     ConfigurationManager.Keys.Hardware.System.BpControlFormMonitorId
                     );
@@ -114,7 +113,7 @@ namespace MIRAVEL.Gui.Bob
         {
             if (aMonitorCount == 0)
             {
-                MonitorCount = MonitorSelectionHelper.Instance.MonitorCount;
+                MonitorCount = MIRAVEL.Common.Interface.Tools.MonitorSelectionHelper.Instance.MonitorCount;
             }
             else
             {

@@ -1,6 +1,4 @@
 using MIRAVEL.Common.Interface.Container;
-using MIRAVEL.Common.Interface.DataProcessing;
-using MIRAVEL.Common.Interface.DataProcessing.Gui;
 
 namespace MIRAVEL.Gui.Bob
 {

@@ -7,7 +7,7 @@ namespace MIRAVEL.Gui.Bob {
     using MIRAVEL.Service.Interface.ApplicationEvents;
     using MIRAVEL.Gui.Interface.Bob.Strategies;
     using MIRAVEL.Hardware.Interface.Bob.JoystickStrategy;
-    using Spring.Context.Support;
+    using global::Spring.Context.Support;
 
     public class VmBob : IVmBob {
         #region Fields

@@ -46,7 +46,7 @@ namespace MIRAVEL.Gui.Bob
         {
             // Application events can arrive off the UI thread, so the view is changed only through
             // BeginInvoke.
-            this?.BeginInvoke((Action)(() =>
+            this?.BeginInvoke((MethodInvoker)(() =>
             {
                 // Any event other than Inspection_Start, in practice Inspection_Stop, disables the
                 // button.
@@ -57,7 +57,7 @@ namespace MIRAVEL.Gui.Bob
 
         private void EnableDisableStartStopButton(bool aIsEnabled)
         {
-            BeginInvoke((Action)(() =>
+            BeginInvoke((MethodInvoker)(() =>
             {
                 View.StartStopButtonEnabled = aIsEnabled;
             }));
@@ -114,7 +114,7 @@ namespace MIRAVEL.Gui.Bob
 
         private void OnAiControlStartStop(object aSender, ApplicationEventArgs aE)
         {
-            BeginInvoke((Action)(() =>
+            BeginInvoke((MethodInvoker)(() =>
             {
                 if (aE.EventName == EIBAKApplicationEvent.AutoDriveInspection_Start.ToString())
                 {
@@ -167,7 +167,7 @@ namespace MIRAVEL.Gui.Bob
 
         private void SubscribeAiServiceEvents()
         {
-            BeginInvoke(new Action(() =>
+            BeginInvoke(new MethodInvoker(() =>
             {
                 // The service is fetched once, on first use, and then reused.
                 if (m_GrpcKikaService == null)
@@ -187,7 +187,7 @@ namespace MIRAVEL.Gui.Bob
 
         private void OnAiStatusChanged(EStatusAi aStatusAi)
         {
-            BeginInvoke((Action)(() =>
+            BeginInvoke((MethodInvoker)(() =>
             {
                 View.SetAiStatus(aStatusAi);
             }));
@@ -195,7 +195,7 @@ namespace MIRAVEL.Gui.Bob
 
         private void OnGrpcAutoCamStatusChanged(EAutoCamStatus aAutocamstatus, string aErrormessage)
         {
-            BeginInvoke((Action)(() =>
+            BeginInvoke((MethodInvoker)(() =>
             {
                 // Any status other than Started ends the session, so both handlers are removed;
                 // the next start or click subscribes them again.

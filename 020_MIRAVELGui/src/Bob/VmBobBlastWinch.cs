@@ -4,10 +4,7 @@ using MIRAVEL.Common.Interface.Container;
 using MIRAVEL.Common.Interface.Logging;
 using MIRAVEL.Common.Interface.EventAggregator;
 using MIRAVEL.Gui.Interface.Ede;
-using MIRAVEL.Gui.Interface.Machine;
 using MIRAVEL.Hardware.Interface.Bob;
-using MIRAVEL.Gui.Interface.Common.DataCompression;
-using MIRAVEL.Gui.Interface.Recording;
 using MIRAVEL.Gui.Interface;
 using MIRAVEL.Gui.Interface.Common;
 
@@ -29,11 +26,11 @@ namespace MIRAVEL.Gui.Bob
             IBp100 dev = Device as IBp100;
 
             // Hidden when the device is not an IBp100 or has no winch manager.
-            View.PanelVisible = (dev?.WinchManager?.CutterWinchDevice == Hardware.Interface.Common.EWinchDevice.Blast);
+            View.PanelVisible = (dev?.WinchManager?.CutterWinchDevice == MIRAVEL.Hardware.Interface.Common.EWinchDevice.Blast);
 
             View.WinchName = MIRAVEL.Common.EnumHelper.EnumHelper.GetText(dev?.WinchManager?.CutterWinchDevice);
             // Falls back to Manual when no winch manager is available.
-            View.WinchMode = dev?.WinchManager?.CutterWinchOperationMode ?? Hardware.Interface.Bob.Cutting.ECutterWinchOperationMode.Manual;
+            View.WinchMode = dev?.WinchManager?.CutterWinchOperationMode ?? MIRAVEL.Hardware.Interface.Bob.Cutting.ECutterWinchOperationMode.Manual;
         }
 
         protected override void RegisterCustomEvents()
@@ -56,7 +53,7 @@ namespace MIRAVEL.Gui.Bob
             }));
         }
 
-        private void WinchManager_OnCutterWinchDeviceChanged(Hardware.Interface.Common.EWinchDevice aDevice)
+        private void WinchManager_OnCutterWinchDeviceChanged(MIRAVEL.Hardware.Interface.Common.EWinchDevice aDevice)
         {
             BeginInvoke(new System.Windows.Forms.MethodInvoker(() =>
             {

@@ -4,10 +4,7 @@ using MIRAVEL.Common.Interface.Container;
 using MIRAVEL.Common.Interface.Logging;
 using MIRAVEL.Common.Interface.EventAggregator;
 using MIRAVEL.Gui.Interface.Ede;
-using MIRAVEL.Gui.Interface.Machine;
 using MIRAVEL.Hardware.Interface.Bob;
-using MIRAVEL.Gui.Interface.Common.DataCompression;
-using MIRAVEL.Gui.Interface.Recording;
 using MIRAVEL.Gui.Interface;
 using MIRAVEL.Gui.Interface.Common;
 

@@ -11,7 +11,6 @@ namespace MIRAVEL.Gui.Bob
   using MIRAVEL.Gui.Interface.Bob;
   using MIRAVEL.Hardware.Interface.Bob.Cutting;
   using MIRAVEL.Hardware.Interface.Bob;
-  using MIRAVEL.Hardware.Interface.Bob.BobMediaFactory;
 
   /// <summary>
   /// View model for the cutter bracing panel; the panel is shown only when the device is an

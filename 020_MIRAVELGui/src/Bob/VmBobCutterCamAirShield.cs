@@ -7,7 +7,6 @@ namespace MIRAVEL.Gui.Bob
   using System.Windows.Forms;
 
   using MIRAVEL.Hardware.Interface.Bob;
-  using MIRAVEL.Hardware.Interface.Bob.BobMediaFactory;
   using MIRAVEL.Common.Interface.Configuration;
 
   /// <summary>

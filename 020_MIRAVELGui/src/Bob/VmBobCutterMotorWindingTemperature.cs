@@ -42,8 +42,8 @@ namespace MIRAVEL.Gui.Bob
 
     private void RefreshUnitSystem(ICutterManager aCutterManager)
     {
-      var unitHelper = Common.Interface.Container.ContainerProvider.Container.GetInstance<IUnitHelper>();
-      View.Unit = unitHelper.GetDefaultUnitSignDisplayText4CurrentProject(Common.Interface.UnitSystem.EUnitType.Temperature);
+      var unitHelper = MIRAVEL.Common.Interface.Container.ContainerProvider.Container.GetInstance<IUnitHelper>();
+      View.Unit = unitHelper.GetDefaultUnitSignDisplayText4CurrentProject(MIRAVEL.Common.Interface.UnitSystem.EUnitType.Temperature);
       // With no cutter manager, 0 °C is converted, so a Fahrenheit project would show 32, not 0.
       View.Temperature = ConvertTemperatureToUnitSystem(aCutterManager?.MotorWindingTemperature ?? 0);
     }
@@ -53,8 +53,8 @@ namespace MIRAVEL.Gui.Bob
     /// </summary>
     private static int ConvertTemperatureToUnitSystem(int aTemperature)
     {
-      var unitHelper = Common.Interface.Container.ContainerProvider.Container.GetInstance<IUnitHelper>();
-      return (int)unitHelper.ConvertToCurrentUnitSystemAsDefaultUnit(aTemperature, Common.Interface.EUnits.DegreeCelsius);
+      var unitHelper = MIRAVEL.Common.Interface.Container.ContainerProvider.Container.GetInstance<IUnitHelper>();
+      return (int)unitHelper.ConvertToCurrentUnitSystemAsDefaultUnit(aTemperature, MIRAVEL.Common.Interface.EUnits.DegreeCelsius);
     }
 
     protected override void RegisterCustomEvents()

@@ -4,7 +4,6 @@ namespace MIRAVEL.Gui.Bob
 
   using MIRAVEL.Gui.Interface.Bob;
   using MIRAVEL.Hardware.Interface.Bob;
-  using MIRAVEL.Hardware.Interface.Bob.BobMediaFactory;
   using MIRAVEL.Gui.Interface.Bob.BopControlForm.SvgIndicators;
   using MIRAVEL.Hardware.Interface.Dps;
 

@@ -6,7 +6,6 @@ namespace MIRAVEL.Gui.Bob
   using MIRAVEL.Common.Configuration;
   using MIRAVEL.Gui.Interface.Bob;
   using MIRAVEL.Hardware.Interface.Bob;
-  using MIRAVEL.Hardware.Interface.Bob.BobMediaFactory;
 
   /// <summary>
   /// View model for the front camera and its light level.

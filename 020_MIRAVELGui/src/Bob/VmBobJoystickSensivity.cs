@@ -69,7 +69,7 @@ namespace MIRAVEL.Gui.Bob
                 // NanoGator captions and shows tractor speed only when electric push is available.
                 if (aCutterType == ECutterType.MicroGator)
                 {
-                    View.SetTractorSpeedVisible(bVisible: true);
+                    View.SetTractorSpeedVisible(aVisible: true);
                     View.SetCaptionTractorSpeed(resMessageText.JoystickSensivityCaptionMicroGatorTractor);
                     View.SetCaptionRotate(resMessageText.JoystickSensivityCaptionMicroGatorRotate);
                     View.SetCaptionUpDown(resMessageText.JoystickSensivityCaptionMicroGatorUpDown);

@@ -19,7 +19,7 @@ namespace MIRAVEL.Gui.Bob
     /// </summary>
     public class VmBobLengthCounter : VmBobBase<IViBobLengthCounter>, IVmBobLengthCounter
     {
-        private Hardware.Interface.Common.IServiceSystemData m_ServiceSystemData;
+        private MIRAVEL.Hardware.Interface.Common.IServiceSystemData m_ServiceSystemData;
         private EJoystickMasterMode m_CurrentJoystickMasterMode;
         private EJoystickLisyMode m_CurrentJoystickLisyMode;
         private IApplicationEventManager m_ApplicationEventManager;
@@ -58,13 +58,13 @@ namespace MIRAVEL.Gui.Bob
             }
         }
 
-        protected override void AfterSetDevice(Hardware.Interface.Bob.IBop aBop)
+        protected override void AfterSetDevice(MIRAVEL.Hardware.Interface.Bob.IBop aBop)
         {
             if (m_ServiceSystemData == null)
             {
                 // Taken from the container once, on the first device assignment. Later devices
                 // reuse the same instance.
-                m_ServiceSystemData = MIRAVEL.Common.Interface.Container.ContainerProvider.GetInstance<Hardware.Interface.Common.IServiceSystemData>("ServiceSystemData");
+                m_ServiceSystemData = MIRAVEL.Common.Interface.Container.ContainerProvider.GetInstance<MIRAVEL.Hardware.Interface.Common.IServiceSystemData>("ServiceSystemData");
             }
         }
 
@@ -88,7 +88,7 @@ namespace MIRAVEL.Gui.Bob
             // current joystick state before the first change event.
             OnJoystickLisyModeChanged(Joystick.JoystickMasterMode, Joystick.JoystickLisyMode);
             // BP-100 (BopV4) only:
-            var lWinchManager = (this.Device as Hardware.Interface.Bob.IBp100)?.WinchManager;
+            var lWinchManager = (this.Device as MIRAVEL.Hardware.Interface.Bob.IBp100)?.WinchManager;
             if (lWinchManager != null)
             {
                 lWinchManager.OnSpeedChanged += WinchManager_OnSpeedChanged;
@@ -103,7 +103,7 @@ namespace MIRAVEL.Gui.Bob
         private void M_ServiceSystemData_OnStatusChanged(object aSender, EventArgs aEventArgs)
         {
             // A status change is handled as a speed change so the speed display is refreshed.
-            ServiceSystemData_OnSystemDataChanged(aSender, Hardware.Interface.Common.ESystemData.Speed);
+            ServiceSystemData_OnSystemDataChanged(aSender, MIRAVEL.Hardware.Interface.Common.ESystemData.Speed);
         }
 
         protected override void UnregisterCustomEvents()
@@ -123,7 +123,7 @@ namespace MIRAVEL.Gui.Bob
             ApplicationEventManager.UnregisterSubscriber(HandleUnitSystemChangedEvent, EIBAKApplicationEvent.UnitSystemChangedEvent);
             Joystick.OnJoystickLisyModeChanged -= OnJoystickLisyModeChanged;
             // BP-100 (BopV4) only:
-            var lWinchManager = (this.Device as Hardware.Interface.Bob.IBp100)?.WinchManager;
+            var lWinchManager = (this.Device as MIRAVEL.Hardware.Interface.Bob.IBp100)?.WinchManager;
             if (lWinchManager != null)
             {
                 lWinchManager.OnSpeedChanged -= WinchManager_OnSpeedChanged;
@@ -137,13 +137,13 @@ namespace MIRAVEL.Gui.Bob
                 // Any LCUnit other than NotDefined is treated as imperial for the speed unit.
                 UpdateSpeedUnitSystem(m_ServiceSystemData.LCUnit == ELCUnit.NotDefined ? EUnitSystem.Metric : EUnitSystem.Imperial);
                 // Passing LC reuses the change handler to redraw the distance.
-                ServiceSystemData_OnSystemDataChanged(null, Hardware.Interface.Common.ESystemData.LC);
+                ServiceSystemData_OnSystemDataChanged(null, MIRAVEL.Hardware.Interface.Common.ESystemData.LC);
                 View.DistanceEnabled = true;
             }
         }
-        private void ServiceSystemData_OnSystemDataChanged(object aSender, Hardware.Interface.Common.ESystemData aAdatatype)
+        private void ServiceSystemData_OnSystemDataChanged(object aSender, MIRAVEL.Hardware.Interface.Common.ESystemData aAdatatype)
         {
-            if (aAdatatype == Hardware.Interface.Common.ESystemData.LC || aAdatatype == Hardware.Interface.Common.ESystemData.LC1)
+            if (aAdatatype == MIRAVEL.Hardware.Interface.Common.ESystemData.LC || aAdatatype == MIRAVEL.Hardware.Interface.Common.ESystemData.LC1)
             {
                 BeginInvoke(() =>
                 {
@@ -290,16 +290,16 @@ namespace MIRAVEL.Gui.Bob
 		public void ShowSetDistanceDialog(MIRAVEL.Common.Interface.NetProxy.System.Drawing.IPoint aScreenPositionOffset, MIRAVEL.Gui.Interface.Dialogs.EDialogPositions aDialogPosition = Gui.Interface.Dialogs.EDialogPositions.MiddleCenter, System.ComponentModel.ISynchronizeInvoke aCallingControl = null)
 		{
             // BP-9M or BP-100
-            Hardware.Interface.Bob.IBP2Base lDevice = m_ServiceSystemData?.BopDevice as Hardware.Interface.Bob.IBP2Base;
+            MIRAVEL.Hardware.Interface.Bob.IBP2Base lDevice = m_ServiceSystemData?.BopDevice as MIRAVEL.Hardware.Interface.Bob.IBP2Base;
 
-            if (lDevice?.DeviceStatus == Hardware.Interface.Common.EDeviceStatus.Available)
+            if (lDevice?.DeviceStatus == MIRAVEL.Hardware.Interface.Common.EDeviceStatus.Available)
             {
-                var implementedLisyDevice = lDevice.GetImplemented<Hardware.Interface.Bob.IExtentionKit>();
+                var implementedLisyDevice = lDevice.GetImplemented<MIRAVEL.Hardware.Interface.Bob.IExtentionKit>();
 
                 // While the extension kit drives a Lisy device, the distance dialog is not opened.
                 if (implementedLisyDevice != null &&
                     implementedLisyDevice.ExtentionModus &&
-                    implementedLisyDevice.ExtensionDevice == Hardware.Interface.Bob.EExtensionKitDevice.LisyDevice)
+                    implementedLisyDevice.ExtensionDevice == MIRAVEL.Hardware.Interface.Bob.EExtensionKitDevice.LisyDevice)
                     return;
             }
 

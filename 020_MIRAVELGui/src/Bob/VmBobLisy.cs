@@ -2,11 +2,9 @@ using MIRAVEL.Common;
 using MIRAVEL.Common.Interface;
 using MIRAVEL.Common.Interface.Configuration;
 using MIRAVEL.Common.Interface.Container;
-using MIRAVEL.Gui.Bob.Properties;
 using MIRAVEL.Gui.Ede;
 using MIRAVEL.Gui.Interface.Bob;
 using MIRAVEL.Gui.Interface.Common;
-using MIRAVEL.Gui.Interface.Common.MessageBoxes;
 using MIRAVEL.Hardware.Interface.Bob;
 using MIRAVEL.Hardware.Interface.Bob.JoystickStrategy;
 using MIRAVEL.Hardware.Interface.Common;
@@ -190,7 +188,7 @@ public class VmBobLisy : VmBobBase<IViBobLisy>, IVmBobLisy, IVmBobBase, IVmLisy
 	{
 		if (Device is IBP2Base iBP2Base)
 		{
-			ConfigurationManager.Instance.SetValue<double>(Keys.Hardware.Lisy.LC2Value, iBP2Base.LC2);
+			ConfigurationManager.Instance.SetValue<double>(ConfigurationManager.Keys.Hardware.Lisy.LC2Value, iBP2Base.LC2);
 		}
 	}
 
@@ -198,7 +196,7 @@ public class VmBobLisy : VmBobBase<IViBobLisy>, IVmBobLisy, IVmBobBase, IVmLisy
 	{
 		if (Device?.DeviceStatus == EDeviceStatus.Disconnected && Device is IBP2Base iBP2Base)
 		{
-			ConfigurationManager.Instance.SetValue<double>(Keys.Hardware.Lisy.LC2Value, iBP2Base.LC2);
+			ConfigurationManager.Instance.SetValue<double>(ConfigurationManager.Keys.Hardware.Lisy.LC2Value, iBP2Base.LC2);
 		}
 	}
 
@@ -210,7 +208,7 @@ public class VmBobLisy : VmBobBase<IViBobLisy>, IVmBobLisy, IVmBobBase, IVmLisy
 	{
 		if (Device is IBP2Base iBP2Base)
 		{
-			double num = (double)ConfigurationManager.Instance.GetValue(Keys.Hardware.Lisy.LC2Value, 0.0);
+			double num = (double)ConfigurationManager.Instance.GetValue(ConfigurationManager.Keys.Hardware.Lisy.LC2Value, 0.0);
 			iBP2Base.LC2 = num;
 		}
 	}

@@ -159,7 +159,7 @@ namespace MIRAVEL.Gui.Bob
                 // 50 if none is stored.
                 if (Bp2CameraManager.ObserverCameraLightLevelGivenValue == 0)
                 {
-                    int lightLevel = (int)ConfigurationManager.Instance.GetValue(ConfigurationManager.Keys.Hardware.ObserverCamera.LightLevel, defaultvalue: 50);
+                    int lightLevel = (int)ConfigurationManager.Instance.GetValue(ConfigurationManager.Keys.Hardware.ObserverCamera.LightLevel, aDefaultValue: 50);
                     Bp2CameraManager.ObserverCameraLightLevelGivenValue = lightLevel;
                 }
                 else

@@ -215,7 +215,7 @@ namespace MIRAVEL.Gui.Bob
                 {
                     // The default is LIGHT_LEVEL_DELTA, so a first switch-on with nothing saved
                     // gives level 5.
-                    int lightLevel = (int)ConfigurationManager.Instance.GetValue(ConfigurationManager.Keys.Hardware.RearCamera.LightLevel, defaultvalue: LIGHT_LEVEL_DELTA);
+                    int lightLevel = (int)ConfigurationManager.Instance.GetValue(ConfigurationManager.Keys.Hardware.RearCamera.LightLevel, aDefaultValue: LIGHT_LEVEL_DELTA);
                     manager.RearCameraLightLevelGivenValue = lightLevel;
                 }
                 else

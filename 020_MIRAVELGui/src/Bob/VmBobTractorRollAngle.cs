@@ -4,17 +4,13 @@ using MIRAVEL.Common;
 using MIRAVEL.Common.Interface;
 using MIRAVEL.Common.Interface.Container;
 using MIRAVEL.Common.Interface.Hardware;
-using MIRAVEL.Common.Persistence;
-using MIRAVEL.Gui.Bob.TouchPanel;
-using MIRAVEL.Gui.Common.Helper;
+using MIRAVEL.Gui.Bob.BpControlForm;
 using MIRAVEL.Gui.Interface;
 using MIRAVEL.Gui.Interface.Bob;
 using MIRAVEL.Gui.Interface.Bob.BopControlForm;
-using MIRAVEL.Gui.Interface.KrigLm;
 using MIRAVEL.Hardware.Interface.Bob;
 using MIRAVEL.Hardware.Interface.Bob.Device.BP2Base;
 using MIRAVEL.Hardware.Interface.Common;
-using MIRAVEL.Service.Interface.Devices.Ava;
 
 namespace MIRAVEL.Gui.Bob
 {

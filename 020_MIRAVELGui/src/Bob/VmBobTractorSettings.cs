@@ -1,9 +1,6 @@
 using MIRAVEL.Common;
 using MIRAVEL.Common.Interface;
 using MIRAVEL.Common.Interface.Container;
-using MIRAVEL.Common.Interface.Helper;
-using MIRAVEL.Common.Interface.Version;
-using MIRAVEL.Common.Persistence;
 using MIRAVEL.Gui.Interface.Bob;
 using MIRAVEL.Gui.Interface.Ede;
 using MIRAVEL.Hardware.Interface.Bob;

@@ -3,23 +3,13 @@ using System.Windows.Forms;
 using MIRAVEL.Common;
 using MIRAVEL.Common.EnumHelper;
 using MIRAVEL.Common.Interface;
-using MIRAVEL.Common.Interface.APA;
-using MIRAVEL.Common.Interface.Bob;
 using MIRAVEL.Common.Interface.Container;
 using MIRAVEL.Common.Interface.Hardware;
 using MIRAVEL.Common.Interface.UnitSystem;
-using MIRAVEL.Common.Persistence;
-using MIRAVEL.Common.PersistenceService.Record.ContainerConfiguration;
-using MIRAVEL.Common.Progress;
 using MIRAVEL.Gui.Interface;
 using MIRAVEL.Gui.Interface.Bob;
-using MIRAVEL.Gui.Interface.Common.APA;
 using MIRAVEL.Gui.Interface.Dialogs;
 using MIRAVEL.Gui.Interface.Ede;
-using MIRAVEL.Gui.Interface.KrigLm;
-using MIRAVEL.Measurement.Interface.APA;
-using MIRAVEL.Service.Interface.Devices.Ava;
-using MIRAVEL.Service.Interface.Dictionary;
 using System;
 using MIRAVEL.Common.Interface.NetProxy.System.Drawing;
 using MIRAVEL.Hardware.Interface.Bob;
@@ -106,12 +96,12 @@ namespace MIRAVEL.Gui.Bob
       }
     }
 
-    private Hardware.Interface.Bob.Cutting.ECutterWinchOperationMode WinchOperationMode
+    private MIRAVEL.Hardware.Interface.Bob.Cutting.ECutterWinchOperationMode WinchOperationMode
     {
       get
       {
         // Devices without main winch operation modes are always shown as MIXED.
-        return (m_WinchManager?.HasMainWinchOperationModes ?? false) == false ? Hardware.Interface.Bob.Cutting.ECutterWinchOperationMode.MIXED : m_WinchManager.CutterWinchOperationMode;
+        return (m_WinchManager?.HasMainWinchOperationModes ?? false) == false ? MIRAVEL.Hardware.Interface.Bob.Cutting.ECutterWinchOperationMode.MIXED : m_WinchManager.CutterWinchOperationMode;
       }
     }
 
@@ -132,7 +122,7 @@ namespace MIRAVEL.Gui.Bob
         // When an extension kit other than NONE is fitted, the winch button is disabled and the
         // total distance is hidden.
         var isExtensionKitMicroGator = extKitInfo is MIRAVEL.Hardware.Interface.Bob.IExtensionKitInfo &&
-                                       extKitInfo.ExtensionKitDevice != EExtensionKit.NONE;
+                                       extKitInfo.ExtensionKitDevice != EExtensionKitDevices.NONE;
 
         View.WinchButtonEnabled = !isExtensionKitMicroGator;
         // Visibility is written only when it actually changes.

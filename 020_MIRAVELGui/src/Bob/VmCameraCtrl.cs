@@ -24,8 +24,8 @@ namespace MIRAVEL.Gui.Bob
     using MIRAVEL.Measurement.Interface.Software.Navigator;
     using MIRAVEL.Measurement.Software;
     using log4net;
-    using Spring.Context.Support;
-    using Spring.Objects.Factory;
+    using global::Spring.Context.Support;
+    using global::Spring.Objects.Factory;
     using System;
     using System.Drawing;
     using System.Reflection;

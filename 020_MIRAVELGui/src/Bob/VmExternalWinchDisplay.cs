@@ -43,7 +43,7 @@ namespace MIRAVEL.Gui.Bob
         {
             // Falls back to meters when no device is set or it has no external winch display.
             var dev = this.Device?.GetImplemented<IExternalWinchDisplay>();
-            this.View.Unit = dev != null ? dev.ExternWinchDisplayUnit : Common.Interface.EUnits.Meters;
+            this.View.Unit = dev != null ? dev.ExternWinchDisplayUnit : MIRAVEL.Common.Interface.EUnits.Meters;
         }
 
 
@@ -73,7 +73,7 @@ namespace MIRAVEL.Gui.Bob
             }
         }
 
-        void ExternalWinchDisplay_OnExternWinchDisplayUnitChanged(object aSender, Common.Interface.EUnits aUnit)
+        void ExternalWinchDisplay_OnExternWinchDisplayUnitChanged(object aSender, MIRAVEL.Common.Interface.EUnits aUnit)
         {
             // Unit changes arriving before the view handle exists are dropped; the handle-created
             // handler reads the unit afresh instead.
@@ -81,14 +81,14 @@ namespace MIRAVEL.Gui.Bob
             {
                 // Device events may arrive off the UI thread, so the assignment is marshalled to
                 // the view.
-                Common.Tools.SynchronizeHelper.BeginInvoke(this.View.SynchronizingObject, () =>
+                MIRAVEL.Common.Tools.SynchronizeHelper.BeginInvoke(this.View.SynchronizingObject, () =>
                 {
                     this.View.Unit = aUnit;
                 });
             }
         }
 
-        public void SetUnit(Common.Interface.EUnits aUnit)
+        public void SetUnit(MIRAVEL.Common.Interface.EUnits aUnit)
         {
             // Silently does nothing when no device is set or it lacks an external winch display.
             this.Device?.GetImplemented<IExternalWinchDisplay>()?.SetExternWinchDisplayUnit(aUnit);

@@ -518,8 +518,8 @@ namespace MIRAVEL.Gui.Bob
             if (!this.VideoDevices.HardwareConfigAvailable)
             {
                 MessageBox.Show(
-                    MIRAVEL.Gui.Properties.Language.resMessageText.MeasurementSystemsNotAvailable,
-                    MIRAVEL.Gui.Properties.Language.resMessageText.FunctionNotAvailable,
+                    resMessageText.MeasurementSystemsNotAvailable,
+                    resMessageText.FunctionNotAvailable,
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Asterisk);
             }
@@ -533,8 +533,8 @@ namespace MIRAVEL.Gui.Bob
             if (!this.VideoDevices.HardwareConfigAvailable)
             {
                 MessageBox.Show(
-                    MIRAVEL.Gui.Properties.Language.resMessageText.MeasurementSystemsNotAvailable,
-                    MIRAVEL.Gui.Properties.Language.resMessageText.FunctionNotAvailable,
+                    resMessageText.MeasurementSystemsNotAvailable,
+                    resMessageText.FunctionNotAvailable,
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Asterisk);
             }
@@ -547,8 +547,8 @@ namespace MIRAVEL.Gui.Bob
             if (!this.VideoDevices.HardwareConfigAvailable)
             {
                 MessageBox.Show(
-                    MIRAVEL.Gui.Properties.Language.resMessageText.MeasurementSystemsNotAvailable,
-                    MIRAVEL.Gui.Properties.Language.resMessageText.FunctionNotAvailable,
+                    resMessageText.MeasurementSystemsNotAvailable,
+                    resMessageText.FunctionNotAvailable,
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Asterisk);
             }
@@ -561,8 +561,8 @@ namespace MIRAVEL.Gui.Bob
             if (!this.VideoDevices.HardwareConfigAvailable)
             {
                 MessageBox.Show(
-                    MIRAVEL.Gui.Properties.Language.resMessageText.MeasurementSystemsNotAvailable,
-                    MIRAVEL.Gui.Properties.Language.resMessageText.FunctionNotAvailable,
+                    resMessageText.MeasurementSystemsNotAvailable,
+                    resMessageText.FunctionNotAvailable,
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Asterisk);
             }
@@ -584,8 +584,8 @@ namespace MIRAVEL.Gui.Bob
             if (!this.VideoDevices.HardwareConfigAvailable)
             {
                 MessageBox.Show(
-                    MIRAVEL.Gui.Properties.Language.resMessageText.MeasurementSystemsNotAvailable,
-                    MIRAVEL.Gui.Properties.Language.resMessageText.FunctionNotAvailable,
+                    resMessageText.MeasurementSystemsNotAvailable,
+                    resMessageText.FunctionNotAvailable,
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Asterisk);
             }

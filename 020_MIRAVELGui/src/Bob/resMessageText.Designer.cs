@@ -513,5 +513,50 @@ namespace MIRAVEL.Gui.Bob {
                 return ResourceManager.GetString("VoIPErrorMicrophoneAccess", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to JoystickMode_F0.
+        /// </summary>
+        internal static string JoystickMode_F0 {
+            get {
+                return ResourceManager.GetString("JoystickMode_F0", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to JoystickMode_F1.
+        /// </summary>
+        internal static string JoystickMode_F1 {
+            get {
+                return ResourceManager.GetString("JoystickMode_F1", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to JoystickMode_F2.
+        /// </summary>
+        internal static string JoystickMode_F2 {
+            get {
+                return ResourceManager.GetString("JoystickMode_F2", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to JoystickMode_Tractor.
+        /// </summary>
+        internal static string JoystickMode_Tractor {
+            get {
+                return ResourceManager.GetString("JoystickMode_Tractor", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Warning.
+        /// </summary>
+        internal static string Warning {
+            get {
+                return ResourceManager.GetString("Warning", resourceCulture);
+            }
+        }
     }
 }

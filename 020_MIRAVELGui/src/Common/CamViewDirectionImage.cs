@@ -1,5 +1,4 @@
 using MIRAVEL.Common.Interface;
-using MIRAVEL.Common.Interface.Attributes;
 using MIRAVEL.Gui.Interface.Common;
 using MIRAVEL.Hardware.Interface.Bob;
 using MIRAVEL.Hardware.Interface.Common;

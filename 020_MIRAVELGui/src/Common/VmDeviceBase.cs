@@ -34,7 +34,7 @@ namespace MIRAVEL.Gui.Common
 
         protected VmDeviceBase()
         {
-            IComponentContainer container = ContainerProvider.Container;
+            IServiceLocator container = ContainerProvider.Container;
             IApplicationEventManager aem = container.GetInstance<IApplicationEventManager>("ApplicationEventManager");
             // Subscribes for the object's lifetime; nothing shown removes this subscriber.
             aem.RegisterSubscriber(OnUnitSystemChanched, 
@@ -66,6 +66,21 @@ namespace MIRAVEL.Gui.Common
         public TView View
         {
             get { return m_View; }
+            set
+            {
+                if (m_View is not null)
+                {
+                    m_View.OnControlHandleCreated -= M_View_OnControlHandleCreated;
+                }
+                m_View = value;
+                if (m_View is not null)
+                {
+                    m_View.OnControlHandleCreated += M_View_OnControlHandleCreated;
+                }
+                AfterSetView();
+                SetViewEnabledAndVisible();
+                UpdateView();
+            }
         }
 
         protected virtual void AfterSetView()

@@ -2,7 +2,6 @@ using MIRAVEL.Common.Interface;
 using MIRAVEL.Common.Interface.NetProxy.System.IO;
 using MIRAVEL.Common.Tools;
 using MIRAVEL.Gui.Interface.Common;
-using MIRAVEL.Gui.Interface.Common.EventArguments;
 using MIRAVEL.Gui.Interface.Ede;
 using MIRAVEL.Gui.Interface.Video;
 using MIRAVEL.Hardware.Interface.Common;

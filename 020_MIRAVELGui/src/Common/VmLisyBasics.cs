@@ -6,7 +6,6 @@ using MIRAVEL.Gui.Interface.Bob;
 using MIRAVEL.Gui.Interface.Common;
 using MIRAVEL.Gui.Interface.Dialogs;
 using MIRAVEL.Hardware.Interface.Common;
-using MIRAVEL.Hardware.Interface.Common.Devices;
 using MIRAVEL.Hardware.Interface.Ede.Device.MIRAVEL79;
 using MIRAVEL.Service.Interface.ApplicationEvents;
 using System;

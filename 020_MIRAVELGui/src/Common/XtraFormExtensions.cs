@@ -13,7 +13,7 @@ namespace MIRAVEL.Gui.Common
         /// <param name="aForm"></param>
         /// <param name="aOwner"></param>
         /// <returns>DialogResult</returns>
-        public static DialogResult ShowDialogAndAnnounceTopMost(this Form aForm, IWin32Window aOwner)
+        public static DialogResult ShowDialogAndAnnounceTopMost(this Form aForm, IWin32Window aOwner = null)
         {
             // Registered before showing and removed in finally, so it is unregistered even if
             // ShowDialog throws.

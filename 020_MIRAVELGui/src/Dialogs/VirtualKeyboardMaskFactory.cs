@@ -1,4 +1,5 @@
 using MIRAVEL.Gui.Interface.Dialogs;
+using MIRAVEL.Gui.Interface.Toolbox;
 
 namespace MIRAVEL.Gui.Dialogs
 {

@@ -56,7 +56,7 @@ namespace MIRAVEL.Gui.Dps
             IDpsDevices service = ContainerProvider.GetInstance<IDpsDevices>();
             // The firmware check runs only on an active device in Run state; otherwise the choice
             // is just stored.
-            if ((service?.DpsHardware?.Active ?? false) && service.DpsHardware.DeviceStatus == Hardware.Interface.Common.EDeviceStatus.Run)
+            if ((service?.DpsHardware?.Active ?? false) && service.DpsHardware.DeviceStatus == MIRAVEL.Hardware.Interface.Common.EDeviceStatus.Run)
             {
                 if (service.DpsHardware is IDpsHardwareCheckFirmwareVersion l_IDpsHardwareCheckFirmwareVersion && !l_IDpsHardwareCheckFirmwareVersion.IsFirmwareVersionReadyForPump())
                 {

@@ -1,5 +1,6 @@
 using System;
 using MIRAVEL.Common.Tools;
+using MIRAVEL.Gui.Bob;
 using MIRAVEL.Gui.Interface.Bob;
 using MIRAVEL.Gui.Interface.Common;
 using MIRAVEL.Gui.Interface.Ede;
@@ -51,7 +52,7 @@ namespace MIRAVEL.Gui.Ede
 
                     // Only pop-up views raise BeforePopUpIsShowing; the same pattern check in both
                     // branches keeps attach and detach symmetric.
-                    if (m_View is BopControlForm.IViSvgPopUpTractor popUp)
+                    if (m_View is Interface.Bob.BopControlForm.IViSvgPopUpTractor popUp)
                     {
                         popUp.BeforePopUpIsShowing -= PopUp_BeforePopUpIsShowing;
                     }
@@ -61,7 +62,7 @@ namespace MIRAVEL.Gui.Ede
                 {
                     m_View.OnControlHandleCreated += M_View_OnControlHandleCreated;
 
-                    if (m_View is BopControlForm.IViSvgPopUpTractor popUp)
+                    if (m_View is Interface.Bob.BopControlForm.IViSvgPopUpTractor popUp)
                     {
                         popUp.BeforePopUpIsShowing += PopUp_BeforePopUpIsShowing;
                     }

@@ -7,7 +7,6 @@ using MIRAVEL.Gui.Interface.Bob;
 using MIRAVEL.Gui.Interface.Common;
 using MIRAVEL.Gui.Interface.Dialogs;
 using MIRAVEL.Gui.Interface.Ede;
-using MIRAVEL.Gui.Services.Bob;
 using MIRAVEL.Hardware.Interface.Bob;
 using MIRAVEL.Hardware.Interface.Bob.Device.BP2Base;
 using MIRAVEL.Hardware.Interface.Common;

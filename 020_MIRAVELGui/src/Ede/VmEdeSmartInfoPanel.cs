@@ -15,7 +15,7 @@ using MIRAVEL.Common.Interface.Logging;
 using MIRAVEL.Common.Tools;
 using MIRAVEL.Hardware.Interface.Bob.JoystickStrategy;
 using MIRAVEL.Service.Interface.ApplicationEvents;
-using resMessageText = MIRAVEL.Common.Properties.resMessageText;
+using resMessageText = MIRAVEL.Gui.Ede.resMessageText;
 using SystemTimerFactory = MIRAVEL.Common.Interface.NetProxy.System.TimerFactory;
 using EnumHelper = MIRAVEL.Common.EnumHelper.EnumHelper;
 using MIRAVEL.Hardware.Interface.Bob.Device.BP2Base;
@@ -1139,7 +1139,7 @@ namespace MIRAVEL.Gui.Ede
             {
                 var tractor = m_ServiceSystemData.BopDevice as IBP2Base;
                 var extExtensionKit = tractor?.GetImplemented<IExtensionKitInfo>();
-                return extExtensionKit != null && extExtensionKit.ExtensionKitDevice != EExtensionKitDevice.Unknown;
+                return extExtensionKit != null && extExtensionKit.ExtensionKitDevice != EExtensionKitDevices.Unknown;
             }
         }
     }

@@ -403,7 +403,7 @@ namespace MIRAVEL.Gui.Measurement
         public ETwoLaserLibReturnValue Init( TwoLaserParameter aTwoLaserParameter ) {
             // In test mode no image processor is created and success is reported.
             if (m_Testmode)
-                return ETwoLaserLibReturnValue.ALL_OK;
+                return ETwoLaserLibReturnValue.OK;
 
             if (m_ImageProcessor == null) {
                 InitImageProzessor(aTwoLaserParameter);

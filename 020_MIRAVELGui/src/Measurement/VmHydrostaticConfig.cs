@@ -1,14 +1,11 @@
 using MIRAVEL.Gui.Interface.Measurement;
 using MIRAVEL.Hardware.Interface.Bob;
-using MIRAVEL.Common.Enums;
-using MIRAVEL.Common.Data.Time;
 using MIRAVEL.Common;
 using MIRAVEL.Common.EnumHelper;
 using MIRAVEL.Common.Interface.Container;
 using MIRAVEL.Common.Tools;
 using MIRAVEL.Gui.Interface.Common;
 using MIRAVEL.Hardware.Interface.Common;
-using MIRAVEL.Hardware.Interface.Inclino.Miravel;
 using MIRAVEL.Service.Interface;
 using MIRAVEL.Service.Interface.ApplicationEvents;
 using static MIRAVEL.Common.Interface.Configuration.ConfigurationManager;

@@ -1,7 +1,6 @@
 using System;
 using MIRAVEL.Common.EnumHelper;
 using MIRAVEL.Common.Interface;
-using MIRAVEL.Gui.Interface.Application;
 using MIRAVEL.Facade.Interface.Measurement;
 using MIRAVEL.Gui.Interface.Common;
 using MIRAVEL.Gui.Interface.Dialogs;

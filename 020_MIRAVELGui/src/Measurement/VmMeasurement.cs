@@ -20,7 +20,7 @@ using MIRAVEL.Common.Interface;
 
 namespace MIRAVEL.Gui.Measurement
 {
-    public abstract class VmMeasurement : ServiceHardware, IVmMeasurement
+    public abstract class VmMeasurement : ServiceHardware, IVmMeasurement, IMeasurement, IMetricImperialSettings
     {
         private static readonly ILog log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 
@@ -61,9 +61,9 @@ namespace MIRAVEL.Gui.Measurement
 
             // Cameras without the two-laser calibration property skip all warnings and return
             // true.
-            if (Hardware.Interface.Common.CameraDevice.IsPropertyAvailable(
+            if (MIRAVEL.Hardware.Interface.Common.CameraDevice.IsPropertyAvailable(
                 ServiceSystemData.CameraDevice,
-                Hardware.Interface.Common.ECameraDeviceProperties.TWOLASERCALIBRATION))
+                MIRAVEL.Hardware.Interface.Common.ECameraDeviceProperties.TWOLASERCALIBRATION))
             {
                 var result = EDialogResult.Yes;
                 // The checks run in a fixed order: firmware support on the Bp side first, then
@@ -342,9 +342,9 @@ namespace MIRAVEL.Gui.Measurement
                 return resMessageText.TwoLaserProfiler_NoCalibrationValue;
 
             var text = string.Empty;
-            if (Hardware.Interface.Common.CameraDevice.IsPropertyAvailable(
+            if (MIRAVEL.Hardware.Interface.Common.CameraDevice.IsPropertyAvailable(
                 ServiceSystemData.CameraDevice,
-                Hardware.Interface.Common.ECameraDeviceProperties.TWOLASERCALIBRATION))
+                MIRAVEL.Hardware.Interface.Common.ECameraDeviceProperties.TWOLASERCALIBRATION))
             {
                 // The unusable marker is reported as missing calibration here, unlike the dialog
                 // variant, which reports a bad camera.

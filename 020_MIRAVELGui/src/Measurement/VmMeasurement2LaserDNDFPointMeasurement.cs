@@ -106,7 +106,7 @@ namespace MIRAVEL.Gui.Measurement
                             // angle is used as the view angle.
                             viewAngle = m_NextAngleToGo;
                         }
-                        if (CaptureDevice.DeviceStatus == EDeviceStatus.Connected && CaptureDevice.GrabToFile(MIRAVELApplication.Instance.TempPath + "\\" + TEMPFILENAME, MIRAVELApplication.Instance.TempPath))
+                        if (VideoDevice.CaptureDevice.DeviceStatus == EDeviceStatus.Connected && CaptureDevice.GrabToFile(MIRAVELApplication.Instance.TempPath + "\\" + TEMPFILENAME, MIRAVELApplication.Instance.TempPath))
                         {
                             Bitmap myBitmap = Image.FromFile(MIRAVELApplication.Instance.TempPath + "\\" + TEMPFILENAME) as Bitmap;
                             if (!Measurement2LaserDNDFPoint.SetMeasPoint(myBitmap, viewAngle))
@@ -170,7 +170,7 @@ namespace MIRAVEL.Gui.Measurement
                         m_ClassifiedDN = 0;
                         // m_ClassifiedDN is zeroed first so it holds a defined value even when
                         // classification fails; the result then shows "n/a" instead of a class.
-                        m_ClassOk = ((IMeasurementDiameterLaserIntern) LaserMeasurement).Classify(m_DiameterResult, out m_ClassifiedDN);
+                        m_ClassOk = ((IMeasurementDiameterLaserIntern) LaserMeasurement).Classify(m_DiameterResult, ref m_ClassifiedDN);
                         if (m_ClassOk)
                         {
                             View.ClassDN = Convert.ToString(m_ClassifiedDN);
@@ -299,7 +299,7 @@ namespace MIRAVEL.Gui.Measurement
             }
             else
             {
-                bRes = Measurement2LaserDNDFPoint.Init(ServiceSystemData.CameraDevice, VideoDevice.CaptureDevice.VideoNorm, "");
+                bRes = Measurement2LaserDNDFPoint.Init(ServiceSystemData.CameraDevice, ((IVideoParameter)VideoDevice.CaptureDevice).VideoNorm, "");
             }
             // A failed Init means no calibration exists for this camera and norm, so measuring
             // stays disabled and the error shows as the instruction.
@@ -498,7 +498,7 @@ namespace MIRAVEL.Gui.Measurement
                 }
                 else
                 {
-                    Measurement2LaserDNDFPoint.Init(ServiceSystemData.CameraDevice, VideoDevice.CaptureDevice.VideoNorm, "");
+                    Measurement2LaserDNDFPoint.Init(ServiceSystemData.CameraDevice, ((IVideoParameter)VideoDevice.CaptureDevice).VideoNorm, "");
                 }
                 // Removing the handler before adding it keeps exactly one subscription when
                 // Initializing runs more than once.

@@ -250,7 +250,7 @@ namespace MIRAVEL.Gui.Measurement
             {
                 // Both files must read successfully. Any exception counts as a failure and leaves
                 // every XML-dependent list unbuilt.
-                mXmlOK = (new MeasurementXML()).readClassificationData(out mClassifyRange);
+                mXmlOK = (new MeasurementXML()).readClassificationData(ref mClassifyRange);
                 mXmlOK = mXmlOK && (new MeasurementXML()).readTractorSetup(ref mTractorSetup);
             }
             catch
@@ -729,11 +729,11 @@ namespace MIRAVEL.Gui.Measurement
             {
                 if (MeasuringDamageType == EMeasDamageType.Object)
                 {
-                    m_resultValid = MeasurementDamage.ComputeObject(out mResult);
+                    m_resultValid = MeasurementDamage.ComputeObject(ref mResult);
                 }
                 else
                 {
-                    m_resultValid = MeasurementDamage.ComputeDamage(out mResult);
+                    m_resultValid = MeasurementDamage.ComputeDamage(ref mResult);
                 }
 
                 if (m_resultValid)
@@ -757,11 +757,11 @@ namespace MIRAVEL.Gui.Measurement
                 // For example, rotation 30 with pan -10 gives 210.
                 if (m_OrigPanAngle < 0)
                 {
-                    mDirectionAngle = AngleFactory.CreateDeg(m_OrigRotAngle+180);
+                    mDirectionAngle = AngleFactory1.CreateDeg(m_OrigRotAngle+180);
                 }
                 else
                 {
-                    mDirectionAngle = AngleFactory.CreateDeg(m_OrigRotAngle);
+                    mDirectionAngle = AngleFactory1.CreateDeg(m_OrigRotAngle);
                 }
 
                 mDirectionAngle.AngleClockwise = true;

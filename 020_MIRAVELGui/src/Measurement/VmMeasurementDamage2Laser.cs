@@ -24,7 +24,7 @@ namespace MIRAVEL.Gui.Measurement
     /// <summary>
     /// ViewModel, MeasurementDamage2Laser.
     /// </summary>
-    public class VmMeasurementDamage2Laser : VmMeasurement, IVmMeasurementDamage2Laser, IVmNavigatorImage
+    public class VmMeasurementDamage2Laser : VmMeasurement, IVmMeasurementDamage2Laser, IVmNavigatorImage, IVmCoNavigator
     {
         #region declarations
 
@@ -60,7 +60,7 @@ namespace MIRAVEL.Gui.Measurement
             if (aMeasType != null
                 && aMeasType != EMeasurementTypes.MeasureDamage2LaserMillimeter
                 && aMeasType != EMeasurementTypes.MeasureDamage2LaserInch) {
-                string camDevice = EnumHelper.EnumHelper.GetText(CamDevice);
+                string camDevice = MIRAVEL.Common.EnumHelper.EnumHelper.GetText(CamDevice);
                 IMessageDialog messageBox = (IMessageDialog)ContextRegistry.GetContext().GetObject("MessageDialog");
                 messageBox.ShowMessageBox(string.Format(resMessageText.Measurement_DamagePosibleOnSurface,
                                                         camDevice, resMessageText.Measurement_DamageMeasurementCamera),
@@ -426,7 +426,7 @@ namespace MIRAVEL.Gui.Measurement
 
             // ServiceSystemData is dereferenced here without a null check, unlike in CamDevice.
             if (ServiceSystemData.RotOriginalAngle != null) {
-                m_DirectionAngle = AngleFactory.CreateDeg((double)ServiceSystemData.RotOriginalAngle);
+                m_DirectionAngle = AngleFactory1.CreateDeg((double)ServiceSystemData.RotOriginalAngle);
                 m_DirectionAngle.AngleClockwise = true;
                 m_DirectionAngleValid = true;
             }
@@ -537,7 +537,7 @@ namespace MIRAVEL.Gui.Measurement
             string camDeviceInfo = "";
             if (ControlsView.CamDevice != ECameraDevices.None) {
                 camDeviceInfo = " (" +
-                    EnumHelper.EnumHelper.GetText(ControlsView.CamDevice) + ")";
+                    MIRAVEL.Common.EnumHelper.EnumHelper.GetText(ControlsView.CamDevice) + ")";
             }
             // The two text objects are reused while they exist, so repeated refreshes update the
             // text in place rather than drawing duplicates.
@@ -633,5 +633,33 @@ namespace MIRAVEL.Gui.Measurement
 
         #endregion
 
+        #region ServiceHardware, IVmNavigatorImage
+
+        /// <summary>
+        /// Der Abstand wird per Klick im Bild gemessen; Hardware-Ereignisse werden nicht benötigt.
+        /// </summary>
+        public override void Initializing() {
+        }
+
+        public override void OnDeviceChanged() {
+        }
+
+        public override System.ComponentModel.ISynchronizeInvoke SynchronizingObject {
+            get { return ImageView?.SynchronizingObject; }
+        }
+
+        /// <summary>
+        /// Gerechnet wird beim vierten Klick (OnImageClick), nicht über eine eigene Schaltfläche.
+        /// </summary>
+        public void OnClickCalc() {
+        }
+
+        public void OnClickPositionPointer(Point aPointerPosition) {
+        }
+
+        public void OnMouseMove(Point aMousePosition) {
+        }
+
+        #endregion
     }
 }

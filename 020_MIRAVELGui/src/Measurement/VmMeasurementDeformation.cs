@@ -7,16 +7,13 @@ using log4net;
 
 using Spring.Context.Support;
 using MIRAVEL.Common;
-using MIRAVEL.Common.CameraConverter.Calibration;
 using MIRAVEL.Common.EnumHelper;
-using MIRAVEL.Common.Exceptions;
 using MIRAVEL.Common.Interface;
 using MIRAVEL.Common.TimeAdapter;
 using MIRAVEL.Common.UnitSystem;
 using MIRAVEL.Gui.Interface.Measurement;
 using MIRAVEL.Gui.Interface.Common;
 using MIRAVEL.Hardware.Interface;
-using MIRAVEL.Hardware.Interface.Camera;
 using MIRAVEL.Measurement.Interface;
 using MIRAVEL.Service.Interface;
 

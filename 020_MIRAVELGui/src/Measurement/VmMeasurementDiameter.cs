@@ -7,7 +7,6 @@ using log4net;
 using Spring.Context.Support;
 
 using MIRAVEL.Common;
-using MIRAVEL.Common.CameraConverter.Calibration;
 using MIRAVEL.Common.EnumHelper;
 using MIRAVEL.Common.Interface;
 using MIRAVEL.Common.TimeAdapter;
@@ -15,7 +14,6 @@ using MIRAVEL.Common.UnitSystem;
 using MIRAVEL.Gui.Interface.Measurement;
 using MIRAVEL.Gui.Interface.Common;
 using MIRAVEL.Hardware.Interface;
-using MIRAVEL.Hardware.Interface.Camera;
 using MIRAVEL.Hardware.Interface.Common;
 using MIRAVEL.Measurement.Interface;
 using MIRAVEL.Service.Interface;

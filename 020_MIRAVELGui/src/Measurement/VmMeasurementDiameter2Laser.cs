@@ -538,7 +538,7 @@ namespace MIRAVEL.Gui.Measurement
       var lTwoLaserLibReturnValue = m_TwoLaserRealTimeMeasurement.Init(twoLaserparameter);
       if (lTwoLaserLibReturnValue != ETwoLaserLibReturnValue.OK)
       {
-        MessageDialog.Instance.ShowMessageBox(string.Format(resMessageText.Error_InitCameraText, EnumHelper.EnumHelper.GetText(ServiceSystemData.CameraDevice), EnumHelper.EnumHelper.GetText(lTwoLaserLibReturnValue)), resMessageText.Error_InitCamera, EMessageDialogType.Error, false);
+        MessageDialog.Instance.ShowMessageBox(string.Format(resMessageText.Error_InitCameraText, MIRAVEL.Common.EnumHelper.EnumHelper.GetText(ServiceSystemData.CameraDevice), MIRAVEL.Common.EnumHelper.EnumHelper.GetText(lTwoLaserLibReturnValue)), resMessageText.Error_InitCamera, EMessageDialogType.Error, false);
         return false;
       }
 
@@ -658,7 +658,7 @@ namespace MIRAVEL.Gui.Measurement
       m_StartWithStartMeasurement = aStartWithStartMeasurement;
       if (m_UnitsHelper == null)
       {
-        m_UnitsHelper = Common.Interface.Container.ContainerProvider.GetInstance<IUnitHelper>();
+        m_UnitsHelper = MIRAVEL.Common.Interface.Container.ContainerProvider.GetInstance<IUnitHelper>();
       }
 
       m_Unitsystem = m_UnitsHelper.GetUnitSystem();
@@ -742,7 +742,7 @@ namespace MIRAVEL.Gui.Measurement
         }
       }
       View.CalibrationDate = m_BpTwoLaserMeasurement.CalibrationDate;
-      View.CameraType      = EnumHelper.EnumHelper.GetText(ServiceSystemData.CameraDevice);
+      View.CameraType      = MIRAVEL.Common.EnumHelper.EnumHelper.GetText(ServiceSystemData.CameraDevice);
 
       // Starting straight into measurement leaves the state at Init and skips the length-counter
       // overlay and the reset below.
@@ -879,7 +879,7 @@ namespace MIRAVEL.Gui.Measurement
     {
       if (m_FaProfilanalyse == null)
       {
-        m_FaProfilanalyse = Common.Interface.Container.ContainerProvider.GetInstance<MIRAVEL.Facade.Interface.Measurement.IFaMeasurement2Laser>();
+        m_FaProfilanalyse = MIRAVEL.Common.Interface.Container.ContainerProvider.GetInstance<MIRAVEL.Facade.Interface.Measurement.IFaMeasurement2Laser>();
       }
       if (m_FaProfilanalyse != null && m_TwoLaserRealTimeMeasurement != null)
       {
@@ -1065,7 +1065,7 @@ namespace MIRAVEL.Gui.Measurement
     {
       if (m_FaProfilanalyse == null)
       {
-        m_FaProfilanalyse = Common.Interface.Container.ContainerProvider.GetInstance<MIRAVEL.Facade.Interface.Measurement.IFaMeasurement2Laser>();
+        m_FaProfilanalyse = MIRAVEL.Common.Interface.Container.ContainerProvider.GetInstance<MIRAVEL.Facade.Interface.Measurement.IFaMeasurement2Laser>();
       }
 
       // While Recording is still NotCalibrated, earlier reference values are cleared before the
@@ -1441,7 +1441,7 @@ namespace MIRAVEL.Gui.Measurement
     private bool CheckPanDirectionAngle(ECheckPanDirectionAngle aECheckPanDirectionAngle)
     {
       var lIsSuccessed = true;
-      if (!Common.MathStuff.Angle.SimpleAngleHelper.IsAngle90Degree(ServiceSystemData.PanDirectionAngle.GetValueOrDefault()))
+      if (!MIRAVEL.Common.MathStuff.Angle.SimpleAngleHelper.IsAngle90Degree(ServiceSystemData.PanDirectionAngle.GetValueOrDefault()))
       {
         lIsSuccessed = false;
         var lErrorText = BuildErrorText(aECheckPanDirectionAngle);

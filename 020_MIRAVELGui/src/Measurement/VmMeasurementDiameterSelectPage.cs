@@ -1,7 +1,6 @@
 using MIRAVEL.Gui.Interface.Measurement;
 using MIRAVEL.Hardware.Interface.Ede.Device.MIRAVEL79;
 using MIRAVEL.Gui.Interface.Common;
-using MIRAVEL.Gui.Interface.Measure;
 
 namespace MIRAVEL.Gui.Measurement
 {

@@ -9,7 +9,6 @@ using MIRAVEL.Measurement.Interface;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using MIRAVEL.Gui.Interface.Measure;
 using MIRAVEL.Service.Interface;
 
 namespace MIRAVEL.Gui.Measurement
@@ -444,7 +443,7 @@ namespace MIRAVEL.Gui.Measurement
 
         private void readXML()
         {
-            IMeasurementXML xmlObject = new MeasurementXML();
+            MeasurementXML xmlObject = new MeasurementXML();
             xmlObject.readClassificationData(ref mClassifyRange);
         }
         /// <summary>

@@ -2,7 +2,6 @@ using MIRAVEL.Common;
 using MIRAVEL.Common.Configuration;
 using MIRAVEL.Common.EnumHelper;
 using MIRAVEL.Common.Interface;
-using MIRAVEL.Common.Resources;
 using MIRAVEL.Gui.Common;
 using MIRAVEL.Gui.Interface.Common;
 using MIRAVEL.Gui.Interface.Measurement;

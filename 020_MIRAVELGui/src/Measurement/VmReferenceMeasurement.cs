@@ -22,7 +22,7 @@ namespace MIRAVEL.Gui.Measurement
     using System.IO;
     using Spring.Context.Support;
 
-    public class VmReferenceMeasurement : VmMeasurement, IVmReferenceMeasurement
+    public class VmReferenceMeasurement : VmMeasurement, IVmReferenceMeasurement, IVmCoNavigator
     {
         #region [ fields ]
 

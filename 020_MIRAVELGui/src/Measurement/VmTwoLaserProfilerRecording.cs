@@ -147,6 +147,14 @@ namespace MIRAVEL.Gui.Measurement
     }
 
     /// <summary>
+    /// Die Profilaufnahme hängt an keiner Hauptaktivität; die Id wird nicht gebraucht.
+    /// </summary>
+    public bool Init(long aMainactivityID)
+    {
+      return Init();
+    }
+
+    /// <summary>
     /// Called when the recorder reports a failure. It performs the same teardown as OnStopProfiler,
     /// without asking the user, then deletes the profiler that was created for this run.
     /// </summary>
@@ -159,7 +167,7 @@ namespace MIRAVEL.Gui.Measurement
         m_RecDelayTimer.Enabled = false;
       }
       MIRAVEL.Hardware.Interface.Video.VideoFileInfo videoInfo = new VideoFileInfo();
-      if (VideoMachine.Recorder.RecordStop(out videoInfo))
+      if (VideoMachine.Recorder.RecordStop(ref videoInfo))
       {
         VideoMachine.Recorder.OnRecordTimeChanged -= new EventHandler(Recorder_OnRecordTimeChanged);
         ServiceSystemData.OnSystemDataChanged -= new SystemDataChangedEventHandler(ServiceSystemData_OnSystemDataChanged);
@@ -500,7 +508,7 @@ namespace MIRAVEL.Gui.Measurement
         return;
 
       MIRAVEL.Hardware.Interface.Video.VideoFileInfo videoInfo = new VideoFileInfo();
-      if (VideoMachine.Recorder.RecordStop(out videoInfo))
+      if (VideoMachine.Recorder.RecordStop(ref videoInfo))
       {
         VideoMachine.Recorder.OnRecordTimeChanged -= new EventHandler(Recorder_OnRecordTimeChanged);
         ServiceSystemData.OnSystemDataChanged -= new SystemDataChangedEventHandler(ServiceSystemData_OnSystemDataChanged);

@@ -148,7 +148,7 @@ namespace MIRAVEL.Gui.Measurement
         m_BpTwoLaserMeasurement.IdentifierCameraElectronic);
 
       ETwoLaserLibReturnValue tReturnValue = TwoLaserLibWrapper.Init(tParameter);
-      if (tReturnValue != ETwoLaserLibReturnValue.NoError)
+      if (tReturnValue != ETwoLaserLibReturnValue.OK)
       {
         MessageDialog.Instance.ShowMessageBox(string.Format(resMessageText.Error_InitCameraText,
           EnumHelper.GetText(ServiceSystemData.CameraDevice),

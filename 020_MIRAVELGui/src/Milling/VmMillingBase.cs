@@ -5,13 +5,11 @@ using MIRAVEL.Common.Interface;
 using MIRAVEL.Common.Interface.Container;
 using MIRAVEL.Common.Interface.Hardware;
 using MIRAVEL.Gui.Interface.Common;
-using MIRAVEL.Gui.Interface.DialogInterface;
 using MIRAVEL.Gui.Interface.Dialogs;
 using MIRAVEL.Gui.Interface.Milling;
-using MIRAVEL.Gui.Milling.Use_Cases.View_Interfaces;
 using MIRAVEL.Hardware.Interface.Bob;
 using MIRAVEL.Hardware.Interface.Common;
-using resMilling= Localization.Resources.Gui.Milling;
+using resMilling= MIRAVEL.Gui.Milling.resMillingText;
 using Timer = System.Timers.Timer;
 
 

@@ -5,7 +5,6 @@ namespace MIRAVEL.Gui.Video
     using MIRAVEL.Hardware.Interface.Video;
     using MIRAVEL.Common.Interface.Container;
     using MIRAVEL.Gui.Interface.Dialogs;
-    using resMessageText = MIRAVEL.UsmMeasure.Localization.resMessageText;
     using MIRAVEL.Service.Interface.Driver;
 
     /// <summary>
@@ -50,7 +49,7 @@ namespace MIRAVEL.Gui.Video
 
                 m_View.CaptureDevices = VideoDevices.CaptureDeviceList;
                 m_View.Active = VideoDevices.Active;
-                View.NumberOfMonitors = Common.Interface.Tools.MonitorSelectionHelper.Instance.MonitorCount;
+                View.NumberOfMonitors = MIRAVEL.Common.Interface.Tools.MonitorSelectionHelper.Instance.MonitorCount;
 
                 if (VideoDevices.CaptureDevice != null)
                 {
@@ -78,8 +77,8 @@ namespace MIRAVEL.Gui.Video
                 // still shows unchecked if the user switched it off.
                 if (CaptureDevice is IPreviewSecondPreview)
                 {
-                    View.EnableSecondPreview_CheckEditEnabled = ((IPreviewSecondPreview)CaptureDevice).Preview2Available && (CaptureDevice.DeviceStatus != Hardware.Interface.Common.EDeviceStatus.Error);
-                    View.EnableSecondPreview_CheckEditChecked = ((IPreviewSecondPreview)CaptureDevice).Preview2Enable && (CaptureDevice.DeviceStatus != Hardware.Interface.Common.EDeviceStatus.Error) && Preview2Enable;
+                    View.EnableSecondPreview_CheckEditEnabled = ((IPreviewSecondPreview)CaptureDevice).Preview2Available && (CaptureDevice.DeviceStatus != MIRAVEL.Hardware.Interface.Common.EDeviceStatus.Error);
+                    View.EnableSecondPreview_CheckEditChecked = ((IPreviewSecondPreview)CaptureDevice).Preview2Enable && (CaptureDevice.DeviceStatus != MIRAVEL.Hardware.Interface.Common.EDeviceStatus.Error) && Preview2Enable;
                 }
                 else
                 {
@@ -124,7 +123,7 @@ namespace MIRAVEL.Gui.Video
                 // only the observer view is attached.
                 ViewObserver.ObserverDevices = VideoDevices.ObserverDeviceList;
                 ViewObserver.Active = VideoDevices.ActiveObserver;
-                ViewObserver.NumberOfMonitors = Common.Interface.Tools.MonitorSelectionHelper.Instance.MonitorCount;
+                ViewObserver.NumberOfMonitors = MIRAVEL.Common.Interface.Tools.MonitorSelectionHelper.Instance.MonitorCount;
                 ViewObserver.SelectedPreviewMonitor = SelectedPreviewMonitorObserver;
 
                 if (VideoDevices.ObserverDevice != null)
@@ -178,8 +177,8 @@ namespace MIRAVEL.Gui.Video
 
                 if (CaptureDevice is IPreviewSecondPreview)
                 {
-                    m_View.EnableSecondPreview_CheckEditEnabled = ((IPreviewSecondPreview)CaptureDevice).Preview2Available && (CaptureDevice.DeviceStatus != Hardware.Interface.Common.EDeviceStatus.Error);
-                    m_View.EnableSecondPreview_CheckEditChecked = ((IPreviewSecondPreview)CaptureDevice).Preview2Enable && (CaptureDevice.DeviceStatus != Hardware.Interface.Common.EDeviceStatus.Error);
+                    m_View.EnableSecondPreview_CheckEditEnabled = ((IPreviewSecondPreview)CaptureDevice).Preview2Available && (CaptureDevice.DeviceStatus != MIRAVEL.Hardware.Interface.Common.EDeviceStatus.Error);
+                    m_View.EnableSecondPreview_CheckEditChecked = ((IPreviewSecondPreview)CaptureDevice).Preview2Enable && (CaptureDevice.DeviceStatus != MIRAVEL.Hardware.Interface.Common.EDeviceStatus.Error);
                 }
                 else
                 {
@@ -334,7 +333,7 @@ namespace MIRAVEL.Gui.Video
                 // The second preview monitor is saved by monitor name. The legacy index key and
                 // the last argument are passed to the helper as well, unlike the observer monitor,
                 // which has no index key and passes false.
-                return Common.Interface.Tools.MonitorSelectionHelper.Instance.LoadSelectedMonitor(ConfigurationManager.Keys.Hardware.Video.Config.Preview2MonitorName, ConfigurationManager.Keys.Hardware.Video.Config.Preview2Monitor, true);
+                return MIRAVEL.Common.Interface.Tools.MonitorSelectionHelper.Instance.LoadSelectedMonitor(ConfigurationManager.Keys.Hardware.Video.Config.Preview2MonitorName, ConfigurationManager.Keys.Hardware.Video.Config.Preview2Monitor, true);
             }
             set
             {
@@ -357,7 +356,7 @@ namespace MIRAVEL.Gui.Video
         {
             get
             {
-                return Common.Interface.Tools.MonitorSelectionHelper.Instance.LoadSelectedMonitor(ConfigurationManager.Keys.Hardware.Video.Config.ObserverMonitorName, "", false);
+                return MIRAVEL.Common.Interface.Tools.MonitorSelectionHelper.Instance.LoadSelectedMonitor(ConfigurationManager.Keys.Hardware.Video.Config.ObserverMonitorName, "", false);
             }
             set
             {
@@ -411,7 +410,7 @@ namespace MIRAVEL.Gui.Video
         {
             if (VideoDevices.CaptureDevice.DeviceName == "Sensoray MID2253")
             {
-                if (CaptureDevice?.DeviceStatus == Hardware.Interface.Common.EDeviceStatus.Ready)
+                if (CaptureDevice?.DeviceStatus == MIRAVEL.Hardware.Interface.Common.EDeviceStatus.Ready)
                     CaptureDevice.Halt();
                 DriverService.InstallDriver(Service.Interface.EDeviceType.MID2253);
             }
@@ -471,7 +470,7 @@ namespace MIRAVEL.Gui.Video
                 {
                     // A missing device is shown as Error, so the view never keeps the status of a
                     // device that has been removed.
-                    m_View.CaptureDeviceStatus = Hardware.Interface.Common.EDeviceStatus.Error;
+                    m_View.CaptureDeviceStatus = MIRAVEL.Hardware.Interface.Common.EDeviceStatus.Error;
                 }
 
                 // Visibility can only be read when the view is a Windows Forms control. Any other
@@ -516,7 +515,7 @@ namespace MIRAVEL.Gui.Video
                 }
                 else
                 {
-                    m_View.RecorderDeviceStatus = Hardware.Interface.Common.EDeviceStatus.Error;
+                    m_View.RecorderDeviceStatus = MIRAVEL.Hardware.Interface.Common.EDeviceStatus.Error;
                 }
             }
 
@@ -535,11 +534,11 @@ namespace MIRAVEL.Gui.Video
                 // Devices with IVideoDialogs need at least one of the two dialogs and the Ready
                 // status. Devices with IVideoDetailDialog may open the dialog while not ready when
                 // they allow it. Any other device gets no detail dialog.
-                m_View.CaptureDeviceShowDetailDialogEnabled = ((lVd != null) && (lVd.CanShowVideoInputDialog || lVd.CanShowPropertyDialog) && CaptureDevice.DeviceStatus == Hardware.Interface.Common.EDeviceStatus.Ready);
+                m_View.CaptureDeviceShowDetailDialogEnabled = ((lVd != null) && (lVd.CanShowVideoInputDialog || lVd.CanShowPropertyDialog) && CaptureDevice.DeviceStatus == MIRAVEL.Hardware.Interface.Common.EDeviceStatus.Ready);
             }
             else if (CaptureDevice is IVideoDetailDialog)
             {
-                m_View.CaptureDeviceShowDetailDialogEnabled = (CaptureDevice.DeviceStatus == Hardware.Interface.Common.EDeviceStatus.Ready) || ((IVideoDetailDialog)CaptureDevice).EnableDialogWhenDeviceNotReady;
+                m_View.CaptureDeviceShowDetailDialogEnabled = (CaptureDevice.DeviceStatus == MIRAVEL.Hardware.Interface.Common.EDeviceStatus.Ready) || ((IVideoDetailDialog)CaptureDevice).EnableDialogWhenDeviceNotReady;
             }
             else
             {
@@ -567,11 +566,11 @@ namespace MIRAVEL.Gui.Video
             if (RecorderDevice is IVideoDialogs)
             {
                 IVideoDialogs lVd = RecorderDevice as IVideoDialogs;
-                m_View.RecorderDeviceShowDetailDialogEnabled = ((lVd != null) && (lVd.CanShowVideoInputDialog || lVd.CanShowPropertyDialog) && RecorderDevice.DeviceStatus == Hardware.Interface.Common.EDeviceStatus.Ready);
+                m_View.RecorderDeviceShowDetailDialogEnabled = ((lVd != null) && (lVd.CanShowVideoInputDialog || lVd.CanShowPropertyDialog) && RecorderDevice.DeviceStatus == MIRAVEL.Hardware.Interface.Common.EDeviceStatus.Ready);
             }
             else if (RecorderDevice is IVideoDetailDialog)
             {
-                m_View.RecorderDeviceShowDetailDialogEnabled = (RecorderDevice.DeviceStatus == Hardware.Interface.Common.EDeviceStatus.Ready) || ((IVideoDetailDialog)RecorderDevice).EnableDialogWhenDeviceNotReady;
+                m_View.RecorderDeviceShowDetailDialogEnabled = (RecorderDevice.DeviceStatus == MIRAVEL.Hardware.Interface.Common.EDeviceStatus.Ready) || ((IVideoDetailDialog)RecorderDevice).EnableDialogWhenDeviceNotReady;
             }
             else
             {
@@ -685,7 +684,7 @@ namespace MIRAVEL.Gui.Video
                 else
                 {
                     // A missing observer device is shown as Error, as for capture.
-                    ViewObserver.ObserverDeviceStatus = Hardware.Interface.Common.EDeviceStatus.Error;
+                    ViewObserver.ObserverDeviceStatus = MIRAVEL.Hardware.Interface.Common.EDeviceStatus.Error;
                 }
 
                 if (ViewObserver is System.Windows.Forms.Control)
@@ -706,11 +705,11 @@ namespace MIRAVEL.Gui.Video
             if (ObserverDevice is IVideoDialogs)
             {
                 IVideoDialogs lVd = ObserverDevice as IVideoDialogs;
-                ViewObserver.ObserverDeviceShowDetailDialogEnabled = ((lVd != null) && (lVd.CanShowVideoInputDialog || lVd.CanShowPropertyDialog) && ObserverDevice.DeviceStatus == Hardware.Interface.Common.EDeviceStatus.Ready);
+                ViewObserver.ObserverDeviceShowDetailDialogEnabled = ((lVd != null) && (lVd.CanShowVideoInputDialog || lVd.CanShowPropertyDialog) && ObserverDevice.DeviceStatus == MIRAVEL.Hardware.Interface.Common.EDeviceStatus.Ready);
             }
             else if (ObserverDevice is IVideoDetailDialog)
             {
-                ViewObserver.ObserverDeviceShowDetailDialogEnabled = (ObserverDevice.DeviceStatus == Hardware.Interface.Common.EDeviceStatus.Ready) || ((IVideoDetailDialog)ObserverDevice).EnableDialogWhenDeviceNotReady;
+                ViewObserver.ObserverDeviceShowDetailDialogEnabled = (ObserverDevice.DeviceStatus == MIRAVEL.Hardware.Interface.Common.EDeviceStatus.Ready) || ((IVideoDetailDialog)ObserverDevice).EnableDialogWhenDeviceNotReady;
             }
             else
             {

@@ -2,12 +2,9 @@ using System.Windows.Forms;
 
 using MIRAVEL.Common.Interface;
 using MIRAVEL.Common.Interface.Container;
-using MIRAVEL.Common.Interface.Files;
 using MIRAVEL.Common.Interface.Tools;
 using MIRAVEL.Common.TimeAdapter;
 using MIRAVEL.Gui.Interface.Common;
-using MIRAVEL.Gui.Interface.Measurement.Settings.SettingsForm;
-using MIRAVEL.Gui.Interface.Measurement.Settings.Video;
 using MIRAVEL.Gui.Interface.Video;
 using MIRAVEL.Hardware.Interface.Common;
 using MIRAVEL.Hardware.Interface.Video;

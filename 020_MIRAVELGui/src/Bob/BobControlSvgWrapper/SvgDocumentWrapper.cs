@@ -18,7 +18,7 @@ using ESvgUnitType = MIRAVEL.Gui.Interface.Bob.BobControlSvgWrapper.ESvgUnitType
 
 namespace MIRAVEL.Gui.Bob.BobControlSvgWrapper
 {
-	using Common.Interface.Container;
+	using MIRAVEL.Common.Interface.Container;
 
 	/// <summary>
 	/// Wraps one SVG.NET document; transforms added here are inserted at the front of the
@@ -338,7 +338,7 @@ namespace MIRAVEL.Gui.Bob.BobControlSvgWrapper
 
 		private float GetScaleFromOriginalToDrawingUnit()
 		{
-			var pxUnitScale = m_WrappedDocument.Ppi;
+			var pxUnitScale = (float)m_WrappedDocument.Ppi;
 			var width       = m_WrappedDocument.Width;
 			var unit        = width.Type;
 			// Defaults to 1 for pixel and other units.

@@ -9,6 +9,11 @@ namespace MIRAVEL.Gui.Bob.BpControlForm
     /// </summary>
     public class RollAngleIndicatorFactory : IRollAngleIndicatorFactory
     {
+        /// <summary>
+        /// Die im Container registrierte Fabrik.
+        /// </summary>
+        public static IRollAngleIndicatorFactory Instance => ContainerProvider.Container.GetInstance<IRollAngleIndicatorFactory>();
+
         public IRollAngleIndicator CreateRollAngleIndicator(ERenderType aRenderType)
         {
             switch (aRenderType)

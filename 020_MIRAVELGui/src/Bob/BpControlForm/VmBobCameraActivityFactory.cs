@@ -1,11 +1,7 @@
-using MIRAVEL.Gui.Bob.ControlSvgViewModel;
 using MIRAVEL.Gui.Bob;
-using MIRAVEL.Gui.Bob.ViewModelBobBase;
 using MIRAVEL.Gui.Interface.Bob;
-using MIRAVEL.Gui.Interface.Bob.BobControlWaitControl;
 using MIRAVEL.Gui.Interface.Bob.BopControlForm;
 using MIRAVEL.Hardware.Interface.Bob;
-using MIRAVEL.Hardware.Interface.Bob.Events;
 using MIRAVEL.Hardware.Interface.Common;
 using System.Windows.Forms;
 using MIRAVEL.Hardware.Interface.Bob.Device.BP2Base;

@@ -5,8 +5,6 @@ using MIRAVEL.Gui.Bob.BobControlSvgWrapper;
 using MIRAVEL.Gui.Interface.Bob;
 using MIRAVEL.Gui.Interface.Bob.BobControlSvgWrapper;
 using MIRAVEL.Gui.Interface.Bob.BopControlForm;
-using MIRAVEL.Gui.Interface.Bob.Hardware;
-using MIRAVEL.Gui.Interface.Bob.WinchControlForm;
 using MIRAVEL.Hardware.Interface.Bob;
 using MIRAVEL.Hardware.Interface.Common;
 using System;
@@ -123,7 +121,7 @@ namespace MIRAVEL.Gui.Bob.BpControlForm
             ConfigureCameraLightsView();
             ConfigureCameraView();
 
-            ViewModelCameraLaser = Common.Interface.Container.ContainerProvider.Container.GetInstance<IVmBobCameraLaser>();
+            ViewModelCameraLaser = MIRAVEL.Common.Interface.Container.ContainerProvider.Container.GetInstance<IVmBobCameraLaser>();
             ConfigureLaserView();
 
             ViewModelCameraTiltModus = ContainerProvider.Container.GetInstance<IVmBobCameraTiltModus>();
@@ -200,7 +198,7 @@ namespace MIRAVEL.Gui.Bob.BpControlForm
 
             if (svgBytes == null || svgBytes.Length < 1) { return; }
 
-            m_SvgFrontCameraDoc = Common.Interface.Container
+            m_SvgFrontCameraDoc = MIRAVEL.Common.Interface.Container
                 .ContainerProvider.Container
                 .GetInstance<ISvgDocumentWrapper>(ESvgUnitType.Millimeter, 0f, 0f);
             m_SvgFrontCameraDoc.LoadSvg(svgBytes, ESvgUnitType.Pixel);

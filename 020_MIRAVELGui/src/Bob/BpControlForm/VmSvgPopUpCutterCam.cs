@@ -46,7 +46,7 @@ namespace MIRAVEL.Gui.Bob.BpControlForm
 
         public void Initialize()
         {
-            ViewModel = Common.Interface.Container.ContainerProvider.Container.GetInstance<IVmBobCutterBlast>();
+            ViewModel = MIRAVEL.Common.Interface.Container.ContainerProvider.Container.GetInstance<IVmBobCutterBlast>();
             ConfigureView();
 
             PopupView = View?.ViewCutterCamPopUp;
@@ -72,7 +72,7 @@ namespace MIRAVEL.Gui.Bob.BpControlForm
         /// </summary>
         public bool IsPopupWanted()
         {
-            var winchManager = (ViewModel?.Device as Hardware.Interface.Bob.IBp100)?.WinchManager;
+            var winchManager = (ViewModel?.Device as MIRAVEL.Hardware.Interface.Bob.IBp100)?.WinchManager;
             if (null == winchManager) return false;
             return winchManager.IsBlastAvailable;
         }

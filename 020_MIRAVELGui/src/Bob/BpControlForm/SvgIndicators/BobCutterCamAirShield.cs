@@ -9,7 +9,7 @@ namespace MIRAVEL.Gui.Bob.BpControlForm.SvgIndicators
     /// </summary>
     public class BobCutterCamAirShield : BobIndicatorBase, IBopSvgIndicatorCutterCamAirShield
     {
-        public event Hardware.Interface.Common.RefreshRequiredEvent OnRefresh;
+        public event MIRAVEL.Hardware.Interface.Common.RefreshRequiredEvent OnRefresh;
 
         public BobCutterCamAirShield()
         {

@@ -8,7 +8,7 @@ namespace MIRAVEL.Gui.Bob.BpControlForm.SvgIndicators
     public class BopCameraActiveIndicator : BobIndicatorBase
         , IBopSvgIndicatorCameraActive
     {
-        public event Hardware.Interface.Common.RefreshRequiredEvent OnRefresh;
+        public event MIRAVEL.Hardware.Interface.Common.RefreshRequiredEvent OnRefresh;
 
         /// <inheritdoc cref="IBopSvgIndicatorCameraActive" />
         public BopCameraActiveIndicator(ESvgId aSvgId)

@@ -11,7 +11,7 @@ namespace MIRAVEL.Gui.Bob.BpControlForm.SvgIndicators
     public class BopCutterCableHumiditySensor : BobIndicatorBase,
         IBopSvgIndicatorCutterCableHumiditySensor
     {
-        public event Hardware.Interface.Common.RefreshRequiredEvent OnRefresh;
+        public event MIRAVEL.Hardware.Interface.Common.RefreshRequiredEvent OnRefresh;
 
         public override ESvgId SvgId => ESvgId.CutterCableHumiditySensor;
 

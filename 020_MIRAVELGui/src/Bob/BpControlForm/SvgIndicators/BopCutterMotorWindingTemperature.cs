@@ -19,7 +19,7 @@ namespace MIRAVEL.Gui.Bob.BpControlForm.SvgIndicators
         private const string M_TEMPERATURE_LABEL_NAME = "temperatureLabel";
         private const string M_GRAPHIC_PART_LABEL_NAME = "InnerPart";
 
-        public event Hardware.Interface.Common.RefreshRequiredEvent OnRefresh;
+        public event MIRAVEL.Hardware.Interface.Common.RefreshRequiredEvent OnRefresh;
 
         public override ESvgId SvgId => Interface.Bob.BopControlForm.ESvgId.CutterMotorWindingTemperature;
 

@@ -18,7 +18,7 @@ namespace MIRAVEL.Gui.Bob.BpControlForm.SvgIndicators
         private const string M_GRAPHIC_PART_LIFTCENTERPICTURE = "LiftCenterPicture";
         private const string M_GRAPHIC_PART_WARNINGICON = "WarningIcon";
 
-        public event Hardware.Interface.Common.RefreshRequiredEvent OnRefresh;
+        public event MIRAVEL.Hardware.Interface.Common.RefreshRequiredEvent OnRefresh;
 
         /// <summary>
         /// Kept so AutomaticCenteringLiftProcess redraws only on change; the resets below set it

@@ -16,7 +16,7 @@ namespace MIRAVEL.Gui.Bob.BpControlForm.SvgIndicators
             Svg.LoadSvg(resBopSvgIndicator.DpsLockUnit, ESvgUnitType.mm);
         }
 
-        public event Hardware.Interface.Common.RefreshRequiredEvent OnRefresh;
+        public event MIRAVEL.Hardware.Interface.Common.RefreshRequiredEvent OnRefresh;
 
         public override Interface.Bob.BopControlForm.ESvgId SvgId => Interface.Bob.BopControlForm.ESvgId.DpsLockUnit;
 

@@ -16,7 +16,7 @@ namespace MIRAVEL.Gui.Bob.BpControlForm.SvgIndicators
     {
         #region Members
 
-        private readonly Common.Interface.Collections.IConcurrentList<IBopSvgIndicator> m_Indicators = new ConcurrentList<IBopSvgIndicator>();
+        private readonly MIRAVEL.Common.Interface.Collections.IConcurrentList<IBopSvgIndicator> m_Indicators = new ConcurrentList<IBopSvgIndicator>();
 
         #endregion
 

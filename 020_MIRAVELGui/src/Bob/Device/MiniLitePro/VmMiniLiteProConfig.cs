@@ -253,7 +253,7 @@ namespace MIRAVEL.Gui.Bob.Device.MiniLitePro
             {
                 // Reader events can arrive off the UI thread; the handler re-enters itself on the
                 // view's thread, where the else branch does the work.
-                lView.SynchronizingObject.Invoke(new System.EventHandler(JoystickReaderKra_OnErrorNullPositionAfterOpen), sender, e);
+                lView.SynchronizingObject.Invoke(new System.EventHandler(JoystickReaderKra_OnErrorNullPositionAfterOpen), new object[] { sender, e });
             }
             else
             {
@@ -283,7 +283,7 @@ namespace MIRAVEL.Gui.Bob.Device.MiniLitePro
             if (lView == null) return;
             if (lView.SynchronizingObject.InvokeRequired)
             {
-                lView.SynchronizingObject.Invoke(new System.EventHandler(JoystickReaderCamera_OnErrorNullPositionAfterOpen), sender, e);
+                lView.SynchronizingObject.Invoke(new System.EventHandler(JoystickReaderCamera_OnErrorNullPositionAfterOpen), new object[] { sender, e });
             }
             else
             {
@@ -308,7 +308,7 @@ namespace MIRAVEL.Gui.Bob.Device.MiniLitePro
             if (lView == null) return;
             if (lView.SynchronizingObject.InvokeRequired)
             {
-                lView.SynchronizingObject.Invoke(new System.EventHandler(JoystickReaderGamepad_OnErrorNullPositionAfterOpen), sender, e);
+                lView.SynchronizingObject.Invoke(new System.EventHandler(JoystickReaderGamepad_OnErrorNullPositionAfterOpen), new object[] { sender, e });
             }
             else
             {

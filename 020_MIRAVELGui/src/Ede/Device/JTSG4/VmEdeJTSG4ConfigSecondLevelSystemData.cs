@@ -9,7 +9,6 @@ namespace MIRAVEL.Gui.Ede.Device.JTSG4
     using MIRAVEL.Hardware.Interface.Ede;
     using MIRAVEL.Hardware.Interface.Ede.Device.JTSG4;
     using MIRAVEL.Hardware.Interface.Ede.Device.MIRAVEL79;
-    using MIRAVEL.Common.Constants;
 
     /// <summary>
     /// View model for the JTSG4 system-data page. ServiceOSD is cast to IEde79SecondLevelSystemData

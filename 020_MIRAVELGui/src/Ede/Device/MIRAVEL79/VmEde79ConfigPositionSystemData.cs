@@ -1,6 +1,5 @@
 using System;
 
-using MIRAVEL.Common.Annotations;
 using MIRAVEL.Gui.Interface.Ede;
 using MIRAVEL.Gui.Interface.Ede.Device;
 using MIRAVEL.Gui.Interface.Ede.Device.MIRAVEL79;
@@ -10,7 +9,6 @@ using System.Windows.Forms;
 using MIRAVEL.Common.Tools;
 using MIRAVEL.Gui.Interface.Common;
 using log4net;
-using MIRAVEL.Measurement.Interface.Tools;
 using MIRAVEL.Common;
 
 namespace MIRAVEL.Gui.Ede.Device.MIRAVEL79
@@ -223,7 +221,7 @@ namespace MIRAVEL.Gui.Ede.Device.MIRAVEL79
 
                 // Has to run before ViewTabpage.Reset below, so the reset already sees the tractor
                 // state.
-                m_View.IsKnownTraktor = ServiceSystemData.TractorDevice != EDeviceType.None;
+                m_View.IsKnownTraktor = ServiceSystemData.TractorDevice != MIRAVEL.Common.Interface.ETractorDevices.None;
             }
 
             // ViewTabpage must be set before Initialize is called; it is dereferenced here without

@@ -279,7 +279,7 @@ namespace MIRAVEL.Gui.Ede.Device.MIRAVEL79
             if (m_ServiceSystemData != null && m_View != null)
             {
                 // Only an exactly Unknown tractor counts as not known.
-                m_View.IsKnownTraktor = m_ServiceSystemData.TractorDevice != ETractorDevice.Unknown;
+                m_View.IsKnownTraktor = m_ServiceSystemData.TractorDevice != MIRAVEL.Common.Interface.ETractorDevices.Unknown;
             }
         }
 

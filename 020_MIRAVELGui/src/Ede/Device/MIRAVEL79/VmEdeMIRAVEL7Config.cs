@@ -298,7 +298,7 @@ namespace MIRAVEL.Gui.Ede.Device.MIRAVEL79
             if (ContainerProvider.Container.GetInstance<IMessageDialog>("MessageDialog")
                 .ShowMessageBox(
                     EDlgIcons.Question,
-                    String.Format(resMessageText.EDE_FactoryResetConfirmDialogMessage, m_Ede79.DeviceName),
+                    String.Format(resMessageText.EDE_FactoryResetConfirmDialogMessage, ((IHardwareDeviceBase)m_Ede79).DeviceName),
                     resMessageText.EDE_FactoryResetConfirmDialogCaption,
                     EMessageDialogButtons.YesNo) == EDialogResult.OK)
             {

@@ -64,7 +64,7 @@ namespace MIRAVEL.Gui.Ede.Device.MIRAVEL79
             {
                 // The LC1 zero button counts as known only when a tractor device has been
                 // identified.
-                m_View.SetToZeroButtonLC1Known = m_ServiceSystemData.TractorDevice != ETractor.UNKNOWN;
+                m_View.SetToZeroButtonLC1Known = m_ServiceSystemData.TractorDevice != MIRAVEL.Common.Interface.ETractorDevices.Unknown;
                 m_View.SetToZeroButtonLC2Visible = m_ServiceSystemData.LISYMode;
             }
         }

@@ -4,11 +4,9 @@ namespace MIRAVEL.Gui.Ede.Device.PSVTG2G
     using MIRAVEL.Common.Interface;
     using MIRAVEL.Common.Interface.Configuration;
     using MIRAVEL.Gui.Ede;
-    using MIRAVEL.Gui.Ede.Common;
     using MIRAVEL.Gui.Ede.Device;
     using MIRAVEL.Gui.Interface.Ede;
     using MIRAVEL.Gui.Interface.Ede.Device.PSVTG2G;
-    using MIRAVEL.Gui.Interface.ViewModel;
     using MIRAVEL.Hardware.Interface.Common;
     using MIRAVEL.Hardware.Interface.Ede.Device.PSVTG2G;
     using log4net;

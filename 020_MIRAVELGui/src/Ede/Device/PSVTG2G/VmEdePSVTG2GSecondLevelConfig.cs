@@ -7,7 +7,6 @@ namespace MIRAVEL.Gui.Ede.Device.PSVTG2G
     using MIRAVEL.Gui.Ede.Device;
     using MIRAVEL.Gui.Interface.Ede;
     using MIRAVEL.Gui.Interface.Ede.Device.PSVTG2G;
-    using MIRAVEL.Gui.Interface.ViewModel;
     using MIRAVEL.Hardware.Interface.Common;
     using MIRAVEL.Hardware.Interface.Ede.Device.PSVTG2G;
     using log4net;

@@ -170,7 +170,7 @@ namespace MIRAVEL.Gui.Ede.Device.WKI
             if ((m_ServiceSystemData != null) && (m_View != null))
             {
                 // Zeroing and counter options depend on a recognised tractor.
-                m_View.IsKnownTraktor = m_ServiceSystemData.TractorDevice != ETractorDevice.TractorNotKnown;
+                m_View.IsKnownTraktor = m_ServiceSystemData.TractorDevice != MIRAVEL.Common.Interface.ETractorDevices.Unknown;
             }
         }
 

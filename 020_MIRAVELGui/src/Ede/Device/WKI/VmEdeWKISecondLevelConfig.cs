@@ -41,7 +41,7 @@ namespace MIRAVEL.Gui.Ede.Device.WKI
             if ((m_ServiceSystemData != null) && (m_View != null))
             {
                 // LC2 zeroing is offered only in LiSy mode.
-                m_View.SetToZeroButtonLC1Known = (m_ServiceSystemData.TractorDevice != ETractorDevice.TractorNotKnown);
+                m_View.SetToZeroButtonLC1Known = (m_ServiceSystemData.TractorDevice != MIRAVEL.Common.Interface.ETractorDevices.Unknown);
                 m_View.SetToZeroButtonLC2Visible = m_ServiceSystemData.LISYMode;
             }
 

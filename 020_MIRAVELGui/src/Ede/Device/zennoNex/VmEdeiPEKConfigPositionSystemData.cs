@@ -155,7 +155,7 @@ namespace MIRAVEL.Gui.Ede.Device.zennoNex
             {
                 // The view learns only whether a tractor is known, i.e. anything other than
                 // UnknownTractor.
-                m_View.IsKnownTraktor = (ServiceSystemData.TractorDevice != ETractorDeviceNames.UnknownTractor);
+                m_View.IsKnownTraktor = (ServiceSystemData.TractorDevice != MIRAVEL.Common.Interface.ETractorDevices.Unknown);
             }
         }
         /// <summary>

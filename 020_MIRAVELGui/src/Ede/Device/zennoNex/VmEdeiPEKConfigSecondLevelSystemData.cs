@@ -192,7 +192,7 @@ namespace MIRAVEL.Gui.Ede.Device.zennoNex
             if (m_ServiceSystemData != null && m_View != null)
             {
                 // Any tractor type other than None counts as known.
-                m_View.IsKnownTraktor = m_ServiceSystemData.TractorDevice != MIRAVEL.Hardware.Interface.Common.ServiceSystemData.ETractorDevice.None;
+                m_View.IsKnownTraktor = m_ServiceSystemData.TractorDevice != MIRAVEL.Common.Interface.ETractorDevices.None;
             }
         }
         /// <inheritdoc/>

@@ -47,7 +47,7 @@ namespace MIRAVEL.Gui.Ede.Device.zennoNex
             {
                 // The LC1 zero button is flagged only when a tractor type other than None is
                 // reported.
-                m_View.SetToZeroButtonLC1Known = m_ServiceSystemData.TractorDevice != MIRAVEL.Hardware.Interface.Common.ServiceSystemData.ETractorDevice.None;
+                m_View.SetToZeroButtonLC1Known = m_ServiceSystemData.TractorDevice != MIRAVEL.Common.Interface.ETractorDevices.None;
                 // The LC2 zero button is visible only in LISY mode.
                 m_View.SetToZeroButtonLC2Visible = m_ServiceSystemData.LISYMode;
             }

@@ -180,7 +180,7 @@ namespace MIRAVEL.Gui.Ede.Device.zennoNex
             if (m_ServiceSystemData != null && m_View != null)
             {
                 // Any tractor type other than None counts as a known tractor.
-                m_View.IsKnownTraktor = m_ServiceSystemData.TractorDevice != MIRAVEL.Hardware.Interface.Common.ServiceSystemData.ETractorDevice.None;
+                m_View.IsKnownTraktor = m_ServiceSystemData.TractorDevice != MIRAVEL.Common.Interface.ETractorDevices.None;
             }
         }
         /// <inheritdoc/>
