@@ -5,6 +5,8 @@ using log4net.Config;
 using MIRAVEL.Common.Interface;
 using MIRAVEL.Common.Interface.Configuration;
 using MIRAVEL.Common.Interface.Container;
+using MIRAVEL.Hardware.Interface.Bob;
+using MIRAVEL.Hardware.Interface.Video;
 
 namespace MIRAVEL
 {
@@ -23,6 +25,8 @@ namespace MIRAVEL
             ContainerProvider.RegisterInstance<IIBAKApplication>(application, "KIASApplication");
 
             new MIRAVEL.Common.InitModule().Initialize();
+            RegisterHardwareTypes();
+            MIRAVEL.Devices.Stub.DeviceRegistration.Register();
 
             var settings = new MIRAVEL.Common.Configuration.ConfigurationManager(Path.Combine(application.WorkingPath, SETTINGS_FILE), true, true);
             ConfigurationManager.Instance = settings;
@@ -30,6 +34,16 @@ namespace MIRAVEL
 
             application.LogHardwareInformation();
             return application;
+        }
+
+        /// <summary>
+        /// The program's own hardware logic (013) that the view models resolve with constructor arguments.
+        /// </summary>
+        private static void RegisterHardwareTypes()
+        {
+            ContainerProvider.RegisterType<ICameraLighting, CameraLighting>();
+            ContainerProvider.RegisterType<IImageStabiliser, ImageStabiliser>();
+            ContainerProvider.RegisterType<IRawImage, RawImage>();
         }
     }
 }

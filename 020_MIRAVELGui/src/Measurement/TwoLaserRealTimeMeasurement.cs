@@ -670,7 +670,7 @@ namespace MIRAVEL.Gui.Measurement
             }
 
             var lBitmapScaler = new BitmapScalerFast();
-            var lRawImage = ContainerProvider.GetInstance<IRawImage>(null, aTwoLaserParameter.VideoNorm, m_RawFrameGrabber.RawFrameBufferSize);
+            var lRawImage = ContainerProvider.GetInstance<IRawImage>((byte[])null, aTwoLaserParameter.VideoNorm, m_RawFrameGrabber.RawFrameBufferSize);
             m_ImageConverter = m_RawFrameGrabber.GetRawImageConverter(lBitmapScaler, lRawImage);
 
             m_MeasurementStarted = true;

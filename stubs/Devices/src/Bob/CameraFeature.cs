@@ -1,0 +1,55 @@
+// Stands in for the crawler's camera-head features of the driver layer (camera info, lighting groups,
+// moves to an angle, the camera adapter): it answers from its own state and from the crawler's head.
+using System;
+using MIRAVEL.Hardware.Interface.Bob;
+
+namespace MIRAVEL.Devices.Stub
+{
+    public partial class CameraFeature
+    {
+        private readonly BobMachine m_Machine;
+
+        public CameraFeature(BobMachine aMachine)
+        {
+            m_Machine = aMachine;
+            InfoReady = true; IsConnected = true; HDCamera = true; NumLaser = 3; SerialNumber = 4711;
+            LaserConstant1 = LaserConstant2 = LaserConstant3 = 100; AutofocusAvailable = true; ZoomAvailable = true; OnePushDefaultAvailable = true;
+            Lighting01Available = Lighting02Available = true; Lighting01 = Lighting02 = true;
+            CameraDevice = aMachine.CameraDevice;
+        }
+
+        public double? CurrentRotationAngle => m_Machine.RotationAngle;
+
+        public double? CurrentPanAngle => m_Machine.PanAngle;
+
+        public void SetLighting(bool aLight01, bool aLight02, bool aLight03, bool aLight04, bool aLight05)
+        {
+            Lighting01 = aLight01; Lighting02 = aLight02; Lighting03 = aLight03; Lighting04 = aLight04; Lighting05 = aLight05;
+            OnLightingStatusChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        public void SetPolarisMode(bool aIsUpDownMode) => IsPolarisUpDownMode = aIsUpDownMode;
+
+        public void SetAutomaticLedGroupControlOn(bool aOn) => IsAutomaticLedGroupControlOn = aOn;
+
+        public void SetImageStabiliserOn(bool aIsOn) => IsImageStabiliserOn = aIsOn;
+
+        public bool MoveToAbsoluteRotationAngle(double aRotationAngle)
+        {
+            m_Machine.MoveCamera(aRotationAngle, m_Machine.PanAngle);
+            OnRotationAngleReached?.Invoke(this, EventArgs.Empty);
+            return true;
+        }
+
+        public bool MoveToRelativeRotationAngle(double aRelativeAngle) => MoveToAbsoluteRotationAngle(m_Machine.RotationAngle + aRelativeAngle);
+
+        public bool MoveToAbsolutePanAngle(double aPanAngle)
+        {
+            m_Machine.MoveCamera(m_Machine.RotationAngle, aPanAngle);
+            OnPanAngleReached?.Invoke(this, EventArgs.Empty);
+            return true;
+        }
+
+        public bool MoveToRelativePanAngle(double aRelativAngle) => MoveToAbsolutePanAngle(m_Machine.PanAngle + aRelativAngle);
+    }
+}
