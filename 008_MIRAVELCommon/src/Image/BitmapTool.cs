@@ -350,7 +350,7 @@ namespace MIRAVEL.Common.Image
     /// The symbol is placed over a copy of aBitmap's size; aBitmap is not changed. A symbol type
     /// missing from the table throws KeyNotFoundException.
     /// </summary>
-    public static Bitmap AddSymbolToBitmap(Bitmap aBitmap, ESymbolType aSymbolType, EBitmapPosition aBitmapPosition)
+    public static Bitmap AddSymbolToBitmap(this Bitmap aBitmap, ESymbolType aSymbolType, EBitmapPosition aBitmapPosition)
     {
       Bitmap tmpSymbolBitmap = SymbolType.SymbolToBitmaps[aSymbolType];
       return MergeIgnoreResolution(aBitmap.Size, aBitmapPosition, aBitmap, tmpSymbolBitmap);
@@ -362,7 +362,7 @@ namespace MIRAVEL.Common.Image
     /// </summary>
     /// <param name="aBitmap"></param>
     /// <returns></returns>
-    public static Bitmap ToDisabledBitmap(Bitmap aBitmap)
+    public static Bitmap ToDisabledBitmap(this Bitmap aBitmap)
     {
       // Greyscale comes first, then only brightness is raised, by 0.2.
       var tmpBitmap = ToGrayScale(aBitmap);

@@ -10,7 +10,7 @@ namespace MIRAVEL.Common.Tools
         /// </summary>
         /// <param name="aBmp">Input Bitmap</param>
         /// <returns>Returns the average color of the input as a System.Drawing.Color type</returns>
-        public static Color GetAverageColor(Bitmap aBmp)
+        public static Color GetAverageColor(this Bitmap aBmp)
         {
             // Sums are held in int, so each channel can add up to about 8.4 million pixels at 255
             // before overflowing.

@@ -63,7 +63,7 @@ namespace MIRAVEL.Common.Tools
         /// <summary>
         /// Der Integerwert wird neu zerlegt in ein Datum mit YY, MM, DD
         /// </summary>
-        public static DateTime GetDateTimeFromInt(int aValue)
+        public static DateTime GetDateTimeFromInt(this int aValue)
         {
             int year = 2000 + (aValue / 10000);
             int month = (aValue % 10000) / 100;
