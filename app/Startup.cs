@@ -11,7 +11,8 @@ using MIRAVEL.Hardware.Interface.Video;
 namespace MIRAVEL
 {
     /// <summary>
-    /// Joins the parts to the program: logging, the application object, the modules and the settings.
+    /// Joins the parts to the program: logging, the application object, the modules listed in App.config
+    /// (loaded by the bootstrapper) and the settings.
     /// </summary>
     public static class Startup
     {
@@ -24,9 +25,8 @@ namespace MIRAVEL
             var application = new KIASApplication();
             ContainerProvider.RegisterInstance<IIBAKApplication>(application, "KIASApplication");
 
-            new MIRAVEL.Common.InitModule().Initialize();
             RegisterHardwareTypes();
-            MIRAVEL.Devices.Stub.DeviceRegistration.Register();
+            new MIRAVEL.Service.PrismUnity.MiravelBootstrapper().Run();
 
             var settings = new MIRAVEL.Common.Configuration.ConfigurationManager(Path.Combine(application.WorkingPath, SETTINGS_FILE), true, true);
             ConfigurationManager.Instance = settings;

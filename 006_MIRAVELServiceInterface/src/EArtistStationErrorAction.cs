@@ -12,4 +12,5 @@ public enum EArtistStationErrorAction
     OVERWRITE = 1,
     [StringValue("StationWithGuidLoadAgain")]
     ADD = 2,
+    Abort = 3,
 }

@@ -102,7 +102,10 @@ namespace MIRAVEL.Service.MediaBurn.IMAPI2.Interop
         int FreeSystemBuffer { get; }
     }
 
-    public interface IFsiDirectoryItem { }
+    public interface IFsiDirectoryItem
+    {
+        void AddTree(string sourceDirectory, bool includeBaseDirectory);
+    }
 
     public interface IFileSystemImageResult
     {

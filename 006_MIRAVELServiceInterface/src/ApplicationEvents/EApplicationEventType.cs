@@ -48,10 +48,10 @@ namespace MIRAVEL.Service.Interface.ApplicationEvents
         All,
         Async,
         CurrentThreadContextOnly,
-        LocalAndRemoteClients,
         LocalClient,
-        None,
         Thread,
-        NONE = None
+        None = Local,
+        NONE = None,
+        LocalAndRemoteClients = RemoteAndLocal
     }
 }

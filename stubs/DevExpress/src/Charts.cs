@@ -313,7 +313,8 @@ namespace DevExpress.XtraCharts
     public class ChartAnchorPoint : AnnotationAnchorPoint { public int X { get; set; } public int Y { get; set; } }
     public class PaneAnchorPoint : AnnotationAnchorPoint { }
     public class AnnotationShapePosition : ChartElement { }
-    public class FreePosition : AnnotationShapePosition { public DockCorner DockCorner { get; set; } public object DockTarget { get; set; } public int InnerIndents { get; set; } }
+    public class FreePosition : AnnotationShapePosition { public DockCorner DockCorner { get; set; } public object DockTarget { get; set; } public RectangleIndents InnerIndents { get; } = new RectangleIndents(); }
+    public class RectangleIndents : ChartElement { public int Left { get; set; } public int Top { get; set; } public int Right { get; set; } public int Bottom { get; set; } }
     public class RelativePosition : AnnotationShapePosition { public double Angle { get; set; } public double ConnectorLength { get; set; } }
 
     public class Annotation : ChartElement

@@ -39,13 +39,22 @@ namespace DevExpress.XtraEditors
     /// <summary>A form with the suite's look-and-feel settings.</summary>
     public class XtraForm : Form
     {
-        public XtraForm() { Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
+        public XtraForm() { IconOptions = new FormIconOptions(this); Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public FormBorderEffect FormBorderEffect { get; set; }
         public bool AllowFormGlass { get; set; }
         public DefaultBoolean AllowMdiBar { get; set; }
-        public Image IconOptions { get; set; }
+        public FormIconOptions IconOptions { get; }
+    }
+
+    /// <summary>The form's icon settings: ShowIcon passes on to the form.</summary>
+    public class FormIconOptions
+    {
+        readonly Form owner;
+        public FormIconOptions(Form aOwner) { owner = aOwner; }
+        public bool ShowIcon { get => owner.ShowIcon; set => owner.ShowIcon = value; }
+        public Image Image { get; set; }
     }
 
     public class XtraUserControl : UserControl

@@ -74,7 +74,12 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
         TextEditStyles style;
-        public RepositoryItemButtonEdit() { Buttons.CollectionChanged += (s, e) => OnPropertiesChanged(); }
+        public RepositoryItemButtonEdit()
+        {
+            // A plain button editor starts with one ellipsis button; buttons the designer adds replace it.
+            if (GetType() == typeof(RepositoryItemButtonEdit)) Buttons.AddDefault(new EditorButton(ButtonPredefines.Ellipsis));
+            Buttons.CollectionChanged += (s, e) => OnPropertiesChanged();
+        }
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public TextEditStyles TextEditStyle { get => style; set => Set(ref style, value); }
         public event ButtonPressedEventHandler ButtonClick;
@@ -304,13 +309,22 @@ namespace DevExpress.XtraEditors.Controls
 
     public class EditorButtonCollection : NotifyList<EditorButton>
     {
-        public void AddRange(EditorButton[] buttons) => base.AddRange(buttons);
+        EditorButton defaultButton;
+        internal void AddDefault(EditorButton button) => Add(defaultButton = button);
+        public void AddRange(EditorButton[] buttons)
+        {
+            if (defaultButton != null && Count == 1 && base[0] == defaultButton) Clear();
+            defaultButton = null;
+            base.AddRange(buttons);
+        }
+        public new EditorButton this[int index] => base[index];
         public EditorButton this[object tag] { get { foreach (var b in this) if (Equals(b.Tag, tag)) return b; return null; } }
         protected override void InsertItem(int index, EditorButton item) { item.Index = index; base.InsertItem(index, item); }
     }
 
     public class ComboBoxItemCollection : NotifyList<object>
     {
+        public new int Add(object item) { base.Add(item); return Count - 1; }
         public void AddRange(object[] items) => base.AddRange(items);
         public void AddRange(ICollection items) { foreach (var i in items) Items.Add(i); Changed(); }
     }

@@ -3,6 +3,9 @@ using System.Collections;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 using System.Threading;
+using MIRAVEL.Service.MediaBurn.IMAPI2.Interop;
+using DiscFormat2Data_Events = MIRAVEL.Service.MediaBurn.IMAPI2.Interop.DiscFormat2Data_Event;
+using DiscFormat2Data_EventsHandler = MIRAVEL.Service.MediaBurn.IMAPI2.Interop.DiscFormat2Data_EventHandler;
 
 namespace IMAPI2.Interop
 {

@@ -1,5 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
+using MIRAVEL.Service.MediaBurn.IMAPI2.Interop;
+using DiscFormat2Data_EventsHandler = MIRAVEL.Service.MediaBurn.IMAPI2.Interop.DiscFormat2Data_EventHandler;
 
 namespace IMAPI2.Interop
 {

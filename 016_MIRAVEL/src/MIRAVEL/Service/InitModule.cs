@@ -1,5 +1,5 @@
 using Microsoft.Practices.Prism.Modularity;
-using Microsoft.Practices.Unity;
+using Unity;
 using MIRAVEL.Service.Interface.Driver;
 using MIRAVEL.Service.Interface.GrpcAutoCam;
 using MIRAVEL.Common.Interface.Container;

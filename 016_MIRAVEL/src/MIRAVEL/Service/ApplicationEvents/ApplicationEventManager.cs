@@ -161,7 +161,7 @@ namespace MIRAVEL.Service.ApplicationEvents
             // Raised outside the try, so a throwing begin handler stops the action and no end
             // event follows. The manager as sender also means no handler is filtered out here,
             // because the holder always receives the manager as sender.
-            RaiseEvent(new ApplicationEventArgs(aBeginEvent, EApplicationEventType.Begin, sender: this));
+            RaiseEvent(new ApplicationEventArgs(aBeginEvent, EApplicationEventType.Begin, aSender: this));
             try
             {
                 aAction();
@@ -170,13 +170,13 @@ namespace MIRAVEL.Service.ApplicationEvents
             {
                 // In finally, so the end event follows even a failed action. If an end handler
                 // throws, its exception replaces the action's exception.
-                RaiseEvent(new ApplicationEventArgs(aEndEvent, EApplicationEventType.End, sender: this));
+                RaiseEvent(new ApplicationEventArgs(aEndEvent, EApplicationEventType.End, aSender: this));
             }
         }
 
         public TOut RaiseEvents<TOut>(string aBeginEvent, string aEndEvent, Func<TOut> aFunc)
         {
-            RaiseEvent(new ApplicationEventArgs(aBeginEvent, EApplicationEventType.Begin, sender: this));
+            RaiseEvent(new ApplicationEventArgs(aBeginEvent, EApplicationEventType.Begin, aSender: this));
             try
             {
                 // The end event is raised after aFunc returns and before the caller receives the
@@ -185,7 +185,7 @@ namespace MIRAVEL.Service.ApplicationEvents
             }
             finally
             {
-                RaiseEvent(new ApplicationEventArgs(aEndEvent, EApplicationEventType.End, sender: this));
+                RaiseEvent(new ApplicationEventArgs(aEndEvent, EApplicationEventType.End, aSender: this));
             }
         }
 

@@ -13,7 +13,6 @@ using MIRAVEL.Hardware.Interface.Bob;
 using MIRAVEL.Hardware.Interface.Bob.JoystickStrategy;
 using MIRAVEL.Hardware.Interface.Common;
 using MIRAVEL.Service.Interface.GrpcAutoCam;
-using MIRAVEL.Service.Interface.GrpcAutoCam.Server;
 using log4net;
 
 namespace MIRAVEL.Service.GrpcAutoCam

@@ -2,12 +2,9 @@ using System.Windows;
 using MIRAVEL.Common;
 using MIRAVEL.Common.Interface.Container;
 using MIRAVEL.Common.Interface.Logging;
-using MIRAVEL.Hardware.Interface.GPIO;
-using MIRAVEL.Hardware.Interface.BarrierLight.Core;
-using MIRAVEL.Hardware.Interface.BarrierLight.Interface;
 using Microsoft.Practices.Prism.Modularity;
 using Microsoft.Practices.Prism.UnityExtensions;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace MIRAVEL.Service.PrismUnity
 {
@@ -36,13 +33,9 @@ namespace MIRAVEL.Service.PrismUnity
 
         private static IUnityContainer InstallCoreExtensions(IUnityContainer container)
         {
-            // All existing extensions are removed first and then added back in this order.
-            // Build-plan strategies are cleared before the default strategies are installed.
-            container.RemoveAllExtensions();
-            container.AddExtension(new UnityClearBuildPlanStrategies());
+            // Unity 5 cannot remove extensions and has the default strategies and injected members
+            // built in, so of Unity 2's set-up only the safe behavior is added.
             container.AddExtension(new UnitySafeBehaviorExtension());
-            container.AddExtension(new InjectedMembers());
-            container.AddExtension(new UnityDefaultStrategiesExtension());
 
             return container;
         }

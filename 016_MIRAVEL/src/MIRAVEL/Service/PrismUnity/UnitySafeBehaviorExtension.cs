@@ -1,15 +1,14 @@
-using Microsoft.Practices.Unity;
+using Unity.Events;
+using Unity.Extension;
+using Unity.Lifetime;
 
 namespace MIRAVEL.Service.PrismUnity
 {
-    public class UnitySafeBehaviorExtension : UnityDefaultBehaviorExtension
+    public class UnitySafeBehaviorExtension : UnityContainerExtension
     {
         protected override void Initialize()
         {
-            // Subscribed before base.Initialize runs, so this handler is attached ahead of those
-            // added by the default behavior.
             Context.RegisteringInstance += PreRegisteringInstance;
-            base.Initialize();
         }
 
         private void PreRegisteringInstance(object sender, RegisterInstanceEventArgs e)

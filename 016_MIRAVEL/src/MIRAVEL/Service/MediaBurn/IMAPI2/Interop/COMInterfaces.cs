@@ -3,6 +3,7 @@ namespace MIRAVEL.Service.MediaBurn.IMAPI2.Interop
     using System;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
+    using DiscFormat2Data_EventProvider = global::IMAPI2.Interop.DiscFormat2Data_EventsProvider;
 
     /// <summary>
     /// The numeric values must match IMAPI2's native enumeration, because they are exchanged with
