@@ -6,7 +6,9 @@ using MIRAVEL.Common.Interface;
 using MIRAVEL.Common.Interface.Configuration;
 using MIRAVEL.Common.Interface.Container;
 using MIRAVEL.Hardware.Interface.Bob;
+using MIRAVEL.Hardware.Interface.GrpcAutoCam;
 using MIRAVEL.Hardware.Interface.Video;
+using MIRAVEL.Measurement.Interface.Software.TwoLaser;
 
 namespace MIRAVEL
 {
@@ -37,13 +39,17 @@ namespace MIRAVEL
         }
 
         /// <summary>
-        /// The program's own hardware logic (013) that the view models resolve with constructor arguments.
+        /// The program's own hardware logic (013) that the view models resolve, and the two-laser library.
         /// </summary>
         private static void RegisterHardwareTypes()
         {
             ContainerProvider.RegisterType<ICameraLighting, CameraLighting>();
             ContainerProvider.RegisterType<IImageStabiliser, ImageStabiliser>();
             ContainerProvider.RegisterType<IRawImage, RawImage>();
+            ContainerProvider.RegisterType<IBopInspectionVideoSignalManager, BopInspectionVideoSignalManager>();
+            ContainerProvider.RegisterTypeAsSingleton<IRearCameraAutomaticManager, RearCameraAutomaticManager>();
+            ContainerProvider.RegisterType<IGrpcAutoCamInspectionCommands, GrpcAutoCamInspectionCommands>();
+            ContainerProvider.RegisterTypeAsSingleton<ITwoLaserLibWrapper, MIRAVEL.TwoLaserLib.Stub.TwoLaserLibWrapper>();
         }
     }
 }

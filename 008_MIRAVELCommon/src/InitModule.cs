@@ -48,8 +48,12 @@ using MIRAVEL.Common.Interface.NetProxy.System.Threading;
 using MIRAVEL.Common.Interface.NetProxy.System.Windows.Forms;
 using MIRAVEL.Common.Interface.Rule;
 using MIRAVEL.Common.Interface.Rule.Condition;
+using MIRAVEL.Common.Interface.Rule.Condition.AcceptDirection;
 using MIRAVEL.Common.Interface.Rule.Condition.CanBeNull;
 using MIRAVEL.Common.Interface.Rule.Condition.Comparable;
+using MIRAVEL.Common.Interface.Rule.Condition.Enumerable;
+using MIRAVEL.Common.Interface.Rule.Condition.Point3DList;
+using MIRAVEL.Common.Interface.Rule.Condition.InspectionDirection;
 using MIRAVEL.Common.Interface.Rule.Condition.CoordinateAccuracy;
 using MIRAVEL.Common.Interface.Rule.Condition.Double;
 using MIRAVEL.Common.Interface.Rule.Condition.Point;
@@ -90,8 +94,12 @@ using MIRAVEL.Common.NetProxy.System.Threading;
 using MIRAVEL.Common.NetProxy.System.Windows.Forms;
 using MIRAVEL.Common.Rule.Common;
 using MIRAVEL.Common.Rule.Condition;
+using MIRAVEL.Common.Rule.Condition.AcceptDirection;
 using MIRAVEL.Common.Rule.Condition.CanBeNull;
 using MIRAVEL.Common.Rule.Condition.Comparable;
+using MIRAVEL.Common.Rule.Condition.Enumerable;
+using MIRAVEL.Common.Rule.Condition.Point3DList;
+using MIRAVEL.Common.Rule.Condition.InspectionDirection;
 using MIRAVEL.Common.Rule.Condition.CoordinateAccuracy;
 using MIRAVEL.Common.Rule.Condition.Double;
 using MIRAVEL.Common.Rule.Condition.Point;
@@ -248,6 +256,7 @@ namespace MIRAVEL.Common
             ContainerProvider.RegisterTypeAsSingleton<IDirectoryInfoProxy, DirectoryInfoProxy>();
             ContainerProvider.RegisterTypeAsSingleton<ICursorProxy, CursorProxy>();
             ContainerProvider.RegisterTypeAsSingleton<IInspectionDirectionHelper, InspectionDirectionHelper>();
+            ContainerProvider.RegisterTypeAsSingleton<IAccuracyComparer, AccuracyComparer>();
             ContainerProvider.RegisterTypeAsSingleton<ITypeFilterFactory, TypeFilterFactory>();
             ContainerProvider.RegisterType<IZDirectionChecker, ZDirectionChecker>();
             ContainerProvider.RegisterType<IPoint3DNullFactory, Point3DNullFactory>();
@@ -294,6 +303,13 @@ namespace MIRAVEL.Common
             ContainerProvider.RegisterType<IPositionByDistance, PositionByDistance>();
             ContainerProvider.RegisterType<IPolylineCalculator, PolylineCalculator>();
             ContainerProvider.RegisterTypeAsSingleton<IMath, MathProxy>();
+            ContainerProvider.RegisterTypeAsSingleton<IMathGeometry, MathGeometryProxy>();
+            ContainerProvider.RegisterTypeAsSingleton<IVector3DTools, Vector3DTools>();
+            ContainerProvider.RegisterTypeAsSingleton<ISpaceVector3DFactory, SpaceVector3DFactory>();
+            ContainerProvider.RegisterTypeAsSingleton<ILine3DFactory, Line3DFactory>();
+            ContainerProvider.RegisterTypeAsSingleton<IPoint3DFilterFactory, Point3DFilterFactory>();
+            ContainerProvider.RegisterTypeAsSingleton<IPoint3DUnWrapper, MIRAVEL.Common.MathStuff.Algebra.Point3D.Wrapper.Point3DUnWrapper>();
+            ContainerProvider.RegisterTypeAsSingleton<IClockValueComputation, ClockValueComputation>();
             ContainerProvider.RegisterTypeAsSingleton<IMathAngleAdapterBuilder, MathAngleAdapterBuilder>();
             ContainerProvider.RegisterTypeAsSingleton<IMathAngleAdapterFactory, MathAngleAdapterFactory>();
             ContainerProvider.RegisterTypeAsSingleton<IAngleAverageComputerBuilder, AngleAverageComputerBuilder>();
@@ -428,12 +444,20 @@ namespace MIRAVEL.Common
         }
 
         /// <summary>
-        /// Condition factories for comparable values, nullable values and roll/pitch/yaw samples.
+        /// Condition factories for comparable values, directions, point lists, enumerables, nullable values and
+        /// roll/pitch/yaw samples.
         /// All are shared.
         /// </summary>
         private void RegisterRuleTypes()
         {
             ContainerProvider.RegisterTypeAsSingleton<IComparableConditionFactory, ComparableConditionFactory>();
+            ContainerProvider.RegisterTypeAsSingleton<IComparableConditionFactoryFactory, ComparableConditionFactoryFactory>();
+            ContainerProvider.RegisterTypeAsSingleton<IConditionAcceptDirectionFactory, ConditionAcceptDirectionFactory>();
+            ContainerProvider.RegisterTypeAsSingleton<IConditionAcceptDirectionBuilder, ConditionAcceptDirectionBuilder>();
+            ContainerProvider.RegisterTypeAsSingleton<IConditionInspectionDirectionFactory, ConditionInspectionDirectionFactory>();
+            ContainerProvider.RegisterTypeAsSingleton<IConditionPoint3DListFactory, ConditionPoint3DListFactory>();
+            ContainerProvider.RegisterTypeAsSingleton<IEnumerableConditionFactory, EnumerableConditionFactory>();
+            ContainerProvider.RegisterTypeAsSingleton<IEnumerableConditionBuilder, EnumerableConditionBuilder>();
             ContainerProvider.RegisterTypeAsSingleton<IConditionCanBeNullFactory, ConditionCanBeNullFactory>();
             ContainerProvider.RegisterTypeAsSingleton<IConditionRollPitchYawSampleBuilder, ConditionRollPitchYawSampleBuilder>();
             ContainerProvider.RegisterTypeAsSingleton<IConditionRollPitchYawSampleFactory, ConditionRollPitchYawSampleFactory>();

@@ -104,6 +104,7 @@ namespace MIRAVEL.Gui
       ContainerProvider.RegisterTypeAsSingleton<IScreenInfoProvider, ScreenInfoProvider>();
 
       ContainerProvider.RegisterType<IVmPanoramoWinchConfig, VmPanoramoWinchConfig>();
+      ContainerProvider.RegisterType<MIRAVEL.Gui.Interface.Ede.Device.WKI.IMacroWrapper, MIRAVEL.Gui.Ede.Device.WKI.MacroWrapper>();
     }
 
     /// <summary>
@@ -225,6 +226,7 @@ namespace MIRAVEL.Gui
     private void RegisterMousePositionStuff()
     {
       ContainerProvider.RegisterTypeAsSingleton<IMousePositionComparerFactory, MousePositionComparerFactory>();
+      ContainerProvider.RegisterTypeAsSingleton<IScreenPointFactory, ScreenPointFactory>();
     }
 
     private void RegisterDialogStuff()

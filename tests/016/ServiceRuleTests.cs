@@ -103,7 +103,7 @@ namespace MIRAVEL.Tests._016
             manager.RaiseEvent(new ApplicationEventArgs("Hibernate", aEventValue: 2), ESyncEventReceiver.Remote);   // remote only: no local delivery
             manager.RaiseEvent(EIBAKApplicationEvent.Hibernate, aEventValue: 3, aSyncEventReceiver: ESyncEventReceiver.LocalAndRemoteClients);
             Assert.Equal(new[] { "Hibernate:1", "Hibernate:3" }, received);
-            Assert.Equal(new[] { ESyncEventReceiver.Remote, ESyncEventReceiver.LocalAndRemoteClients }, synced);
+            Assert.Equal(new List<ESyncEventReceiver> { ESyncEventReceiver.Remote, ESyncEventReceiver.LocalAndRemoteClients }, synced);
 
             manager.UnregisterSubscriber(handler, EIBAKApplicationEvent.Hibernate);
             manager.RaiseEvent("Hibernate", aEventValue: 4, aSyncEventReceiver: ESyncEventReceiver.None);

@@ -1,4 +1,5 @@
 using MIRAVEL.Common.Interface.Container;
+using MIRAVEL.Hardware.Interface.Ede.Device.TextOverlay;
 using Microsoft.Practices.Prism.Modularity;
 
 namespace MIRAVEL.Utils.ZalteRen
@@ -11,6 +12,7 @@ namespace MIRAVEL.Utils.ZalteRen
             // new object.
             ContainerProvider.RegisterTypeAsSingleton<IPlayerFactory, PlayerFactory>();
             ContainerProvider.RegisterType<IImageOverlayHelper, ImageOverlayHelper>();
+            ContainerProvider.RegisterType<ISystemDataTextOverlay, SystemDataTextOverlay>();
         }
     }
 }
