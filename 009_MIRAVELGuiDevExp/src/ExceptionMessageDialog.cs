@@ -69,11 +69,11 @@ namespace MIRAVEL.Gui.DevExp
 
 			Assembly executingAssembly = Assembly.GetExecutingAssembly();
 			// Application-Version in den Dialogtitel schreiben
-			Text += string.Format(Dialogs.resMessageText.VersionX0, executingAssembly.GetName().Version);
+			Text += string.Format(resMessageText.VersionX0, executingAssembly.GetName().Version);
 
 			var infoBuilder = new StringBuilder();
 
-			string lDateString = string.Format(Dialogs.resMessageText.DatumX0, DateTime.Now);
+			string lDateString = string.Format(resMessageText.DatumX0, DateTime.Now);
 			infoBuilder.Append(lDateString + Environment.NewLine + Environment.NewLine);
 
 			// Each Data entry is written as "key : value"; a null key or value is written as empty
@@ -178,12 +178,12 @@ namespace MIRAVEL.Gui.DevExp
 				}
 				else
 				{
-                    MessageDialog.Instance.ShowMessageBox(resMessageText.OpenLogFailedMessageFileNotFound, resMessageText.OpenLogFailedHeader, EMessageDialogType.Warning, false);
+                    MIRAVEL.Gui.Interface.Dialogs.MessageDialog.Instance.ShowMessageBox(resMessageText.OpenLogFailedMessageFileNotFound, resMessageText.OpenLogFailedHeader, EMessageDialogType.Warning, false);
 				}
 			}
 			catch (Exception)
 			{
-                MessageDialog.Instance.ShowMessageBox(resMessageText.OpenLogFailedMessage, resMessageText.OpenLogFailedHeader, EMessageDialogType.Warning, false);
+                MIRAVEL.Gui.Interface.Dialogs.MessageDialog.Instance.ShowMessageBox(resMessageText.OpenLogFailedMessage, resMessageText.OpenLogFailedHeader, EMessageDialogType.Warning, false);
 			}
 		}
         

@@ -81,7 +81,7 @@ namespace MIRAVEL.Gui.DevExp
             
             // Plain RegisterType: dialogs registered this way are expected to be fresh per
             // resolve, so callers own their lifetime.
-            ContainerProvider.RegisterType<IVerySimpleTextInputDialog, VerySimpleTextInputDialog>();
+            ContainerProvider.RegisterType<IVerySimpleTextInputDialog, Dialogs.VerySimpleTextInputDialog>();
 
             ContainerProvider.RegisterTypeAsSingleton<IViVideoDetailDialog, ucVideoTwoEyesConfig>();
 
@@ -104,7 +104,7 @@ namespace MIRAVEL.Gui.DevExp
 
             ContainerProvider.RegisterType<IViVerifyJoystickCalibration, VerifyJoystickCalibrationDlg>();
 
-            ContainerProvider.RegisterType<IMessageDialog, MessageDialog>();
+            ContainerProvider.RegisterType<IMessageDialog, Dialogs.MessageDialog>();
             
             ContainerProvider.RegisterType<IViBpControlForm, BpControlForm>();
 
@@ -112,7 +112,7 @@ namespace MIRAVEL.Gui.DevExp
 
             ContainerProvider.RegisterType<IExceptionMessageDialogFactory, ExceptionMessageDialogFactory>();
             
-            ContainerProvider.RegisterType<IPopUpPositioningStrategyFactory, PopUpPositioningStrategyFactory>();
+            ContainerProvider.RegisterType<IPopUpPositioningStrategyFactory, Bob.BopControlForm.PopUps.PopUpPositioningStrategyFactory>();
 
             ContainerProvider.RegisterType<ICameraTemperatureInfoDialog, TempInfoDlg>();
 

@@ -387,13 +387,13 @@ namespace MIRAVEL.Gui.DevExp
         /// </summary>
         private void LoadConfiguration()
         {
-            topMostCheckBox.Checked = ConfigurationManager.Instance.GetValue(ConfigWindowName + ".TopMost", TopMost);
-            PerformanceMonitorGraphName = ConfigurationManager.Instance.GetValue(ConfigWindowName + ".PerformanceMonitorGraphName", PerformanceMonitorGraphName);
+            topMostCheckBox.Checked = (bool)ConfigurationManager.Instance.GetValue(ConfigWindowName + ".TopMost", TopMost);
+            PerformanceMonitorGraphName = (string)ConfigurationManager.Instance.GetValue(ConfigWindowName + ".PerformanceMonitorGraphName", PerformanceMonitorGraphName);
             PerformanceInfoValue rowInfo = m_ProcessInfoValues[PerformanceMonitorGraphName];
             performanceCounterChartControl.Titles[0].Text = rowInfo.FriendlyName + (string.IsNullOrEmpty(rowInfo.Unit) ? string.Empty : " [" + rowInfo.Unit + "]");
-            splitContainerControl1.SplitterPosition = ConfigurationManager.Instance.GetValue(ConfigWindowName + ".SplitterPosition", splitContainerControl1.SplitterPosition);
+            splitContainerControl1.SplitterPosition = (int)ConfigurationManager.Instance.GetValue(ConfigWindowName + ".SplitterPosition", splitContainerControl1.SplitterPosition);
 
-            var refreshTime = ConfigurationManager.Instance.GetValue(ConfigWindowName + ".refreshTimeNumericUpDown", (decimal)1000);
+            var refreshTime = (decimal)ConfigurationManager.Instance.GetValue(ConfigWindowName + ".refreshTimeNumericUpDown", (decimal)1000);
             // A stored interval outside the spinner's range falls back to 1000 ms instead of being
             // clamped.
             this.refreshTimeNumericUpDown.Value = refreshTime < this.refreshTimeNumericUpDown.Minimum || refreshTime > this.refreshTimeNumericUpDown.Maximum ? 1000 : refreshTime;

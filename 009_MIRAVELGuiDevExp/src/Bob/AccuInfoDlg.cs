@@ -3,9 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using MIRAVEL.Hardware.Interface;
-using MIRAVEL.Hardware.Interface.BasicUnit;
 
-using MIRAVEL.Common.Interface.Service;
 using MIRAVEL.Gui.DevExp.Common;
 using MIRAVEL.Hardware.Interface.Bob;
 using MIRAVEL.Hardware.Interface.Common;

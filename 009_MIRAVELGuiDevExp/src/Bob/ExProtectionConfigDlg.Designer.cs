@@ -81,21 +81,21 @@ namespace MIRAVEL.Gui.DevExp.Bob
             // 
             resources.ApplyResources(this.btnCancel, "btnCancel");
             this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnCancel.ImageOptions.Image = global::resImagesBob.Cancel24;
+            this.btnCancel.ImageOptions.Image = global::MIRAVEL.Gui.DevExp.resImagesBob.Cancel24;
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // btnOK
             // 
             resources.ApplyResources(this.btnOK, "btnOK");
-            this.btnOK.ImageOptions.Image = global::resImagesBob.Ok24;
+            this.btnOK.ImageOptions.Image = global::MIRAVEL.Gui.DevExp.resImagesBob.Ok24;
             this.btnOK.Name = "btnOK";
             this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
             // simpleButtonOKPasswort
             // 
             resources.ApplyResources(this.simpleButtonOKPasswort, "simpleButtonOKPasswort");
-            this.simpleButtonOKPasswort.ImageOptions.Image = global::resImagesBob.Ok24;
+            this.simpleButtonOKPasswort.ImageOptions.Image = global::MIRAVEL.Gui.DevExp.resImagesBob.Ok24;
             this.simpleButtonOKPasswort.ImageOptions.Location = DevExpress.XtraEditors.ImageLocation.MiddleLeft;
             this.simpleButtonOKPasswort.Name = "simpleButtonOKPasswort";
             this.simpleButtonOKPasswort.Click += new System.EventHandler(this.simpleButtonOKPasswort_Click);

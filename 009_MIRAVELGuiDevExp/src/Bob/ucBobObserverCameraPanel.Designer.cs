@@ -79,7 +79,7 @@ namespace MIRAVEL.Gui.DevExp.Bob
 			// 
 			resources.ApplyResources(this.cameraButtonShutterMinus, "cameraButtonShutterMinus");
 			this.cameraButtonShutterMinus.ButtonFont = new System.Drawing.Font("Tahoma", 8.25F);
-            this.cameraButtonShutterMinus.ButtonImage = Gui.DevExp.Bob.resImagesBob.Shutter_minus;
+            this.cameraButtonShutterMinus.ButtonImage = global::MIRAVEL.Gui.DevExp.resImagesBob.Shutter_minus;
 			this.cameraButtonShutterMinus.ButtonOrder = 80;
 			this.cameraButtonShutterMinus.ButtonSeperator = true;
 			this.cameraButtonShutterMinus.ButtonVisible = true;
@@ -105,7 +105,7 @@ namespace MIRAVEL.Gui.DevExp.Bob
 			// 
 			resources.ApplyResources(this.cameraButtonShutterPlus, "cameraButtonShutterPlus");
 			this.cameraButtonShutterPlus.ButtonFont = new System.Drawing.Font("Tahoma", 8.25F);
-            this.cameraButtonShutterPlus.ButtonImage = Gui.DevExp.Bob.resImagesBob.Shutter_plus;
+            this.cameraButtonShutterPlus.ButtonImage = global::MIRAVEL.Gui.DevExp.resImagesBob.Shutter_plus;
 			this.cameraButtonShutterPlus.ButtonOrder = 60;
 			this.cameraButtonShutterPlus.ButtonSeperator = true;
 			this.cameraButtonShutterPlus.ButtonVisible = true;
@@ -131,7 +131,7 @@ namespace MIRAVEL.Gui.DevExp.Bob
 			// 
 			resources.ApplyResources(this.simpleButtonFocusMinus, "simpleButtonFocusMinus");
 			this.simpleButtonFocusMinus.ButtonFont = new System.Drawing.Font("Tahoma", 8.25F);
-            this.simpleButtonFocusMinus.ButtonImage = Gui.DevExp.Bob.resImagesBob.FocusMinus24;
+            this.simpleButtonFocusMinus.ButtonImage = global::MIRAVEL.Gui.DevExp.resImagesBob.FocusMinus24;
 			this.simpleButtonFocusMinus.ButtonOrder = 50;
 			this.simpleButtonFocusMinus.ButtonSeperator = false;
 			this.simpleButtonFocusMinus.ButtonVisible = true;
@@ -157,7 +157,7 @@ namespace MIRAVEL.Gui.DevExp.Bob
 			// 
 			resources.ApplyResources(this.cameraButtonExtLightMinus, "cameraButtonExtLightMinus");
 			this.cameraButtonExtLightMinus.ButtonFont = new System.Drawing.Font("Tahoma", 8.25F);
-            this.cameraButtonExtLightMinus.ButtonImage = Gui.DevExp.Bob.resImagesBob.Light_minus;
+            this.cameraButtonExtLightMinus.ButtonImage = global::MIRAVEL.Gui.DevExp.resImagesBob.Light_minus;
 			this.cameraButtonExtLightMinus.ButtonOrder = 30;
 			this.cameraButtonExtLightMinus.ButtonSeperator = false;
 			this.cameraButtonExtLightMinus.ButtonVisible = true;
@@ -183,7 +183,7 @@ namespace MIRAVEL.Gui.DevExp.Bob
 			// 
 			resources.ApplyResources(this.simpleButtonFocusPlus, "simpleButtonFocusPlus");
 			this.simpleButtonFocusPlus.ButtonFont = new System.Drawing.Font("Tahoma", 8.25F);
-            this.simpleButtonFocusPlus.ButtonImage = global::MIRAVEL.Gui.DevExp.Bob.resImagesBob.FocusPlus24;
+            this.simpleButtonFocusPlus.ButtonImage = global::MIRAVEL.Gui.DevExp.resImagesBob.FocusPlus24;
 			this.simpleButtonFocusPlus.ButtonOrder = 40;
 			this.simpleButtonFocusPlus.ButtonSeperator = true;
 			this.simpleButtonFocusPlus.ButtonVisible = true;
@@ -209,7 +209,7 @@ namespace MIRAVEL.Gui.DevExp.Bob
 			// 
 			resources.ApplyResources(this.cameraButtonExtLightPlus, "cameraButtonExtLightPlus");
 			this.cameraButtonExtLightPlus.ButtonFont = new System.Drawing.Font("Tahoma", 8.25F);
-            this.cameraButtonExtLightPlus.ButtonImage = Gui.DevExp.Bob.resImagesBob.Light_plus;
+            this.cameraButtonExtLightPlus.ButtonImage = global::MIRAVEL.Gui.DevExp.resImagesBob.Light_plus;
 			this.cameraButtonExtLightPlus.ButtonOrder = 10;
 			this.cameraButtonExtLightPlus.ButtonSeperator = false;
 			this.cameraButtonExtLightPlus.ButtonVisible = true;
@@ -235,7 +235,7 @@ namespace MIRAVEL.Gui.DevExp.Bob
 			// 
 			resources.ApplyResources(this.cameraButtonExtLightOnOff, "cameraButtonExtLightOnOff");
 			this.cameraButtonExtLightOnOff.ButtonFont = new System.Drawing.Font("Tahoma", 8.25F);
-            this.cameraButtonExtLightOnOff.ButtonImage = Gui.DevExp.Bob.resImagesBob.lightbulb;
+            this.cameraButtonExtLightOnOff.ButtonImage = global::MIRAVEL.Gui.DevExp.resImagesBob.lightbulb;
 			this.cameraButtonExtLightOnOff.ButtonOrder = 20;
 			this.cameraButtonExtLightOnOff.ButtonSeperator = false;
 			this.cameraButtonExtLightOnOff.ButtonVisible = true;
@@ -291,7 +291,7 @@ namespace MIRAVEL.Gui.DevExp.Bob
             // 
             resources.ApplyResources(this.cameraButtonShutterDefault, "cameraButtonShutterDefault");
             this.cameraButtonShutterDefault.ButtonFont = new System.Drawing.Font("Tahoma", 8.25F);
-            this.cameraButtonShutterDefault.ButtonImage = global::MIRAVEL.Gui.DevExp.Bob.resImagesBob.Shutter24;
+            this.cameraButtonShutterDefault.ButtonImage = global::MIRAVEL.Gui.DevExp.resImagesBob.Shutter24;
             this.cameraButtonShutterDefault.ButtonOrder = 70;
             this.cameraButtonShutterDefault.ButtonSeperator = true;
             this.cameraButtonShutterDefault.ButtonVisible = true;

@@ -11,7 +11,6 @@ using MIRAVEL.Gui.Interface.Audio;
 using MIRAVEL.Gui.Interface.Bob;
 using MIRAVEL.Hardware.Interface;
 using MIRAVEL.Hardware.Interface.Bob;
-using MIRAVEL.Hardware.Interface.CameraCtrl;
 using MIRAVEL.Hardware.Interface.Video;
 using Microsoft.Practices.Prism.Events;
 using System;

@@ -1,4 +1,3 @@
-using MIRAVEL.Gui.DevExp.Properties;
 using MIRAVEL.Gui.Interface.Bob;
 
 namespace MIRAVEL.Gui.DevExp.Bob

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using MIRAVEL.Gui.DevExp.Common;
 using MIRAVEL.Gui.Interface.Bob;
 using MIRAVEL.Gui.Interface.Ede;
-using MIRAVEL.Gui.DevExp.Properties;
 using MIRAVEL.Hardware.Interface.Common;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;

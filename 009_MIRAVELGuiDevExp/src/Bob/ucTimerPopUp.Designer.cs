@@ -1,4 +1,4 @@
-using MIRAVEL.Gui.DevExp.Properties;
+using MIRAVEL.Gui.DevExp.Bob.BopControlForm;
 using MIRAVEL.Gui.Interface.Bob;
 
 namespace MIRAVEL.Gui.DevExp.Bob

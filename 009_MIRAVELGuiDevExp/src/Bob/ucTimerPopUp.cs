@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using MIRAVEL.Gui.Interface.Bob.BopControlForm;
 using MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps;
-using MIRAVEL.Gui.DevExp.Properties;
 
 namespace MIRAVEL.Gui.DevExp.Bob
 {

@@ -41,7 +41,7 @@ namespace MIRAVEL.Gui.DevExp.Common
             // pictureEditDescribedSpace
             // 
             resources.ApplyResources(this.pictureEditDescribedSpace, "pictureEditDescribedSpace");
-            this.pictureEditDescribedSpace.EditValue = global::MIRAVEL.Gui.DevExp.resFreeSpaceInfo.film;
+            this.pictureEditDescribedSpace.EditValue = global::MIRAVEL.Gui.DevExp.Common.resFreeSpaceInfo.film;
             this.pictureEditDescribedSpace.Name = "pictureEditDescribedSpace";
             this.pictureEditDescribedSpace.Properties.AllowFocused = false;
             this.pictureEditDescribedSpace.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
@@ -51,7 +51,7 @@ namespace MIRAVEL.Gui.DevExp.Common
             // pictureEditAllSpace
             // 
             resources.ApplyResources(this.pictureEditAllSpace, "pictureEditAllSpace");
-            this.pictureEditAllSpace.EditValue = global::MIRAVEL.Gui.DevExp.resFreeSpaceInfo.filmDisabled;
+            this.pictureEditAllSpace.EditValue = global::MIRAVEL.Gui.DevExp.Common.resFreeSpaceInfo.filmDisabled;
             this.pictureEditAllSpace.Name = "pictureEditAllSpace";
             this.pictureEditAllSpace.Properties.AllowFocused = false;
             this.pictureEditAllSpace.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
@@ -62,7 +62,7 @@ namespace MIRAVEL.Gui.DevExp.Common
             // pictureEditDescribedSpaceGreen
             // 
             resources.ApplyResources(this.pictureEditDescribedSpaceGreen, "pictureEditDescribedSpaceGreen");
-            this.pictureEditDescribedSpaceGreen.EditValue = global::MIRAVEL.Gui.DevExp.resFreeSpaceInfo.filmRed;
+            this.pictureEditDescribedSpaceGreen.EditValue = global::MIRAVEL.Gui.DevExp.Common.resFreeSpaceInfo.filmRed;
             this.pictureEditDescribedSpaceGreen.Name = "pictureEditDescribedSpaceGreen";
             this.pictureEditDescribedSpaceGreen.Properties.AllowFocused = false;
             this.pictureEditDescribedSpaceGreen.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;

@@ -90,7 +90,7 @@ namespace MIRAVEL.Gui.DevExp.Console
             // copyButton
             // 
             resources.ApplyResources(this.copyButton, "copyButton");
-            this.copyButton.ImageOptions.Image = global::MIRAVEL.Gui.DevExp.Console.resToolbox.copy;
+            this.copyButton.ImageOptions.Image = global::MIRAVEL.Gui.DevExp.resToolbox.copy;
             this.copyButton.ImageOptions.Location = DevExpress.XtraEditors.ImageLocation.MiddleLeft;
             this.copyButton.Name = "copyButton";
             this.copyButton.Click += new System.EventHandler(this.copyButton_Click);
@@ -256,7 +256,7 @@ namespace MIRAVEL.Gui.DevExp.Console
             // repositoryCOpyButton
             // 
             resources.ApplyResources(this.repositoryCOpyButton, "repositoryCOpyButton");
-            editorButtonImageOptions1.Image = global::MIRAVEL.Gui.DevExp.Console.resBopControl.copy_16x16;
+            editorButtonImageOptions1.Image = global::MIRAVEL.Gui.DevExp.Bob.BopControlForm.resBopControl.copy_16x16;
             this.repositoryCOpyButton.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(((DevExpress.XtraEditors.Controls.ButtonPredefines)(resources.GetObject("repositoryCOpyButton.Buttons"))), resources.GetString("repositoryCOpyButton.Buttons1"), ((int)(resources.GetObject("repositoryCOpyButton.Buttons2"))), ((bool)(resources.GetObject("repositoryCOpyButton.Buttons3"))), ((bool)(resources.GetObject("repositoryCOpyButton.Buttons4"))), ((bool)(resources.GetObject("repositoryCOpyButton.Buttons5"))), editorButtonImageOptions1, new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject1, serializableAppearanceObject2, serializableAppearanceObject3, serializableAppearanceObject4, resources.GetString("repositoryCOpyButton.Buttons6"), resources.GetObject("repositoryCOpyButton.Buttons7"), ((DevExpress.Utils.SuperToolTip)(resources.GetObject("repositoryCOpyButton.Buttons8"))), ((DevExpress.Utils.ToolTipAnchor)(resources.GetObject("repositoryCOpyButton.Buttons9"))))});
             this.repositoryCOpyButton.Name = "repositoryCOpyButton";

@@ -572,7 +572,7 @@ namespace MIRAVEL.Gui.DevExp.Dialogs
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DateTimeInputDialog));
-            this.groupControl1 = new MIRAVEL.Gui.DevExp.Common.GroupControlWithResizableCaption();
+            this.groupControl1 = new MIRAVEL.Gui.DevExp.Dialogs.GroupControlWithResizableCaption();
             this.btnSetCurrentDateTime = new DevExpress.XtraEditors.SimpleButton();
             this.m_EditFieldContainer = new System.Windows.Forms.FlowLayoutPanel();
             this.btnClearInput = new DevExpress.XtraEditors.SimpleButton();

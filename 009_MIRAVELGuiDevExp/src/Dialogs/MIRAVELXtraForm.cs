@@ -4,7 +4,6 @@ using MIRAVEL.Gui.DevExp.Common;
 using System.Drawing;
 using System.Windows.Forms;
 using MIRAVEL.Gui.Interface.Dialogs;
-using MIRAVEL.Common.Trace;
 
 namespace MIRAVEL.Gui.DevExp.Dialogs
 {

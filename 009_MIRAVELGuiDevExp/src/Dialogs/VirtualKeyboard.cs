@@ -242,7 +242,7 @@ namespace MIRAVEL.Gui.DevExp.Dialogs
             this.textLookupModule.SaveRepository();
             break;
         }
-        dialogReturn.ReturnValue = (object) this.textLookupModule.Text;
+        dialogReturn.ReturnValue = this.textLookupModule.Text;
         return dialogReturn;
       }));
     }
@@ -295,7 +295,7 @@ namespace MIRAVEL.Gui.DevExp.Dialogs
       if (valueEnteredCallback == null)
         return;
       // An empty intrinsic tells the callback that no single character was entered.
-      valueEnteredCallback(this.textLookupModule.Text, (IntrinsicProxy.IIntrinsic<char>) new IntrinsicProxy.IntrinsicNullBase<char>());
+      valueEnteredCallback(this.textLookupModule.Text, (MIRAVEL.Common.Interface.IntrinsicProxy.IIntrinsic<char>) new MIRAVEL.Common.IntrinsicProxy.IntrinsicNullBase<char>());
     }
 
     private void ClearErrorMessageAndEnableOKButton()
@@ -327,7 +327,7 @@ namespace MIRAVEL.Gui.DevExp.Dialogs
         this.ResetKeyboardMode();
       ValueEnteredHandler valueEnteredCallback = this.m_ValueEnteredCallback;
       if (valueEnteredCallback != null)
-        valueEnteredCallback(this.textLookupModule.Text, (IntrinsicProxy.IIntrinsic<char>) new IntrinsicProxy.IntrinsicNullBase<char>());
+        valueEnteredCallback(this.textLookupModule.Text, (MIRAVEL.Common.Interface.IntrinsicProxy.IIntrinsic<char>) new MIRAVEL.Common.IntrinsicProxy.IntrinsicNullBase<char>());
       this.ValidateValue(this.textLookupModule.Text);
     }
 
@@ -401,7 +401,7 @@ namespace MIRAVEL.Gui.DevExp.Dialogs
       // or when cropping left nothing to insert.
       if (!this.ValidateValue(this.textLookupModule.Text) || this.m_ValueEnteredCallback == null || aText.Length <= 0)
         return;
-      this.m_ValueEnteredCallback(this.textLookupModule.Text, (IntrinsicProxy.IIntrinsic<char>) new IntrinsicProxy.IntrinsicCanBeNullBase<char>(aText[0]));
+      this.m_ValueEnteredCallback(this.textLookupModule.Text, (MIRAVEL.Common.Interface.IntrinsicProxy.IIntrinsic<char>) new MIRAVEL.Common.IntrinsicProxy.IntrinsicCanBeNullBase<char>(aText[0]));
     }
 
     private void LoadTemplates()
@@ -488,7 +488,7 @@ namespace MIRAVEL.Gui.DevExp.Dialogs
         return;
       ValueEnteredHandler valueEnteredCallback = this.m_ValueEnteredCallback;
       if (valueEnteredCallback != null)
-        valueEnteredCallback(this.textLookupModule.Text, (IntrinsicProxy.IIntrinsic<char>) new IntrinsicProxy.IntrinsicNullBase<char>());
+        valueEnteredCallback(this.textLookupModule.Text, (MIRAVEL.Common.Interface.IntrinsicProxy.IIntrinsic<char>) new MIRAVEL.Common.IntrinsicProxy.IntrinsicNullBase<char>());
       // Instant commit closes with OK, but only after the value passed validation.
       if (!aInstant)
         return;
@@ -712,7 +712,7 @@ namespace MIRAVEL.Gui.DevExp.Dialogs
       {
         ValueEnteredHandler valueEnteredCallback = this.m_ValueEnteredCallback;
         if (valueEnteredCallback != null)
-          valueEnteredCallback(aText, (IntrinsicProxy.IIntrinsic<char>) new IntrinsicProxy.IntrinsicNullBase<char>());
+          valueEnteredCallback(aText, (MIRAVEL.Common.Interface.IntrinsicProxy.IIntrinsic<char>) new MIRAVEL.Common.IntrinsicProxy.IntrinsicNullBase<char>());
       }
       this.textLookupModule.SetCursorToEndOfText();
     }

@@ -384,7 +384,7 @@ namespace MIRAVEL.Gui.DevExp.Dialogs
             // keeps the row.
             if (checkDeleteMessage.Checked)
             {
-                if (MessageDialog.Instance.ShowMessageBoxWithCustomOwner(resMessageText.VirtualKeyboardDeleteMessage,
+                if (MIRAVEL.Gui.Interface.Dialogs.MessageDialog.Instance.ShowMessageBoxWithCustomOwner(resMessageText.VirtualKeyboardDeleteMessage,
                         EMessageDialogButtons.YesNo, EMessageDialogType.Question, this) == EDialogResult.No)
                 {
                     return;

@@ -22,7 +22,6 @@ using MIRAVEL.Gui.DevExp.Common;
 using MIRAVEL.Gui.Interface.Bob;
 using MIRAVEL.Gui.Interface.Bob.BopControlForm;
 using MIRAVEL.Gui.Interface.Bob.Bp10Buttons;
-using MIRAVEL.Gui.Interface.Bob.JoystickStrategy;
 using MIRAVEL.Gui.Interface.Common;
 using MIRAVEL.Gui.Interface.Dialogs;
 using MIRAVEL.Gui.Interface.Ede;

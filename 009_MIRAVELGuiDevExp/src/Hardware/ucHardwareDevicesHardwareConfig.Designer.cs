@@ -1,4 +1,3 @@
-using ResourceGui;
 
 namespace MIRAVEL.Gui.DevExp.Hardware
 {

@@ -8,7 +8,6 @@ using MIRAVEL.Gui.Interface.Common;
 using MIRAVEL.Hardware.Interface.Common;
 
 using log4net;
-using ResourceGui;
 
 namespace MIRAVEL.Gui.DevExp.Hardware
 {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using MIRAVEL.Gui.Interface.Common;
 using DevExpress.XtraEditors;
 using MIRAVEL.Hardware.Interface.Common;
-using ResourceGui;
 
 namespace MIRAVEL.Gui.DevExp.Hardware
 {

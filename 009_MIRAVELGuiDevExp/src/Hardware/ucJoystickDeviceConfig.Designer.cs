@@ -1,5 +1,4 @@
 using MIRAVEL.Gui.Interface.Common;
-using resImagesBob=MIRAVEL.Gui.Resources.Bob.resImagesBob;
 namespace MIRAVEL.Gui.DevExp.Hardware
 {
     partial class ucJoystickDeviceConfig

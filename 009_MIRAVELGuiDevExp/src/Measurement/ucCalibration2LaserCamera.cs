@@ -10,8 +10,6 @@ using MIRAVEL.Common.Interface;
 using MIRAVEL.Common.Tools;
 using MIRAVEL.Gui.Interface.Common;
 using MIRAVEL.Gui.Interface.Measurement;
-using MIRAVEL.Measurement.Interface.Common;
-using MIRAVEL.OrpheusUI.Common;
 
 namespace MIRAVEL.Gui.DevExp.Measurement
 {
@@ -308,13 +306,13 @@ namespace MIRAVEL.Gui.DevExp.Measurement
                     if (value == ViewModel.CameraUnusableDate)
                     {
                         calibDate_labelControl.Appearance.Options.UseImage = true;
-                        layoutControlItem8.Text = MIRAVEL.Gui.Tools.resMessageText.Verify2LaserFocus_LaserBad;
+                        layoutControlItem8.Text = resMessageText.Verify2LaserFocus_LaserBad;
                         calibDate_labelControl.Text = "";
                     }
                     else
                     {
                         calibDate_labelControl.Appearance.Options.UseImage = false;
-                        layoutControlItem8.Text = MIRAVEL.Gui.Tools.resMessageText.Verify2LaserFocus_LastCalibration;
+                        layoutControlItem8.Text = resMessageText.Verify2LaserFocus_LastCalibration;
                         if (value > 0)
                         {
                             var aDate = value.GetDateTimeFromInt();
@@ -322,7 +320,7 @@ namespace MIRAVEL.Gui.DevExp.Measurement
                         }
                         else
                         {
-                            calibDate_labelControl.Text = MIRAVEL.Gui.Tools.resMessageText.Verify2LaserFocus_LastCalibrationUnknow;
+                            calibDate_labelControl.Text = resMessageText.Verify2LaserFocus_LastCalibrationUnknow;
                         }
                     }
                 }

@@ -48,7 +48,7 @@ namespace MIRAVEL.Gui.DevExp.Measurement
             // ucMeasurementCamPosition
             // 
             this.Appearance.BackColor = ((System.Drawing.Color)(resources.GetObject("ucMeasurementCamPosition.Appearance.BackColor")));
-            this.Appearance.Image = global::MIRAVEL.Gui.DevExp.Resources.resMeasurementPictures.Rohr;
+            this.Appearance.Image = global::MIRAVEL.Gui.DevExp.Measurement.resMeasurementPictures.Rohr;
             this.Appearance.Options.UseBackColor = true;
             this.Appearance.Options.UseImage = true;
             resources.ApplyResources(this, "$this");

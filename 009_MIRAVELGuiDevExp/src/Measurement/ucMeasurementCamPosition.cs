@@ -1,6 +1,5 @@
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using MIRAVEL.Gui.DevExp.Resources;
 using MIRAVEL.Gui.Interface.Measurement;
 using System;
 using System.ComponentModel;

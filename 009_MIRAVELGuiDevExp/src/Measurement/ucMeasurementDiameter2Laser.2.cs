@@ -17,7 +17,6 @@ using DevExpress.XtraGrid.Columns;
 using System.Drawing;
 using MIRAVEL.Gui.Common;
 using System.Windows.Threading;
-using MIRAVEL.Gui.Interface.eval;
 using MIRAVEL.Common.Interface.MathStuff.Geometry.Shapes2D3D;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;

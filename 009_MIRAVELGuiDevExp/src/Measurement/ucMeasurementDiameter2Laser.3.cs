@@ -1,14 +1,9 @@
 using DevExpress.XtraEditors;
 using MIRAVEL.Common.Interface;
 using MIRAVEL.Common.Interface.MathStuff.Geometry.Shapes2D3D;
-using MIRAVEL.Common.Interface.Navigation;
-using MIRAVEL.Common.Interface.Resources;
 using MIRAVEL.Gui.DevExp.Toolbox;
 using MIRAVEL.Gui.Interface.Common;
-using MIRAVEL.Gui.Interface.InspectionExecution;
 using MIRAVEL.Gui.Interface.Measurement;
-using MIRAVEL.Gui.Interface.Profilanalyse;
-using MIRAVEL.MathStuff.Geometry.Shapes2D;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -19,6 +19,7 @@ using System.Windows.Forms;
 
 namespace MIRAVEL.Gui.DevExp.Measurement
 {
+    using Common = MIRAVEL.Common;
     /// <summary>
     /// Formularansicht mit Übersicht bei der Einstellung Modus Check
     /// </summary>
@@ -200,15 +201,15 @@ namespace MIRAVEL.Gui.DevExp.Measurement
                 if( this.Measurement2LaserUseVersion == EMeasurement2LaserUseVersion.Measurement2LaserUseVersionMessund ||
                     this.Measurement2LaserUseVersion == EMeasurement2LaserUseVersion.Measurement2LaserUseVersionDiameterNurDarstellung)
                 {
-                    return Gui.DevExp.resMeasurementPictures.DNBestimmung24;
+                    return Gui.DevExp.Measurement.resMeasurementPictures.DNBestimmung24;
                 }
                 else if(this.Measurement2LaserUseVersion == EMeasurement2LaserUseVersion.Measurement2LaserUseVersionPruefungKamera)
                 {
-                    return Gui.DevExp.resMeasurementPictures.Verify2LaserRecord24;
+                    return Gui.DevExp.Measurement.resMeasurementPictures.Verify2LaserRecord24;
                 }
                 else if(this.Measurement2LaserUseVersion == EMeasurement2LaserUseVersion.Measurement2LaserUseVersionDeformation)
                 {
-                    return Gui.DevExp.resMeasurementPictures.Deformation24;
+                    return Gui.DevExp.Measurement.resMeasurementPictures.Deformation24;
                 }
 
                 return null;

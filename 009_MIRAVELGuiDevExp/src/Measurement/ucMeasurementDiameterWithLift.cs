@@ -2,10 +2,7 @@ using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using MIRAVEL.Common.EventArguments;
-using MIRAVEL.Gui.Interface.Common.Enums;
 using MIRAVEL.Gui.Interface.Measurement;
-using MIRAVEL.Gui.Interface.Services;
 using Microsoft.Practices.Prism.Events;
 using Spring.Context;
 
@@ -181,6 +178,11 @@ namespace MIRAVEL.Gui.DevExp.Measurement
 				}
 			}
 		}
+
+		/// <summary>
+		/// Die Seite zeigt keine Lupe; der Wert wird nur gehalten.
+		/// </summary>
+		public bool MagnifierOn { get; set; }
 
 		public bool ButtonsLeftRightEnable
 		{

@@ -8,8 +8,6 @@ using MIRAVEL.Gui.Common.GraphicObject;
 using MIRAVEL.Gui.Interface.Common;
 using MIRAVEL.Gui.Interface.Measurement;
 using Spring.Context.Support;
-using resMeasurementPictures = MIRAVEL.Gui.Properties.resMeasurementPictures;
-using resMessageText = MIRAVEL.Gui.Properties.resMessageText;
 using System.Drawing;
 
 namespace MIRAVEL.Gui.DevExp.Measurement
@@ -503,6 +501,14 @@ namespace MIRAVEL.Gui.DevExp.Measurement
             {
                 m_GraphicObjects.Remove(hd);
             }
+        }
+
+        /// <summary>
+        /// Entfernt nur den Text der Zeile aLine (Zeilenraster wie DrawText: 18 Pixel, HD 38 Pixel).
+        /// </summary>
+        public void ClearText(int aLine)
+        {
+            m_GraphicObjects.RemoveAll(aObj => aObj is MyText && aObj.Position.Y == aLine * 18 || aObj is MyTextHD && aObj.Position.Y == aLine * 38);
         }
 
         /// <summary>

@@ -12,7 +12,6 @@ using MIRAVEL.Common.Interface;
 using MIRAVEL.Common.Interface.UnitSystem;
 using MIRAVEL.Gui.Interface.Measurement;
 using MIRAVEL.Common.Tools;
-using MIRAVEL.Gui.Interface.FileSearch;
 using MIRAVEL.Gui.Interface;
 using MIRAVEL.Measurement.Interface;
 using MIRAVEL.Common.Interface.Container;

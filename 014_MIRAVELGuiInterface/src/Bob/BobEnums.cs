@@ -81,9 +81,10 @@ namespace MIRAVEL.Gui.Interface.Bob
         Joystick,
         Center,
         Wipe,
-        Wischen,
-        Vis_Vis,
-        NA
+        NA,
+        // The view models name two modes in German: wiping, and moving the camera to the point clicked (centering).
+        Wischen = Wipe,
+        Vis_Vis = Center
     }
 
     /// <summary>

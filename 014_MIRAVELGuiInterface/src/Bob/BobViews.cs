@@ -296,6 +296,11 @@ namespace MIRAVEL.Gui.Interface.Bob
     /// </summary>
     public interface IVerifyJoystickCalibration
     {
+        EVerifyJoystickCalibrationState VerifyCalibrationState { get; }
+
+        void SetRxValue(int aValue);
+
+        void StartVerifyCalibration();
     }
 
     /// <summary>

@@ -24,6 +24,7 @@ namespace MIRAVEL.Gui.Interface.Bob
         void PreparePopUp();
         bool TogglePopUp(IPopUpPositioningStrategy aStrategy);
         void HidePopUp();
+        ITouchPanelPopUpButton CallingButton { set; }
     }
 
     /// <summary>

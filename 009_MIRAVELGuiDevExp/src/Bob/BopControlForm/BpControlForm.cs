@@ -60,7 +60,8 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm
             m_LastMousePosition = new Point();
             m_LastMousePosition.X = Cursor.Position.X;
             m_LastMousePosition.Y = Cursor.Position.Y;
-            m_DblClickTimeInMs = GetDoubleClickTime();
+            // Same value as GetDoubleClickTime on Windows; also answers under Mono, which has no user32.
+            m_DblClickTimeInMs = SystemInformation.DoubleClickTime;
             // The filter is registered for the whole application, so it sees pointer messages for
             // every window on this thread, not only this form.
             Application.AddMessageFilter(this);

@@ -200,7 +200,7 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm
             this.ucBpControlLengthCounter1.LisyCheckBoxLabel = null;
             this.ucBpControlLengthCounter1.Name = "ucBpControlLengthCounter1";
             this.ucBpControlLengthCounter1.PanelVisible = false;
-            this.ucBpControlLengthCounter1.Speed = 0F;
+            this.ucBpControlLengthCounter1.Speed = 0;
             this.ucBpControlLengthCounter1.SpeedUnit = MIRAVEL.Common.Interface.EUnitSystem.Metric;
             this.ucBpControlLengthCounter1.ViewModelBobLisy = null;
             this.ucBpControlLengthCounter1.ViewModelLengthCounter = null;
@@ -370,7 +370,7 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm
             this.ucBpControlCameraDirection1.Appearance.Options.UseBackColor = true;
             this.ucBpControlCameraDirection1.HeadPositionButtonsVisible = false;
             this.ucBpControlCameraDirection1.Name = "ucBpControlCameraDirection1";
-            this.ucBpControlCameraDirection1.Opacity = 0F;
+            this.ucBpControlCameraDirection1.Opacity = 0;
             this.ucBpControlCameraDirection1.PanelVisible = false;
             this.ucBpControlCameraDirection1.TransparentBackColor = System.Drawing.Color.LightSlateGray;
             this.ucBpControlCameraDirection1.UPC = false;
@@ -607,7 +607,7 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm
             this.ucBpControlRollAngle1.Appearance.Options.UseForeColor = true;
             this.ucBpControlRollAngle1.ButtonKraDataAnglesVisible = false;
             this.ucBpControlRollAngle1.Name = "ucBpControlRollAngle1";
-            this.ucBpControlRollAngle1.Opacity = 0F;
+            this.ucBpControlRollAngle1.Opacity = 0;
             this.ucBpControlRollAngle1.PanelVisible = false;
             this.ucBpControlRollAngle1.TransparentBackColor = System.Drawing.Color.Transparent;
             this.ucBpControlRollAngle1.ViewModelTractorRollAngle = null;

@@ -31,10 +31,10 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ucBpControlAiControl));
             this.panelControlAiControl = new DevExpress.XtraEditors.PanelControl();
             this.panelControl2 = new DevExpress.XtraEditors.PanelControl();
-            this.cameraButtonContainer1 = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.CameraButtonContainer();
-            this.cameraPanel1 = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.CameraPanel();
+            this.cameraButtonContainer1 = new MIRAVEL.Gui.DevExp.Bob.CameraButtonContainer();
+            this.cameraPanel1 = new MIRAVEL.Gui.DevExp.Bob.CameraPanel();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
-            this.cameraButtonAiControlStartStop = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.CameraButton();
+            this.cameraButtonAiControlStartStop = new MIRAVEL.Gui.DevExp.Bob.CameraButton();
             ((System.ComponentModel.ISupportInitialize)(this.panelControlAiControl)).BeginInit();
             this.panelControlAiControl.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.panelControl2)).BeginInit();

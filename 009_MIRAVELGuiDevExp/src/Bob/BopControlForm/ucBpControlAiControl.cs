@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using MIRAVEL.Gui.Interface.Bob;
-using MIRAVEL.Gui.Interface.Validation;
 using MIRAVEL.Service.Interface.GrpcAutoCam;
 
 namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm

@@ -29,7 +29,7 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ucBpControlAtc));
-            this.cameraButtonAtc = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.CameraButton();
+            this.cameraButtonAtc = new MIRAVEL.Gui.DevExp.Bob.CameraButton();
             this.SuspendLayout();
             // 
             // cameraButtonAtc

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using DevExpress.XtraEditors;
 using MIRAVEL.Gui.Interface.Bob;
-using MIRAVEL.Gui.Interface.Validation;
 
 namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm
 {

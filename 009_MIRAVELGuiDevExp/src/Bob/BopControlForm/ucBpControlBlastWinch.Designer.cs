@@ -29,9 +29,9 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ucBpControlBlastWinch));
-            this.cameraPanelWinchName = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.CameraPanel();
+            this.cameraPanelWinchName = new MIRAVEL.Gui.DevExp.Bob.CameraPanel();
             this.labelControlWinchName = new DevExpress.XtraEditors.LabelControl();
-            this.cameraPanelWinchMode = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.CameraPanel();
+            this.cameraPanelWinchMode = new MIRAVEL.Gui.DevExp.Bob.CameraPanel();
             this.labelControlWinchMode = new DevExpress.XtraEditors.LabelControl();
             ((System.ComponentModel.ISupportInitialize)(this.cameraButtonContainerBase)).BeginInit();
             this.cameraButtonContainerBase.SuspendLayout();

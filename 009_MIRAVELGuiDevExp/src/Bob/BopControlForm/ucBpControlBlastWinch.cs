@@ -1,15 +1,13 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using MIRAVEL.Gui.Interface.Validation;
 using MIRAVEL.Gui.Interface.Bob;
 using MIRAVEL.Hardware.Interface.Bob.Cutting;
-using MIRAVEL.Gui.Interface.Bob.Info;
 using DevExpress.XtraEditors;
 
 namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm
 {
-    public partial class ucBpControlBlastWinch : MIRAVEL.Gui.DevExp.Bob.BopControlForm.CameraUserControlBase, IViBobBlastWinch
+    public partial class ucBpControlBlastWinch : MIRAVEL.Gui.DevExp.Bob.CameraUserControlBase, IViBobBlastWinch
     {
         #region IViBobBlastWinch Member
 

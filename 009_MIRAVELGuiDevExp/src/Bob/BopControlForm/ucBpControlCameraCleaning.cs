@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using MIRAVEL.Gui.Common;
 using MIRAVEL.Gui.DevExp.Common;
-using MIRAVEL.Gui.DevExp.Controls.MIRAVEL;
 using MIRAVEL.Gui.Interface.Bob;
 using MIRAVEL.Gui.Interface.Common;
 using MIRAVEL.Hardware.Interface.Common;

@@ -144,17 +144,17 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm
         /// </summary>
         bool IsCameraLikeOrpheus()
         {
-            return ViewModelCameraLightExt.CameraDevice == Common.Interface.ECameraDevices.Sphinx
-                   || ViewModelCameraLightExt.CameraDevice == Common.Interface.ECameraDevices.Sphinx_Motor
-                   || ViewModelCameraLightExt.CameraDevice == Common.Interface.ECameraDevices.Argus400
-                   || ViewModelCameraLightExt.CameraDevice == Common.Interface.ECameraDevices.Centaurus350
-                   || ViewModelCameraLightExt.CameraDevice == Common.Interface.ECameraDevices.Orpheus_Lowdamper
-                   || ViewModelCameraLightExt.CameraDevice == Common.Interface.ECameraDevices.Orpheus700;
+            return ViewModelCameraLightExt.CameraDevice == MIRAVEL.Common.Interface.ECameraDevices.Sphinx
+                   || ViewModelCameraLightExt.CameraDevice == MIRAVEL.Common.Interface.ECameraDevices.Sphinx_Motor
+                   || ViewModelCameraLightExt.CameraDevice == MIRAVEL.Common.Interface.ECameraDevices.Argus400
+                   || ViewModelCameraLightExt.CameraDevice == MIRAVEL.Common.Interface.ECameraDevices.Centaurus350
+                   || ViewModelCameraLightExt.CameraDevice == MIRAVEL.Common.Interface.ECameraDevices.Orpheus_Lowdamper
+                   || ViewModelCameraLightExt.CameraDevice == MIRAVEL.Common.Interface.ECameraDevices.Orpheus700;
         }
 
         bool IsCameraLikeOrpheus4()
         {
-            return ViewModelCameraLightExt.CameraDevice == Common.Interface.ECameraDevices.Orpheus4ExtLeda;
+            return ViewModelCameraLightExt.CameraDevice == MIRAVEL.Common.Interface.ECameraDevices.Orpheus4ExtLeda;
         }
 
         void SetImageButtonToggleRadial(bool aLighting01On, bool aLighting02On)
@@ -535,22 +535,22 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ucBpControlCameraLightExt));
             this.panelControlLightExt = new DevExpress.XtraEditors.PanelControl();
-            this.cameraButtonContainer1 = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.CameraButtonContainer();
-            this.cameraPanelLights = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.CameraPanel();
-            this.cameraPanelLightButtons = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.CameraPanel();
-            this.cameraButtonContainerRight = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.CameraButtonContainer();
-            this.cameraButtonToggleRadial = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.CameraButton();
-            this.cameraPanel1 = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.CameraPanel();
-            this.cameraButtonAllOn = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.CameraButton();
+            this.cameraButtonContainer1 = new MIRAVEL.Gui.DevExp.Bob.CameraButtonContainer();
+            this.cameraPanelLights = new MIRAVEL.Gui.DevExp.Bob.CameraPanel();
+            this.cameraPanelLightButtons = new MIRAVEL.Gui.DevExp.Bob.CameraPanel();
+            this.cameraButtonContainerRight = new MIRAVEL.Gui.DevExp.Bob.CameraButtonContainer();
+            this.cameraButtonToggleRadial = new MIRAVEL.Gui.DevExp.Bob.CameraButton();
+            this.cameraPanel1 = new MIRAVEL.Gui.DevExp.Bob.CameraPanel();
+            this.cameraButtonAllOn = new MIRAVEL.Gui.DevExp.Bob.CameraButton();
             this.pictureEditCamera = new DevExpress.XtraEditors.PictureEdit();
-            this.cameraPanelLaser = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.CameraPanel();
-            this.cameraButtonContainerLeft = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.CameraButtonContainer();
-            this.cameraButtonAutomaticLedGroupControl = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.CameraButton();
-            this.cameraButtonLight5 = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.CameraButton();
-            this.cameraPanelLaserSpacer = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.CameraPanel();
-            this.cameraButtonTiltHead = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.CameraButton();
-            this.cameraButtonLaser = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.CameraButton();
-            this.cameraPanelTiltHeadSpacer = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.CameraPanel();
+            this.cameraPanelLaser = new MIRAVEL.Gui.DevExp.Bob.CameraPanel();
+            this.cameraButtonContainerLeft = new MIRAVEL.Gui.DevExp.Bob.CameraButtonContainer();
+            this.cameraButtonAutomaticLedGroupControl = new MIRAVEL.Gui.DevExp.Bob.CameraButton();
+            this.cameraButtonLight5 = new MIRAVEL.Gui.DevExp.Bob.CameraButton();
+            this.cameraPanelLaserSpacer = new MIRAVEL.Gui.DevExp.Bob.CameraPanel();
+            this.cameraButtonTiltHead = new MIRAVEL.Gui.DevExp.Bob.CameraButton();
+            this.cameraButtonLaser = new MIRAVEL.Gui.DevExp.Bob.CameraButton();
+            this.cameraPanelTiltHeadSpacer = new MIRAVEL.Gui.DevExp.Bob.CameraPanel();
             ((System.ComponentModel.ISupportInitialize)(this.panelControlLightExt)).BeginInit();
             this.panelControlLightExt.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.cameraButtonContainer1)).BeginInit();
@@ -635,7 +635,7 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm
             // 
             resources.ApplyResources(this.cameraButtonToggleRadial, "cameraButtonToggleRadial");
             this.cameraButtonToggleRadial.ButtonFont = new System.Drawing.Font("Tahoma", 8.25F);
-            this.cameraButtonToggleRadial.ButtonImage = MIRAVEL.Gui.Interface.Bob.BopControlForm.resBopControl.OrpheusFrontToggleToLeft;
+            this.cameraButtonToggleRadial.ButtonImage = MIRAVEL.Gui.DevExp.Bob.BopControlForm.resBopControl.OrpheusFrontToggleToLeft;
             this.cameraButtonToggleRadial.ButtonOrder = 30;
             this.cameraButtonToggleRadial.ButtonSeperator = false;
             this.cameraButtonToggleRadial.ButtonVisible = true;
@@ -671,7 +671,7 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm
             // 
             resources.ApplyResources(this.cameraButtonAllOn, "cameraButtonAllOn");
             this.cameraButtonAllOn.ButtonFont = new System.Drawing.Font("Tahoma", 8.25F);
-            this.cameraButtonAllOn.ButtonImage = MIRAVEL.Gui.Interface.Bob.BopControlForm.resBopControl.ArgusFrontTilt12On;
+            this.cameraButtonAllOn.ButtonImage = MIRAVEL.Gui.DevExp.Bob.BopControlForm.resBopControl.ArgusFrontTilt12On;
             this.cameraButtonAllOn.ButtonOrder = 10;
             this.cameraButtonAllOn.ButtonSeperator = false;
             this.cameraButtonAllOn.ButtonVisible = true;
@@ -737,7 +737,7 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm
             // 
             resources.ApplyResources(this.cameraButtonAutomaticLedGroupControl, "cameraButtonAutomaticLedGroupControl");
             this.cameraButtonAutomaticLedGroupControl.ButtonFont = new System.Drawing.Font("Tahoma", 8.25F);
-            this.cameraButtonAutomaticLedGroupControl.ButtonImage = MIRAVEL.Gui.Interface.Bob.BopControlForm.resBopControl.Orpheus4LedAutomatik;
+            this.cameraButtonAutomaticLedGroupControl.ButtonImage = MIRAVEL.Gui.DevExp.Bob.BopControlForm.resBopControl.Orpheus4LedAutomatik;
             this.cameraButtonAutomaticLedGroupControl.ButtonOrder = 12;
             this.cameraButtonAutomaticLedGroupControl.ButtonSeperator = false;
             this.cameraButtonAutomaticLedGroupControl.ButtonVisible = true;
@@ -760,7 +760,7 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm
             // 
             resources.ApplyResources(this.cameraButtonLight5, "cameraButtonLight5");
             this.cameraButtonLight5.ButtonFont = new System.Drawing.Font("Tahoma", 8.25F);
-            this.cameraButtonLight5.ButtonImage = MIRAVEL.Gui.Interface.Bob.BopControlForm.resBopControl.Orpheus4FrontFern;
+            this.cameraButtonLight5.ButtonImage = MIRAVEL.Gui.DevExp.Bob.BopControlForm.resBopControl.Orpheus4FrontFern;
             this.cameraButtonLight5.ButtonOrder = 15;
             this.cameraButtonLight5.ButtonSeperator = false;
             this.cameraButtonLight5.ButtonVisible = true;
@@ -796,7 +796,7 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm
             // 
             resources.ApplyResources(this.cameraButtonTiltHead, "cameraButtonTiltHead");
             this.cameraButtonTiltHead.ButtonFont = new System.Drawing.Font("Tahoma", 8.25F);
-            this.cameraButtonTiltHead.ButtonImage = MIRAVEL.Gui.Interface.Bob.BopControlForm.resBopControl.CameraPanHeadModus;
+            this.cameraButtonTiltHead.ButtonImage = MIRAVEL.Gui.DevExp.Bob.BopControlForm.resBopControl.CameraPanHeadModus;
             this.cameraButtonTiltHead.ButtonOrder = 10;
             this.cameraButtonTiltHead.ButtonSeperator = false;
             this.cameraButtonTiltHead.ButtonVisible = true;
@@ -819,7 +819,7 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm
             // 
             resources.ApplyResources(this.cameraButtonLaser, "cameraButtonLaser");
             this.cameraButtonLaser.ButtonFont = new System.Drawing.Font("Tahoma", 8.25F);
-            this.cameraButtonLaser.ButtonImage = MIRAVEL.Gui.Interface.Bob.BopControlForm.resBopControl.Laser;
+            this.cameraButtonLaser.ButtonImage = MIRAVEL.Gui.DevExp.Bob.BopControlForm.resBopControl.Laser;
             this.cameraButtonLaser.ButtonOrder = 40;
             this.cameraButtonLaser.ButtonSeperator = false;
             this.cameraButtonLaser.ButtonVisible = true;

@@ -56,7 +56,7 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm
             // 
             resources.ApplyResources(this.cameraButtonCutter, "cameraButtonCutter");
             this.cameraButtonCutter.ButtonFont = new System.Drawing.Font("Tahoma", 8.25F);
-            this.cameraButtonCutter.ButtonImage = global::MIRAVEL.Gui.DevExp.resBopControl.Cutter;
+            this.cameraButtonCutter.ButtonImage = MIRAVEL.Gui.DevExp.Bob.BopControlForm.resBopControl.Cutter;
             this.cameraButtonCutter.ButtonOrder = 10;
             this.cameraButtonCutter.ButtonSeperator = false;
             this.cameraButtonCutter.ButtonVisible = true;

@@ -53,7 +53,7 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm
             // 
             resources.ApplyResources(this.cameraButtonBlastOn, "cameraButtonBlastOn");
             this.cameraButtonBlastOn.ButtonFont = new System.Drawing.Font("Tahoma", 8.25F);
-            this.cameraButtonBlastOn.ButtonImage = global::MIRAVEL.Gui.DevExp.resBopControl.MicroGatorPressureValve;
+            this.cameraButtonBlastOn.ButtonImage = MIRAVEL.Gui.DevExp.Bob.BopControlForm.resBopControl.MicroGatorPressureValve;
             this.cameraButtonBlastOn.ButtonOrder = 10;
             this.cameraButtonBlastOn.ButtonSeperator = false;
             this.cameraButtonBlastOn.ButtonVisible = true;

@@ -34,13 +34,13 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm
 		private void InitializeComponent()
 		{
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager( typeof( ucBpControlCutterBracing ) );
-            this.cameraButtonBraceTractor = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.CameraButton();
-            this.cameraButtonDecrease = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.CameraButton();
-            this.cameraButtonIncrease = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.CameraButton();
-            this.cameraPanelRow2 = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.CameraPanel();
-            this.cameraPanelRow1 = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.CameraPanel();
-            this.cameraPanelPressureIndicator = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.CameraPanel();
-            this.cameraSpeedometer1 = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.CameraSpeedometer();
+            this.cameraButtonBraceTractor = new MIRAVEL.Gui.DevExp.Bob.CameraButton();
+            this.cameraButtonDecrease = new MIRAVEL.Gui.DevExp.Bob.CameraButton();
+            this.cameraButtonIncrease = new MIRAVEL.Gui.DevExp.Bob.CameraButton();
+            this.cameraPanelRow2 = new MIRAVEL.Gui.DevExp.Bob.CameraPanel();
+            this.cameraPanelRow1 = new MIRAVEL.Gui.DevExp.Bob.CameraPanel();
+            this.cameraPanelPressureIndicator = new MIRAVEL.Gui.DevExp.Bob.CameraPanel();
+            this.cameraSpeedometer1 = new MIRAVEL.Gui.DevExp.Bob.CameraSpeedometer();
             this.labelControlPressure = new DevExpress.XtraEditors.LabelControl();
             this.labelControlAbsolutePressure = new DevExpress.XtraEditors.LabelControl();
             ( (System.ComponentModel.ISupportInitialize)( this.cameraButtonContainerBase ) ).BeginInit();

@@ -32,8 +32,8 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm
 		private void InitializeComponent()
 		{
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager( typeof( ucBpControlIntercom ) );
-            this.popUpButtonIntercom = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.CameraPopUpButton();
-            this.cameraButtonContainer1 = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.CameraButtonContainer();
+            this.popUpButtonIntercom = new MIRAVEL.Gui.DevExp.Bob.CameraPopUpButton();
+            this.cameraButtonContainer1 = new MIRAVEL.Gui.DevExp.Bob.CameraButtonContainer();
             ((System.ComponentModel.ISupportInitialize)(this.cameraButtonContainer1)).BeginInit();
             this.cameraButtonContainer1.SuspendLayout();
             this.SuspendLayout();
@@ -42,7 +42,7 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm
             // 
             resources.ApplyResources( this.popUpButtonIntercom, "popUpButtonIntercom" );
             this.popUpButtonIntercom.ButtonFont = new System.Drawing.Font( "Tahoma", 8.25F );
-            this.popUpButtonIntercom.ButtonImage = global::MIRAVEL.Gui.DevExp.resBopControl.intercom;
+            this.popUpButtonIntercom.ButtonImage = MIRAVEL.Gui.DevExp.Bob.BopControlForm.resBopControl.intercom;
             this.popUpButtonIntercom.ButtonOrder = 10;
             this.popUpButtonIntercom.ButtonSeperator = false;
             this.popUpButtonIntercom.ButtonVisible = true;

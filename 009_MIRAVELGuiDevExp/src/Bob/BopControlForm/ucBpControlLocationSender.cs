@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm
 {
-    public partial class ucBpControlLocationSender : HandledViewBase, IViBobLocationSender
+    public partial class ucBpControlLocationSender : HandledViewBase, IViBobLocationSender, ICameraButton
     {
         private bool m_LocationSenderVisible;
 

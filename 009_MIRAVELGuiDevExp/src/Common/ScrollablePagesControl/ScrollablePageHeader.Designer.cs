@@ -44,7 +44,7 @@ namespace MIRAVEL.Gui.DevExp.Common.ScrollablePagesControl
             // 
             this.BtnClose.AllowFocus = false;
             resources.ApplyResources(this.BtnClose, "BtnClose");
-            this.BtnClose.Image = global::MIRAVEL.Gui.DevExp.Common.ScrollablePagesControl.resToolbox.Close24;
+            this.BtnClose.Image = global::MIRAVEL.Gui.DevExp.resToolbox.Close24;
             this.BtnClose.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
             this.BtnClose.Name = "BtnClose";
             this.BtnClose.Click += new System.EventHandler(this.ButtonClose_Click);

@@ -78,7 +78,7 @@ namespace MIRAVEL.Gui.DevExp.Common.ScrollablePagesControl
             {
                 if (m_CurrentTabPage != null)
                 {
-                    return m_CurrentTabPage.CloseTooltip;
+                    return ((IScrollablePageHeaderInfo)m_CurrentTabPage).CloseTooltip;
                 }
 
                 return string.Empty;
@@ -87,7 +87,7 @@ namespace MIRAVEL.Gui.DevExp.Common.ScrollablePagesControl
 
         public bool DisableHeader
         {
-            get { return m_CurrentTabPage != null && m_CurrentTabPage.DisableHeader; }
+            get { return m_CurrentTabPage != null && ((IScrollablePageHeaderInfo)m_CurrentTabPage).DisableHeader; }
         }
 
         /// <summary>
@@ -99,7 +99,7 @@ namespace MIRAVEL.Gui.DevExp.Common.ScrollablePagesControl
             {
                 if (m_CurrentTabPage != null)
                 {
-                    return m_CurrentTabPage.HeaderImage;
+                    return ((IScrollablePageHeaderInfo)m_CurrentTabPage).HeaderImage;
                 }
 
                 return null;
@@ -112,7 +112,7 @@ namespace MIRAVEL.Gui.DevExp.Common.ScrollablePagesControl
             {
                 if (m_CurrentTabPage != null)
                 {
-                    return m_CurrentTabPage.EnterTooltip;
+                    return ((IScrollablePageHeaderInfo)m_CurrentTabPage).EnterTooltip;
                 }
 
                 return string.Empty;
@@ -125,7 +125,7 @@ namespace MIRAVEL.Gui.DevExp.Common.ScrollablePagesControl
             {
                 if (m_CurrentTabPage != null)
                 {
-                    return m_CurrentTabPage.HeaderImage;
+                    return ((IScrollablePageHeaderInfo)m_CurrentTabPage).HeaderImage;
                 }
 
                 return null;
@@ -138,7 +138,7 @@ namespace MIRAVEL.Gui.DevExp.Common.ScrollablePagesControl
             {
                 if (m_CurrentTabPage != null)
                 {
-                    return m_CurrentTabPage.HeaderText;
+                    return ((IScrollablePageHeaderInfo)m_CurrentTabPage).HeaderText;
                 }
 
                 return string.Empty;
@@ -147,7 +147,7 @@ namespace MIRAVEL.Gui.DevExp.Common.ScrollablePagesControl
 
         public bool PreserveHeader
         {
-            get { return m_CurrentTabPage == null || m_CurrentTabPage.PreserveHeader; }
+            get { return m_CurrentTabPage == null || ((IScrollablePageHeaderInfo)m_CurrentTabPage).PreserveHeader; }
         }
 
         /// <summary>

@@ -87,6 +87,6 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps
 
 		public System.Drawing.Rectangle PanelGeometry { get; set; }
 
-		bool IHandledView.IsHandleCreated => IsHandleCreated;
+		bool MIRAVEL.Gui.Interface.Common.IHandledView.IsHandleCreated => IsHandleCreated;
 	}
 }

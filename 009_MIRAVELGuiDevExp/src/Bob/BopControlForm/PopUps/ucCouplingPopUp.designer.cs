@@ -39,7 +39,7 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps
             // 
             resources.ApplyResources(this.cameraButtonAutoMode, "cameraButtonAutoMode");
             this.cameraButtonAutoMode.ButtonFont = new System.Drawing.Font("Tahoma", 8.25F);
-            this.cameraButtonAutoMode.ButtonImage = MIRAVEL.Gui.DevExp.Ede.resBopControl.autoClutch;
+            this.cameraButtonAutoMode.ButtonImage = MIRAVEL.Gui.DevExp.Bob.BopControlForm.resBopControl.autoClutch;
             this.cameraButtonAutoMode.ButtonOrder = 0;
             this.cameraButtonAutoMode.ButtonSeperator = false;
             this.cameraButtonAutoMode.ButtonVisible = true;

@@ -58,7 +58,7 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps
             // 
             resources.ApplyResources(this.cameraButtonHoldingMinus, "cameraButtonHoldingMinus");
             this.cameraButtonHoldingMinus.ButtonFont = new System.Drawing.Font("Tahoma", 8.25F);
-            this.cameraButtonHoldingMinus.ButtonImage = MIRAVEL.Gui.DevExp.Ede.resBopControl.Minus;
+            this.cameraButtonHoldingMinus.ButtonImage = MIRAVEL.Gui.DevExp.Bob.BopControlForm.resBopControl.Minus;
             this.cameraButtonHoldingMinus.ButtonOrder = 0;
             this.cameraButtonHoldingMinus.ButtonSeperator = false;
             this.cameraButtonHoldingMinus.ButtonVisible = true;
@@ -81,7 +81,7 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps
             // 
             resources.ApplyResources(this.cameraButtonHoldingPlus, "cameraButtonHoldingPlus");
             this.cameraButtonHoldingPlus.ButtonFont = new System.Drawing.Font("Tahoma", 8.25F);
-            this.cameraButtonHoldingPlus.ButtonImage = MIRAVEL.Gui.DevExp.Ede.resBopControl.Plus;
+            this.cameraButtonHoldingPlus.ButtonImage = MIRAVEL.Gui.DevExp.Bob.BopControlForm.resBopControl.Plus;
             this.cameraButtonHoldingPlus.ButtonOrder = 0;
             this.cameraButtonHoldingPlus.ButtonSeperator = false;
             this.cameraButtonHoldingPlus.ButtonVisible = true;
@@ -120,7 +120,7 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps
             // 
             resources.ApplyResources(this.cameraButtonBrakePlus, "cameraButtonBrakePlus");
             this.cameraButtonBrakePlus.ButtonFont = new System.Drawing.Font("Tahoma", 8.25F);
-            this.cameraButtonBrakePlus.ButtonImage = MIRAVEL.Gui.DevExp.Ede.resBopControl.CameraBrakePlus;
+            this.cameraButtonBrakePlus.ButtonImage = MIRAVEL.Gui.DevExp.Bob.BopControlForm.resBopControl.CameraBrakePlus;
             this.cameraButtonBrakePlus.ButtonOrder = 30;
             this.cameraButtonBrakePlus.ButtonSeperator = false;
             this.cameraButtonBrakePlus.ButtonVisible = true;
@@ -148,7 +148,7 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps
             // 
             resources.ApplyResources(this.cameraButtonActiveReverseDrive, "cameraButtonActiveReverseDrive");
             this.cameraButtonActiveReverseDrive.ButtonFont = new System.Drawing.Font("Tahoma", 8.25F);
-            this.cameraButtonActiveReverseDrive.ButtonImage = MIRAVEL.Gui.DevExp.Ede.resBopControl.TractorActiveReverseDrive;
+            this.cameraButtonActiveReverseDrive.ButtonImage = MIRAVEL.Gui.DevExp.Bob.BopControlForm.resBopControl.TractorActiveReverseDrive;
             this.cameraButtonActiveReverseDrive.ButtonOrder = 40;
             this.cameraButtonActiveReverseDrive.ButtonSeperator = true;
             this.cameraButtonActiveReverseDrive.ButtonVisible = true;
@@ -170,7 +170,7 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps
             // 
             resources.ApplyResources(this.cameraButtonBrake, "cameraButtonBrake");
             this.cameraButtonBrake.ButtonFont = new System.Drawing.Font("Tahoma", 8.25F);
-            this.cameraButtonBrake.ButtonImage = MIRAVEL.Gui.DevExp.Ede.resBopControl.KameraBrake;
+            this.cameraButtonBrake.ButtonImage = MIRAVEL.Gui.DevExp.Bob.BopControlForm.resBopControl.KameraBrake;
             this.cameraButtonBrake.ButtonOrder = 20;
             this.cameraButtonBrake.ButtonSeperator = false;
             this.cameraButtonBrake.ButtonVisible = true;
@@ -192,7 +192,7 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps
             // 
             resources.ApplyResources(this.cameraButtonHolding, "cameraButtonHolding");
             this.cameraButtonHolding.ButtonFont = new System.Drawing.Font("Tahoma", 8.25F);
-            this.cameraButtonHolding.ButtonImage = MIRAVEL.Gui.DevExp.Ede.resBopControl.Anker;
+            this.cameraButtonHolding.ButtonImage = MIRAVEL.Gui.DevExp.Bob.BopControlForm.resBopControl.Anker;
             this.cameraButtonHolding.ButtonOrder = 10;
             this.cameraButtonHolding.ButtonSeperator = false;
             this.cameraButtonHolding.ButtonVisible = true;

@@ -30,12 +30,12 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps.ucEexProtectionPopUp));
-            this.cameraButtonEexDeactivation = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps.CameraButtonWithText();
+            this.cameraButtonEexDeactivation = new MIRAVEL.Gui.DevExp.Bob.CameraButtonWithText();
             this.label1 = new MIRAVEL.Gui.DevExp.Common.PointerEventLabel(this.components);
-            this.cameraButtonEexPassword = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps.CameraButtonWithText();
+            this.cameraButtonEexPassword = new MIRAVEL.Gui.DevExp.Bob.CameraButtonWithText();
             this.object_64f24dd3_e562_4651_a1ab_6dce6a815488 = new MIRAVEL.Gui.DevExp.Common.PointerEventLabel(this.components);
             this.panelControl1 = new DevExpress.XtraEditors.PanelControl();
-            this.cameraButtonEexConfirmation = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps.CameraButtonWithText();
+            this.cameraButtonEexConfirmation = new MIRAVEL.Gui.DevExp.Bob.CameraButtonWithText();
             this.cameraButtonEexDeactivation.SuspendLayout();
             this.cameraButtonEexPassword.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).BeginInit();
@@ -46,7 +46,7 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps
             // 
             resources.ApplyResources(this.cameraButtonEexDeactivation, "cameraButtonEexDeactivation");
             this.cameraButtonEexDeactivation.ButtonFont = new System.Drawing.Font("Tahoma", 8.25F);
-            this.cameraButtonEexDeactivation.ButtonImage = global::MIRAVEL.Gui.DevExp.resBopControl.EexDeactivation;
+            this.cameraButtonEexDeactivation.ButtonImage = MIRAVEL.Gui.DevExp.Bob.BopControlForm.resBopControl.EexDeactivation;
             this.cameraButtonEexDeactivation.ButtonOrder = 0;
             this.cameraButtonEexDeactivation.ButtonSeperator = false;
             this.cameraButtonEexDeactivation.ButtonVisible = true;
@@ -76,7 +76,7 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps
             // 
             resources.ApplyResources(this.cameraButtonEexPassword, "cameraButtonEexPassword");
             this.cameraButtonEexPassword.ButtonFont = new System.Drawing.Font("Tahoma", 8.25F);
-            this.cameraButtonEexPassword.ButtonImage = global::MIRAVEL.Gui.DevExp.resBopControl.EexPassword;
+            this.cameraButtonEexPassword.ButtonImage = MIRAVEL.Gui.DevExp.Bob.BopControlForm.resBopControl.EexPassword;
             this.cameraButtonEexPassword.ButtonOrder = 0;
             this.cameraButtonEexPassword.ButtonSeperator = false;
             this.cameraButtonEexPassword.ButtonVisible = true;
@@ -114,7 +114,7 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps
             // 
             resources.ApplyResources(this.cameraButtonEexConfirmation, "cameraButtonEexConfirmation");
             this.cameraButtonEexConfirmation.ButtonFont = new System.Drawing.Font("Tahoma", 8.25F);
-            this.cameraButtonEexConfirmation.ButtonImage = global::MIRAVEL.Gui.DevExp.resBopControl.EexConfirmation;
+            this.cameraButtonEexConfirmation.ButtonImage = MIRAVEL.Gui.DevExp.Bob.BopControlForm.resBopControl.EexConfirmation;
             this.cameraButtonEexConfirmation.ButtonOrder = 0;
             this.cameraButtonEexConfirmation.ButtonSeperator = false;
             this.cameraButtonEexConfirmation.ButtonVisible = true;
@@ -149,8 +149,8 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps
         }
 
         #endregion
-        private MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps.CameraButtonWithText cameraButtonEexConfirmation;
-        private MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps.CameraButtonWithText cameraButtonEexDeactivation;
+        private MIRAVEL.Gui.DevExp.Bob.CameraButtonWithText cameraButtonEexConfirmation;
+        private MIRAVEL.Gui.DevExp.Bob.CameraButtonWithText cameraButtonEexDeactivation;
         private Common.PointerEventLabel label1;
         private CameraButtonWithText cameraButtonEexPassword;
         private Common.PointerEventLabel object_64f24dd3_e562_4651_a1ab_6dce6a815488;

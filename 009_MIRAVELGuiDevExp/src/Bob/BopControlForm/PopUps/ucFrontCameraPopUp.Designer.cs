@@ -30,8 +30,8 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps.ucFrontCameraPopUp));
-            this.ucBpLightControl1 = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps.ucBpLightControl();
-            this.cameraButtonFrontCameraVideoSource = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps.CameraButtonWithText();
+            this.ucBpLightControl1 = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.ucBpLightControl();
+            this.cameraButtonFrontCameraVideoSource = new MIRAVEL.Gui.DevExp.Bob.CameraButtonWithText();
             this.label1 = new MIRAVEL.Gui.DevExp.Common.PointerEventLabel(this.components);
             this.labelFrontCamera = new DevExpress.XtraEditors.LabelControl();
             this.panelControl1 = new DevExpress.XtraEditors.PanelControl();
@@ -55,7 +55,7 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps
             // 
             resources.ApplyResources(this.cameraButtonFrontCameraVideoSource, "cameraButtonFrontCameraVideoSource");
             this.cameraButtonFrontCameraVideoSource.ButtonFont = new System.Drawing.Font("Tahoma", 8.25F);
-            this.cameraButtonFrontCameraVideoSource.ButtonImage = global::MIRAVEL.Gui.DevExp.resBopControl.RearCamera;
+            this.cameraButtonFrontCameraVideoSource.ButtonImage = MIRAVEL.Gui.DevExp.Bob.BopControlForm.resBopControl.RearCamera;
             this.cameraButtonFrontCameraVideoSource.ButtonOrder = 20;
             this.cameraButtonFrontCameraVideoSource.ButtonSeperator = false;
             this.cameraButtonFrontCameraVideoSource.ButtonVisible = true;
@@ -121,7 +121,7 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps
         #endregion
 
         private ucBpLightControl ucBpLightControl1;
-        private MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps.CameraButtonWithText cameraButtonFrontCameraVideoSource;
+        private MIRAVEL.Gui.DevExp.Bob.CameraButtonWithText cameraButtonFrontCameraVideoSource;
         private MIRAVEL.Gui.Interface.Bob.BopControlForm.IPopUpMenuPanelManager m_PopUpMenuManager;
         private DevExpress.XtraEditors.LabelControl labelFrontCamera;
         private Common.PointerEventLabel label1;

@@ -107,7 +107,7 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps
             // 
             resources.ApplyResources(this.cameraButtonLiftDown, "cameraButtonLiftDown");
             this.cameraButtonLiftDown.ButtonFont = new System.Drawing.Font("Tahoma", 8.25F);
-            this.cameraButtonLiftDown.ButtonImage = global::MIRAVEL.Gui.DevExp.Properties.resBopControl.CameraDirectionDown;
+            this.cameraButtonLiftDown.ButtonImage = MIRAVEL.Gui.DevExp.Bob.BopControlForm.resBopControl.CameraDirectionDown;
             this.cameraButtonLiftDown.ButtonOrder = 0;
             this.cameraButtonLiftDown.ButtonSeperator = false;
             this.cameraButtonLiftDown.ButtonVisible = true;
@@ -144,7 +144,7 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps
             // 
             resources.ApplyResources(this.cameraButtonLiftUp, "cameraButtonLiftUp");
             this.cameraButtonLiftUp.ButtonFont = new System.Drawing.Font("Tahoma", 8.25F);
-            this.cameraButtonLiftUp.ButtonImage = global::MIRAVEL.Gui.DevExp.Properties.resBopControl.CameraDirectionUp;
+            this.cameraButtonLiftUp.ButtonImage = MIRAVEL.Gui.DevExp.Bob.BopControlForm.resBopControl.CameraDirectionUp;
             this.cameraButtonLiftUp.ButtonOrder = 0;
             this.cameraButtonLiftUp.ButtonSeperator = false;
             this.cameraButtonLiftUp.ButtonVisible = true;

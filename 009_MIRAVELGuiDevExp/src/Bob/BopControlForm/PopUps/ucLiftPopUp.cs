@@ -7,7 +7,7 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps
     /// <summary>
     /// LiftPopUp der LiftCamera
     /// </summary>
-    public partial class ucLiftPopUp : TouchpanelPopUpBase, IViBobLift
+    public partial class ucLiftPopUp : TouchpanelPopUpBase, IViBobLift, IViBobLiftForLiftCenter
     {
         private Interface.Bob.BopControlForm.IPopUpMenuPanelManager m_PopUpMenuPanelManagingControl;
 

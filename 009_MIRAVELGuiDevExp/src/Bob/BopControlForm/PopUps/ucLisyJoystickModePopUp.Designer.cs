@@ -60,7 +60,7 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps
             // 
             resources.ApplyResources(this.cameraButtonLisyPushMode, "cameraButtonLisyPushMode");
             this.cameraButtonLisyPushMode.ButtonFont = new System.Drawing.Font("Tahoma", 8.25F);
-            this.cameraButtonLisyPushMode.ButtonImage = global::MIRAVEL.Gui.DevExp.Properties.resBopControl.JoystickLisyPushMode;
+            this.cameraButtonLisyPushMode.ButtonImage = MIRAVEL.Gui.DevExp.Bob.BopControlForm.resBopControl.JoystickLisyPushMode;
             this.cameraButtonLisyPushMode.ButtonOrder = 0;
             this.cameraButtonLisyPushMode.ButtonSeperator = false;
             this.cameraButtonLisyPushMode.ButtonVisible = true;
@@ -80,7 +80,7 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps
             // 
             resources.ApplyResources(this.cameraButtonLisyPositioningMode, "cameraButtonLisyPositioningMode");
             this.cameraButtonLisyPositioningMode.ButtonFont = new System.Drawing.Font("Tahoma", 8.25F);
-            this.cameraButtonLisyPositioningMode.ButtonImage = global::MIRAVEL.Gui.DevExp.Properties.resBopControl.JoystickLisyPositioningMode;
+            this.cameraButtonLisyPositioningMode.ButtonImage = MIRAVEL.Gui.DevExp.Bob.BopControlForm.resBopControl.JoystickLisyPositioningMode;
             this.cameraButtonLisyPositioningMode.ButtonOrder = 0;
             this.cameraButtonLisyPositioningMode.ButtonSeperator = false;
             this.cameraButtonLisyPositioningMode.ButtonVisible = true;
@@ -100,7 +100,7 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps
             // 
             resources.ApplyResources(this.cameraButtonMasterModeLisy, "cameraButtonMasterModeLisy");
             this.cameraButtonMasterModeLisy.ButtonFont = new System.Drawing.Font("Tahoma", 8.25F);
-            this.cameraButtonMasterModeLisy.ButtonImage = global::MIRAVEL.Gui.DevExp.Properties.resBopControl.JoystickLisyMasterMode;
+            this.cameraButtonMasterModeLisy.ButtonImage = MIRAVEL.Gui.DevExp.Bob.BopControlForm.resBopControl.JoystickLisyMasterMode;
             this.cameraButtonMasterModeLisy.ButtonOrder = 0;
             this.cameraButtonMasterModeLisy.ButtonSeperator = false;
             this.cameraButtonMasterModeLisy.ButtonVisible = true;
@@ -120,7 +120,7 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps
             // 
             resources.ApplyResources(this.cameraButtonMasterModeTractor, "cameraButtonMasterModeTractor");
             this.cameraButtonMasterModeTractor.ButtonFont = new System.Drawing.Font("Tahoma", 8.25F);
-            this.cameraButtonMasterModeTractor.ButtonImage = global::MIRAVEL.Gui.DevExp.Properties.resBopControl.JoystickTractorMasterMode;
+            this.cameraButtonMasterModeTractor.ButtonImage = MIRAVEL.Gui.DevExp.Bob.BopControlForm.resBopControl.JoystickTractorMasterMode;
             this.cameraButtonMasterModeTractor.ButtonOrder = 0;
             this.cameraButtonMasterModeTractor.ButtonSeperator = false;
             this.cameraButtonMasterModeTractor.ButtonVisible = true;

@@ -201,20 +201,20 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps
             var componentResourceManager =
                 new System.ComponentModel.ComponentResourceManager(typeof(ucWaterPumpPopUp));
             givenPumpRotationFrequency =
-                new MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps.CameraSpeedometer();
+                new MIRAVEL.Gui.DevExp.Bob.CameraSpeedometer();
             labelGivenRotationFreuency = new DevExpress.XtraEditors.LabelControl();
             panelControlMain = new DevExpress.XtraEditors.PanelControl();
-            cameraButtonContainerMain = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps.CameraButtonContainer();
-            cameraPanelIndicator = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps.CameraPanel();
-            cameraButtonContainerIndicator = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps.CameraButtonContainer();
-            cameraPanelActualFlow = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps.CameraPanel();
+            cameraButtonContainerMain = new MIRAVEL.Gui.DevExp.Bob.CameraButtonContainer();
+            cameraPanelIndicator = new MIRAVEL.Gui.DevExp.Bob.CameraPanel();
+            cameraButtonContainerIndicator = new MIRAVEL.Gui.DevExp.Bob.CameraButtonContainer();
+            cameraPanelActualFlow = new MIRAVEL.Gui.DevExp.Bob.CameraPanel();
             labelControl3 = new DevExpress.XtraEditors.LabelControl();
             labelControlFlowRate = new DevExpress.XtraEditors.LabelControl();
-            cameraPanelGivenFlow = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps.CameraPanel();
-            cameraPanelFlowControl = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps.CameraPanel();
-            cameraButtonContainerFlowControl = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps.CameraButtonContainer();
-            cameraButtonDecrease = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps.CameraButton();
-            cameraButtonIncrease = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps.CameraButton();
+            cameraPanelGivenFlow = new MIRAVEL.Gui.DevExp.Bob.CameraPanel();
+            cameraPanelFlowControl = new MIRAVEL.Gui.DevExp.Bob.CameraPanel();
+            cameraButtonContainerFlowControl = new MIRAVEL.Gui.DevExp.Bob.CameraButtonContainer();
+            cameraButtonDecrease = new MIRAVEL.Gui.DevExp.Bob.CameraButton();
+            cameraButtonIncrease = new MIRAVEL.Gui.DevExp.Bob.CameraButton();
             ((System.ComponentModel.ISupportInitialize)(panelControlMain)).BeginInit();
             panelControlMain.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(cameraButtonContainerMain)).BeginInit();

@@ -162,7 +162,8 @@ namespace MIRAVEL.Gui.DevExp.Bob.Device.MiniLitePro
 
         private void ucJoystickDeviceConfig1_JoystickChanged(object sender, EventArgs e)
         {
-            if (ViewModel is IVmMiniLiteProConfig grafoomtVm)
+            var grafoomtVm = ViewModel as IVmMiniLiteProConfig;
+            if (grafoomtVm != null)
             {
                 grafoomtVm.SetJoystickCamera(CurrentJoystickCamera);
             }
@@ -186,7 +187,8 @@ namespace MIRAVEL.Gui.DevExp.Bob.Device.MiniLitePro
 
         private void ucJoystickDeviceConfig2_JoystickChanged(object sender, EventArgs e)
         {
-            if (ViewModel is IVmMiniLiteProConfig grafoomtVm)
+            var grafoomtVm = ViewModel as IVmMiniLiteProConfig;
+            if (grafoomtVm != null)
             {
                 grafoomtVm.SetJoystickKra(CurrentJoystickKra);
             }

@@ -12,7 +12,6 @@ using MIRAVEL.Gui.DevExp.Video;
 using MIRAVEL.Hardware.Interface.Video;
 
 using MIRAVEL.Hardware.Interface.Ede.Device.MIRAVEL79;
-using MIRAVEL.Hardware.Interface.Video.MediaEye;
 using DevExpress.XtraEditors.Controls;
 
 namespace MIRAVEL.Gui.DevExp.Ede.Device.MIRAVEL79

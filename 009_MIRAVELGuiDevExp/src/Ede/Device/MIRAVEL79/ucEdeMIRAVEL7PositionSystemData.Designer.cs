@@ -1,4 +1,3 @@
-using resEdeConfigImages = MIRAVEL.Gui.Resources.MIRAVEL.EdeConfigImage;
 
 namespace MIRAVEL.Gui.DevExp.Ede.Device.MIRAVEL79
 {

@@ -3,15 +3,12 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using resMessageText = MIRAVEL.Gui.Resources.MIRAVEL.EdeConfigMessageText;
-using resEdeConfigImages = MIRAVEL.Gui.Resources.MIRAVEL.EdeConfigImage;
 
 
 using MIRAVEL.Gui.DevExp.Ede.Overlays;
 using MIRAVEL.Gui.DevExp.Common;
 using MIRAVEL.Gui.Interface.Ede;
 using MIRAVEL.Gui.Interface.Ede.Device.MIRAVEL79;
-using MIRAVEL.Gui.Interface.Ede.Device.MIRAVEL77;
 using MIRAVEL.Gui.Interface.Common;
 using MIRAVEL.Hardware.Interface.Common;
 using MIRAVEL.Hardware.Interface.Ede.Device.MIRAVEL79;
@@ -393,6 +390,44 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.MIRAVEL79
 
 
             }
+        }
+        #endregion
+        #region GUI functions
+        /// <summary>
+        /// Übernimmt die Positionen des Geräts in m_positions, je Achse auf die OSD-Auflösung
+        /// begrenzt (nur nach oben). Ohne ViewModel oder ServiceOSD bleiben die bisherigen Werte.
+        /// </summary>
+        private void UpdatePositions()
+        {
+            IEde79ConfigPositionSystemData osd = m_ViewModel?.ServiceOSD as IEde79ConfigPositionSystemData;
+            if (osd == null)
+                return;
+            PointPos[] positions = { osd.PositionSystemDataDate, osd.PositionSystemDataTime, osd.PositionSystemDataVideoCounter, osd.PositionSystemDataFotoCounter,
+                osd.PositionSystemDataSpeedo, osd.PositionSystemDataSpeedoGraph, osd.PositionSystemDataLC1, osd.PositionSystemDataLC2, osd.PositionSystemDataInclination,
+                osd.PositionSystemDataTemperature, osd.PositionSystemDataAngleOfViewNum, osd.PositionSystemDataAngleOfViewGraph, osd.PositionSystemDataEx, osd.PositionSystemDataTextLine };
+            // Reihenfolge wie in SetNewOverlayPosition (Date = 0 ... TextLine = 13).
+            for (int i = 0; i < positions.Length; i++)
+            {
+                m_positions[i].X = Math.Min(positions[i].X, osd.OSDResolution.X);
+                m_positions[i].Y = Math.Min(positions[i].Y, osd.OSDResolution.Y);
+            }
+        }
+
+        /// <summary>
+        /// Am Click des ResetSimpleButton: schreibt die Arbeitspositionen der angehakten Overlays
+        /// ins ServiceOSD; die übrigen behalten die Position, die das ServiceOSD schon hat.
+        /// </summary>
+        private void OkSimpleButton_Click(object sender, EventArgs e)
+        {
+            IEde79ConfigPositionSystemData osd = (IEde79ConfigPositionSystemData)m_ViewModel.ServiceOSD;
+            if (DateCheckBox.Checked) osd.PositionSystemDataDate = m_positions[0];
+            if (TimeCheckBox.Checked) osd.PositionSystemDataTime = m_positions[1];
+            if (VideoCounterCheckBox.Checked) osd.PositionSystemDataVideoCounter = m_positions[2];
+            if (FotoCounterCheckBox.Checked) osd.PositionSystemDataFotoCounter = m_positions[3];
+            if (LC1CheckBox.Checked) osd.PositionSystemDataLC1 = m_positions[6];
+            if (LC2CheckBox.Checked) osd.PositionSystemDataLC2 = m_positions[7];
+            if (InclinationCheckBox.Checked) osd.PositionSystemDataInclination = m_positions[8];
+            if (TemperatureCheckBox.Checked) osd.PositionSystemDataTemperature = m_positions[9];
         }
         #endregion
         #region Event handler for CheckBox

@@ -331,6 +331,56 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.MIRAVEL79
 
 
         /// <summary>
+        /// Fügt das Overlay als verschiebbares Label ein (ein schon vorhandenes wird nur neu
+        /// positioniert) und skaliert es auf die Dialogfläche.
+        /// </summary>
+        private void AddOverlay(EEde79Overlay systemData, PointPos location)
+        {
+            OverlayLabel overlay = null;
+            foreach (OverlayLabel f in m_OverlayList)
+            {
+                if (f.Id == Convert.ToInt32(systemData))
+                {
+                    overlay = f;
+                }
+            }
+            if (overlay == null)
+            {
+                overlay = new OverlayLabel();
+                overlay.Id = Convert.ToInt32(systemData);
+                overlay.Text = systemData.ToString();
+                overlay.MouseMove += new MouseEventHandler(OverlayLabel_MouseMove);
+                overlay.MouseClick += new MouseEventHandler(OverlayLabel_MouseClick);
+                PictureEdeResPanelControl.Controls.Add(overlay);
+                m_OverlayList.Add(overlay);
+            }
+            overlay.EdePos = location;
+            PointPos dialogPos = CoordinatesEde2Dialog(location, true);
+            overlay.ScaleValues.Left = dialogPos.X;
+            overlay.ScaleValues.Top = dialogPos.Y;
+            overlay.ScaleValues.Width = Convert.ToInt32(overlay.Width * ScaleFactor);
+            overlay.ScaleValues.Height = Convert.ToInt32(overlay.Height * ScaleFactor);
+            ScaleOverlay(overlay);
+        }
+
+        /// <summary>
+        /// Entfernt das Overlay aus dem Dialog, falls es angezeigt wird.
+        /// </summary>
+        private void RemoveOverlay(EEde79Overlay systemData)
+        {
+            foreach (OverlayLabel f in m_OverlayList)
+            {
+                if (f.Id == Convert.ToInt32(systemData))
+                {
+                    m_OverlayList.Remove(f);
+                    PictureEdeResPanelControl.Controls.Remove(f);
+                    f.Dispose();
+                    break;
+                }
+            }
+        }
+
+        /// <summary>
         /// Zeigt die eingehenden Overlays auf dem dialog an
         /// </summary>
         public void SetOverlayVisible(EEde79Overlay systemData, PointPos location, bool doOverlay)

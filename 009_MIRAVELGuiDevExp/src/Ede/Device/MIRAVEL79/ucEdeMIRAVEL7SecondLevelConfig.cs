@@ -412,7 +412,7 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.MIRAVEL79
 
         private void ucEdeMIRAVEL7SecondLevelConfig_VisibleChanged(object sender, EventArgs e)
         {
-            Console.WriteLine($"Visible changed to : {base.Visible}");
+            System.Console.WriteLine($"Visible changed to : {base.Visible}");
         }
 
         protected override void Dispose(bool disposing)

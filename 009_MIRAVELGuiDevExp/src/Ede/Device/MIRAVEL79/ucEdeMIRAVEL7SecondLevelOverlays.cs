@@ -10,7 +10,6 @@ using MIRAVEL.Hardware.Interface.Ede;
 using MIRAVEL.Hardware.Interface.Ede.Device.MIRAVEL79;
 using MIRAVEL.Hardware.Interface.Common;
 using MIRAVEL.Hardware.Interface.Video;
-using MiravelUtils;
 using log4net;
 using DevExpress.XtraEditors;
 using System.Resources;

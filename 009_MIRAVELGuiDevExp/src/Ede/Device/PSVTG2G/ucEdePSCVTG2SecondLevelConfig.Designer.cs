@@ -122,7 +122,7 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.PSVTG2G
 			// ConfigSystemDataSimpleButton
 			// 
 			resources.ApplyResources(this.ConfigSystemDataSimpleButton, "ConfigSystemDataSimpleButton");
-			this.ConfigSystemDataSimpleButton.Image = global::MIRAVEL.Gui.DevExp.Ede.Device.PSVTG2G.resEdeConfigImages.EinblendungDatenzeileKonfigurieren;
+			this.ConfigSystemDataSimpleButton.Image = global::MIRAVEL.Gui.DevExp.resEdeConfigImages.EinblendungDatenzeileKonfigurieren;
 			this.ConfigSystemDataSimpleButton.Name = "ConfigSystemDataSimpleButton";
 			this.ConfigSystemDataSimpleButton.Click += new System.EventHandler(this.buttonConfigSystemData_Click);
 			// 
@@ -146,7 +146,7 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.PSVTG2G
 			// 
 			this.GroupControlGeneral.AppearanceCaption.Options.UseTextOptions = true;
 			this.GroupControlGeneral.AppearanceCaption.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-			this.GroupControlGeneral.CaptionImage = global::MIRAVEL.Gui.DevExp.Ede.Device.PSVTG2G.resEdeConfigImages.EinblendungMonitorGrau;
+			this.GroupControlGeneral.CaptionImage = global::MIRAVEL.Gui.DevExp.resEdeConfigImages.EinblendungMonitorGrau;
 			this.GroupControlGeneral.Controls.Add(this.UcCheckBoxCursorVisible);
 			this.GroupControlGeneral.Controls.Add(this.UcCheckBoxOverlayVisible);
 			this.GroupControlGeneral.Controls.Add(this.UcCheckBoxStatus2Visible);
@@ -163,7 +163,7 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.PSVTG2G
 			this.UcCheckBoxCursorVisible.Checked = true;
 			this.UcCheckBoxCursorVisible.CheckStyle = ((DevExpress.XtraEditors.Controls.CheckStyles)(-2));
 			this.UcCheckBoxCursorVisible.Name = "UcCheckBoxCursorVisible";
-			this.UcCheckBoxCursorVisible.Picture = global::MIRAVEL.Gui.DevExp.Ede.Device.PSVTG2G.resEdeConfigImages.Cursor_24;
+			this.UcCheckBoxCursorVisible.Picture = global::MIRAVEL.Gui.DevExp.resEdeConfigImages.Cursor_24;
 			this.UcCheckBoxCursorVisible.ToolTip = "Cursor an-/ausschalten";
 			this.UcCheckBoxCursorVisible.CheckedChanged += new System.EventHandler(this.UcCheckBoxCursorVisible_CheckedChanged);
 			// 
@@ -173,7 +173,7 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.PSVTG2G
 			this.UcCheckBoxOverlayVisible.Checked = true;
 			this.UcCheckBoxOverlayVisible.CheckStyle = ((DevExpress.XtraEditors.Controls.CheckStyles)(-2));
 			this.UcCheckBoxOverlayVisible.Name = "UcCheckBoxOverlayVisible";
-			this.UcCheckBoxOverlayVisible.Picture = global::MIRAVEL.Gui.DevExp.Ede.Device.PSVTG2G.resEdeConfigImages.EinblendungMonitor3b;
+			this.UcCheckBoxOverlayVisible.Picture = global::MIRAVEL.Gui.DevExp.resEdeConfigImages.EinblendungMonitor3b;
 			this.UcCheckBoxOverlayVisible.ToolTip = "Einblendung an-/ausschalten";
 			this.UcCheckBoxOverlayVisible.CheckedChanged += new System.EventHandler(this.UcCheckBoxOverlayVisible_CheckedChanged);
 			// 
@@ -183,7 +183,7 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.PSVTG2G
 			this.UcCheckBoxStatus2Visible.Checked = true;
 			this.UcCheckBoxStatus2Visible.CheckStyle = ((DevExpress.XtraEditors.Controls.CheckStyles)(-2));
 			this.UcCheckBoxStatus2Visible.Name = "UcCheckBoxStatus2Visible";
-			this.UcCheckBoxStatus2Visible.Picture = global::MIRAVEL.Gui.DevExp.Ede.Device.PSVTG2G.resEdeConfigImages.Status2_24;
+			this.UcCheckBoxStatus2Visible.Picture = global::MIRAVEL.Gui.DevExp.resEdeConfigImages.Status2_24;
 			this.UcCheckBoxStatus2Visible.ToolTip = "Untere Statuszeile an-/ausschalten";
 			this.UcCheckBoxStatus2Visible.CheckedChanged += new System.EventHandler(this.UcCheckBoxStatus2Visible_CheckedChanged);
 			// 
@@ -193,7 +193,7 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.PSVTG2G
 			this.UcCheckBoxStatus1Visible.Checked = true;
 			this.UcCheckBoxStatus1Visible.CheckStyle = ((DevExpress.XtraEditors.Controls.CheckStyles)(-2));
 			this.UcCheckBoxStatus1Visible.Name = "UcCheckBoxStatus1Visible";
-			this.UcCheckBoxStatus1Visible.Picture = global::MIRAVEL.Gui.DevExp.Ede.Device.PSVTG2G.resEdeConfigImages.Status1_24;
+			this.UcCheckBoxStatus1Visible.Picture = global::MIRAVEL.Gui.DevExp.resEdeConfigImages.Status1_24;
 			this.UcCheckBoxStatus1Visible.ToolTip = "Obere Statuszeile an-/ausschalten";
 			this.UcCheckBoxStatus1Visible.CheckedChanged += new System.EventHandler(this.UcCheckBoxStatus1Visible_CheckedChanged);
 			// 
@@ -213,14 +213,14 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.PSVTG2G
 			this.UcCheckBoxTitleVisible.Checked = true;
 			this.UcCheckBoxTitleVisible.CheckStyle = ((DevExpress.XtraEditors.Controls.CheckStyles)(-2));
 			this.UcCheckBoxTitleVisible.Name = "UcCheckBoxTitleVisible";
-			this.UcCheckBoxTitleVisible.Picture = global::MIRAVEL.Gui.DevExp.Ede.Device.PSVTG2G.resEdeConfigImages.Title_24;
+			this.UcCheckBoxTitleVisible.Picture = global::MIRAVEL.Gui.DevExp.resEdeConfigImages.Title_24;
 			this.UcCheckBoxTitleVisible.ToolTip = "Titelliste an-/ausschalten";
 			this.UcCheckBoxTitleVisible.CheckedChanged += new System.EventHandler(this.UcCheckBoxTitleVisible_CheckedChanged);
 			// 
 			// SimpleButtonTitle
 			// 
 			resources.ApplyResources(this.SimpleButtonTitle, "SimpleButtonTitle");
-			this.SimpleButtonTitle.Image = global::MIRAVEL.Gui.DevExp.Ede.Device.PSVTG2G.resEdeConfigImages.check2;
+			this.SimpleButtonTitle.Image = global::MIRAVEL.Gui.DevExp.resEdeConfigImages.check2;
 			this.SimpleButtonTitle.Name = "SimpleButtonTitle";
 			this.SimpleButtonTitle.Click += new System.EventHandler(this.SimpleButtonTitle_Click);
 			// 
@@ -237,14 +237,14 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.PSVTG2G
 			// 
 			// SimpleButtonDistanceToZero
 			// 
-			this.SimpleButtonDistanceToZero.Image = global::MIRAVEL.Gui.DevExp.Ede.Device.PSVTG2G.resEdeConfigImages.DistanceToNull;
+			this.SimpleButtonDistanceToZero.Image = global::MIRAVEL.Gui.DevExp.resEdeConfigImages.DistanceToNull;
 			resources.ApplyResources(this.SimpleButtonDistanceToZero, "SimpleButtonDistanceToZero");
 			this.SimpleButtonDistanceToZero.Name = "SimpleButtonDistanceToZero";
 			this.SimpleButtonDistanceToZero.Click += new System.EventHandler(this.SimpleButtonDistanceToZero_Click);
 			// 
 			// SimpleButtonClearOverlay
 			// 
-			this.SimpleButtonClearOverlay.Image = global::MIRAVEL.Gui.DevExp.Ede.Device.PSVTG2G.resEdeConfigImages.EinblendungLoeschen;
+			this.SimpleButtonClearOverlay.Image = global::MIRAVEL.Gui.DevExp.resEdeConfigImages.EinblendungLoeschen;
 			resources.ApplyResources(this.SimpleButtonClearOverlay, "SimpleButtonClearOverlay");
 			this.SimpleButtonClearOverlay.Name = "SimpleButtonClearOverlay";
 			this.SimpleButtonClearOverlay.Click += new System.EventHandler(this.SimpleButtonClearOverlay_Click);

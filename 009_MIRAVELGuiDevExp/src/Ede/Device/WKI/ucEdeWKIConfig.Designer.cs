@@ -69,7 +69,7 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.WKI
             // 
             this.ResetSimpleButton.AllowFocus = false;
             resources.ApplyResources(this.ResetSimpleButton, "ResetSimpleButton");
-            this.ResetSimpleButton.Image = global::MIRAVEL.Gui.DevExp.Ede.Device.WKI.resEdeConfigImages.nav_refresh_red;
+            this.ResetSimpleButton.Image = global::MIRAVEL.Gui.DevExp.resEdeConfigImages.nav_refresh_red;
             this.ResetSimpleButton.Name = "ResetSimpleButton";
             this.ResetSimpleButton.Click += new System.EventHandler(this.ResetSimpleButton_Click);
             // 

@@ -78,7 +78,7 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.WKI
             // 
             this.DateFormatGroupControl.AppearanceCaption.Options.UseTextOptions = true;
             this.DateFormatGroupControl.AppearanceCaption.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.DateFormatGroupControl.CaptionImage = global::MIRAVEL.Gui.DevExp.Ede.Device.WKI.resEdeConfigImages.calendar;
+            this.DateFormatGroupControl.CaptionImage = global::MIRAVEL.Gui.DevExp.resEdeConfigImages.calendar;
             this.DateFormatGroupControl.Controls.Add(this.DateFormatRadioGroup);
             resources.ApplyResources(this.DateFormatGroupControl, "DateFormatGroupControl");
             this.DateFormatGroupControl.Name = "DateFormatGroupControl";
@@ -98,7 +98,7 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.WKI
             // 
             this.TempUnitGroupControl.AppearanceCaption.Options.UseTextOptions = true;
             this.TempUnitGroupControl.AppearanceCaption.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.TempUnitGroupControl.CaptionImage = global::MIRAVEL.Gui.DevExp.Ede.Device.WKI.resEdeConfigImages.tilt2;
+            this.TempUnitGroupControl.CaptionImage = global::MIRAVEL.Gui.DevExp.resEdeConfigImages.tilt2;
             this.TempUnitGroupControl.Controls.Add(this.panel1);
             resources.ApplyResources(this.TempUnitGroupControl, "TempUnitGroupControl");
             this.TempUnitGroupControl.Name = "TempUnitGroupControl";
@@ -145,7 +145,7 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.WKI
             // 
             this.groupControl1.AppearanceCaption.Options.UseTextOptions = true;
             this.groupControl1.AppearanceCaption.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.groupControl1.CaptionImage = global::MIRAVEL.Gui.DevExp.Ede.Device.WKI.resEdeConfigImages.thermometer;
+            this.groupControl1.CaptionImage = global::MIRAVEL.Gui.DevExp.resEdeConfigImages.thermometer;
             this.groupControl1.Controls.Add(this.panel2);
             resources.ApplyResources(this.groupControl1, "groupControl1");
             this.groupControl1.Name = "groupControl1";

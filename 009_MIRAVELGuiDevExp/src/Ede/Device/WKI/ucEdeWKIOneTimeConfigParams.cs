@@ -4,8 +4,6 @@ using DevExpress.XtraEditors;
 using MIRAVEL.Gui.Interface.Ede.Device.WKI;
 using MIRAVEL.Hardware.Interface.Ede.Device.MIRAVEL79;
 using MIRAVEL.Hardware.Interface;
-using MIRAVEL.Gui.Interface.Main.Edit2;
-using MIRAVEL.Gui.Interface.Ede.Maske.ResultsView;
 
 namespace MIRAVEL.Gui.DevExp.Ede.Device.WKI
 {

@@ -5,7 +5,6 @@ using Microsoft.Practices.Prism.Events;
 using MIRAVEL.Gui.Interface.Ede.Device.WKI;
 using MIRAVEL.Gui.Interface.Ede;
 using MIRAVEL.Utils.ZalteRen;
-using MIRAVEL.Gui.Interface.Infopanel.Message;
 using MIRAVEL.Gui.DevExp.Common;
 using MIRAVEL.Gui.DevExp.Ede;
 using MIRAVEL.Hardware.Interface.Ede.Device.MIRAVEL79;

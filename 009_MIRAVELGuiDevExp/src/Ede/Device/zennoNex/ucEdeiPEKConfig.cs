@@ -7,7 +7,6 @@ using DevExpress.XtraEditors.Controls;
 using MIRAVEL.Gui.Interface.Common;
 using MIRAVEL.Gui.Interface.Ede;
 using MIRAVEL.Gui.Interface.Ede.Device.zennoNex;
-using MIRAVEL.Gui.Properties;
 using MIRAVEL.Hardware.Interface.Ede.Device.MIRAVEL79;
 using MIRAVEL.Hardware.Interface.Ede.Device.zennoNex;
 

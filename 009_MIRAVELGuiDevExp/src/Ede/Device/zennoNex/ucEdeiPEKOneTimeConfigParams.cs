@@ -8,7 +8,6 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 
-using MIRAVEL.Gui.Properties;
 using MIRAVEL.Gui.Interface.Ede.Device.zennoNex;
 using MIRAVEL.Gui.Interface.Common;
 using MIRAVEL.Hardware.Interface.Ede.Device.MIRAVEL79;

@@ -11,7 +11,6 @@ using MIRAVEL.Gui.Interface.Ede.Device.MIRAVEL79;
 using MIRAVEL.Gui.Interface.Ede.Device.zennoNex;
 using MIRAVEL.Hardware.Interface.Common;
 using MIRAVEL.Hardware.Interface.Ede.Device.MIRAVEL79;
-using MIRAVEL.Hardware.Interface.Ede.Common;
 
 namespace MIRAVEL.Gui.DevExp.Ede.Device.zennoNex
 {
@@ -252,6 +251,22 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.zennoNex
 				InclinationCheckBox.Checked = (m_ViewModel.ServiceOSD).SystemDataInclination == EEde79Toggle.TOGGLE_ON;
                 TemperatureCheckBox.Checked = (m_ViewModel.ServiceOSD).SystemDataTemperature == EEde79Toggle.TOGGLE_ON;
             }
+		}
+
+		/// <summary>
+		/// Am Click des ResetSimpleButton: schreibt die Arbeitspositionen der angehakten Overlays ins
+		/// ServiceOSD; die übrigen behalten die Position, die das ServiceOSD schon hat.
+		/// </summary>
+		private void OkSimpleButton_Click(object sender, EventArgs e)
+		{
+			if (DateCheckBox.Checked) m_ViewModel.ServiceOSD.PositionSystemDataDate = m_positions[0];
+			if (TimeCheckBox.Checked) m_ViewModel.ServiceOSD.PositionSystemDataTime = m_positions[1];
+			if (VideoCounterCheckBox.Checked) m_ViewModel.ServiceOSD.PositionSystemDataVideoCounter = m_positions[2];
+			if (FotoCounterCheckBox.Checked) m_ViewModel.ServiceOSD.PositionSystemDataFotoCounter = m_positions[3];
+			if (LC1CheckBox.Checked) m_ViewModel.ServiceOSD.PositionSystemDataLC1 = m_positions[6];
+			if (LC2CheckBox.Checked) m_ViewModel.ServiceOSD.PositionSystemDataLC2 = m_positions[7];
+			if (InclinationCheckBox.Checked) m_ViewModel.ServiceOSD.PositionSystemDataInclination = m_positions[8];
+			if (TemperatureCheckBox.Checked) m_ViewModel.ServiceOSD.PositionSystemDataTemperature = m_positions[9];
 		}
 
 		/// <summary>

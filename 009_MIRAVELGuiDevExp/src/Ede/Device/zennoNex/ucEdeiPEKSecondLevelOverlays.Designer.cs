@@ -100,7 +100,7 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.zennoNex
             // 
             this.ConfigPositionSystemData.AllowFocus = false;
             resources.ApplyResources(this.ConfigPositionSystemData, "ConfigPositionSystemData");
-            this.ConfigPositionSystemData.Image = global::MIRAVEL.Gui.DevExp.Properties.resEdeConfigImages.ConfigPositionSystemData;
+            this.ConfigPositionSystemData.Image = global::MIRAVEL.Gui.DevExp.resEdeConfigImages.ConfigPositionSystemData;
             this.ConfigPositionSystemData.Name = "ConfigPositionSystemData";
             this.ConfigPositionSystemData.TabStop = false;
             this.ConfigPositionSystemData.Click += new System.EventHandler(this.ConfigPositionSystemData_Click);
@@ -109,7 +109,7 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.zennoNex
             // 
             this.CameraGroupControl.AppearanceCaption.Options.UseTextOptions = true;
             this.CameraGroupControl.AppearanceCaption.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.CameraGroupControl.CaptionImage = global::MIRAVEL.Gui.DevExp.Properties.resEdeConfigImages.KleineKamera;
+            this.CameraGroupControl.CaptionImage = global::MIRAVEL.Gui.DevExp.resEdeConfigImages.KleineKamera;
             this.CameraGroupControl.Controls.Add(this.TemperatureCheckBox);
             this.CameraGroupControl.Controls.Add(this.LC2CheckBox);
             this.CameraGroupControl.Controls.Add(this.LC1CheckBox);
@@ -125,7 +125,7 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.zennoNex
             this.LC2CheckBox.Checked = false;
             this.LC2CheckBox.CheckStyle = DevExpress.XtraEditors.Controls.CheckStyles.Standard;
             this.LC2CheckBox.Name = "LC2CheckBox";
-            this.LC2CheckBox.Picture = global::MIRAVEL.Gui.DevExp.Properties.resEdeConfigImages.lc2;
+            this.LC2CheckBox.Picture = global::MIRAVEL.Gui.DevExp.resEdeConfigImages.lc2;
             this.LC2CheckBox.ToolTip = "";
             this.LC2CheckBox.CheckedChanged += new System.EventHandler(this.LC2CheckBox_CheckedChanged);
             // 
@@ -135,7 +135,7 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.zennoNex
             this.LC1CheckBox.Checked = false;
             this.LC1CheckBox.CheckStyle = DevExpress.XtraEditors.Controls.CheckStyles.Standard;
             this.LC1CheckBox.Name = "LC1CheckBox";
-            this.LC1CheckBox.Picture = global::MIRAVEL.Gui.DevExp.Properties.resEdeConfigImages.lc1;
+            this.LC1CheckBox.Picture = global::MIRAVEL.Gui.DevExp.resEdeConfigImages.lc1;
             this.LC1CheckBox.ToolTip = "";
             this.LC1CheckBox.CheckedChanged += new System.EventHandler(this.LC1CheckBox_CheckedChanged);
             // 
@@ -143,7 +143,7 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.zennoNex
             // 
             resources.ApplyResources(this.radioButtonNurLC2, "radioButtonNurLC2");
             this.radioButtonNurLC2.AutoEllipsis = true;
-            this.radioButtonNurLC2.Image = global::MIRAVEL.Gui.DevExp.Properties.resEdeConfigImages.EinblendungEntfernung;
+            this.radioButtonNurLC2.Image = global::MIRAVEL.Gui.DevExp.resEdeConfigImages.EinblendungEntfernung;
             this.radioButtonNurLC2.Name = "radioButtonNurLC2";
             this.radioButtonNurLC2.UseVisualStyleBackColor = true;
             // 
@@ -152,7 +152,7 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.zennoNex
             resources.ApplyResources(this.radioButtonLC1UndLC2, "radioButtonLC1UndLC2");
             this.radioButtonLC1UndLC2.AutoEllipsis = true;
             this.radioButtonLC1UndLC2.Checked = true;
-            this.radioButtonLC1UndLC2.Image = global::MIRAVEL.Gui.DevExp.Properties.resEdeConfigImages.EinblendungKameraUndLisy;
+            this.radioButtonLC1UndLC2.Image = global::MIRAVEL.Gui.DevExp.resEdeConfigImages.EinblendungKameraUndLisy;
             this.radioButtonLC1UndLC2.Name = "radioButtonLC1UndLC2";
             this.radioButtonLC1UndLC2.TabStop = true;
             this.radioButtonLC1UndLC2.UseVisualStyleBackColor = true;
@@ -164,7 +164,7 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.zennoNex
             this.InclinationCheckBox.Checked = false;
             this.InclinationCheckBox.CheckStyle = DevExpress.XtraEditors.Controls.CheckStyles.Standard;
             this.InclinationCheckBox.Name = "InclinationCheckBox";
-            this.InclinationCheckBox.Picture = global::MIRAVEL.Gui.DevExp.Properties.resEdeConfigImages.tilt2;
+            this.InclinationCheckBox.Picture = global::MIRAVEL.Gui.DevExp.resEdeConfigImages.tilt2;
             this.InclinationCheckBox.ToolTip = "";
             this.InclinationCheckBox.CheckedChanged += new System.EventHandler(this.InclinationCheckBox_CheckedChanged);
             // 
@@ -172,7 +172,7 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.zennoNex
             // 
             this.InspectionGroupControl.AppearanceCaption.Options.UseTextOptions = true;
             this.InspectionGroupControl.AppearanceCaption.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.InspectionGroupControl.CaptionImage = global::MIRAVEL.Gui.DevExp.Properties.resEdeConfigImages.Inspection;
+            this.InspectionGroupControl.CaptionImage = global::MIRAVEL.Gui.DevExp.resEdeConfigImages.Inspection;
             this.InspectionGroupControl.Controls.Add(this.FotoCounterCheckBox);
             this.InspectionGroupControl.Controls.Add(this.VideoCounterCheckBox);
             resources.ApplyResources(this.InspectionGroupControl, "InspectionGroupControl");
@@ -184,7 +184,7 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.zennoNex
             this.FotoCounterCheckBox.Checked = false;
             this.FotoCounterCheckBox.CheckStyle = DevExpress.XtraEditors.Controls.CheckStyles.Standard;
             this.FotoCounterCheckBox.Name = "FotoCounterCheckBox";
-            this.FotoCounterCheckBox.Picture = global::MIRAVEL.Gui.DevExp.Properties.resEdeConfigImages.camera2;
+            this.FotoCounterCheckBox.Picture = global::MIRAVEL.Gui.DevExp.resEdeConfigImages.camera2;
             this.FotoCounterCheckBox.ToolTip = "";
             this.FotoCounterCheckBox.CheckedChanged += new System.EventHandler(this.FotoCounterCheckBox_CheckedChanged);
             // 
@@ -194,7 +194,7 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.zennoNex
             this.VideoCounterCheckBox.Checked = false;
             this.VideoCounterCheckBox.CheckStyle = DevExpress.XtraEditors.Controls.CheckStyles.Standard;
             this.VideoCounterCheckBox.Name = "VideoCounterCheckBox";
-            this.VideoCounterCheckBox.Picture = global::MIRAVEL.Gui.DevExp.Properties.resEdeConfigImages.videocamera;
+            this.VideoCounterCheckBox.Picture = global::MIRAVEL.Gui.DevExp.resEdeConfigImages.videocamera;
             this.VideoCounterCheckBox.ToolTip = "";
             this.VideoCounterCheckBox.CheckedChanged += new System.EventHandler(this.VideoCounterCheckBox_CheckedChanged);
             // 
@@ -202,7 +202,7 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.zennoNex
             // 
             this.GeneralGroupControl.AppearanceCaption.Options.UseTextOptions = true;
             this.GeneralGroupControl.AppearanceCaption.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.GeneralGroupControl.CaptionImage = global::MIRAVEL.Gui.DevExp.Properties.resEdeConfigImages.EinblendungDatenzeile2;
+            this.GeneralGroupControl.CaptionImage = global::MIRAVEL.Gui.DevExp.resEdeConfigImages.EinblendungDatenzeile2;
             this.GeneralGroupControl.Controls.Add(this.TextLineCheckBox);
             this.GeneralGroupControl.Controls.Add(this.TimeCheckBox);
             this.GeneralGroupControl.Controls.Add(this.DateCheckBox);
@@ -215,7 +215,7 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.zennoNex
             this.TextLineCheckBox.Checked = false;
             this.TextLineCheckBox.CheckStyle = DevExpress.XtraEditors.Controls.CheckStyles.Standard;
             this.TextLineCheckBox.Name = "TextLineCheckBox";
-            this.TextLineCheckBox.Picture = global::MIRAVEL.Gui.DevExp.Properties.resEdeConfigImages.textzeile;
+            this.TextLineCheckBox.Picture = global::MIRAVEL.Gui.DevExp.resEdeConfigImages.textzeile;
             this.TextLineCheckBox.ToolTip = "";
             this.TextLineCheckBox.CheckedChanged += new System.EventHandler(this.TextLineCheckBox_CheckedChanged);
             // 
@@ -225,7 +225,7 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.zennoNex
             this.TimeCheckBox.Checked = false;
             this.TimeCheckBox.CheckStyle = DevExpress.XtraEditors.Controls.CheckStyles.Standard;
             this.TimeCheckBox.Name = "TimeCheckBox";
-            this.TimeCheckBox.Picture = global::MIRAVEL.Gui.DevExp.Properties.resEdeConfigImages.clock;
+            this.TimeCheckBox.Picture = global::MIRAVEL.Gui.DevExp.resEdeConfigImages.clock;
             this.TimeCheckBox.Tag = "1";
             this.TimeCheckBox.ToolTip = "";
             this.TimeCheckBox.CheckedChanged += new System.EventHandler(this.TimeCheckBox_CheckedChanged);
@@ -236,7 +236,7 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.zennoNex
             this.DateCheckBox.Checked = false;
             this.DateCheckBox.CheckStyle = DevExpress.XtraEditors.Controls.CheckStyles.Standard;
             this.DateCheckBox.Name = "DateCheckBox";
-            this.DateCheckBox.Picture = global::MIRAVEL.Gui.DevExp.Properties.resEdeConfigImages.calendar;
+            this.DateCheckBox.Picture = global::MIRAVEL.Gui.DevExp.resEdeConfigImages.calendar;
             this.DateCheckBox.Tag = "0";
             this.DateCheckBox.ToolTip = "";
             this.DateCheckBox.CheckedChanged += new System.EventHandler(this.DateCheckBox_CheckedChanged);
@@ -259,7 +259,7 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.zennoNex
             this.TemperatureCheckBox.Checked = false;
             this.TemperatureCheckBox.CheckStyle = DevExpress.XtraEditors.Controls.CheckStyles.Standard;
             this.TemperatureCheckBox.Name = "TemperatureCheckBox";
-            this.TemperatureCheckBox.Picture = global::MIRAVEL.Gui.DevExp.Properties.resEdeConfigImages.thermometer;
+            this.TemperatureCheckBox.Picture = global::MIRAVEL.Gui.DevExp.resEdeConfigImages.thermometer;
             this.TemperatureCheckBox.ToolTip = "";
             this.TemperatureCheckBox.CheckedChanged += new System.EventHandler(this.TemperatureCheckBox_CheckedChanged);
             // 

@@ -1,26 +1,13 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using MIRAVEL.Measurement.Interface.Panorama;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraEditors;
-using MIRAVEL.Hardware.Interface.Sewerage;
-using MIRAVEL.Hardware.Interface.Sewerage.Device.Ebs;
-using MIRAVEL.Hardware.Interface.Sewerage.Device.Pankl;
 using MIRAVEL.Gui.Interface.Common;
 using MIRAVEL.Gui.Interface;
-using MIRAVEL.Gui.Interface.Ipm;
-using MIRAVEL.Hardware.Interface.Sewerage.Device.ZennonexRapid.ZennonexIn;
-using MIRAVEL.Gui.Interface.Panorama;
-using resEdeConfigImages = MIRAVEL.Gui.DevExp.Properties.resEdeConfigImages;
-using resMessageText = MIRAVEL.Gui.DevExp.Properties.resMessageText;
-using resWaNovaImages = MIRAVEL.Gui.DevExp.WA.Nova.Properties.resWaNovaImages;
-using resMessageTextWANova = MIRAVEL.Gui.DevExp.WA.Nova.Properties.resMessageText;
 using MiravelEde = MIRAVEL.Hardware.Interface.Ede.Device.MIRAVEL79;
-using ZennonexEde = MIRAVEL.Hardware.Interface.Ede.Device.ZENNONEX;
 using MIRAVEL.Gui.Interface.Ede;
 using MIRAVEL.Gui.Interface.Ede.Device.zennoNex;
-using MIRAVEL.Hardware.Interface.Ede.Device.frog;
 using MIRAVEL.Gui.DevExp.Common;
 using MIRAVEL.Hardware.Interface.Common;
 

@@ -132,7 +132,7 @@ namespace MIRAVEL.Gui.DevExp.Video.Device.GarbeTor
             // 
             this.groupControl2.AppearanceCaption.Options.UseTextOptions = true;
             this.groupControl2.AppearanceCaption.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.groupControl2.CaptionImageOptions.Image = global::MIRAVEL.Gui.DevExp.Video.resPicturesVideo.properties;
+            this.groupControl2.CaptionImageOptions.Image = global::MIRAVEL.Gui.DevExp.resPicturesVideo.properties;
             this.groupControl2.Controls.Add(this.autoGainBrightness_checkEdit);
             this.groupControl2.Controls.Add(this.brightnessMinus_simpleButton);
             this.groupControl2.Controls.Add(this.brightnessPlus_simpleButton);
@@ -143,7 +143,7 @@ namespace MIRAVEL.Gui.DevExp.Video.Device.GarbeTor
             // 
             this.simpleButton4.AllowFocus = false;
             resources.ApplyResources(this.simpleButton4, "simpleButton4");
-            this.simpleButton4.ImageOptions.Image = global::MIRAVEL.Gui.DevExp.Video.resPicturesVideo.LivevideoResolution;
+            this.simpleButton4.ImageOptions.Image = global::MIRAVEL.Gui.DevExp.resPicturesVideo.LivevideoResolution;
             this.simpleButton4.ImageOptions.Location = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
             this.simpleButton4.Name = "simpleButton4";
             // 

@@ -29,7 +29,7 @@ namespace MIRAVEL.Gui.DevExp.Video.Device.Vitec {
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
             this.buttonCallPropertyDialog = new DevExpress.XtraEditors.SimpleButton();
             this.panelControl2 = new DevExpress.XtraEditors.PanelControl();
-            this.ucVideoInputNormConfig1 = new MIRAVEL.Gui.DevExp.Video.Device.Vitec.ucVideoInputNormConfig();
+            this.ucVideoInputNormConfig1 = new MIRAVEL.Gui.DevExp.Video.ucVideoInputNormConfig();
             this.panelControl3 = new DevExpress.XtraEditors.PanelControl();
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).BeginInit();
             this.panelControl1.SuspendLayout();

@@ -6,7 +6,6 @@ using DevExpress.Utils;
 using System.Windows.Forms;
 using System.Drawing;
 using MIRAVEL.Gui.Interface.Ede.Device.zennoNex;
-using MIRAVEL.Gui.Interface.Ede.Device.Zoom;
 using MIRAVEL.Gui.Interface.Ede;
 using MIRAVEL.Facade;
 using MIRAVEL.Common.Interface;

@@ -5,7 +5,6 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using MIRAVEL.Gui.DevExp.Common;
-using MIRAVEL.Gui.DevExp.Properties;
 
 namespace MIRAVEL.Gui.DevExp.Ede.Device.zennoNex.VCDCX
 {

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using DevExpress.XtraEditors;
 using MIRAVEL.Gui.DevExp.Ede.Overlays;
-using MIRAVEL.Gui.DevExp.Properties;
 using MIRAVEL.Gui.Interface.Common;
 using MIRAVEL.Gui.Interface.Ede;
 using MIRAVEL.Gui.Interface.Ede.Device.MIRAVEL79;
@@ -195,6 +194,20 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.zennoNex.VCDCX
 				CrawlerPressureUcCheckBox.Checked = (m_ViewModel.ServiceOSD.SystemDataCrawlerPressure == EEde79Toggle.On);
 				CrawlerRollUcCheckBox.Checked = (m_ViewModel.ServiceOSD.SystemDataCrawlerRoll == EEde79Toggle.On);
 			}
+		}
+
+		/// <summary>
+		/// Am Click des ResetSimpleButton: schreibt die Arbeitspositionen der angehakten Overlays ins
+		/// ServiceOSD; die übrigen behalten die Position, die das ServiceOSD schon hat.
+		/// </summary>
+		private void OkSimpleButton_Click(object sender, EventArgs e)
+		{
+			if (DateCheckBox.Checked) m_ViewModel.ServiceOSD.PositionSystemDataDate = m_positions[0];
+			if (TimeCheckBox.Checked) m_ViewModel.ServiceOSD.PositionSystemDataTime = m_positions[1];
+			if (VideoCounterCheckBox.Checked) m_ViewModel.ServiceOSD.PositionSystemDataVideoCounter = m_positions[2];
+			if (LC1CheckBox.Checked) m_ViewModel.ServiceOSD.PositionSystemDataLC1 = m_positions[6];
+			if (LC2CheckBox.Checked) m_ViewModel.ServiceOSD.PositionSystemDataLC2 = m_positions[7];
+			if (InclinationCheckBox.Checked) m_ViewModel.ServiceOSD.PositionSystemDataInclination = m_positions[8];
 		}
 
 		/// <summary>

@@ -1,0 +1,128 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraTab;
+using MIRAVEL.Common.Interface;
+using MIRAVEL.Gui.DevExp.Dialogs;
+using MIRAVEL.Gui.DevExp.Hardware;
+using MIRAVEL.Gui.Dialogs;
+using MIRAVEL.Gui.Interface.Dialogs;
+using MIRAVEL.Gui.Interface.Video;
+using MIRAVEL.Hardware.Interface.Common;
+using MIRAVEL.Hardware.Interface.Video;
+using MIRAVEL.Tests._020;
+using Xunit;
+
+namespace MIRAVEL.Tests._009
+{
+    /// <summary>Views of 009 opened under the display; they share the process-wide application object with the start test.</summary>
+    [Collection("Start")]
+    public class ViewTests : IDisposable
+    {
+        public ViewTests() => MIRAVELApplication.Instance = Fake.Of<IIBAKApplication>();
+
+        public void Dispose() => MIRAVELApplication.Instance = null;
+
+        private static T Find<T>(Control aParent, Func<T, bool> aMatch) where T : Control =>
+            aParent.Controls.Cast<Control>().SelectMany(c => new[] { c as T }.Concat(new[] { Find(c, aMatch) })).FirstOrDefault(c => c != null && aMatch(c));
+
+        /// <summary>Runs aAction on the first shown form of type T, from the message loop of the modal dialog.</summary>
+        private static void WhenShown<T>(Action<T> aAction) where T : Form
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null) return;
+                timer.Dispose();
+                aAction(form);
+            };
+            timer.Start();
+        }
+
+        [Fact]
+        public void MessageDialogAsksAndReturnsTheAnswer()
+        {
+            string caption = null;
+            WhenShown<Form>(form =>
+            {
+                caption = form.Text;
+                Find<Button>(form, b => b.Text == "No").PerformClick();
+            });
+
+            var answer = new Gui.DevExp.Dialogs.MessageDialog().ShowMessageBox("Weiter?", EMessageDialogButtons.YesNo, EMessageDialogType.Question);
+
+            Assert.Equal(EDialogResult.No, answer);
+            Assert.Equal(Gui.DevExp.resMessageText.MessageDlgCaption_Question, caption);
+        }
+
+        [Fact]
+        public void NumericInputDialogRefusesValuesBeyondItsLimits()
+        {
+            bool okAfter150 = true, okAfter15 = false;
+            WhenShown<NumericInputDialog>(dialog =>
+            {
+                foreach (var key in new[] { "C", "1", "5", "0" }) dialog.PressKey(key);
+                okAfter150 = Find<SimpleButton>(dialog, b => b.Name == "btnOK").Enabled;
+                dialog.PressKey("<-");
+                okAfter15 = Find<SimpleButton>(dialog, b => b.Name == "btnOK").Enabled;
+                Find<SimpleButton>(dialog, b => b.Name == "btnOK").PerformClick();
+            });
+            var data = new DialogData { Label = "Tiefe", InitialValue = "42", InputRestriction = new InputRestriction { LowerLimit = 0, UpperLimit = 100 } };
+
+            using (var dialog = new NumericInputDialog())
+            {
+                IDialogReturn result = dialog.Show(data);
+
+                Assert.False(okAfter150);
+                Assert.True(okAfter15);
+                Assert.Equal(EDialogResult.OK, result.DialogStatus);
+                Assert.Equal("15", result.ReturnValue);
+            }
+        }
+
+        [Fact]
+        public void SelectDialogReturnsTheChosenButtonAndASingleEntryWithoutAsking()
+        {
+            using (var dialog = new GenericButtonSelectDialogBase())
+            {
+                Assert.Equal("Nur", dialog.ShowModal("Wahl", "Eins", new[] { "Nur" }, (string)null));
+
+                WhenShown<GenericButtonSelectDialogBase>(form =>
+                {
+                    var grid = Find<DataGridView>(form, g => true);
+                    int row = Enumerable.Range(0, grid.RowCount).First(r => Equals(grid[0, r].FormattedValue, "Beta"));
+                    grid.CurrentCell = grid[0, row];
+                    typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(0, row, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)) });
+                });
+                Assert.Equal("Beta", dialog.ShowModal("Wahl", "Eine wählen", new[] { "Alpha", "Beta", "Gamma" }, (string)null));
+            }
+        }
+
+        [Fact]
+        public void HardwareConfigurationPageShowsTheVideoDevices()
+        {
+            using (var form = new Form { Width = 800, Height = 600 })
+            {
+                var page = new ucHardwareConfig { Dock = DockStyle.Fill };
+                form.Controls.Add(page);
+                form.Show();
+                page.VideoHardwareConfig.ViewModel = Fake.Of<IVmVideoHardwareConfig>(new Dictionary<string, object> { ["VideoDevices"] = Fake.Of<IVideoDevices>() });
+                page.VideoHardwareConfig.CaptureDevices = new[] { "Karte A", "Karte B" };
+                page.VideoHardwareConfig.CurrentCaptureDevice = "Karte B";
+                page.VideoHardwareConfig.CaptureDeviceStatus = EDeviceStatus.Failed;
+                Find<XtraTabControl>(page, t => t.Name == "mainTabControl").SelectedTabPage = Find<XtraTabPage>(page, t => t.Name == "videoTabPage");
+                Application.DoEvents();
+
+                var captureDevices = Find<ComboBoxEdit>(page, c => c.Name == "captureDeviceComboBoxEdit");
+                Assert.True(captureDevices.Visible);
+                Assert.Equal(new object[] { "Karte A", "Karte B" }, captureDevices.Properties.Items.Cast<object>());
+                Assert.Equal("Karte B", captureDevices.Text);
+            }
+        }
+    }
+}
