@@ -30,6 +30,8 @@ namespace MIRAVEL
             Logger = LogManager.GetLogger("MIRAVEL");
             StopWatch = StopwatchEx.StartNew("MIRAVEL");
             GDALPaths = new Dictionary<string, string>();
+            // The views keep their layouts under WorkingPath\Temp.
+            Directory.CreateDirectory(Path.Combine(WorkingPath, "Temp"));
         }
 
         private string Folder(params string[] aParts)

@@ -1,12 +1,41 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using log4net;
+using MIRAVEL.Common.Interface.Container;
+using MIRAVEL.Facade;
+using MIRAVEL.Facade.Overview;
+using MIRAVEL.Facade.Interface.Measurement;
+using MIRAVEL.Gui.Bob;
+using MIRAVEL.Gui.DevExp.Common.ScrollablePagesControl;
+using MIRAVEL.Gui.DevExp.Video;
+using MIRAVEL.Gui.Interface.Bob;
+using MIRAVEL.Gui.Interface.Common;
+using MIRAVEL.Gui.Interface.Video;
+using MIRAVEL.Service.Interface.ApplicationEvents;
+using Spring.Context.Support;
 
 namespace MIRAVEL
 {
     /// <summary>
-    /// The program's main window.
+    /// The program's main window, the shell the modules were written for: the live video preview with its
+    /// camera bar, the scrollable page host beside it (shown while a page state is open), the menu to each
+    /// job (MainWindow.Menu.cs), and the answers to the application events the modules raise for the host.
     /// </summary>
-    public class MainWindow : Form
+    public partial class MainWindow : Form, IHandledSynchronizable
     {
+        private static readonly ILog LOG = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
+
+        private const int PAGES_WIDTH = 420;
+
+        private readonly SplitContainer m_Split = new SplitContainer { Dock = DockStyle.Fill, Panel1Collapsed = true, SplitterDistance = PAGES_WIDTH };
+        private readonly IApplicationEventManager m_EventManager = ApplicationEventManager.Instance;
+        private readonly Dictionary<EIBAKApplicationEvent, Action<ApplicationEventArgs>> m_Answers;
+        private readonly IVmLittleHardwareButtonPanel m_LittleHardwareButtonPanel = ContainerProvider.GetInstance<IVmLittleHardwareButtonPanel>();
+
         public MainWindow()
         {
             Text = "MIRAVEL";
@@ -14,6 +43,205 @@ namespace MIRAVEL
             Width = 1024;
             Height = 768;
             StartPosition = FormStartPosition.CenterScreen;
+
+            // The page host: its controller ("ScrollablePagesController") takes the view, the controllers get the overview.
+            PagesControl = new ucScrollablePagesControl { Dock = DockStyle.Fill };
+            Overview = new CoOverviewScrollableControl();
+            Overview.Create(PagesControl);
+            Pages = (CoScrollablePagesBase)Overview.ControllerScrollablePages;
+            Pages.ViewModel.Controller = Pages;
+            Pages.LastStateClosed += (s, e) => m_Split.Panel1Collapsed = true;
+
+            // The live video: the preview's view model ("VmVideoPreview") builds the camera bar, the camera control drives it.
+            VideoPreview = new ucVideoPreview { Dock = DockStyle.Fill };
+            VmVideoPreview = (IVmVideoPreview)ContextRegistry.GetContext().GetObject("VmVideoPreview");
+            VmVideoPreview.View = VideoPreview;
+            VideoPreview.ViewModel = VmVideoPreview;
+            CameraCtrl = new VmCameraCtrl { ViewCameraControl = VideoPreview, ViewVideoPreview = VideoPreview };
+            VideoPreview.ViewModelCameraControl = CameraCtrl;
+
+            m_Split.Panel1.Controls.Add(PagesControl);
+            m_Split.Panel2.Controls.Add(VideoPreview);
+            Controls.Add(m_Split);
+            BuildMenu();
+
+            VmVideoPreview.Initialize();
+            CameraCtrl.Initialize();
+
+            m_Answers = new Dictionary<EIBAKApplicationEvent, Action<ApplicationEventArgs>>
+            {
+                [EIBAKApplicationEvent.ShowPeripheralConfig] = e => ShowHardwareConfiguration(),
+                [EIBAKApplicationEvent.ShowCameraCtrlConfig] = e => ShowCameraControlConfiguration(),
+                [EIBAKApplicationEvent.MainPageProperties] = e => ShowCameraControlConfiguration(),
+                [EIBAKApplicationEvent.OSDSettings] = e => ShowOverlayUnitConfiguration(),
+                [EIBAKApplicationEvent.ShowEdeSettingsDialog] = e => ShowOverlayUnitConfiguration(),
+                [EIBAKApplicationEvent.KraDeviceSelect] = e => ShowTractorConfiguration(),
+                [EIBAKApplicationEvent.Bp10ButtonPanelControl] = e => ShowBp10ButtonConfiguration(),
+                [EIBAKApplicationEvent.SwitchLivevideoToFullScreen] = e => SetLivevideoFullScreen(true),
+                [EIBAKApplicationEvent.ClickLivevideoToFullScreen] = e => SetLivevideoFullScreen(true),
+                [EIBAKApplicationEvent.SwitchLivevideoToNormalScreen] = e => SetLivevideoFullScreen(false),
+                [EIBAKApplicationEvent.ClickLivevideoToNormalScreen] = e => SetLivevideoFullScreen(false),
+                [EIBAKApplicationEvent.ShowEdeControlInFullScreenModus] = e => ShowPagesInFullScreen(true),
+                [EIBAKApplicationEvent.ClickShowEdeControlInFullScreenModus] = e => ShowPagesInFullScreen(true),
+                [EIBAKApplicationEvent.ClickHideEdeControlInFullScreenModus] = e => ShowPagesInFullScreen(false),
+                [EIBAKApplicationEvent.ToggleFullScreenShowEdeControl] = e => ShowPagesInFullScreen(m_Split.Panel1Collapsed),
+                [EIBAKApplicationEvent.ForceFocusBackToVideoApplication] = e => { Activate(); VideoPreview.Focus(); },
+                [EIBAKApplicationEvent.ExpandAndCollapseRequired] = e => ExpandOrCollapsePages(e.EventValue as ExpandAndCollapseInfos),
+                [EIBAKApplicationEvent.MenuContentControlExpandOrCollapseAfterClick] = e => ExpandOrCollapsePages(e.EventValue as ExpandAndCollapseInfos),
+                [EIBAKApplicationEvent.EIBAK_EVENT_FACADE_ON_PAGELOADED] = e => m_Split.Panel1Collapsed = false,
+                [EIBAKApplicationEvent.MILLING_ONOFF] = e => Co<ICoMilling>().VmMillingBase.SetMotorOnOff((bool)e.EventValue, false),
+                [EIBAKApplicationEvent.TriggerAiControlClicked] = e => StartOrStopAutoCam(),
+            };
+            m_EventManager.RegisterSubscriber(OnApplicationEvent, m_Answers.Keys.ToList());
+            // Events raised for other receivers than the local one reach the host through the client synchronisation.
+            m_EventManager.ClientSynchronizeApplicationEvent += OnClientSynchronizeApplicationEvent;
+
+            SubscribeLittleHardwareButtonPanel(true);
+        }
+
+        /// <summary>
+        /// The configuration and measurement buttons of the little hardware button panel open their jobs here.
+        /// </summary>
+        private void SubscribeLittleHardwareButtonPanel(bool aSubscribe)
+        {
+            IVmLittleHardwareButtonPanel panel = m_LittleHardwareButtonPanel;
+            if (aSubscribe)
+            {
+                panel.OnConfigHardwareClicked += OnLittlePanelConfigHardware;
+                panel.OnDNMeasurementClicked += OnLittlePanelDiameter;
+                panel.OnDFMeasurementClicked += OnLittlePanelDeformation;
+                panel.OnSVMeasurementClicked += OnLittlePanelDamage;
+                panel.OnCalibration2LaserCameraClicked += OnLittlePanelCalibration2LaserCamera;
+                panel.OnTiltCalibrationClicked += OnLittlePanelTiltCalibration;
+                panel.OnProfilerRecordingClicked += OnLittlePanelProfilerRecording;
+            }
+            else
+            {
+                panel.OnConfigHardwareClicked -= OnLittlePanelConfigHardware;
+                panel.OnDNMeasurementClicked -= OnLittlePanelDiameter;
+                panel.OnDFMeasurementClicked -= OnLittlePanelDeformation;
+                panel.OnSVMeasurementClicked -= OnLittlePanelDamage;
+                panel.OnCalibration2LaserCameraClicked -= OnLittlePanelCalibration2LaserCamera;
+                panel.OnTiltCalibrationClicked -= OnLittlePanelTiltCalibration;
+                panel.OnProfilerRecordingClicked -= OnLittlePanelProfilerRecording;
+            }
+        }
+
+        private void OnLittlePanelConfigHardware(object aSender, EventArgs aE) => Run("ConfigHardware", ShowHardwareConfiguration);
+        private void OnLittlePanelDiameter(object aSender, EventArgs aE) => Run("DNMeasurement", StartDiameterMeasurement);
+        private void OnLittlePanelDeformation(object aSender, EventArgs aE) => Run("DFMeasurement", StartDeformationMeasurement);
+        private void OnLittlePanelDamage(object aSender, EventArgs aE) => Run("SVMeasurement", StartDamageMeasurement);
+        private void OnLittlePanelCalibration2LaserCamera(object aSender, EventArgs aE) => Run("Calibration2LaserCamera", () => Co<ICoCalibration2LaserCamera>().Start());
+        private void OnLittlePanelTiltCalibration(object aSender, EventArgs aE) => Run("TiltCalibration", () => Co<ICoTiltCalibration>().Start());
+        private void OnLittlePanelProfilerRecording(object aSender, EventArgs aE) => Run("ProfilerRecording", () => Co<ICoTwoLaserProfilerRecording2>().Start());
+
+        public ucVideoPreview VideoPreview { get; }
+        public IVmVideoPreview VmVideoPreview { get; }
+        public VmCameraCtrl CameraCtrl { get; }
+        public ucScrollablePagesControl PagesControl { get; }
+        public CoOverviewScrollableControl Overview { get; }
+        public CoScrollablePagesBase Pages { get; }
+        public bool PagesVisible => !m_Split.Panel1Collapsed;
+        public bool LivevideoFullScreen { get; private set; }
+
+        /// <summary>
+        /// The window as the parent the crawler's dialogs (ex protection) open on.
+        /// </summary>
+        public ISynchronizeInvoke SynchronizingObject => this;
+        public event EventHandler OnControlHandleCreated
+        {
+            add => HandleCreated += value;
+            remove => HandleCreated -= value;
+        }
+
+        /// <summary>
+        /// A controller of 003 as the container holds it, joined to this window's page host.
+        /// </summary>
+        public T Co<T>()
+        {
+            T controller = ContainerProvider.GetInstance<T>();
+            controller.GetType().GetProperty("CoOverview")?.SetValue(controller, Overview);
+            return controller;
+        }
+
+        private void OnApplicationEvent(object aSender, ApplicationEventArgs aEvent)
+        {
+            if (!Enum.TryParse(aEvent.EventName, out EIBAKApplicationEvent name) || !m_Answers.TryGetValue(name, out Action<ApplicationEventArgs> answer) || IsDisposed)
+            {
+                return;
+            }
+            // A job that fails is reported like one from the menu, not thrown back at the module that asked.
+            Action run = () => Run(aEvent.EventName, () => answer(aEvent));
+            if (InvokeRequired)
+            {
+                BeginInvoke(run);
+            }
+            else
+            {
+                run();
+            }
+        }
+
+        private void OnClientSynchronizeApplicationEvent(ApplicationEventArgs aEvent, ESyncEventReceiver aReceiver, Guid? aClient)
+        {
+            if (aReceiver != ESyncEventReceiver.LocalClient && aReceiver != ESyncEventReceiver.LocalAndRemoteClients)
+            {
+                OnApplicationEvent(m_EventManager, aEvent);
+            }
+        }
+
+        /// <summary>
+        /// Full-screen live video: the page host and the menu give way to the preview, whose button leads back.
+        /// </summary>
+        private void SetLivevideoFullScreen(bool aFullScreen)
+        {
+            LivevideoFullScreen = aFullScreen;
+            MainMenuStrip.Visible = !aFullScreen;
+            m_Split.Panel1Collapsed = aFullScreen || Pages.CurrentPage == null;
+            WindowState = aFullScreen ? FormWindowState.Maximized : FormWindowState.Normal;
+            VideoPreview.ButtonNormalScreenVisible = aFullScreen;
+            VideoPreview.ButtonShowEdeControlVisible = aFullScreen;
+        }
+
+        private void ShowPagesInFullScreen(bool aShow)
+        {
+            if (LivevideoFullScreen)
+            {
+                m_Split.Panel1Collapsed = !aShow;
+            }
+        }
+
+        /// <summary>
+        /// The page host takes the width a page asks for, else grows to two thirds of the window (expand, or a click
+        /// while narrow) or goes back to its normal width (collapse, or a click while wide).
+        /// </summary>
+        private void ExpandOrCollapsePages(ExpandAndCollapseInfos aInfos)
+        {
+            if (aInfos == null)
+            {
+                return;
+            }
+            bool expand = aInfos.AutoExpandAfterFinishedShowing || aInfos.AutoExpandAfterFinishedHiding
+                          || (aInfos.ExpandOrCollapseAfterClick && m_Split.SplitterDistance <= PAGES_WIDTH);
+            int width = aInfos.WidthAfterFinishedShowing ?? aInfos.WidthAfterFinishedHiding ?? (expand ? ClientSize.Width * 2 / 3 : PAGES_WIDTH);
+            m_Split.SplitterDistance = Math.Max(m_Split.Panel1MinSize, Math.Min(width, m_Split.Width - m_Split.Panel2MinSize - m_Split.SplitterWidth));
+        }
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            m_EventManager.RaiseEvent(EIBAKApplicationEvent.MainApplicationClosing);
+            m_EventManager.RaiseEvent(EIBAKApplicationEvent.ApplicationClosing);
+            m_EventManager.RaiseEvent(EIBAKApplicationEvent.ApplicationClose);
+            Pages.ViewModel.AppClosing();
+            base.OnFormClosing(e);
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            m_EventManager.UnregisterSubscriber(OnApplicationEvent, m_Answers.Keys.ToList());
+            m_EventManager.ClientSynchronizeApplicationEvent -= OnClientSynchronizeApplicationEvent;
+            SubscribeLittleHardwareButtonPanel(false);
+            base.OnFormClosed(e);
         }
     }
 }

@@ -14,6 +14,8 @@ namespace MIRAVEL
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             KIASApplication application = Startup.Initialize();
+            // Under Mono an exception left in a window procedure would end the message loop: log it instead.
+            Application.ThreadException += (aSender, aArgs) => application.Logger.Error("Unhandled exception", aArgs.Exception);
             using (var mainWindow = new MainWindow())
             {
                 application.SetMainWindow(mainWindow);

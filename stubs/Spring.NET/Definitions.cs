@@ -65,10 +65,14 @@ namespace Spring.Objects.Factory.Support
 
         internal bool IsSingleton { get; }
 
+        /// <summary>A static method of the type that makes the object (factory-method), instead of a constructor.</summary>
+        private string m_FactoryMethod;
+
         /// <summary>Reads &lt;object type singleton&gt; with its &lt;constructor-arg&gt; and &lt;property&gt; children.</summary>
         internal static ObjectDefinition FromXml(XmlElement e)
         {
             var d = new ObjectDefinition(e.GetAttribute("type"), e.GetAttribute("singleton").ToLowerInvariant() != "false");
+            d.m_FactoryMethod = e.HasAttribute("factory-method") ? e.GetAttribute("factory-method") : null;
             foreach (XmlElement c in e.ChildNodes.OfType<XmlElement>())
             {
                 var arg = new Arg
@@ -91,8 +95,11 @@ namespace Spring.Objects.Factory.Support
             var args = arguments != null
                 ? arguments.Select(a => new KeyValuePair<Arg, object>(new Arg(), a)).ToList()
                 : m_ConstructorArgs.Select(a => new KeyValuePair<Arg, object>(a, a.Ref != null ? factory.GetObject(a.Ref) : a.Value)).ToList();
-            object[] best = null; ConstructorInfo bestCtor = null; int bestCost = int.MaxValue;
-            foreach (var ctor in type.GetConstructors(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).OrderBy(c => !c.IsPublic))
+            object[] best = null; MethodBase bestCtor = null; int bestCost = int.MaxValue;
+            var candidates = m_FactoryMethod != null
+                ? type.GetMethods(BindingFlags.Public | BindingFlags.Static).Where(m => m.Name == m_FactoryMethod).Cast<MethodBase>()
+                : type.GetConstructors(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).OrderBy(c => !c.IsPublic);
+            foreach (var ctor in candidates)
             {
                 var ps = ctor.GetParameters();
                 if (ps.Length != args.Count) continue;
@@ -118,11 +125,11 @@ namespace Spring.Objects.Factory.Support
             if (bestCtor == null)
                 throw new InvalidOperationException("Object '" + id + "': no constructor of " + type + " takes the " + args.Count + " argument(s) given.");
             object instance;
-            try { instance = bestCtor.Invoke(best); }
+            try { instance = bestCtor is ConstructorInfo c ? c.Invoke(best) : bestCtor.Invoke(null, best); }
             catch (TargetInvocationException ex) { throw new InvalidOperationException("Object '" + id + "': the constructor of " + type + " failed: " + ex.InnerException?.Message, ex.InnerException); }
             foreach (var p in m_Properties)
             {
-                var property = type.GetProperty(p.Name, BindingFlags.Public | BindingFlags.Instance)
+                var property = type.GetProperty(p.Name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)
                                ?? throw new InvalidOperationException("Object '" + id + "': " + type + " has no property '" + p.Name + "'.");
                 var value = p.Ref != null ? factory.GetObject(p.Ref) : p.Value;
                 if (!TypeConversionUtils.TryConvert(value, property.PropertyType, out var converted))

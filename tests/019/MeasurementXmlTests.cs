@@ -17,7 +17,7 @@ namespace MIRAVEL.Tests._019
 
         public static void Provide() => _ = s_Copied.Value;
 
-        private static string Source([CallerFilePath] string aThisFile = "") => Path.Combine(Path.GetDirectoryName(aThisFile), "measurement.xml");
+        private static string Source([CallerFilePath] string aThisFile = "") => Path.Combine(Path.GetDirectoryName(aThisFile), "..", "..", "app", "measurement.xml");
     }
 
     public class MeasurementXmlTests

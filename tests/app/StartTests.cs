@@ -12,7 +12,7 @@ namespace MIRAVEL.Tests.App
         [Fact]
         public void StartJoinsTheApplicationObjectAndTheSettingsAndOpensTheMainWindow()
         {
-            KIASApplication application = Startup.Initialize();
+            KIASApplication application = Shell.Start();
 
             MIRAVELApplication.Instance = null;
             Assert.Same(application, MIRAVELApplication.Instance);

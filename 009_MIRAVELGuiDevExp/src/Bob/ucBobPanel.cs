@@ -248,6 +248,8 @@ namespace MIRAVEL.Gui.DevExp.Bob
             // otherwise the width.
             set
             {
+                // No layout while the panels change direction one by one; it runs once at the end.
+                cameraButtonContainer1.Updating = true;
                 cameraPanel.FlexibleHeight = value;
                 cameraPanel.FlexibleWidth = !value;
                 VoIpPanel.FlexibleHeight = value;

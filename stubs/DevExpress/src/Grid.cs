@@ -751,7 +751,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             var g = GridControl?.Grid; if (g == null || g.Tag != this) return;
             Syncing = true;
-            try { g.RowCount = 0; if (g.ColumnCount > 0) g.RowCount = RowCount + (g.AllowUserToAddRows ? 1 : 0); g.Invalidate(); } finally { Syncing = false; }
+            try { g.RowCount = g.AllowUserToAddRows ? 1 : 0; if (g.ColumnCount > 0) g.RowCount = RowCount + (g.AllowUserToAddRows ? 1 : 0); g.Invalidate(); } finally { Syncing = false; }
         }
     }
 }

@@ -80,6 +80,7 @@ namespace MIRAVEL.Devices.Stub
             ContainerProvider.RegisterInstance<IAudioVoIpDevice>(d.AudioVoIp);
             ContainerProvider.RegisterInstance<IJoystickCtrl>(d.Joystick);
             ContainerProvider.RegisterInstance<IJoystickManager>(d.Joystick);
+            ContainerProvider.RegisterInstance<MIRAVEL.Hardware.Interface.Bob.Cutting.IAirCutter>(new AirCutter());
             ContextRegistry.RegisterContext(new DeviceContext(d.ByName));
             // The Spring locator caches its context and names: let it read them anew.
             SpringServiceLocator.ApplicationContext = null;

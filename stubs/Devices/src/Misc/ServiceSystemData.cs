@@ -35,6 +35,7 @@ namespace MIRAVEL.Devices.Stub
             ServiceSystemWinchData = new SystemWinchData(aBob.Winch);
             ServiceSystemLateralWinchData = new SystemLateralWinchData();
             Tempomat = new Tempomat(aBob);
+            PanoramoWinch = new PanoramoWinch();
             void On(ESystemData aData) => OnSystemDataChanged?.Invoke(this, aData);
             aBob.OnRotationAngleChanged += (s, e) => On(ESystemData.RotAngle);
             aBob.OnPanAngleChanged += (s, e) => On(ESystemData.PanAngle);

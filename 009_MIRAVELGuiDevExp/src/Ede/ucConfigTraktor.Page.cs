@@ -1,0 +1,9 @@
+using MIRAVEL.Gui.Interface.Common;
+
+namespace MIRAVEL.Gui.DevExp.Ede
+{
+    // The page host shows this view as a scrollable page: it has the members, this half names the interfaces.
+    public partial class ucConfigTraktor : IScrollablePage, IScrollablePageHeaderInfo
+    {
+    }
+}

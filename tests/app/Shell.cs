@@ -1,0 +1,109 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Windows.Forms;
+using MIRAVEL.Common.Interface.Container;
+using MIRAVEL.Gui.Interface.Dialogs;
+using MIRAVEL.Service.Interface.ApplicationEvents;
+using MIRAVEL.Tests._013;
+using Spring.Context;
+using Spring.Context.Support;
+
+namespace MIRAVEL.Tests.App
+{
+    /// <summary>
+    /// The program as Program.Main starts it (a fresh container and configuration context), its main window shown, with a message
+    /// dialog that records what it shows and answers Cancel, and a timer that closes (and names) each dialog a job opens.
+    /// </summary>
+    public sealed class Shell : IDisposable
+    {
+        public readonly List<string> Messages = new List<string>();
+        public readonly List<string> Dialogs = new List<string>();
+        private readonly Timer m_DialogCloser = new Timer { Interval = 300 };
+
+        public Shell()
+        {
+            Application = Start();
+            // The installation's folder for layouts (the console output keeps its layout there).
+            System.IO.Directory.CreateDirectory(System.IO.Path.Combine(Application.WorkingPath, "Temp"));
+            IMessageDialog dialog = new Fake<IMessageDialog>
+            {
+                OnCall = (m, a) => { Messages.Add(a.OfType<string>().FirstOrDefault()); return a.OfType<EMessageDialogButtons>().Any() ? (object)EDialogResult.Cancel : null; }
+            }.Object;
+            ContainerProvider.RegisterInstance(dialog);
+            ContainerProvider.RegisterInstance(dialog, "MessageDialog");
+            ContextRegistry.RegisterContext(new Overriding(ContextRegistry.GetContext(), "MessageDialog", dialog));
+            SpringServiceLocator.ApplicationContext = null;
+            SpringServiceLocator.ObjectDefinitionNames = null;
+
+            Window = new MainWindow();
+            Application.SetMainWindow(Window);
+            Window.Show();
+            m_DialogCloser.Tick += (s, e) =>
+            {
+                foreach (Form form in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    Dialogs.Add(form.GetType().Name);
+                    form.Close();
+                }
+            };
+            m_DialogCloser.Start();
+            Pump();
+        }
+
+        public KIASApplication Application { get; }
+
+        /// <summary>The start on a fresh container and configuration context (they cache what they handed out).</summary>
+        public static KIASApplication Start()
+        {
+            ContainerProvider.Container = new CompositeServiceLocator();
+            ContextRegistry.Clear();
+            ApplicationEventManager.Instance = null;
+            return Startup.Initialize();
+        }
+        public MainWindow Window { get; }
+
+        public void Click(string aPath)
+        {
+            Window.MenuItem(aPath).PerformClick();
+            Pump();
+        }
+
+        /// <summary>Runs the message loop until the condition holds (or the time is up).</summary>
+        public static bool Pump(Func<bool> aUntil = null, int aMilliseconds = 500)
+        {
+            var watch = Stopwatch.StartNew();
+            do
+            {
+                System.Windows.Forms.Application.DoEvents();
+                if (aUntil?.Invoke() == true) return true;
+                System.Threading.Thread.Sleep(20);
+            } while (watch.ElapsedMilliseconds < (aUntil == null ? aMilliseconds : 10000));
+            return aUntil == null;
+        }
+
+        public void Dispose()
+        {
+            m_DialogCloser.Stop();
+            foreach (Form form in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f != Window).ToList()) form.Close();
+            Window.Close();
+            Pump();
+        }
+
+        private class Overriding : IConfigurableApplicationContext
+        {
+            private readonly IApplicationContext m_Inner;
+            private readonly string m_Name;
+            private readonly object m_Object;
+
+            public Overriding(IApplicationContext aInner, string aName, object aObject) { m_Inner = aInner; m_Name = aName; m_Object = aObject; }
+
+            public object GetObject(string name) => name == m_Name ? m_Object : m_Inner.GetObject(name);
+            public object GetObject(string name, object[] arguments) => name == m_Name ? m_Object : m_Inner.GetObject(name, arguments);
+            public bool IsSingleton(string name) => m_Inner.IsSingleton(name);
+            public string[] GetAliases(string name) => m_Inner.GetAliases(name);
+            public string[] GetObjectDefinitionNames() => m_Inner.GetObjectDefinitionNames();
+        }
+    }
+}
