@@ -31,10 +31,23 @@ namespace MIRAVEL
             StopWatch = StopwatchEx.StartNew("MIRAVEL");
             GDALPaths = new Dictionary<string, string>();
             // The views keep their layouts under WorkingPath\Temp.
-            Directory.CreateDirectory(Path.Combine(WorkingPath, "Temp"));
+            Folder(WorkingPath, "Temp");
+            DataPath = Folder(WorkingPath, "Data");
+            TempPath = Folder(DataPath, "tmp");
+            ConfigPath = Folder(WorkingPath, "Config");
+            FilmPath = Folder(DataPath, "Film");
+            PicturePath = Folder(DataPath, "Picture");
+            HyphenationRulesPath = Folder(DataPath, "Hyphenation", "Rules");
+            MeasurementPath = Folder(DataPath, "Measurement");
+            PromotionPath = Folder(DataPath, "Promotion");
+            WebServicePath = Folder(DataPath, "WebService");
+            WebServiceInstallPath = Folder(WorkingPath, "WebService");
         }
 
-        private string Folder(params string[] aParts)
+        /// <summary>
+        /// Creates the folder when it is missing.
+        /// </summary>
+        private static string Folder(params string[] aParts)
         {
             string path = Path.Combine(aParts);
             Directory.CreateDirectory(path);
@@ -43,14 +56,14 @@ namespace MIRAVEL
 
         public string ApplicationPath { get; }
         public string WorkingPath { get; }
-        public string DataPath => Folder(WorkingPath, "Data");
-        public string TempPath => Folder(DataPath, "tmp");
-        public string ConfigPath => Folder(WorkingPath, "Config");
-        public string FilmPath => Folder(DataPath, "Film");
-        public string PicturePath => Folder(DataPath, "Picture");
-        public string HyphenationRulesPath => Folder(DataPath, "Hyphenation", "Rules");
-        public string MeasurementPath => Folder(DataPath, "Measurement");
-        public string PromotionPath => Folder(DataPath, "Promotion");
+        public string DataPath { get; }
+        public string TempPath { get; }
+        public string ConfigPath { get; }
+        public string FilmPath { get; }
+        public string PicturePath { get; }
+        public string HyphenationRulesPath { get; }
+        public string MeasurementPath { get; }
+        public string PromotionPath { get; }
         public string PromotionStartfile => Path.Combine(PromotionPath, "Startfile", "MIRAVELLogo.png");
         public string PromotionStartfileEdge => PromotionStartfile;
         public IDictionary<string, string> GDALPaths { get; }
@@ -58,18 +71,8 @@ namespace MIRAVEL
         public string WebServiceExportPath => Folder(WebServicePath, "Export");
         public string WebServiceImportPath => Folder(WebServicePath, "Import");
         public string WebServiceFeedbackPath => Folder(WebServicePath, "Feedback");
-        private string m_WebServicePath;
-        public string WebServicePath
-        {
-            get => m_WebServicePath ?? Folder(DataPath, "WebService");
-            set => m_WebServicePath = value;
-        }
-        private string m_WebServiceInstallPath;
-        public string WebServiceInstallPath
-        {
-            get => m_WebServiceInstallPath ?? Folder(WorkingPath, "WebService");
-            set => m_WebServiceInstallPath = value;
-        }
+        public string WebServicePath { get; set; }
+        public string WebServiceInstallPath { get; set; }
         public Control SynchronizeControl { get; set; }
         public ISynchronizeInvoke SynchronizingObject => SynchronizeControl;
         public Control TopMostControl => MainWindow;
