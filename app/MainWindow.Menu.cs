@@ -58,7 +58,7 @@ namespace MIRAVEL
             ("Measurement/2-laser", () => Co<ICoTwoLaserProfilerRecording2>().Start2LaserDnMeasurement()),
             ("Measurement/Profiler recording", () => Co<ICoTwoLaserProfilerRecording2>().Start()),
             ("Calibration/2-laser camera", () => Co<ICoCalibration2LaserCamera>().Start()),
-            ("Calibration/2-laser focus", () => Co<ICoCalibration2LaserCamera>().StartVerify2LaserFocus()),
+            ("Calibration/2-laser focus", () => { var co = Co<ICoCalibration2LaserCamera>(); co.Start(); co.StartVerify2LaserFocus(); }),
             ("Calibration/Tilt", () => Co<ICoTiltCalibration>().Start()),
             ("Calibration/Length counter", () => Co<ICoLcCalibration>().Start()),
             ("Service/Log", () => ContainerProvider.GetInstance<IVmLogDialogBuilder>().BuildVmLogDialog().Show()),

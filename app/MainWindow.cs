@@ -66,6 +66,8 @@ namespace MIRAVEL
             BuildMenu();
 
             VmVideoPreview.Initialize();
+            // The hardware settings select the devices (the capture device of the preview among them).
+            HardwareConfiguration.ReadHardwareParameterFromKonfig();
             CameraCtrl.Initialize();
 
             m_Answers = new Dictionary<EIBAKApplicationEvent, Action<ApplicationEventArgs>>

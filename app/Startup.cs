@@ -50,6 +50,8 @@ namespace MIRAVEL
             ContainerProvider.RegisterTypeAsSingleton<IRearCameraAutomaticManager, RearCameraAutomaticManager>();
             ContainerProvider.RegisterType<IGrpcAutoCamInspectionCommands, GrpcAutoCamInspectionCommands>();
             ContainerProvider.RegisterTypeAsSingleton<ITwoLaserLibWrapper, MIRAVEL.TwoLaserLib.Stub.TwoLaserLibWrapper>();
+            ContainerProvider.RegisterInstance<ITwoLaserComponentsBuilder>(new MIRAVEL.Measurement.Software.TwoLaser.TwoLaserComponentsBuilder(() => ContainerProvider.GetInstance<MIRAVEL.Hardware.Interface.Common.IServiceSystemData>("ServiceSystemData").RotOriginalAngle));
+            ContainerProvider.RegisterTypeAsSingleton<ITwoLaserLibDataBuilder, MIRAVEL.Measurement.Software.TwoLaser.TwoLaserLibDataBuilder>();
         }
     }
 }

@@ -20,13 +20,14 @@ namespace MIRAVEL.TwoLaserLib.Stub
     /// The two lasers of a camera run parallel to its optical axis, TwoLaserDistance [mm] apart (013's camera table),
     /// so their points on the wall are that far apart and their spacing in the image shrinks with the distance:
     /// distance = focal length [px] * laser spacing / point spacing [px]. The stand-in's camera has a horizontal
-    /// opening angle of <see cref="OPENING_ANGLE_DEG"/> over the image width. A laser point is a group of pixels
-    /// whose red clearly outweighs green and blue; the two points are the two groups either side of the widest gap.
+    /// opening angle of <see cref="OPENING_ANGLE_DEG"/> over the image width. A laser point is a group of the image's
+    /// brightest pixels (brightest channel within <c>MARGIN</c> of the image's brightest, and at least <c>MIN_BRIGHT</c>),
+    /// so grey and colour frames alike; the two points are the two groups either side of the widest gap.
     /// </summary>
     public class TwoLaserLibWrapper : ITwoLaserLibWrapper
     {
         public const double OPENING_ANGLE_DEG = 60.0;
-        private const int MIN_RED = 150, MIN_RED_EXCESS = 60, MIN_GAP_PX = 3;
+        private const int MIN_BRIGHT = 150, MARGIN = 40, MIN_GAP_PX = 3;
 
         private readonly Dictionary<int, double> m_DistancesCm = new Dictionary<int, double>();
         private double m_LaserSpacingMm;
@@ -147,22 +148,18 @@ namespace MIRAVEL.TwoLaserLib.Stub
                 return new LaserPoints { Result = ETwoLaserLibReturnValue.ImageError };
             }
 
-            var red = new List<Point>();
-            var rect = new Rectangle(0, 0, aImage.Width, aImage.Height);
-            BitmapData data = aImage.LockBits(rect, ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
+            int width = aImage.Width, height = aImage.Height;
+            var bright = new byte[width * height];
+            BitmapData data = aImage.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
             try
             {
-                var row = new byte[data.Width * 3];
-                for (int y = 0; y < data.Height; y++)
+                var row = new byte[width * 3];
+                for (int y = 0; y < height; y++)
                 {
                     Marshal.Copy(data.Scan0 + y * data.Stride, row, 0, row.Length);
-                    for (int x = 0; x < data.Width; x++)
+                    for (int x = 0; x < width; x++)
                     {
-                        int b = row[3 * x], g = row[3 * x + 1], r = row[3 * x + 2];
-                        if (r >= MIN_RED && r - Math.Max(g, b) >= MIN_RED_EXCESS)
-                        {
-                            red.Add(new Point(x, y));
-                        }
+                        bright[y * width + x] = Math.Max(row[3 * x], Math.Max(row[3 * x + 1], row[3 * x + 2]));
                     }
                 }
             }
@@ -170,14 +167,16 @@ namespace MIRAVEL.TwoLaserLib.Stub
             {
                 aImage.UnlockBits(data);
             }
+            int threshold = Math.Max(MIN_BRIGHT, bright.Max() - MARGIN);
+            var spots = Enumerable.Range(0, bright.Length).Where(i => bright[i] >= threshold).Select(i => new Point(i % width, i / width)).ToList();
 
-            if (red.Count == 0)
+            if (spots.Count == 0)
             {
                 return new LaserPoints { Result = ETwoLaserLibReturnValue.NoLaserPointFound };
             }
             // Split along the axis the pixels spread over most, at the widest gap.
-            bool alongX = red.Max(p => p.X) - red.Min(p => p.X) >= red.Max(p => p.Y) - red.Min(p => p.Y);
-            List<Point> sorted = red.OrderBy(p => alongX ? p.X : p.Y).ToList();
+            bool alongX = spots.Max(p => p.X) - spots.Min(p => p.X) >= spots.Max(p => p.Y) - spots.Min(p => p.Y);
+            List<Point> sorted = spots.OrderBy(p => alongX ? p.X : p.Y).ToList();
             int split = 0, widestGap = 0;
             for (int i = 1; i < sorted.Count; i++)
             {
@@ -190,7 +189,7 @@ namespace MIRAVEL.TwoLaserLib.Stub
             }
             if (widestGap < MIN_GAP_PX)
             {
-                return new LaserPoints { Result = ETwoLaserLibReturnValue.OnlyOneLaserPointFound, FirstSize = red.Count };
+                return new LaserPoints { Result = ETwoLaserLibReturnValue.OnlyOneLaserPointFound, FirstSize = spots.Count };
             }
             List<Point> first = sorted.Take(split).ToList(), second = sorted.Skip(split).ToList();
             return new LaserPoints

@@ -18,7 +18,7 @@ namespace MIRAVEL.Gui.DevExp.Bob
   /// <summary>
   /// CameraButton from all Bob-forms.
   /// </summary>
-  public class CameraButton : UserControl, ICameraButtonWithCriticalState, ICameraButton
+  public class CameraButton : UserControl, ICameraButtonWithCriticalState, ICameraButton, ICameraButtonContainerElement
   {
     private const int LONG_PRESS_INTERVAL_IN_MS = 500;
 

@@ -27,7 +27,7 @@ namespace MIRAVEL.Gui.DevExp.Hardware
     /// <summary>
     /// UC for hardware config
     /// </summary>
-    public partial class ucHardwareConfig : HandledViewBase, IViHardwareConfig, IHandledView
+    public partial class ucHardwareConfig : HandledViewBase, IViHardwareConfig, IHandledView, IScrollablePageHeaderInfo
     {
         private bool m_IsHardwareNotAvailable;
         private readonly IViSubHardwareConfig[] m_ViSubHardwareConfigs;

@@ -1,4 +1,3 @@
-using MIRAVEL.Common.Tools;
 using MIRAVEL.Gui.Interface.Common;
 using MIRAVEL.Hardware.Interface.Common;
 using System.Windows.Forms;
@@ -10,14 +9,14 @@ namespace MIRAVEL.Gui.Common
         where TDevice : IRS232Base
     {
         /// <summary>
-        /// Führt die Methode im Thread der View aus. Ohne View oder vor dem Erzeugen ihres Handles
-        /// entfällt der Aufruf; M_View_OnControlHandleCreated aktualisiert die View danach.
+        /// Stellt die Methode in die Warteschlange des View-Threads (der Aufrufer kehrt vorher zurück). Ohne View
+        /// oder vor dem Erzeugen ihres Handles entfällt der Aufruf; M_View_OnControlHandleCreated aktualisiert die View danach.
         /// </summary>
         public void BeginInvoke(MethodInvoker aMethod)
         {
             if (View is not null && View.IsHandleCreated)
             {
-                SynchronizeHelper.BeginInvoke(View.SynchronizingObject, new System.Action(aMethod));
+                if (View.SynchronizingObject != null) View.SynchronizingObject.BeginInvoke(aMethod, null); else aMethod();
             }
         }
     }

@@ -1,6 +1,6 @@
 // Writes the plain members of the device stand-ins (the *.g.cs files) from the built device interfaces (013):
 // state for each property (a setter raises the matching change event), declared events, methods that answer the
-// default. Members the hand-written half of a class declares are left out. Not part of the build; run regenerate.sh.
+// default. Members the hand-written half of a class declares or inherits are left out. Not part of the build; run regenerate.sh.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -140,6 +140,10 @@ static class Gen
                 foreach (Match x in Regex.Matches(line, @"\bI\w+(?:<[^>]*>)?\.(\w+)\s*(?:\(|\{|=>|<)")) skip.Add(x.Groups[1].Value);
                 m = Regex.Match(line, @"^\s*public\s+[\w<>\[\],.?]+\s+this\s*\["); if (m.Success) skip.Add("Item");
             }
+        // Members the hand-written half inherits from its base class (a class of the built assemblies) are left out too.
+        string baseName = hand != "-" && File.Exists(hand) ? Regex.Match(ClassBlock(File.ReadAllText(hand), cls), @"^class\s+\w+\s*:\s*(\w+)").Groups[1].Value : "";
+        foreach (var b in asms.SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(x => x != null).ToArray(); } }).Where(x => x.IsClass && x.Name == baseName))
+            foreach (var mi in b.GetMembers()) skip.Add(mi.Name);
         var body = new List<string>();
         for (int pass = 0; pass < 2; pass++)
         {

@@ -27,6 +27,7 @@ namespace MIRAVEL.Devices.Stub
             Dps = new DpsDriver();
             VideoSwitches = new VideoSwitches();
             VideoDevices = new VideoDevices();
+            VideoDevices.Capture.Crawler = Bob.Crawler;
             VideoMachine = new VideoMachine();
             Dio24 = new Dio24();
             AudioVoIp = new AudioVoIpDevice();
@@ -87,6 +88,7 @@ namespace MIRAVEL.Devices.Stub
             SpringServiceLocator.ObjectDefinitionNames = null;
             d.VideoDevices.Initialize();
             d.VideoMachine.Initialize();
+            d.SystemData.Initialize();
             return d;
         }
     }

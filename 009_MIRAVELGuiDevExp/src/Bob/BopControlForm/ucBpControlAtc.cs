@@ -5,7 +5,7 @@ using MIRAVEL.Gui.Interface.Bob;
 
 namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm
 {
-    public partial class ucBpControlAtc : MIRAVEL.Gui.DevExp.Common.HandledViewBase, IViBobAtc, ICameraButton
+    public partial class ucBpControlAtc : MIRAVEL.Gui.DevExp.Common.HandledViewBase, IViBobAtc, ICameraButton, ICameraButtonContainerElement
     {
         #region IViBobAtc Member
 

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm
 {
-    public partial class ucBpControlLocationSender : HandledViewBase, IViBobLocationSender, ICameraButton
+    public partial class ucBpControlLocationSender : HandledViewBase, IViBobLocationSender, ICameraButton, ICameraButtonContainerElement
     {
         private bool m_LocationSenderVisible;
 

@@ -1,6 +1,6 @@
 // Stands in for the crawler of the driver layer (IBp100: a BP2 control unit with KRA tractor, camera head,
-// lift and winch). No crawler is connected: it answers from its own state, and a command changes the state
-// it names and raises the matching change event. Its features answer GetImplemented<T>()/Implements<T>().
+// lift, winch and two-laser unit). No crawler is connected: it answers from its own state, and a command changes
+// the state it names and raises the matching change event. Its features answer GetImplemented<T>()/Implements<T>().
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -20,7 +20,7 @@ namespace MIRAVEL.Devices.Stub
         public BobMachine()
         {
             DeviceName = BobDriver.DEVICE_NAME; PORT = "COM1"; Active = true; IsValid = true; DeviceStatus = EDeviceStatus.Online;
-            ConstructionIdentifier = EConstructionIdentifier.BP100; CameraDevice = ECameraDevices.Orion3HD; HD_Video = true;
+            ConstructionIdentifier = EConstructionIdentifier.BP100; CameraDevice = ECameraDevices.CAM_ORPHEUS3_HD; HD_Video = true;
             HardwareInfoReady = true; AnglesValid = true; CameraControlAvailable = true; CameraMoveAvailable = true; DefaultHeadPositionsPossible = true;
             UPCAvailable = true; CameraLightAvailable = true; LaserAvailable = true; LaserConstantsValid = true;
             LaserConstant1 = 100; LaserConstant2 = 100; LaserConstant3 = 100; FocusAvailable = true; ZoomAvailable = true;
@@ -29,7 +29,8 @@ namespace MIRAVEL.Devices.Stub
             Kra = new KraFeature(this);
             Camera = new CameraFeature(this);
             Winch = new WinchFeature(this);
-            m_Features.AddRange(new object[] { Kra, Camera, Winch, new CameraCleaningFeature(), new ExtensionKitFeature(), new LisyFeature(), new PowerSupplyFeature(), new PressureFeature() });
+            TwoLaser = new TwoLaserFeature(this);
+            m_Features.AddRange(new object[] { Kra, Camera, Winch, new CameraCleaningFeature(), new ExtensionKitFeature(), new LisyFeature(), new PowerSupplyFeature(), new PressureFeature(), TwoLaser });
             WinchManager = Winch;
             CameraManager = new CameraManager(this);
             CutterManager = new CutterManager();
@@ -40,6 +41,7 @@ namespace MIRAVEL.Devices.Stub
         public KraFeature Kra { get; }
         public CameraFeature Camera { get; }
         public WinchFeature Winch { get; }
+        public TwoLaserFeature TwoLaser { get; }
 
         private double m_LC1;
 

@@ -1,6 +1,7 @@
 // Stands in for the system-data hub of the driver layer ("ServiceSystemData", IServiceSystemData): it is
 // fed from the stand-in devices (crawler, overlay unit, video switch, DIO24 board), answers from their
-// state and reports their changes as system-data changes.
+// state and reports their changes as system-data changes. Its crawler and overlay models come from the
+// program's ServiceHardware base (set from "BobDriver" and "EdeDriver" on Initialize).
 using System;
 using System.Windows.Forms;
 using MIRAVEL.Common.Interface;
@@ -14,7 +15,7 @@ using MIRAVEL.Hardware.Interface.Video;
 
 namespace MIRAVEL.Devices.Stub
 {
-    public partial class ServiceSystemData
+    public partial class ServiceSystemData : ServiceHardware
     {
         private readonly BobMachine m_Bob;
         private readonly EdeMachine m_Ede;
@@ -59,9 +60,7 @@ namespace MIRAVEL.Devices.Stub
 
         #region Devices
         public IBop BopDevice => m_Bob;
-        public IHardwareDeviceBase ModelBob => m_Bob;
         public IHardwareDeviceBase EdeDevice => m_Ede;
-        public IHardwareDeviceBase ModelEde => m_Ede;
         public IVideoSwitch VideoSwitch => m_Switch;
         public IDIO24 LisyBoard => m_Dio;
         public bool LisyBoardAvailable => m_Dio.BoardAvailable;
@@ -71,11 +70,16 @@ namespace MIRAVEL.Devices.Stub
         public ECameraDevices RearCameraDevice => m_Bob.RearCameraDevice;
         public bool IsHardwareInfoReady() => m_Bob.HardwareInfoReady;
 
-        public void Initialize()
+        public override void Initializing()
         {
             OnStatusChanged?.Invoke(this, EventArgs.Empty);
             OnHardwareInfoReady?.Invoke();
         }
+
+        /// <summary>No window to synchronize with: the stand-in devices report on the thread they run on.</summary>
+        public override System.ComponentModel.ISynchronizeInvoke SynchronizingObject => null;
+
+        public override void OnDeviceChanged() => OnStatusChanged?.Invoke(this, EventArgs.Empty);
         #endregion
 
         #region Angles

@@ -1,6 +1,7 @@
 // Stands in for the video capture and recording device of the driver layer (a capture card): no video
 // source is connected, so it shows a generated test picture (colour bars, device name, time, record
 // time), paints it into the window handle it is given, grabs it to a file and serves it as raw frames.
+// While the crawler's lasers are on, the camera sees the pipe wall instead: dark, with the two laser points.
 // Recording keeps the state, the times and an (empty) record file; no video is encoded.
 using System;
 using System.Drawing;
@@ -28,6 +29,8 @@ namespace MIRAVEL.Devices.Stub
         private DateTime m_RecordStart;
         private TimeSpan m_Recorded;
         private GCHandle m_RawBuffer;
+        private readonly System.Timers.Timer m_GrabTimer = new System.Timers.Timer(100) { AutoReset = false };
+        private readonly object m_GrabLock = new object();
         private bool m_Grabbing;
 
         public TestPictureDevice()
@@ -35,7 +38,15 @@ namespace MIRAVEL.Devices.Stub
             DeviceName = DEVICE_NAME; IsValid = true; IsSDCapable = true; VideoWidth = 720; VideoHeight = 576; VideoBitCount = 24;
             VideoNorm = EVideoNorm.PAL; InputForAnalogSourceVideo = EVideoInput.videoInputCVideo; DeviceStatus = EDeviceStatus.Stopped;
             State = EVideoState.Stop; CanRecordPause = true; VideoProfil = GetDefaultVideoProfil(); ObserverPreviewMonitor = -1;
+            IsStandardWDMDriver = true; PipeRadiusMm = 150;
+            m_GrabTimer.Elapsed += (s, e) => NextRawFrame();
         }
+
+        /// <summary>The crawler whose camera this is (its lasers, its camera type).</summary>
+        public BobMachine Crawler { get; set; }
+
+        /// <summary>The radius of the pipe the camera is centred in: its distance to the wall [mm].</summary>
+        public double PipeRadiusMm { get; set; }
 
         public bool Open() { DeviceStatus = EDeviceStatus.Running; Repaint(); return true; }
 
@@ -49,6 +60,11 @@ namespace MIRAVEL.Devices.Stub
         public Bitmap CreatePicture()
         {
             var bmp = new Bitmap(VideoWidth, VideoHeight, PixelFormat.Format24bppRgb);
+            if (Crawler?.Laser == true)
+            {
+                DrawLaserPoints(bmp);
+                return bmp;
+            }
             using (var g = Graphics.FromImage(bmp))
             using (var font = new Font(FontFamily.GenericSansSerif, VideoHeight / 24f, FontStyle.Bold, GraphicsUnit.Pixel))
             {
@@ -63,6 +79,24 @@ namespace MIRAVEL.Devices.Stub
                 g.DrawString(text, font, Brushes.White, VideoHeight / 24f, VideoHeight * 2 / 3 + VideoHeight / 24f);
             }
             return bmp;
+        }
+
+        /// <summary>
+        /// The two lasers run parallel to the optical axis, TwoLaserDistance [mm] apart (013's camera table): their points
+        /// lie either side of the centre, focal length [px] * laser spacing / distance to the wall apart, with a horizontal
+        /// opening angle of 60° over the picture's width (as the two-laser library stand-in takes it).
+        /// </summary>
+        private void DrawLaserPoints(Bitmap aBmp)
+        {
+            double focalPx = VideoWidth / 2.0 / Math.Tan(30 * Math.PI / 180);
+            float half = (float)(focalPx * CameraDevice.TwoLaserDistance(Crawler.CameraDevice) / PipeRadiusMm / 2);
+            using (var g = Graphics.FromImage(aBmp))
+            using (var spot = new SolidBrush(Color.FromArgb(255, 240, 240)))
+            {
+                g.Clear(Color.FromArgb(40, 40, 40));
+                foreach (float x in new[] { VideoWidth / 2f - half, VideoWidth / 2f + half })
+                    g.FillEllipse(spot, x - 8, VideoHeight / 2f - 8, 16, 16);
+            }
         }
 
         #region Preview
@@ -118,7 +152,8 @@ namespace MIRAVEL.Devices.Stub
         private void Draw(Graphics aGraphics, Rectangle aClient)
         {
             if (!m_Visible) return;
-            var target = GetVideoRectangle(m_WindowRectangle.IsEmpty ? aClient : m_WindowRectangle);
+            // The window given is already the video area (the view places it at GetVideoRectangle of the window rectangle).
+            var target = GetVideoRectangle(aClient);
             if (DeviceStatus != EDeviceStatus.Running) { aGraphics.FillRectangle(Brushes.Black, target); return; }
             using (var bmp = CreatePicture()) aGraphics.DrawImage(bmp, target);
         }
@@ -127,7 +162,6 @@ namespace MIRAVEL.Devices.Stub
         {
             Repaint();
             if (State == EVideoState.Record) OnRecordTimeChanged?.Invoke(this, EventArgs.Empty);
-            if (m_Grabbing) NextRawFrame();
         }
         #endregion
 
@@ -237,39 +271,49 @@ namespace MIRAVEL.Devices.Stub
 
         public DigVideoInfo GetDigVideoInfoForProfilerRecording() => VideoProfil;
 
+        /// <summary>Frames come ten times a second, on the grabber's own thread.</summary>
         public bool StartRawFrameGrabber()
         {
             if (!IsHardwareInitialisedForTwoLaser) return false;
             m_Grabbing = true;
-            NextRawFrame();
+            m_GrabTimer.Start();
             return true;
         }
 
-        public void StopRawFrameGrabber() => m_Grabbing = false;
+        /// <summary>Returns once a frame on its way is delivered: the buffer may be freed then.</summary>
+        public void StopRawFrameGrabber()
+        {
+            lock (m_GrabLock) { m_Grabbing = false; m_GrabTimer.Stop(); }
+        }
 
         public IRawImageConverter GetRawImageConverter(MIRAVEL.Common.Interface.Image.IBitmapScaler aBs, IRawImage aRi) => new UyvyImageConverter();
 
-        /// <summary>Writes the test picture's luminance into the given buffer and reports the frame.</summary>
+        /// <summary>Writes the test picture's luminance into the given buffer, reports the frame and waits for the next.</summary>
         private void NextRawFrame()
         {
-            if (m_RawBuffer.IsAllocated && m_RawBuffer.Target is byte[] buffer)
-                using (var bmp = CreatePicture())
-                {
-                    var data = bmp.LockBits(new Rectangle(0, 0, bmp.Width, bmp.Height), ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
-                    var row = new byte[data.Stride];
-                    for (int y = 0; y < bmp.Height; y++)
+            lock (m_GrabLock)
+            {
+                if (!m_Grabbing) return;
+                if (m_RawBuffer.IsAllocated && m_RawBuffer.Target is byte[] buffer)
+                    using (var bmp = CreatePicture())
                     {
-                        Marshal.Copy(data.Scan0 + y * data.Stride, row, 0, row.Length);
-                        for (int x = 0; x < bmp.Width && (y * bmp.Width + x) * 2 + 1 < buffer.Length; x++)
+                        var data = bmp.LockBits(new Rectangle(0, 0, bmp.Width, bmp.Height), ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
+                        var row = new byte[data.Stride];
+                        for (int y = 0; y < bmp.Height; y++)
                         {
-                            int i = (y * bmp.Width + x) * 2;
-                            buffer[i] = 128;
-                            buffer[i + 1] = (byte)((row[x * 3] * 29 + row[x * 3 + 1] * 150 + row[x * 3 + 2] * 77) >> 8);
+                            Marshal.Copy(data.Scan0 + y * data.Stride, row, 0, row.Length);
+                            for (int x = 0; x < bmp.Width && (y * bmp.Width + x) * 2 + 1 < buffer.Length; x++)
+                            {
+                                int i = (y * bmp.Width + x) * 2;
+                                buffer[i] = 128;
+                                buffer[i + 1] = (byte)((row[x * 3] * 29 + row[x * 3 + 1] * 150 + row[x * 3 + 2] * 77) >> 8);
+                            }
                         }
+                        bmp.UnlockBits(data);
                     }
-                    bmp.UnlockBits(data);
-                }
-            OnNewRawFrameAvailable?.Invoke(this, EventArgs.Empty);
+                OnNewRawFrameAvailable?.Invoke(this, EventArgs.Empty);
+                m_GrabTimer.Start();
+            }
         }
         #endregion
     }

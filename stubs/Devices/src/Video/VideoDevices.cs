@@ -62,7 +62,8 @@ namespace MIRAVEL.Devices.Stub
 
         private bool Choose(string aName, EventHandler aChanged)
         {
-            if (aName != Capture.DeviceName) return false;
+            // No device configured yet (first start): the only one there is.
+            if (!string.IsNullOrEmpty(aName) && aName != Capture.DeviceName) return false;
             aChanged?.Invoke(this, EventArgs.Empty);
             return true;
         }
