@@ -66,21 +66,19 @@ namespace MIRAVEL.Tests._003
             var profile = new FaMeasurement2Laser();
             profile.SetCurrentSliceItemAndCalc(EUnitSystem.Metric, Slice(16, 14));
 
-            Assert.Equal(EShapeType.Circle, Assert.Single(m_FittedAs));      // no reference shape: fitted as a circle
+            Assert.Equal(EShapeType.Circle, Assert.Single(m_FittedAs));      // no reference shape: analysed as a circle
             Assert.Equal(296, profile.DiameterMiddel, 6);
             Assert.Equal(280, profile.WidthSlice, 6);
             Assert.Equal(310, profile.HeightSlice, 6);
             Assert.Equal(940, profile.Circumference, 6);
-            Assert.True(double.IsNaN(profile.Ovality));
+            Assert.Equal((31 - 29.6) / 29.6 * 100, profile.Ovality, 6);   // widest against mean extent
             // the laser points are moved to the scan centre: both lie 15 cm from it
             Assert.Equal(new[] { 150.0, 150.0 }, profile.MeasuredDataSource.Cast<IFaMeasurement2LaserData>().Select(d => Math.Round(d.Modulus, 6)));
             Assert.Equal(10, profile.CurrentBSpline2DCameraPositionPolarCoordinate.Radius, 6);
             Assert.True(double.IsNaN(profile.DiameterReductionMM));
-            Assert.True(double.IsNaN(profile.CrossSectionReduction));
 
             // a nominal DN 300 circle: reduction against the narrowest extent, area against the reference
             profile.OnChangeGisobjectWidthAndHeightAndShapetype(300, 300, EShapeType.Circle);
-            Assert.Equal((31 - 29.6) / 29.6 * 100, profile.Ovality, 6);   // widest against mean extent
             Assert.Equal(20, profile.DiameterReductionMM, 6);
             Assert.Equal(20.0 / 3, profile.DiameterReductionProcent, 6);
             Assert.Equal(100.0 / 7, profile.CrossSectionReduction, 6);

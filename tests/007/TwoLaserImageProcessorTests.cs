@@ -39,7 +39,7 @@ namespace MIRAVEL.Tests._007
             Shell.Start();
             var processor = ContainerProvider.GetInstance<ITwoLaserComponentsBuilder>().CreateImageProcessor(ORPHEUS);
             var events = new List<string>();
-            processor.NewSliceCreated += (s, e) => events.Add("new " + e.SliceId + ":" + e.ImageIdStart);
+            processor.NewSliceCreated += (s, e) => events.Add("new " + e.SliceId + ":" + e.ImageIdStart + "-" + e.ImageIdEnd);
             processor.SliceCompleted += (s, e) => events.Add("completed " + e.SliceId);
             for (int angle = 0; angle <= 390; angle += 30)
             {
@@ -47,7 +47,7 @@ namespace MIRAVEL.Tests._007
                 using (var frame = Frame(100)) processor.ProcessImage(frame, 0);
             }
 
-            Assert.Equal(new[] { "new 1:1", "completed 1", "new 2:14" }, events);
+            Assert.Equal(new[] { "new 1:1-13", "completed 1" }, events);
             var slice = processor.GetSlice(1);
             Assert.Equal(13, slice.ImageData.Count());
             Assert.All(slice.ImageData, d => Assert.Equal(18.29, d.Radius, 2));

@@ -32,19 +32,16 @@ namespace MIRAVEL.Tests._009
 
                 // once the camera has started (6 s), a measurement of the profiler recording starts by itself: one turn of the head
                 Assert.True(viewModel.InitCamera(0));
-                Assert.True(Shell.Pump(() => viewModel.MeasurementRun), "DBG run " + string.Join("|", shell.Messages) + " pan " + DeviceRegistration.Devices.Bob.Crawler.PanAngle);
-                System.IO.File.WriteAllText("/tmp/dbg1.txt", "started " + DeviceRegistration.Devices.Bob.Crawler.Laser);
-                bool ok = Shell.Pump(() => chart.MeasurmentDataSource?.Count > 0 && chart.MeasuredFitBSplineDataSource?.Count > 0);
-                Assert.True(ok, "DBG chart " + string.Join("|", shell.Messages) + " rot " + DeviceRegistration.Devices.Bob.Crawler.RotationAngle + " run " + viewModel.MeasurementRun + " " + chart.MeasurmentDataSource?.Count);
+                Assert.True(Shell.Pump(() => viewModel.MeasurementRun));
+                Assert.True(Shell.Pump(() => chart.MeasurmentDataSource?.Count > 0 && chart.MeasuredFitBSplineDataSource?.Count > 0));
             }
         }
 
-        [Fact(Skip = "Started from the menu before the calibration's Start, 003 hands the focus controller a null page registry")]
+        [Fact]
         public void TwoLaserFocusShowsTheNavigatorImageWithItsMagnifier()
         {
             using (var shell = new Shell())
             {
-                DeviceRegistration.Devices.VideoDevices.Capture.DeviceStatus = EDeviceStatus.Available;
                 shell.Click("Calibration/2-laser focus");
                 Assert.Empty(shell.Messages);
                 Assert.Equal(EScrollablePages.CALIBRATION_2_LASER_VERIFY.ToString(), shell.Window.Pages.CurrentPage);

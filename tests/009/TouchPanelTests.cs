@@ -2,8 +2,11 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using MIRAVEL.Common.Interface.Container;
 using MIRAVEL.Gui.DevExp.Bob.BopControlForm;
+using MIRAVEL.Gui.DevExp.Common;
 using MIRAVEL.Gui.Interface.Bob;
+using MIRAVEL.Hardware.Interface.Common;
 using MIRAVEL.Tests.App;
 using Xunit;
 
@@ -25,8 +28,6 @@ namespace MIRAVEL.Tests._009
                 Assert.Empty(shell.Messages);   // its view model initialized on the stand-in crawler
 
                 var form = Application.OpenForms.OfType<BpControlForm>().Single();
-                form.Invoke(new MethodInvoker(() => Dump(form, "")));
-                System.Diagnostics.Process.Start("sh", "-c \"xwd -root -out /tmp/tp.xwd && convert /tmp/tp.xwd /tmp/touchpanel.png\"").WaitForExit();
                 var svg = form.ViewBobSvg;
                 foreach (ITouchPanelPopUp popUp in new[] { svg.ViewTractorPopUp, svg.ViewLiftPopUp, svg.ViewCameraPopup, svg.ViewRearCameraPopUp, svg.ViewObserverCameraPopUp,
                                                            svg.ViewFrontCameraPopUp, svg.ViewCutterCamPopUp, svg.ViewDpsPackerPopUp, svg.ViewLisyPopUp })
@@ -35,12 +36,14 @@ namespace MIRAVEL.Tests._009
                     Shell.Pump(null, 300);
                     Assert.True((bool)form.Invoke(new Func<bool>(() => popUp.Visible)));
                 }
+
+                // the camera light's plus button in its pop-up raises the stand-in crawler's light
+                var bop = ContainerProvider.GetInstance<IServiceSystemData>("ServiceSystemData").BopDevice;
+                int light = bop.CameraLight;
+                var plus = ((Control)form.ViewBobCamera).Controls.Find("cameraButtonLightPlus", true).Single();
+                form.Invoke(new MethodInvoker(() => ((PointerEventButton)plus.Controls.Find("CameraControlButton", false).Single()).PerformClick()));
+                Assert.True(Shell.Pump(() => bop.CameraLight > light));
             }
-        }
-        static void Dump(Control c, string ind)
-        {
-            System.IO.File.AppendAllText("/tmp/dump.txt", $"{ind}{c.GetType().Name} {c.Name} {c.Bounds} vis={c.Visible} dock={c.Dock} en={c.Enabled} {(c is ICameraButtonContainerElement e ? "cbv=" + e.CameraButtonVisible + " ord=" + e.ButtonOrder : "")} {(c is MIRAVEL.Gui.DevExp.Bob.CameraButtonContainer k ? "upd=" + k.Updating : "")}\n");
-            foreach (Control k in c.Controls) Dump(k, ind + "  ");
         }
     }
 }

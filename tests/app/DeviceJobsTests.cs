@@ -1,15 +1,20 @@
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using MIRAVEL.Common.EnumHelper;
+using MIRAVEL.Common.Interface;
+using MIRAVEL.Common.Interface.Container;
 using MIRAVEL.Devices.Stub;
 using MIRAVEL.Gui.DevExp.Ede.Device.MIRAVEL79;
 using MIRAVEL.Gui.Ede.Device.MIRAVEL79;
 using MIRAVEL.Gui.Interface.Common;
+using MIRAVEL.Gui.Interface.Measurement;
+using Spring.Context.Support;
 using Xunit;
 
 namespace MIRAVEL.Tests.App
 {
-    /// <summary>The jobs that rest on the device stand-ins: live preview, the overlay unit's own pages, the profiler recording.</summary>
+    /// <summary>The jobs that rest on the device stand-ins: live preview, the overlay unit's own pages, the profiler recording, the 2-laser calibration.</summary>
     [Collection("Container")]
     public class DeviceJobsTests
     {
@@ -53,12 +58,36 @@ namespace MIRAVEL.Tests.App
         }
 
         [Fact]
-        public void ProfilerRecordingRefusesTheCrawlerWithoutTwoLaserUnit()
+        public void ProfilerRecordingRefusesTheTwoLaserCameraItDoesNotRecordWith()
         {
             using (var shell = new Shell())
             {
+                // the crawler's 2-laser camera makes a 2-laser profiler possible, but the recording takes only its own cameras
                 shell.Click("Measurement/Profiler recording");
-                Assert.Equal(new[] { Gui.Measurement.resMessageText.TwoLaserProfiler_InvalidBP }, shell.Messages);
+                Assert.Equal(string.Format(Gui.Measurement.resMessageText.TwoLaser_InvalidCamera, ECameraDevices.Orpheus3HD.GetText()), shell.Messages.Single());
+            }
+        }
+
+        [Fact]
+        public void TwoLaserCalibrationMeasuresTheFirstReferenceObject()
+        {
+            using (var shell = new Shell())
+            {
+                DeviceRegistration.Devices.VideoDevices.Capture.PipeRadiusMm = 100;   // the camera in the 200 mm reference object
+                DeviceRegistration.Devices.Bob.Crawler.MoveCamera(0, 90);
+                shell.Click("Calibration/2-laser camera");
+                Assert.Empty(shell.Messages);
+                var calibration = (IVmCalibration2LaserCamera)ContextRegistry.GetContext().GetObject("VmCalibration2LaserCamera");
+                var measurement = (IVmMeasurementDiameter2Laser)ContextRegistry.GetContext().GetObject("VmMeasurementDiameter2Laser");
+                calibration.OnClickStart();
+                measurement.View.DelayValue = 1;
+                measurement.View.NumRotations = 1;
+                Assert.True(Shell.Pump(() => !measurement.MeasurementInitRun));   // the camera has started
+                measurement.MeasurementStartStop();
+                Control result = ((Control)calibration.View).Controls.Find("meas01Result_labelControl", true).Single();
+                Assert.True(Shell.Pump(() => result.Text != ""));
+                Assert.InRange(double.Parse(result.Text.Replace(" mm", "")), 196, 204);
+                Assert.Empty(shell.Messages);
             }
         }
     }

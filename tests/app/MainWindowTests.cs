@@ -59,7 +59,7 @@ namespace MIRAVEL.Tests.App
         }
 
         [Fact]
-        public void CalibrationsOpenTheirPagesOrRefuseTheCamera()
+        public void CalibrationsOpenTheirPages()
         {
             using (var shell = new Shell())
             {
@@ -69,7 +69,8 @@ namespace MIRAVEL.Tests.App
                 ContainerProvider.GetInstance<IVmLittleHardwareButtonPanel>().OnClickTiltCalibration();
                 Assert.True(Shell.Pump(() => shell.Window.Pages.CurrentPage == EScrollablePages.ScrollablePage_TiltCalibrationControl.ToString()));
                 shell.Click("Calibration/2-laser camera");
-                Assert.Equal(Gui.Measurement.resMessageText.CalibTwoLaserCamera_InvalidCamera, shell.Messages.Single());
+                Assert.Empty(shell.Messages);
+                Assert.Equal(EScrollablePages.Calibration2LaserCamera.ToString(), shell.Window.Pages.CurrentPage);
             }
         }
 

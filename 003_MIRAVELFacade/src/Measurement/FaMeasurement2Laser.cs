@@ -523,11 +523,12 @@ namespace MIRAVEL.Facade.Measurement
         #region GetShapeTypeHeightWidthFromSlice
         /// <summary>
         /// The slice holds only image data, so shape type, height and width are those of the
-        /// reference profile (m_ReferenceShapeType, m_ReferenceHeight, m_ReferenceWidth).
+        /// reference profile (m_ReferenceShapeType, m_ReferenceHeight, m_ReferenceWidth); without
+        /// a reference profile the slice is analysed as ANALYSE_SHAPE_TYPE.
         /// </summary>
         private EShapeType GetShapeTypeHeightWidthFromSlice(ITwoLaserLibSlice aSlice)
         {
-            return m_ReferenceShapeType;
+            return m_ReferenceShapeType == EShapeType.Null ? M_ANALYSE_SHAPE_TYPE : m_ReferenceShapeType;
         }
         #endregion
 

@@ -89,9 +89,9 @@ namespace MIRAVEL.Hardware.Interface.Common
 		ECameraDevicePropertiesVerticalViewingDirection = 22,
 		LISYFrontCameraEqualsMainCamera = 23,
 		PanHeadPosition = 24,
-		TWOLASERCALIBRATION = 25,
-		TwoLaserCalibration = 26,
-		TwoLaserCam = 27,
+		TWOLASERCALIBRATION = Calibration,
+		TwoLaserCalibration = Calibration,
+		TwoLaserCam = TwoLaser,
 		ViewDirectionDegree = 28,
 		ZENNONEXCam = 29
 	}

@@ -8,8 +8,9 @@ namespace MIRAVEL.Measurement.Software.TwoLaser
     /// <summary>
     /// Hands each camera frame to the two-laser library, which gives the distance to the pipe wall, and puts it with
     /// the camera head's rotation angle at the time into slices: a slice opens with the first image that has an
-    /// angle (NewSliceCreated) and is complete once its images cover a full turn (SliceCompleted); the next image
-    /// opens the next slice. An image without an angle joins no slice.
+    /// angle and is created with its image range once its images cover a full turn (NewSliceCreated, then
+    /// SliceCompleted: the caller takes every created slice as it is); the next image opens the next slice. An image
+    /// without an angle joins no slice.
     /// </summary>
     public class TwoLaserImageProcessor : ITwoLaserImageProcessor
     {
@@ -59,14 +60,11 @@ namespace MIRAVEL.Measurement.Software.TwoLaser
             m_LastAngleRad = angleRad;
             m_OpenImages.Add(imageData);
             m_OpenImageIdEnd = imageId;
-            if (m_OpenImages.Count == 1)
-            {
-                NewSliceCreated?.Invoke(this, new SliceAddedEventArgs(m_OpenSliceId, imageId, imageId));
-            }
             if (Math.Abs(m_TurnedRad) >= 2 * Math.PI - 1e-9)
             {
                 m_Slices[m_OpenSliceId] = m_DataBuilder.CreateSlice(m_OpenSliceId, m_OpenImageIdStart, imageId, m_OpenImages);
                 m_OpenImages = null;
+                NewSliceCreated?.Invoke(this, new SliceAddedEventArgs(m_OpenSliceId, m_OpenImageIdStart, imageId));
                 SliceCompleted?.Invoke(this, new SliceCompletedEventArgs(m_OpenSliceId));
             }
             return imageId;

@@ -18,8 +18,8 @@ namespace MIRAVEL.Measurement.Interface.Software.TwoLaser
         ITwoLaserLibSlice GetSlice(int aSliceId);
         event EventHandler<ITwoLaserLibImageProcessedEventArgs> ImageProcessed;
         /// <summary>
-        /// NewSliceCreated fires when a slice opens, and SliceCompleted fires when its image range
-        /// is final and ready to fit.
+        /// NewSliceCreated fires when a slice's image range is final, and SliceCompleted follows
+        /// when it is ready to fit.
         /// </summary>
         event EventHandler<ITwoLaserLibSliceAddedEventArgs> NewSliceCreated;
         event EventHandler<ITwoLaserLibSliceCompletedEventArgs> SliceCompleted;
