@@ -7,6 +7,7 @@ using System.Linq;
 using MIRAVEL.Common.Interface;
 using MIRAVEL.Common.Interface.Hardware;
 using MIRAVEL.Hardware.Interface.Bob;
+using MIRAVEL.Hardware.Interface.Bob.Device.BP2Base;
 using MIRAVEL.Hardware.Interface.Common;
 using MIRAVEL.Hardware.Interface.Ede.Device.MIRAVEL79;
 
@@ -53,6 +54,26 @@ namespace MIRAVEL.Devices.Stub
         }
 
         public event EventHandler LC1Changed;
+
+        /// <summary>
+        /// The commands that name a state of the crawler change it: the video source the Lisy winch passes on (the
+        /// tractor's signal shows the rear camera while that is on, else the observer camera), the ex protection.
+        /// </summary>
+        public void EnqueueExecuteCommon(EExecuteCommonCommand aExecuteCommonCommand)
+        {
+            if (aExecuteCommonCommand == EExecuteCommonCommand.LisySwitchToLateralCamera)
+            {
+                ((InspectionVideoSignalMonitor)BopInspectionVideoSignalMonitor).InspectionVideoSource = EVideoSource.InspectionCamera;
+            }
+            else if (aExecuteCommonCommand == EExecuteCommonCommand.LisySwitchToObserverCamera)
+            {
+                ((InspectionVideoSignalMonitor)BopInspectionVideoSignalMonitor).InspectionVideoSource = CameraManager.IsRearCameraActive ? EVideoSource.RearCamera : EVideoSource.ObserverCamera;
+            }
+            else if (aExecuteCommonCommand == EExecuteCommonCommand.DeactivateExProtect || aExecuteCommonCommand == EExecuteCommonCommand.ExProtectionOff)
+            {
+                EexStatus = false;
+            }
+        }
 
         public bool Implements<T>() => m_Features.OfType<T>().Any();
 

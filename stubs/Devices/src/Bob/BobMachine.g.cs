@@ -68,7 +68,6 @@ namespace MIRAVEL.Devices.Stub
         public event EventHandler<int> OnLisyTractorActiveCameraLightChanged;
         public event EventHandler<bool> OnIsLightingShutdownChanged;
         public void EnqueueReadDataCommon(EReadDataCommonCommand aReadDataCommonCommand) { }
-        public void EnqueueExecuteCommon(EExecuteCommonCommand aExecuteCommonCommand) { }
         public string HardwareRevisionSteuerplatine { get; set; } = "";
         public string HardwareRevisionBedienpult { get; set; } = "";
         public string HardwareRevisionLPD { get; set; } = "";
