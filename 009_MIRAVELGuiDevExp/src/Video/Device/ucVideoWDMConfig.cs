@@ -1,9 +1,7 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using MIRAVEL.Common.Interface.Video;
-using MIRAVEL.Gui.Interface.Common;
 using MIRAVEL.Gui.Interface.Video;
 
 namespace MIRAVEL.Gui.DevExp.Video.Device
@@ -12,7 +10,7 @@ namespace MIRAVEL.Gui.DevExp.Video.Device
     /// Detailseite eines Standard-WDM-Aufnahmegeräts: Name, Auflösung, Farbtiefe, Deinterlace-Filter und
     /// Bildnorm; die Knöpfe öffnen die Dialoge des Treibers (Videoeingang, Eigenschaften, Auflösung).
     /// </summary>
-    public class ucVideoWDMConfig : XtraUserControl, IViVideoWDMConfig, IScrollablePage, IScrollablePageHeaderInfo
+    public class ucVideoWDMConfig : VideoDetailPage, IViVideoWDMConfig
     {
         private readonly LabelControl m_DeviceNameLabel = new LabelControl { Dock = DockStyle.Top, Name = "labelDeviceName" };
         private readonly LabelControl m_ResolutionLabel = new LabelControl { Dock = DockStyle.Top, Name = "labelResolution" };
@@ -45,32 +43,5 @@ namespace MIRAVEL.Gui.DevExp.Video.Device
         public bool ShowDeinterlaceInfo { get => m_DeinterlaceLabel.Visible; set => m_DeinterlaceLabel.Visible = value; }
         public string DeinterlaceFilterName { get => m_DeinterlaceLabel.Text; set => m_DeinterlaceLabel.Text = value; }
         public EVideoNorm VideoNorm { get => (EVideoNorm)(m_VideoNormBox.SelectedItem ?? default(EVideoNorm)); set => m_VideoNormBox.SelectedItem = value; }
-
-        #region IScrollablePage
-
-        public bool CanLeave => true;
-        public bool CanClose => false;
-        public bool CanEnter => false;
-        public bool StartShowing() => true;
-        public bool StartHiding() => true;
-        public bool Closing() => true;
-
-        public void FinishedShowing()
-        {
-        }
-
-        public void FinishedHiding()
-        {
-        }
-
-        public string HeaderText => resMessageText.HardwareDetailConfigHeadText;
-        public Image HeaderImage => resPicturesVideo.LiveivideoConfig;
-        public bool DisableHeader => false;
-        public bool PreserveHeader => true;
-        public string CloseTooltip => string.Empty;
-        public Image EnterImage => null;
-        public string EnterTooltip => string.Empty;
-
-        #endregion
     }
 }

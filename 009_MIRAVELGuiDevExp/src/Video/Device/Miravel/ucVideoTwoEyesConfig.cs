@@ -1,8 +1,6 @@
 using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using MIRAVEL.Gui.Interface.Common;
 using MIRAVEL.Gui.Interface.Video;
 
 namespace MIRAVEL.Gui.DevExp.Video.Device.Miravel
@@ -11,7 +9,7 @@ namespace MIRAVEL.Gui.DevExp.Video.Device.Miravel
     /// Detailseite des Zwei-Kamera-Geräts: Name, H.264-Fähigkeiten und CUDA-Information; die
     /// Knöpfe tauschen die beiden Bilder bzw. drehen das linke oder rechte Bild.
     /// </summary>
-    public class ucVideoTwoEyesConfig : XtraUserControl, IViVideoTwoEyesConfig, IViVideoDeviceName, IScrollablePage, IScrollablePageHeaderInfo
+    public class ucVideoTwoEyesConfig : VideoDetailPage, IViVideoTwoEyesConfig, IViVideoDeviceName
     {
         private readonly LabelControl m_DeviceNameLabel = new LabelControl { Dock = DockStyle.Top, Name = "labelDeviceName" };
         private readonly ListBox m_H264CapabilityList = new ListBox { Dock = DockStyle.Top, Height = 80, Name = "h264CapabilityList" };
@@ -44,32 +42,5 @@ namespace MIRAVEL.Gui.DevExp.Video.Device.Miravel
                 }
             }
         }
-
-        #region IScrollablePage
-
-        public bool CanLeave => true;
-        public bool CanClose => false;
-        public bool CanEnter => false;
-        public bool StartShowing() => true;
-        public bool StartHiding() => true;
-        public bool Closing() => true;
-
-        public void FinishedShowing()
-        {
-        }
-
-        public void FinishedHiding()
-        {
-        }
-
-        public string HeaderText => resMessageText.HardwareDetailConfigHeadText;
-        public Image HeaderImage => resPicturesVideo.LiveivideoConfig;
-        public bool DisableHeader => false;
-        public bool PreserveHeader => true;
-        public string CloseTooltip => string.Empty;
-        public Image EnterImage => null;
-        public string EnterTooltip => string.Empty;
-
-        #endregion
     }
 }
