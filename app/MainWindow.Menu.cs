@@ -10,6 +10,7 @@ using MIRAVEL.Facade.Config;
 using MIRAVEL.Facade.Interface;
 using MIRAVEL.Facade.Interface.Config;
 using MIRAVEL.Facade.Interface.Measurement;
+using MIRAVEL.Facade.Measurement;
 using MIRAVEL.Gui.Common;
 using MIRAVEL.Gui.DevExp.Bob;
 using MIRAVEL.Gui.Interface.Bob;
@@ -56,7 +57,7 @@ namespace MIRAVEL
             ("Measurement/Deformation", StartDeformationMeasurement),
             ("Measurement/Damage", StartDamageMeasurement),
             ("Measurement/2-laser", () => Co<ICoTwoLaserProfilerRecording2>().Start2LaserDnMeasurement()),
-            ("Measurement/Profiler recording", () => Co<ICoTwoLaserProfilerRecording2>().Start()),
+            ("Measurement/Profiler recording", StartProfilerRecording),
             ("Calibration/2-laser camera", () => Co<ICoCalibration2LaserCamera>().Start()),
             ("Calibration/2-laser focus", () => { var co = Co<ICoCalibration2LaserCamera>(); co.Start(); co.StartVerify2LaserFocus(); }),
             ("Calibration/Tilt", () => Co<ICoTiltCalibration>().Start()),
@@ -71,6 +72,10 @@ namespace MIRAVEL
         };
 
         private CoConfigHardware m_HardwareConfiguration;
+
+        private CoTwoLaserProfilerRecording m_ProfilerRecording;
+
+        private CoProfiler m_Profiler;
 
         public CoConfigHardware HardwareConfiguration => m_HardwareConfiguration ?? (m_HardwareConfiguration = new CoConfigHardware { CoOverview = Overview });
 
@@ -180,6 +185,17 @@ namespace MIRAVEL
             viewModel.Device = Crawler;
             form.FormClosed += (s, e) => viewModel.Device = null;
             form.Show(this);
+        }
+
+        /// <summary>
+        /// The profiler recording runs through the program's one recording controller and its profiler controller.
+        /// </summary>
+        public void StartProfilerRecording()
+        {
+            var recording = Co<ICoTwoLaserProfilerRecording2>();
+            recording.Controller = m_ProfilerRecording ?? (m_ProfilerRecording = new CoTwoLaserProfilerRecording());
+            recording.CoProfiler = m_Profiler ?? (m_Profiler = new CoProfiler(m_ProfilerRecording) { CoOverview = Overview });
+            recording.Start();
         }
 
         public void StartDiameterMeasurement() => Co<ICoMeasurementDiameter>().Start(out bool _);

@@ -135,7 +135,7 @@ namespace MIRAVEL
         private void OnLittlePanelDamage(object aSender, EventArgs aE) => Run("SVMeasurement", StartDamageMeasurement);
         private void OnLittlePanelCalibration2LaserCamera(object aSender, EventArgs aE) => Run("Calibration2LaserCamera", () => Co<ICoCalibration2LaserCamera>().Start());
         private void OnLittlePanelTiltCalibration(object aSender, EventArgs aE) => Run("TiltCalibration", () => Co<ICoTiltCalibration>().Start());
-        private void OnLittlePanelProfilerRecording(object aSender, EventArgs aE) => Run("ProfilerRecording", () => Co<ICoTwoLaserProfilerRecording2>().Start());
+        private void OnLittlePanelProfilerRecording(object aSender, EventArgs aE) => Run("ProfilerRecording", StartProfilerRecording);
 
         public ucVideoPreview VideoPreview { get; }
         public IVmVideoPreview VmVideoPreview { get; }
