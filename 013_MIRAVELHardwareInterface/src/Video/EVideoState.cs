@@ -26,12 +26,16 @@ namespace MIRAVEL.Hardware.Interface.Video
         Continued = 13,
         FreezeFrame = 14,
         Inactive = 15,
-        PAUSE = 16,
-        Pause = 17,
-        RECORD = 18,
-        Ready = 19,
-        RecordPause = 20,
-        Running = 21
+        /// <summary>
+        /// The names callers spell differently share the value of the state they name: a recording
+        /// paused or running, ready to record.
+        /// </summary>
+        PAUSE = PauseRecord,
+        Pause = PauseRecord,
+        RECORD = Record,
+        Ready = Stop,
+        RecordPause = PauseRecord,
+        Running = Record
     }
 
 }

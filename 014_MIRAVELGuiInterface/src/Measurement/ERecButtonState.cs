@@ -4,7 +4,10 @@ namespace MIRAVEL.Gui.Interface.Measurement
    /// Only the state the record button shows, not the recorder itself.
    /// </summary>
    public enum ERecButtonState { Record, Pause, Stop,
-        Running,
-        Start
+        Start,
+        /// <summary>
+        /// The view's name for the button while recording, which its view model calls Pause.
+        /// </summary>
+        Running = Pause
     }; 
 }
