@@ -21,7 +21,7 @@ namespace MIRAVEL.Devices.Stub
         public BobMachine()
         {
             DeviceName = BobDriver.DEVICE_NAME; PORT = "COM1"; Active = true; IsValid = true; DeviceStatus = EDeviceStatus.Online;
-            ConstructionIdentifier = EConstructionIdentifier.BP100; CameraDevice = ECameraDevices.CAM_ORPHEUS3_HD; HD_Video = true;
+            ConstructionIdentifier = EConstructionIdentifier.BP100; CameraDevice = StandInSettings.CameraDevice; HD_Video = true;
             HardwareInfoReady = true; AnglesValid = true; CameraControlAvailable = true; CameraMoveAvailable = true; DefaultHeadPositionsPossible = true;
             UPCAvailable = true; CameraLightAvailable = true; LaserAvailable = true; LaserConstantsValid = true;
             LaserConstant1 = 100; LaserConstant2 = 100; LaserConstant3 = 100; FocusAvailable = true; ZoomAvailable = true;

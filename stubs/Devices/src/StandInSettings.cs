@@ -1,0 +1,17 @@
+// Stands in for what a real crawler holds in its own hardware and firmware (the camera head it carries): the
+// stand-in devices' own settings, from the appSettings "Devices.Stub.<name>" of the program's configuration, else
+// their defaults. The devices read them when DeviceRegistration.Register() makes them: a test sets them before.
+using System;
+using System.Configuration;
+using MIRAVEL.Common.Interface;
+
+namespace MIRAVEL.Devices.Stub
+{
+    public static class StandInSettings
+    {
+        /// <summary>The crawler's camera head ("Devices.Stub.CameraDevice", an ECameraDevices name).</summary>
+        public static ECameraDevices CameraDevice { get; set; } = (ECameraDevices)Enum.Parse(typeof(ECameraDevices), Read(nameof(CameraDevice), nameof(ECameraDevices.CAM_ORPHEUS3_HD)));
+
+        private static string Read(string aName, string aDefault) => ConfigurationManager.AppSettings["Devices.Stub." + aName] ?? aDefault;
+    }
+}
