@@ -45,7 +45,8 @@ namespace MIRAVEL
             StartPosition = FormStartPosition.CenterScreen;
 
             // The page host: its controller ("ScrollablePagesController") takes the view, the controllers get the overview.
-            PagesControl = new ucScrollablePagesControl { Dock = DockStyle.Fill };
+            // A closed page hears FinishedHiding (the hardware configuration saves its settings then).
+            PagesControl = new ucScrollablePagesControl { Dock = DockStyle.Fill, SendFinishedHidingOnClose = true };
             Overview = new CoOverviewScrollableControl();
             Overview.Create(PagesControl);
             Pages = (CoScrollablePagesBase)Overview.ControllerScrollablePages;
