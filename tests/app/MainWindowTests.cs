@@ -111,11 +111,6 @@ namespace MIRAVEL.Tests.App
                 Assert.Equal(new[] { "VerifyJoystickCalibrationDlg" }, shell.Dialogs);
                 Assert.Equal(Gui.Bob.resMessageText.JoystickCalibrationVerifyFailed, shell.Messages.Single());
 
-                // the stand-in crawler has no firmware hash: the ex protection asks for the new firmware
-                shell.Messages.Clear();
-                shell.Click("Crawler/Ex protection");
-                Assert.Equal(Gui.Bob.resMessageText.ExProtectionSwitchOffOldFirmwareText, shell.Messages.Single());
-
                 shell.Click("Configuration/Configuration elements");
                 Assert.True(Shell.Pump(() => shell.Dialogs.Contains("MIRAVELConfigurationDialog")));
             }

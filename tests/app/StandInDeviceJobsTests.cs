@@ -1,13 +1,27 @@
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Security.Cryptography;
+using System.Text;
+using System.Windows.Forms;
 using MIRAVEL.Common.EnumHelper;
 using MIRAVEL.Common.Interface;
+using DevExpress.XtraEditors;
+using MIRAVEL.Common.Interface.Container;
 using MIRAVEL.Devices.Stub;
+using MIRAVEL.Gui.DevExp.Bob;
+using MIRAVEL.Gui.DevExp.Bob.BopControlForm;
+using MIRAVEL.Gui.DevExp.Common;
+using MIRAVEL.Gui.DevExp.Dialogs;
+using MIRAVEL.Gui.DevExp.Toolbox;
+using MIRAVEL.Gui.Interface.Bob;
 using MIRAVEL.Hardware.Interface.Ede.Device.MIRAVEL79;
 using Xunit;
 
 namespace MIRAVEL.Tests.App
 {
-    /// <summary>The jobs that rest on what the device stand-ins hold: the crawler's camera from the stand-in's settings.</summary>
+    /// <summary>The jobs that rest on what the device stand-ins hold: the crawler's camera from the stand-in's settings, the
+    /// ex-protection password its firmware keeps.</summary>
     [Collection("Container")]
     public class StandInDeviceJobsTests
     {
@@ -31,6 +45,50 @@ namespace MIRAVEL.Tests.App
             {
                 StandInSettings.CameraDevice = before;
             }
+        }
+
+        [Fact]
+        public void ExProtectionPasswordIsCheckedChangedAndSwitchesTheProtectionOff()
+        {
+            using (var shell = new Shell())
+            {
+                // the dialogs stay open while the test fills them in
+                ((Timer)typeof(Shell).GetField("m_DialogCloser", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(shell)).Stop();
+                BobMachine crawler = DeviceRegistration.Devices.Bob.Crawler;
+                var config = (ExProtectionConfigDlg)ContainerProvider.GetInstance<IViExProtectionDlg>("ExProtectionConfigDlg");
+                var messages = new List<string>();
+                config.Shown += (s, e) =>
+                {
+                    Enter(config, "dxVerySimpleTextbox1", "wrong", "simpleButtonOKPasswort");
+                    messages.AddRange(shell.Messages);
+                    Enter(config, "dxVerySimpleTextbox1", StandInSettings.ExProtectionPassword, "simpleButtonOKPasswort");
+                    ((DXVerySimpleTextbox)config.Controls.Find("dxVerySimpleTextbox2", true).Single()).EditValue = "new password";
+                    Enter(config, "dxVerySimpleTextbox3", "new password", "btnOK");
+                };
+                shell.Click("Crawler/Ex protection");
+                Assert.True(Shell.Pump(() => !config.Visible && messages.Count > 0));
+                Assert.Equal(new[] { Gui.Bob.resMessageText.ExProtectionBadPasswortText }, messages);
+                Assert.Equal(MD5.Create().ComputeHash(Encoding.UTF8.GetBytes("new password")), crawler.HashValue);
+
+                // the touch panel's ex-protection pop-up opens the key dialog; the new password switches the protection off
+                shell.Click("Crawler/Touch panel");
+                Assert.True(Shell.Pump(() => Application.OpenForms.OfType<BpControlForm>().Any(f => f.Visible)));
+                var form = Application.OpenForms.OfType<BpControlForm>().Single();
+                var deactivation = ((Control)form.ViewEexProtectionPopUp).Controls.Find("cameraButtonEexDeactivation", true).Single();
+                form.BeginInvoke(new MethodInvoker(() => ((PointerEventButton)deactivation.Controls.Find("CameraControlButton", false).Single()).PerformClick()));
+                Assert.True(Shell.Pump(() => Application.OpenForms.OfType<ExProtectionKeyDlg>().Any(f => f.Visible)));
+                var key = Application.OpenForms.OfType<ExProtectionKeyDlg>().Single();
+                key.Invoke(new MethodInvoker(() => Enter(key, "passwordTextEdit", "new password", "okButton")));
+                Assert.True(Shell.Pump(() => !crawler.EexStatus));
+                Assert.True(Shell.Pump(() => !key.Visible));
+            }
+        }
+
+        private static void Enter(Form aDialog, string aField, string aText, string aButton)
+        {
+            Control field = aDialog.Controls.Find(aField, true).Single();
+            if (field is DXVerySimpleTextbox box) box.EditValue = aText; else ((TextEdit)field).EditValue = aText;
+            ((IButtonControl)aDialog.Controls.Find(aButton, true).Single()).PerformClick();
         }
     }
 }

@@ -1,4 +1,5 @@
-// Stands in for what a real crawler holds in its own hardware and firmware (the camera head it carries): the
+// Stands in for what a real crawler holds in its own hardware and firmware (the camera head it carries, the
+// ex-protection password it starts with): the
 // stand-in devices' own settings, from the appSettings "Devices.Stub.<name>" of the program's configuration, else
 // their defaults. The devices read them when DeviceRegistration.Register() makes them: a test sets them before.
 using System;
@@ -11,6 +12,9 @@ namespace MIRAVEL.Devices.Stub
     {
         /// <summary>The crawler's camera head ("Devices.Stub.CameraDevice", an ECameraDevices name).</summary>
         public static ECameraDevices CameraDevice { get; set; } = (ECameraDevices)Enum.Parse(typeof(ECameraDevices), Read(nameof(CameraDevice), nameof(ECameraDevices.CAM_ORPHEUS3_HD)));
+
+        /// <summary>The ex-protection password the crawler's firmware starts with ("Devices.Stub.ExProtectionPassword").</summary>
+        public static string ExProtectionPassword { get; set; } = Read(nameof(ExProtectionPassword), "MIRAVEL");
 
         private static string Read(string aName, string aDefault) => ConfigurationManager.AppSettings["Devices.Stub." + aName] ?? aDefault;
     }

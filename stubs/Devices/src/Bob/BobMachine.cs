@@ -1,9 +1,12 @@
 // Stands in for the crawler of the driver layer (IBp100: a BP2 control unit with KRA tractor, camera head,
 // lift, winch and two-laser unit). No crawler is connected: it answers from its own state, and a command changes
 // the state it names and raises the matching change event. Its features answer GetImplemented<T>()/Implements<T>().
+// Its firmware keeps the ex-protection password as an MD5 hash (the initial one from StandInSettings).
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
 using MIRAVEL.Common.Interface;
 using MIRAVEL.Common.Interface.Hardware;
 using MIRAVEL.Hardware.Interface.Bob;
@@ -27,6 +30,10 @@ namespace MIRAVEL.Devices.Stub
             LaserConstant1 = 100; LaserConstant2 = 100; LaserConstant3 = 100; FocusAvailable = true; ZoomAvailable = true;
             ShutterAvailable = true; TemperatureAvailable = true; Temperature = 24; OnePushDefaultAvailable = true; EFlipAvailable = true;
             m_CameraLight = CameraLightGivenValue = 50; ScreenBrightness = 50; Date = Time = DateTime.Now; LCUnit = ELCUnit.Meter;
+            // ex protection on, guarded by the MD5 hash of the initial password (the firmware that keeps a hash)
+            EexStatus = true;
+            HashValue = MD5.Create().ComputeHash(Encoding.UTF8.GetBytes(StandInSettings.ExProtectionPassword));
+            HashValueAvailable = true;
             Kra = new KraFeature(this);
             Camera = new CameraFeature(this);
             Winch = new WinchFeature(this);
@@ -73,6 +80,12 @@ namespace MIRAVEL.Devices.Stub
             {
                 EexStatus = false;
             }
+        }
+
+        /// <summary>The hash value read answers with the hash the crawler keeps; other reads have nothing here to answer.</summary>
+        public void EnqueueReadDataCommon(EReadDataCommonCommand aReadDataCommonCommand)
+        {
+            if (aReadDataCommonCommand == EReadDataCommonCommand.HashValue) OnReceivedHashValue?.Invoke(this, EventArgs.Empty);
         }
 
         public bool Implements<T>() => m_Features.OfType<T>().Any();

@@ -67,7 +67,6 @@ namespace MIRAVEL.Devices.Stub
         public event EventHandler<EVideoSignalWinch> OnLisyMainVideoSignalChanged;
         public event EventHandler<int> OnLisyTractorActiveCameraLightChanged;
         public event EventHandler<bool> OnIsLightingShutdownChanged;
-        public void EnqueueReadDataCommon(EReadDataCommonCommand aReadDataCommonCommand) { }
         public string HardwareRevisionSteuerplatine { get; set; } = "";
         public string HardwareRevisionBedienpult { get; set; } = "";
         public string HardwareRevisionLPD { get; set; } = "";
