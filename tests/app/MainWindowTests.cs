@@ -8,7 +8,6 @@ using MIRAVEL.Gui.Interface.Bob;
 using MIRAVEL.Gui.Interface.Common;
 using MIRAVEL.Hardware.Interface.Common;
 using MIRAVEL.Service.Interface.ApplicationEvents;
-using MIRAVEL.Service.Interface.GrpcAutoCam;
 using MIRAVEL.Tests._013;
 using Spring.Context.Support;
 using Xunit;
@@ -134,9 +133,6 @@ namespace MIRAVEL.Tests.App
                 foreach (string path in new[] { "Service/Log", "Service/Console output", "Service/Performance monitor" }) shell.Click(path);
                 Assert.Equal(new[] { "ViLogDialog", "ConsoleOutputForm", "PerformanceMonitorForm" },
                              Application.OpenForms.Cast<Form>().Where(f => f != shell.Window).Select(f => f.GetType().Name));
-
-                shell.Click("Service/AutoCam start or stop");
-                Assert.Equal(EAutoCamStatus.ErrorAiCompatibleCameraMissing, ContainerProvider.GetInstance<IGrpcAutoCamService>().AutoDriveStatus);   // the stand-in crawler's camera
 
                 shell.Click("Service/Burn data folder to disc");
                 Assert.True(Shell.Pump(() => shell.Messages.Count > 0));

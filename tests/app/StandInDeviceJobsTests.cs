@@ -1,9 +1,11 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
+using MIRAVEL.AiCamera.Stub;
 using MIRAVEL.Common.EnumHelper;
 using MIRAVEL.Common.Interface;
 using DevExpress.XtraEditors;
@@ -16,12 +18,13 @@ using MIRAVEL.Gui.DevExp.Dialogs;
 using MIRAVEL.Gui.DevExp.Toolbox;
 using MIRAVEL.Gui.Interface.Bob;
 using MIRAVEL.Hardware.Interface.Ede.Device.MIRAVEL79;
+using MIRAVEL.Service.Interface.GrpcAutoCam;
 using Xunit;
 
 namespace MIRAVEL.Tests.App
 {
     /// <summary>The jobs that rest on what the device stand-ins hold: the crawler's camera from the stand-in's settings, the
-    /// ex-protection password its firmware keeps.</summary>
+    /// ex-protection password its firmware keeps, the AI camera's server.</summary>
     [Collection("Container")]
     public class StandInDeviceJobsTests
     {
@@ -81,6 +84,34 @@ namespace MIRAVEL.Tests.App
                 key.Invoke(new MethodInvoker(() => Enter(key, "passwordTextEdit", "new password", "okButton")));
                 Assert.True(Shell.Pump(() => !crawler.EexStatus));
                 Assert.True(Shell.Pump(() => !key.Visible));
+            }
+        }
+
+        [Fact]
+        public void AutoCamRunsOnTheAiCameraAndStopsOnTheSecondClick()
+        {
+            using (var shell = new Shell())
+            {
+                // the touch panel holds the AI control panel; it stays open on its own thread
+                ((Timer)typeof(Shell).GetField("m_DialogCloser", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(shell)).Stop();
+                shell.Click("Crawler/Touch panel");
+                Assert.True(Shell.Pump(() => Application.OpenForms.OfType<BpControlForm>().Any(f => f.Visible)));
+                var form = Application.OpenForms.OfType<BpControlForm>().Single();
+                var button = (CameraButton)((Control)form.ViewBobAiControl).Controls.Find("cameraButtonAiControlStartStop", true).Single();
+                bool Lit() => (bool)form.Invoke(new Func<bool>(() => button.On));
+                var service = ContainerProvider.GetInstance<IGrpcAutoCamService>();
+                AiCameraServer ai = DeviceRegistration.Devices.Bob.Crawler.Camera.Ai;
+
+                shell.Click("Service/AutoCam start or stop");
+                Assert.Equal(EAutoCamStatus.Running, service.AutoDriveStatus);
+                Assert.True(Shell.Pump(() => ai.ReportedStatus == EStatusAi.Inspect));   // the program's AI2EVO server took the AI's status
+                Assert.True(Shell.Pump(Lit));
+
+                shell.Click("Service/AutoCam start or stop");
+                Assert.Equal(EAutoCamStatus.Stopped, service.AutoDriveStatus);
+                Assert.True(Shell.Pump(() => ai.Status == EStatusAi.Idle && ai.EvoAddress == null));
+                Assert.True(Shell.Pump(() => !Lit()));
+                Assert.Empty(shell.Messages);
             }
         }
 

@@ -26,9 +26,10 @@ namespace MIRAVEL.Service.Interface.GrpcAutoCam
         ErrorConnectToAiServer,
         ErrorCreateServerForAi,
         PausedAIPanLimit,
-        Running,
         StoppedManual,
         StoppedManualControl,
-        UnknownError = UnkownError
+        UnknownError = UnkownError,
+        // the state the service reports and the panel lights is the one its view model calls Started
+        Running = Started
     }
 }

@@ -25,7 +25,7 @@ namespace MIRAVEL.Hardware.Interface.Common
 		Stop,
 		Available = Run,
 		CONNECTED_BUT_WITHOUT_HARDWARE = 4,
-		Compatible = 5,
+		Compatible = Run,
 		Configured = 6,
 		Connected = Run,
 		Created = 8,

@@ -67,6 +67,7 @@ namespace MIRAVEL.Devices.Stub
         /// </summary>
         public static StubDevices Register()
         {
+            Devices?.Bob.Crawler.Camera.Ai.Shutdown();   // the replaced camera's AI unit stops serving
             var d = Devices = new StubDevices();
             ContainerProvider.RegisterInstance<IHardwareDevices>(d.Bob, "BobDriver");
             ContainerProvider.RegisterInstance<IHardwareDevices>(d.Ede, "EdeDriver");

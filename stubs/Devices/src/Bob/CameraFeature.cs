@@ -1,7 +1,11 @@
 // Stands in for the crawler's camera-head features of the driver layer (camera info, lighting groups,
-// moves to an angle, the camera adapter): it answers from its own state and from the crawler's head.
+// moves to an angle, the camera adapter): it answers from its own state and from the crawler's head. It is an AI
+// camera: its AI unit (AiCameraServer) serves on the address and port of the program's AutoCam settings.
 using System;
+using MIRAVEL.AiCamera.Stub;
+using MIRAVEL.Common.Interface.Configuration;
 using MIRAVEL.Hardware.Interface.Bob;
+using AutoCamKeys = MIRAVEL.Common.Interface.Configuration.ConfigurationManager.Keys.Application.Network.GRPC.AutoCamInspection;
 
 namespace MIRAVEL.Devices.Stub
 {
@@ -16,6 +20,23 @@ namespace MIRAVEL.Devices.Stub
             LaserConstant1 = LaserConstant2 = LaserConstant3 = 100; AutofocusAvailable = true; ZoomAvailable = true; OnePushDefaultAvailable = true;
             Lighting01Available = Lighting02Available = true; Lighting01 = Lighting02 = true;
             CameraDevice = aMachine.CameraDevice;
+        }
+
+        /// <summary>The camera's AI unit.</summary>
+        public AiCameraServer Ai { get; } = new AiCameraServer();
+
+        /// <summary>
+        /// AI control is supported: the AI unit serves from the first time the program asks (the settings it serves on
+        /// are read after the devices are made).
+        /// </summary>
+        public bool CameraSupportsAiControl
+        {
+            get
+            {
+                IConfigurationManager settings = ConfigurationManager.Instance;
+                Ai.Start(settings.GetValue(AutoCamKeys.ServerAddressAi).ToString(), (int)settings.GetValue(AutoCamKeys.PortAi));
+                return true;
+            }
         }
 
         public double? CurrentRotationAngle => m_Machine.RotationAngle;

@@ -76,7 +76,6 @@ namespace MIRAVEL.Devices.Stub
         public event EventHandler<bool> OnIsAutomaticLedGroupControlEnabledChanged;
         public event EventHandler<bool> OnIsImageStabiliserOnChanged;
         public void CheckReceivedDataCamera(IList<byte> aData) { }
-        private bool m_CameraSupportsAiControl; public bool CameraSupportsAiControl { get => m_CameraSupportsAiControl; set { if (Dev.Set(ref m_CameraSupportsAiControl, value)) { OnCameraSupportsAiControlChanged?.Invoke(this, EventArgs.Empty); } } }
         public bool Is360RotActiveFlagAvailable { get; set; }
         public ECameraMoveToAngleStatus CameraMoveStatus { get; set; }
         public byte AiControlByte { get; set; }
