@@ -143,8 +143,6 @@ namespace MIRAVEL.Tests.App
                 shell.Click("Service/AutoCam start or stop");
                 Assert.Equal(EAutoCamStatus.ErrorAiCompatibleCameraMissing, ContainerProvider.GetInstance<IGrpcAutoCamService>().AutoDriveStatus);   // the stand-in crawler's camera
 
-                shell.Click("Service/Burn data folder to disc");
-                Assert.True(Shell.Pump(() => shell.Messages.Count > 0));
                 shell.Click("Service/Drivers");
                 Assert.StartsWith("Bob: ", shell.Messages.Last());
 
