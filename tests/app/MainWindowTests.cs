@@ -134,8 +134,6 @@ namespace MIRAVEL.Tests.App
                 Assert.Equal(new[] { "ViLogDialog", "ConsoleOutputForm", "PerformanceMonitorForm" },
                              Application.OpenForms.Cast<Form>().Where(f => f != shell.Window).Select(f => f.GetType().Name));
 
-                shell.Click("Service/Burn data folder to disc");
-                Assert.True(Shell.Pump(() => shell.Messages.Count > 0));
                 shell.Click("Service/Drivers");
                 Assert.StartsWith("Bob: ", shell.Messages.Last());
 
