@@ -222,6 +222,8 @@ namespace MIRAVEL
             service.MediumNotSupported += failed;
             service.WritingFailed += failed;
             service.COMError += failed;
+            service.DiscNotEmpty += failed;
+            service.FileSystemCreateError += failed;
             service.AfterBurnComplete += (s, e) => LOG.Info("Burn complete: " + (e.Error?.Message ?? "ok"));
             service.BurnDirectoryAsync(MIRAVELApplication.Instance.DataPath, "MIRAVEL");
         }

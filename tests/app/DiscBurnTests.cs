@@ -42,6 +42,9 @@ namespace MIRAVEL.Tests.App
                 Assert.Equal("Burn complete: ok", log.GetEvents().Single(e => e.RenderedMessage.StartsWith("Burn complete")).RenderedMessage);
                 Assert.Empty(shell.Messages);
 
+                shell.Click("Service/Burn data folder to disc");   // the disc is written now: the second burn is refused
+                Assert.True(Shell.Pump(() => shell.Messages.Count > 0));
+
                 Encoding bytes = Encoding.GetEncoding("ISO-8859-1");
                 string disc = File.ReadAllText(image, bytes);
                 foreach (string entry in Directory.GetFileSystemEntries(data, "*", SearchOption.AllDirectories))
