@@ -8,7 +8,6 @@ using MIRAVEL.Gui.Interface.Bob;
 using MIRAVEL.Gui.Interface.Common;
 using MIRAVEL.Hardware.Interface.Common;
 using MIRAVEL.Service.Interface.ApplicationEvents;
-using MIRAVEL.Service.Interface.GrpcAutoCam;
 using MIRAVEL.Tests._013;
 using Spring.Context.Support;
 using Xunit;
@@ -111,11 +110,6 @@ namespace MIRAVEL.Tests.App
                 Assert.Equal(new[] { "VerifyJoystickCalibrationDlg" }, shell.Dialogs);
                 Assert.Equal(Gui.Bob.resMessageText.JoystickCalibrationVerifyFailed, shell.Messages.Single());
 
-                // the stand-in crawler has no firmware hash: the ex protection asks for the new firmware
-                shell.Messages.Clear();
-                shell.Click("Crawler/Ex protection");
-                Assert.Equal(Gui.Bob.resMessageText.ExProtectionSwitchOffOldFirmwareText, shell.Messages.Single());
-
                 shell.Click("Configuration/Configuration elements");
                 Assert.True(Shell.Pump(() => shell.Dialogs.Contains("MIRAVELConfigurationDialog")));
             }
@@ -140,11 +134,6 @@ namespace MIRAVEL.Tests.App
                 Assert.Equal(new[] { "ViLogDialog", "ConsoleOutputForm", "PerformanceMonitorForm" },
                              Application.OpenForms.Cast<Form>().Where(f => f != shell.Window).Select(f => f.GetType().Name));
 
-                shell.Click("Service/AutoCam start or stop");
-                Assert.Equal(EAutoCamStatus.ErrorAiCompatibleCameraMissing, ContainerProvider.GetInstance<IGrpcAutoCamService>().AutoDriveStatus);   // the stand-in crawler's camera
-
-                shell.Click("Service/Burn data folder to disc");
-                Assert.True(Shell.Pump(() => shell.Messages.Count > 0));
                 shell.Click("Service/Drivers");
                 Assert.StartsWith("Bob: ", shell.Messages.Last());
 

@@ -1,5 +1,5 @@
 // Stands in for the VoIP audio device of the driver layer (IAudioVoIpDevice, the intercom between control
-// unit and a remote client): it keeps its settings and reports each change.
+// unit and a remote client): it keeps its settings and reports each change; its default peer is this machine.
 using System;
 using MIRAVEL.Hardware.Interface.Common;
 
@@ -12,7 +12,7 @@ namespace MIRAVEL.Devices.Stub
 
         public AudioVoIpDevice()
         {
-            IsAvailable = true; DefaultIpAdressOtherClient = m_IpAdressOtherClient = "192.168.0.2"; DefaultPort = 5004; Port = DefaultPort;
+            IsAvailable = true; DefaultIpAdressOtherClient = m_IpAdressOtherClient = "127.0.0.1"; DefaultPort = 5004; Port = DefaultPort;
         }
 
         public bool IsActive
