@@ -244,6 +244,12 @@ namespace MIRAVEL
             m_EventManager.UnregisterSubscriber(OnApplicationEvent, m_Answers.Keys.ToList());
             m_EventManager.ClientSynchronizeApplicationEvent -= OnClientSynchronizeApplicationEvent;
             SubscribeLittleHardwareButtonPanel(false);
+            // The touch panel runs on its own thread: it closes with the main window, before the window goes.
+            IBpControlFormCreator touchPanel = ContainerProvider.GetInstance<IBpControlFormCreator>();
+            if (touchPanel.IsVisible)
+            {
+                touchPanel.CloseForm();
+            }
             base.OnFormClosed(e);
         }
     }

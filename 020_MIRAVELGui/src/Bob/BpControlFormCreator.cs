@@ -134,8 +134,8 @@ namespace MIRAVEL.Gui.Bob
         }
 
         /// <summary>
-        /// Runs the window as a modal dialog on a task thread; ShowDialog blocks that thread until
-        /// the window closes.
+        /// Runs the window in its own message loop on a task thread, which it blocks until the window
+        /// closes. Not as a modal dialog: under Mono that disables every form, the main window too.
         /// </summary>
         public void CreateAndShowTheFormInThread()
         {
@@ -155,10 +155,10 @@ namespace MIRAVEL.Gui.Bob
 
                 //Aktionsbedarf vor Anzeige des Gerätebediens TouchPanels.
                 m_ViewBpControlForm.TouchPanelFormLoad += m_ViewBpControlForm_TouchPanelFormLoad;
-                        // Must be set before ShowDialog so the window opens on the chosen monitor.
+                        // Must be set before the window is shown so it opens on the chosen monitor.
                         m_ViewBpControlForm.ShowingOnScreen = Monitor;
 
-                m_ViewBpControlForm.ShowDialog();
+                Application.Run((Form)m_ViewBpControlForm);
                     }));
         }
 
