@@ -45,6 +45,7 @@ namespace MIRAVEL.Tests.App
                 foreach (Form form in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
                     Dialogs.Add(form.GetType().Name);
+                    DialogOpen?.Invoke(form);
                     form.Close();
                 }
             };
@@ -53,6 +54,9 @@ namespace MIRAVEL.Tests.App
         }
 
         public KIASApplication Application { get; }
+
+        /// <summary>Raised with each dialog the timer finds open, before it closes it.</summary>
+        public event Action<Form> DialogOpen;
 
         /// <summary>The start on a fresh container and configuration context (they cache what they handed out).</summary>
         public static KIASApplication Start()

@@ -223,6 +223,16 @@ namespace DevExpress.XtraEditors
             base.OnPaint(e);
         }
 
+        /// <summary>An image beside the text widens (or heightens) the label by the image and its gap.</summary>
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            var size = base.GetPreferredSize(proposedSize);
+            if (Image == null || ImageAlignToText == ImageAlignToText.None || string.IsNullOrEmpty(Text)) return size;
+            var gap = IndentBetweenImageAndText > 0 ? IndentBetweenImageAndText : 3;
+            var beside = ImageAlignToText.ToString().StartsWith("Left") || ImageAlignToText.ToString().StartsWith("Right");
+            return beside ? new Size(size.Width + Image.Width + gap, Math.Max(size.Height, Image.Height)) : new Size(Math.Max(size.Width, Image.Width), size.Height + Image.Height + gap);
+        }
+
         static TextFormatFlags ToFlags(ContentAlignment a)
         {
             var i = (int)Math.Log((int)a, 2);

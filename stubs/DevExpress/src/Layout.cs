@@ -1,5 +1,6 @@
 // Stands in for the commercial UI suite (DevExpress.XtraLayout): a layout control that places its items'
-// controls by their designed bounds (scaled to its size), draws their captions and honours Visibility.
+// controls by their designed bounds (stretched to its size, scrolled where it is shorter), draws their captions
+// and honours Visibility.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -107,6 +108,7 @@ namespace DevExpress.XtraLayout
             set
             {
                 control = value;
+                if (value != null && HiddenUp) value.Visible = false;
                 var o = Owner;
                 if (value != null && o != null && value.Parent != o) o.Controls.Add(value);
                 if (value != null && AutoPlaced) Parent?.PlaceAuto(this);
@@ -194,12 +196,12 @@ namespace DevExpress.XtraLayout
     public class TabbedControlGroup : LayoutControlGroup { public LayoutControlGroup SelectedTabPage { get; set; } public int SelectedTabPageIndex { get; set; } }
 
     /// <summary>Places the controls of its items (Root) and draws the item captions.</summary>
-    public class LayoutControl : Control, ISupportInitialize, IStyleController
+    public class LayoutControl : ScrollableControl, ISupportInitialize, IStyleController
     {
         LayoutControlGroup root; int update;
         readonly List<(string text, Rectangle r, AppearanceObject a)> captions = new List<(string, Rectangle, AppearanceObject)>();
         readonly List<(LayoutControlGroup g, Rectangle r)> frames = new List<(LayoutControlGroup, Rectangle)>();
-        public LayoutControl() { SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint, true); Root = new LayoutControlGroup { Name = "Root", TextVisible = false, GroupBordersVisible = false }; }
+        public LayoutControl() { AutoScroll = true; SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint, true); Root = new LayoutControlGroup { Name = "Root", TextVisible = false, GroupBordersVisible = false }; }
         public LayoutControlGroup Root { get => root; set { root = value; if (value != null) { value.OwnerControl = this; foreach (var i in value.AllItems()) Adopt(i); } Relayout(); } }
         public IEnumerable<BaseLayoutItem> Items => root.AllItems();
         public OptionsFocus OptionsFocus { get; } = new OptionsFocus();
@@ -242,9 +244,15 @@ namespace DevExpress.XtraLayout
             if (root == null || update > 0) return;
             captions.Clear(); frames.Clear();
             var ext = Extent(root);
-            float sx = ext.Width > 0 ? (float)ClientSize.Width / Math.Max(ext.Width, 1) : 1, sy = ext.Height > 0 ? (float)ClientSize.Height / Math.Max(ext.Height, 1) : 1;
-            if (root.GroupBordersVisible || root.Indents) { sx = (float)(ClientSize.Width - root.Padding.Width) / Math.Max(1, ext.Width); sy = (float)(ClientSize.Height - root.Padding.Height) / Math.Max(1, ext.Height); }
-            Arrange(root, ClientRectangle, sx, sy, true);
+            // The items take the control's width and at least its height; where the control is shorter than they are,
+            // it scrolls them.
+            var need = GetPreferredSize(Size.Empty);
+            var min = new Size(0, need.Height > ClientSize.Height ? need.Height : 0);
+            if (AutoScrollMinSize != min) AutoScrollMinSize = min;
+            var area = new Rectangle(0, 0, Width - (min.Height > 0 ? SystemInformation.VerticalScrollBarWidth : 0), Math.Max(ClientSize.Height, need.Height));
+            var pad = root.GroupBordersVisible || root.Indents ? root.Padding : Utils.Padding.Empty;
+            float sx = ext.Width > 0 ? (float)(area.Width - pad.Width) / ext.Width : 1, sy = ext.Height > 0 ? (float)(area.Height - pad.Height) / ext.Height : 1;
+            Arrange(root, area, sx, sy, true);
             Invalidate();
         }
 
@@ -272,6 +280,8 @@ namespace DevExpress.XtraLayout
                 {
                     var font = item.AppearanceItemCaption.Options.UseFont ? item.AppearanceItemCaption.Font : Font;
                     var ts = item.TextSize.Width > 0 ? item.TextSize : TextRenderer.MeasureText(item.Text, font);
+                    // A caption beside an item's control takes at most half the item, one above or below it at most half its height.
+                    if (ci.Control != null) ts = new Size(Math.Min(ts.Width, client.Width / 2), Math.Min(ts.Height, client.Height / 2));
                     var d = item.TextToControlDistance;
                     Rectangle tr;
                     if (item.TextLocation == Locations.Top) { tr = new Rectangle(client.X, client.Y, client.Width, ts.Height); client.Y += ts.Height + d; client.Height -= ts.Height + d; }
@@ -284,6 +294,7 @@ namespace DevExpress.XtraLayout
                 if (c == null) continue;
                 if (item.SizeConstraintsType == SizeConstraintsType.Custom && item.MaxSize.Width > 0) client.Width = Math.Min(client.Width, item.MaxSize.Width - ip.Width);
                 if (item.SizeConstraintsType == SizeConstraintsType.Custom && item.MaxSize.Height > 0) client.Height = Math.Min(client.Height, item.MaxSize.Height - ip.Height);
+                client.Offset(AutoScrollPosition);
                 c.Bounds = client;
             }
         }
@@ -291,6 +302,7 @@ namespace DevExpress.XtraLayout
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
+            e.Graphics.TranslateTransform(AutoScrollPosition.X, AutoScrollPosition.Y);
             foreach (var (g, r) in frames)
             {
                 var frame = new Rectangle(r.X, r.Y, r.Width - 1, r.Height - 1);
@@ -312,8 +324,11 @@ namespace DevExpress.XtraLayout
         protected override void OnMouseClick(MouseEventArgs e)
         {
             base.OnMouseClick(e);
+            var p = new Point(e.X - AutoScrollPosition.X, e.Y - AutoScrollPosition.Y);
             foreach (var (text, r, a) in captions)
-                if (r.Contains(e.Location)) Items.FirstOrDefault(i => i.Text == text)?.RaiseClick();
+                if (r.Contains(p)) Items.FirstOrDefault(i => i.Text == text)?.RaiseClick();
         }
+
+        protected override void OnScroll(ScrollEventArgs se) { base.OnScroll(se); Invalidate(); }
     }
 }

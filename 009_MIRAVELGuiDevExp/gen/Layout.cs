@@ -1,0 +1,701 @@
+// Writes into 009's .resx files the layout values its designer code looks up through
+// ComponentResourceManager.ApplyResources (Location, Size, Dock, Text, ...): for each view named on the command
+// line it walks InitializeComponent's control tree in Controls.Add order and places each container's controls
+// side by side, rows wrapping at the view's width; a container's only control fills it; a view's own
+// user controls are laid out from their own designer code first. Texts that name a control's purpose show the
+// control's name. Values the designer code sets itself are left out. See regenerate.sh.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+
+static class Layout
+{
+    const int Gap = 6;
+    const int PageWidth = 320, FormWidth = 560;
+
+    /// <summary>
+    /// What the designer code does not tell: controls the view's own code docks, sizes or shows over another
+    /// (Class.control: Prop=value;...), and rows that must keep an order the code relies on (Order=a,b,...).
+    /// </summary>
+    static readonly Dictionary<string, string> Hints = new Dictionary<string, string>
+    {
+        // the page host: the view panel shows the page; the code sizes and moves the sliding panels
+        ["ucScrollablePagesControl.PnlView"] = "Dock=Fill",
+        ["ucScrollablePagesControl.PnlScrollContainer"] = "Skip=1",
+        ["ScrollablePageContainer.PageHeader"] = "Dock=Top",
+        ["ScrollablePageContainer.PnlPage"] = "Dock=Fill",
+        ["ScrollablePageHeader.this"] = "Row=1;Order=BtnScrollLeft,LblHeader,BtnScrollRight,BtnClose",
+        ["ScrollablePageHeader.LblHeader"] = "Height=28",
+        ["ScrollablePageHeader.BtnScrollRight"] = "Anchor=Top, Right",
+        ["ScrollablePageHeader.BtnClose"] = "Anchor=Top, Right",
+        // the toolbox editors: the code docks the edit panel right of the label (whose bounds the parent's
+        // designer code gives), the keyboard button and check box left and the message icon right of the field
+        ["DXEditorBaseBase.this"] = "Size=240,22",
+        ["DXEditorBaseBase.panelControl2"] = "Dock=None;Size=120,22",
+        ["DXEditorBaseBase.panelEditControl"] = "Dock=Fill",
+        ["DXEditorBaseBase.buttonVirtualKeyboard"] = "Dock=Left;Size=20,22",
+        ["DXEditorBaseBase.messageIcon"] = "Dock=Right;Size=16,22",
+        ["DXEditorBaseBase.cbCheckIt"] = "Dock=Left;Size=20,22",
+        ["DXEditorBaseBase.label"] = "Skip=1",
+        // the check box sizes itself up to its label's right edge: the label follows the box
+        ["ucCheckBox.this"] = "Order=checkEdit1,labelControl1;Pad=0",
+        ["ucCheckBox.checkEdit1"] = "Size=18,17",
+        // the handle moves over the full height beside the bar
+        ["ucMiravelTrackbar.ucCriticalProgressBar1"] = "Size=24,120",
+        // the tractor page sizes its panels to the bottom of the tempomat label (or the rear camera box) and of
+        // the extension (or the ATC box below it)
+        ["ucConfigTraktor.groupControlDriveBack"] = "Order=ucCheckBoxTempomatOffAuto,tempomatAutoOffLCValue_SimpleTextEdit,tempomatOffAtXm_labelControl,ucCheckBoxRearCameraAutomatic",
+        ["ucConfigTraktor.groupControlLisyDriveBack"] = "Order=ucCheckBoxLisyTempomatOffAuto,tempomatLisyAutoOffLCValue_SimpleTextEdit,labelControl1",
+        ["ucConfigTraktor.panelTractorSettings"] = "Order=labelControlTraktor,pictureBoxTraktorOberteil,pictureBoxTraktorUnterteil,pictureBoxTraktorVorsatz,labelControlLisyCamera,labelControlLisyCameraName,labelControlKamera,pictureBoxRearCamera,cameraSpeedometer1,labelControl4,labelControl5,labelControl6,buttonCalibrateTraktor,ucTractorExtension1,checkEditATCTraktor",
+        // the code puts the configuration grid into the empty panel
+        ["MIRAVELConfigurationDialog.panelControl1"] = "Size=560,320",
+        // the overlay page sets the general group's height itself (202 with the Lisy button)
+        ["ucEdeMIRAVEL7SecondLevelConfig.GeneralGroupControl"] = "Height=202",
+        // the speedometer's bars stand on y = 36 or hang from y = 5, 31 px for 100 %, left bars at x = 7
+        ["CameraSpeedometer.this"] = "Own=1;Size=110,60",
+        // the camera button's text fills the space right of the button (CameraButton's size)
+        ["CameraButtonWithText.this"] = "Own=1;Size=110,80",
+        ["CameraSpeedometer.panelControlStromRechts"] = "Location=98,36;Size=5,0",
+        ["CameraSpeedometer.panelControlStromLinks"] = "Location=7,36;Size=5,0",
+        ["CameraSpeedometer.panelControl2"] = "Location=93,36;Size=5,0",
+        ["CameraSpeedometer.panelControl1"] = "Location=12,36;Size=5,0",
+        ["CameraSpeedometer.labelControl1"] = "Location=22,5;Size=66,31;AutoSize=False",
+    };
+
+    static Dictionary<string, string> Hint(Designer aD, string aExpr) =>
+        Hints.TryGetValue(aD.Type.Name + "." + aExpr, out string h)
+            ? h.Split(';').Select(p => p.Split(new[] { '=' }, 2)).ToDictionary(p => p[0], p => p[1])
+            : new Dictionary<string, string>();
+
+    static Assembly s_Views;
+    static string s_Src;
+    static string[] s_Files;
+    static readonly Dictionary<Type, Size> s_Natural = new Dictionary<Type, Size>();
+    static readonly HashSet<Type> s_Busy = new HashSet<Type>();
+    static bool s_Print;
+    static readonly HashSet<Type> s_Roots = new HashSet<Type>();
+
+    static int Main(string[] aArgs)
+    {
+        s_Src = aArgs[0];
+        s_Views = Assembly.LoadFrom(aArgs[1]);
+        s_Files = Directory.GetFiles(s_Src, "*.cs", SearchOption.AllDirectories);
+        s_Print = aArgs.Contains("-print");
+        foreach (string name in aArgs.Skip(2).Where(a => a != "-print"))
+        {
+            s_Roots.Add(s_Views.GetType(name, true));
+        }
+        foreach (Type type in s_Roots.ToList())
+        {
+            Generate(type);
+        }
+        return 0;
+    }
+
+    // ---------------------------------------------------------------------------------------------------------
+    // The designer code of one class
+
+    sealed class Designer
+    {
+        public Type Type;
+        public string Resx;
+        public readonly Dictionary<string, List<string>> Kids = new Dictionary<string, List<string>>();
+        public readonly Dictionary<string, string> ResName = new Dictionary<string, string>();
+        public readonly Dictionary<string, string> Set = new Dictionary<string, string>();      // "x.Prop" -> value code
+        public readonly HashSet<string> LookedUp = new HashSet<string>();                         // keys read by GetObject/GetString
+        public readonly Dictionary<string, List<string>> Items = new Dictionary<string, List<string>>();
+        public readonly Dictionary<string, string> ItemControl = new Dictionary<string, string>();
+        public readonly Dictionary<string, string> Values = new Dictionary<string, string>();   // resx strings
+        public readonly Dictionary<string, Placed> Out = new Dictionary<string, Placed>();
+        public readonly List<(string Key, string Type, string Value)> Extra = new List<(string, string, string)>();
+        public string Code;
+
+        /// <summary>Whether the view's own code sets the property (outside InitializeComponent).</summary>
+        public bool CodeSets(string aExpr, string aProp) => Regex.IsMatch(Code, @"\b" + Regex.Escape(aExpr) + @"\." + aProp + @"\s*=[^=]");
+
+        /// <summary>Whether the view's own code reads the control's size (to size something after it).</summary>
+        public bool CodeMeasures(string aExpr) => Regex.IsMatch(Code, @"\b" + Regex.Escape(aExpr) + @"\.(Width|Height|Right|Bottom|Size)\b(?!\s*=[^=])");
+
+        /// <summary>Whether the view's own code names the control (outside InitializeComponent).</summary>
+        public bool CodeUses(string aExpr) => Regex.IsMatch(Regex.Replace(Code, @"(private|protected|public|internal)[\w. ]*\s" + Regex.Escape(aExpr) + @"\s*;", ""), @"\b" + Regex.Escape(aExpr) + @"\b");
+    }
+
+    sealed class Placed
+    {
+        public Point Location;
+        public Size Size;
+        public DockStyle Dock;
+        public string Anchor;
+        public string Parent;
+        public bool Hinted;
+        public bool Managed;
+        public bool Fill => Dock == DockStyle.Fill;
+    }
+
+    static Designer Read(Type aType)
+    {
+        var marker = new Regex(@"ComponentResourceManager\(typeof\(([\w.]+\.)?" + aType.Name + @"\)\)");
+        string file = s_Files.FirstOrDefault(f => marker.IsMatch(File.ReadAllText(f)) && Regex.IsMatch(File.ReadAllText(f), @"\bclass\s+" + aType.Name + @"\b"));
+        string resx = Directory.GetFiles(s_Src, aType.FullName + ".resx", SearchOption.AllDirectories).FirstOrDefault();
+        if (file == null || resx == null)
+        {
+            return null;
+        }
+        string text = File.ReadAllText(file);
+        int start = text.IndexOf("void InitializeComponent()", StringComparison.Ordinal);
+        int open = text.IndexOf('{', start), depth = 0, end = open;
+        for (; end < text.Length; end++)
+        {
+            if (text[end] == '{') depth++;
+            else if (text[end] == '}' && --depth == 0) break;
+        }
+        string body = Regex.Replace(text.Substring(open + 1, end - open - 1), @"//[^\n]*", "");
+        var d = new Designer { Type = aType, Resx = resx };
+        d.Code = string.Concat(s_Files.Where(f => Regex.IsMatch(File.ReadAllText(f), @"\bclass\s+" + aType.Name + @"\b")).Select(f => File.ReadAllText(f))).Replace(body, "");
+        foreach (Match m in Regex.Matches(File.ReadAllText(resx), "<data name=\"([^\"]+)\"[^>]*>\\s*<value>([^<]*)</value>"))
+        {
+            d.Values[m.Groups[1].Value] = System.Net.WebUtility.HtmlDecode(m.Groups[2].Value);
+        }
+        foreach (string raw in Statements(body))
+        {
+            string s = Regex.Replace(Regex.Replace(raw, @"\s+", " ").Trim(), @"\bthis\.", "");
+            Match m;
+            foreach (Match k in Regex.Matches(s, "resources\\.Get(?:Object|String)\\(\"([^\"]+)\"\\)"))
+            {
+                d.LookedUp.Add(k.Groups[1].Value);
+            }
+            if ((m = Regex.Match(s, @"^(?:([\w.]+)\.)?Controls\.Add\((\w+)\)$")).Success)
+            {
+                Kids(d, m.Groups[1].Success ? m.Groups[1].Value : "this").Add(m.Groups[2].Value);
+            }
+            else if ((m = Regex.Match(s, @"^(?:([\w.]+)\.)?(?:Controls|TabPages)\.AddRange\(new [\w.]+\[\] ?\{([^}]*)\}\)$")).Success)
+            {
+                Kids(d, m.Groups[1].Success ? m.Groups[1].Value : "this").AddRange(List(m.Groups[2].Value));
+            }
+            else if ((m = Regex.Match(s, @"^(\w+)\.TabPages\.Add\((\w+)\)$")).Success)
+            {
+                Kids(d, m.Groups[1].Value).Add(m.Groups[2].Value);
+            }
+            else if ((m = Regex.Match(s, "^resources\\.ApplyResources\\(([\\w.]+), \"([^\"]+)\"\\)$")).Success)
+            {
+                d.ResName[m.Groups[1].Value] = m.Groups[2].Value;
+            }
+            else if ((m = Regex.Match(s, @"^(\w+)\.Items\.AddRange\(new [\w.]*BaseLayoutItem\[\] ?\{([^}]*)\}\)$")).Success)
+            {
+                d.Items[m.Groups[1].Value] = List(m.Groups[2].Value);
+            }
+            else if ((m = Regex.Match(s, @"^(\w+)\.Control = (\w+)$")).Success)
+            {
+                d.ItemControl[m.Groups[1].Value] = m.Groups[2].Value;
+                d.Set[s.Split('=')[0].Trim()] = m.Groups[2].Value;
+            }
+            else if ((m = Regex.Match(s, @"^([\w.]+) = (.+)$")).Success && !m.Groups[2].Value.Contains("resources.Get"))
+            {
+                string target = m.Groups[1].Value.Contains('.') ? m.Groups[1].Value : "this." + m.Groups[1].Value;
+                d.Set[target] = m.Groups[2].Value;
+            }
+        }
+        return d;
+    }
+
+    static IEnumerable<string> Statements(string aBody)
+    {
+        var sb = new StringBuilder();
+        bool quoted = false;
+        foreach (char c in aBody)
+        {
+            if (c == '"') quoted = !quoted;
+            if (c == ';' && !quoted)
+            {
+                yield return sb.ToString();
+                sb.Clear();
+            }
+            else sb.Append(c);
+        }
+    }
+
+    static List<string> Kids(Designer aD, string aParent)
+    {
+        if (!aD.Kids.TryGetValue(aParent, out List<string> list)) aD.Kids[aParent] = list = new List<string>();
+        return list;
+    }
+
+    static List<string> List(string aItems) => aItems.Split(',').Select(i => i.Trim()).Where(i => i.Length > 0).ToList();
+
+    /// <summary>The type of a field (or a property path such as split.Panel1) of the designed class.</summary>
+    static Type TypeOf(Designer aD, string aExpr)
+    {
+        Type t = aD.Type;
+        if (aExpr == "this") return t;
+        foreach (string part in aExpr.Split('.'))
+        {
+            Type next = null;
+            for (Type b = t; b != null && next == null; b = b.BaseType)
+            {
+                next = b.GetField(part, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly)?.FieldType
+                       ?? b.GetProperty(part, BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly)?.PropertyType;
+            }
+            if (next == null) return typeof(Control);
+            t = next;
+        }
+        return t;
+    }
+
+    static bool Is(Type aType, string aName)
+    {
+        for (Type b = aType; b != null; b = b.BaseType)
+        {
+            if (b.FullName == aName || b.Name == aName) return true;
+        }
+        return false;
+    }
+
+    // ---------------------------------------------------------------------------------------------------------
+    // Placing
+
+    static Size Generate(Type aType)
+    {
+        if (s_Natural.TryGetValue(aType, out Size known)) return known;
+        if (!s_Busy.Add(aType)) return new Size(100, 23);
+        // A base class with designer code of its own runs first and lays out its own controls.
+        Size inherited = aType.BaseType != null && aType.BaseType.Assembly == s_Views && Read(aType.BaseType) != null ? Generate(aType.BaseType) : Size.Empty;
+        Designer d = Read(aType);
+        if (d == null)
+        {
+            return s_Natural[aType] = inherited.IsEmpty ? new Size(100, 23) : inherited;
+        }
+        if (ByHand(d) && !Hint(d, "this").ContainsKey("Own"))
+        {
+            // Laid out by hand (the touch panel's controls): kept, its size as its .resx gives it.
+            return s_Natural[aType] = d.Values.ContainsKey("$this.Size") ? ParseSize("(" + d.Values["$this.Size"] + ")") : inherited.IsEmpty ? new Size(110, 80) : inherited;
+        }
+        bool form = typeof(Form).IsAssignableFrom(aType);
+        Size size = Measure(d, "this", form ? FormWidth : PageWidth);
+        if (!d.Kids.ContainsKey("this") && !inherited.IsEmpty) size = inherited;
+        else if (!form && s_Roots.Contains(aType) && d.Kids.ContainsKey("this"))
+        {
+            // A page fills its host: its rows are as wide as the page.
+            d.Out["this"] = new Placed { Size = size };
+            Stretch(d, "this", PageWidth);
+            size = d.Out["this"].Size;
+        }
+        s_Natural[aType] = size;
+        // A base class that adds no controls (the forms' base) has nothing to lay out.
+        if (d.Kids.Count > 0 || s_Roots.Contains(aType)) Write(d, size, form);
+        if (s_Print) Print(d, "this", 0);
+        return size;
+    }
+
+    const string Marker = "  <!-- Layout values: 009_MIRAVELGuiDevExp/gen/regenerate.sh -->";
+
+    static bool ByHand(Designer aD) =>
+        !File.ReadAllText(aD.Resx).Contains(Marker.Trim()) &&
+        aD.ResName.Values.Any(n => new[] { "Location", "Size", "Dock", "ClientSize" }.Any(p => aD.Values.ContainsKey(n + "." + p) && !aD.LookedUp.Contains(n + "." + p)));
+
+    struct Insets
+    {
+        public int Left, Top, Right, Bottom;
+        public Insets(int aAll, int aTop) { Left = Right = Bottom = aAll; Top = aTop; }
+        public int Width => Left + Right;
+        public int Height => Top + Bottom;
+    }
+
+    static Insets InsetsOf(Designer aD, string aExpr, Type aType)
+    {
+        if (Hint(aD, aExpr).TryGetValue("Pad", out string pad)) return new Insets(int.Parse(pad), int.Parse(pad));
+        if (Is(aType, "GroupBox")) return new Insets(6, 24);
+        bool noBorder = aD.Set.TryGetValue(aExpr + ".BorderStyle", out string b) && b.Contains("NoBorder");
+        if (Is(aType, "PanelControl") && !noBorder) return new Insets(6, 6);
+        return new Insets(4, 4);
+    }
+
+    static bool IsContainer(Designer aD, string aExpr, Type aType) =>
+        aD.Kids.ContainsKey(aExpr) && !Is(aType, "LayoutControl") && !Is(aType, "SplitContainer") && !Is(aType, "TabControl");
+
+    /// <summary>
+    /// The size a control needs, no wider than aLimit (its content's width); places its children: a container's
+    /// only child fills it, else its children go side by side in Controls.Add order, rows wrapping at the limit,
+    /// containers and wide controls in rows of their own, as wide as their parent's content.
+    /// </summary>
+    static Size Measure(Designer aD, string aExpr, int aLimit)
+    {
+        Type type = TypeOf(aD, aExpr);
+        Dictionary<string, string> hint = Hint(aD, aExpr);
+        if (hint.TryGetValue("Size", out string fixedSize))
+        {
+            if (aD.Kids.ContainsKey(aExpr)) Place(aD, aExpr, type, aLimit);
+            return ParseSize("(" + fixedSize + ")");
+        }
+        if (aExpr != "this" && Is(type, "DXEditorBaseBase") && aD.LookedUp.Contains(aExpr + ".LabelControl.Size"))
+        {
+            return MeasureEditor(aD, aExpr, type, aLimit);
+        }
+        if (aExpr != "this" && Is(type, "ucCheckBox"))
+        {
+            // The check box widens itself to its label (the text given here) and 10 px beyond.
+            Size box = Generate(type);
+            int own = Text("labelControl1").Width + 6;
+            return new Size(box.Width - own + Text(aD.ResName.TryGetValue(aExpr, out string n) ? n : aExpr).Width + 18, Math.Max(box.Height, 20));
+        }
+        if (aExpr != "this" && type.Assembly == s_Views && !IsContainer(aD, aExpr, type) && HasDesigner(type))
+        {
+            return Generate(type);
+        }
+        if (Is(type, "TabControl")) return MeasureTabs(aD, aExpr, aLimit);
+        if (Is(type, "SplitContainer")) return MeasureSplit(aD, aExpr, aLimit);
+        if (Is(type, "LayoutControl")) return MeasureLayout(aD, aExpr, aLimit);
+        if (!aD.Kids.ContainsKey(aExpr))
+        {
+            Size leaf = LeafSize(aD, aExpr, type, aLimit);
+            return hint.TryGetValue("Height", out string h) ? new Size(leaf.Width, int.Parse(h)) : leaf;
+        }
+        Size placed = Place(aD, aExpr, type, aLimit);
+        return hint.TryGetValue("Height", out string height) ? new Size(placed.Width, Math.Max(placed.Height, int.Parse(height))) : placed;
+    }
+
+    /// <summary>Places a container's children; the size they need.</summary>
+    static Size Place(Designer aD, string aExpr, Type aType, int aLimit)
+    {
+        Insets ins = InsetsOf(aD, aExpr, aType);
+        int limit = aLimit - ins.Width;
+        var kids = new List<string>();
+        IEnumerable<string> order = Hint(aD, aExpr).TryGetValue("Order", out string o) ? o.Split(',').ToList() : aD.Kids[aExpr];
+        foreach (string kid in order)
+        {
+            Dictionary<string, string> h = Hint(aD, kid);
+            // the bar manager's dock strips stay empty: no bar is docked
+            if (h.ContainsKey("Skip") || Is(TypeOf(aD, kid), "BarDockControl")) continue;
+            if (Is(TypeOf(aD, kid), "PopupControlContainer"))
+            {
+                // a drop-down's content: shown in its own size when it drops down, not in the row
+                aD.Out[kid] = new Placed { Size = Measure(aD, kid, limit) };
+                continue;
+            }
+            if (!h.ContainsKey("Dock") && !h.ContainsKey("Location"))
+            {
+                kids.Add(kid);
+                continue;
+            }
+            Size s = Measure(aD, kid, limit);
+            aD.Out[kid] = new Placed
+            {
+                Dock = h.TryGetValue("Dock", out string dock) ? (DockStyle)Enum.Parse(typeof(DockStyle), dock) : DockStyle.None,
+                Location = h.TryGetValue("Location", out string l) ? (Point)ParseSize("(" + l + ")") : Point.Empty,
+                Size = s,
+                Hinted = true,
+                Parent = aExpr,
+            };
+        }
+        if (kids.Count > 1 && kids.All(k => IsPanel(TypeOf(aD, k))) && !Hint(aD, aExpr).ContainsKey("Order"))
+        {
+            // Panels and groups stacked on each other are docked to the top: the last added above the others, each
+            // following the one above when the view's code shows, hides or resizes it.
+            var sizes = kids.ToDictionary(k => k, k => Measure(aD, k, limit));
+            int width = sizes.Values.Max(v => v.Width), top = ins.Top;
+            foreach (string kid in Enumerable.Reverse(kids))
+            {
+                aD.Out[kid] = new Placed { Dock = DockStyle.Top, Location = new Point(ins.Left, top), Size = sizes[kid], Parent = aExpr };
+                Stretch(aD, kid, width);
+                top += sizes[kid].Height;
+            }
+            return new Size(width + ins.Width, top + ins.Bottom);
+        }
+        if (kids.Count == 1 && order.Count() == 1)
+        {
+            // In a scrolling container the only child keeps its height and the container scrolls it.
+            Size one = Measure(aD, kids[0], limit);
+            aD.Out[kids[0]] = new Placed { Dock = Is(aType, "XtraScrollableControl") ? DockStyle.Top : DockStyle.Fill, Size = one, Parent = aExpr };
+            return new Size(one.Width + ins.Width, one.Height + ins.Height);
+        }
+        int x = 0, y = 0, row = 0, right = 0;
+        foreach (string kid in kids)
+        {
+            Size s = Measure(aD, kid, limit);
+            bool full = FullRow(aD, kid);
+            if (x > 0 && (full || x + s.Width > limit) && !Hint(aD, aExpr).ContainsKey("Row"))
+            {
+                x = 0;
+                y += row + Gap;
+                row = 0;
+            }
+            aD.Out[kid] = new Placed { Location = new Point(ins.Left + x, ins.Top + y), Size = s, Anchor = Hint(aD, kid).TryGetValue("Anchor", out string a) ? a : null };
+            x += s.Width + Gap;
+            row = Math.Max(row, s.Height);
+            right = Math.Max(right, x - Gap);
+            if (full) x = limit;
+        }
+        foreach (string kid in kids.Where(k => FullRow(aD, k)))
+        {
+            Stretch(aD, kid, right);
+        }
+        return new Size(right + ins.Width, y + row + ins.Height);
+    }
+
+    /// <summary>
+    /// An editor of the toolbox (DXEditorBaseBase) whose label the parent's designer code sizes: the label's
+    /// text, then the edit panel the editor docks at its right (EditControlWidth wide).
+    /// </summary>
+    static Size MeasureEditor(Designer aD, string aExpr, Type aType, int aLimit)
+    {
+        Generate(aType);
+        bool label = !(aD.Set.TryGetValue(aExpr + ".ShowLabelCaption", out string show) && show == "false");
+        int edit = aD.Set.TryGetValue(aExpr + ".EditControlWidth", out string w) ? int.Parse(w) : 120;
+        string text = aD.Values.TryGetValue(aExpr + ".LabelControl.Text", out string t) ? t : "";
+        int labelWidth = Math.Min(Math.Max(0, aLimit - edit - Gap), Text(text).Width + 6);
+        aD.Extra.Add((aExpr + ".LabelControl.Size", "System.Drawing.Size, System.Drawing", labelWidth + ", 20"));
+        // Without its label the editor ignores EditControlWidth and fills its own width.
+        return new Size(label ? labelWidth + Gap + edit : Math.Max(edit, 120), 22);
+    }
+
+    static bool IsPanel(Type aType) => (Is(aType, "Panel") || Is(aType, "GroupBox")) && !Is(aType, "XtraScrollableControl") && !Is(aType, "PopupControlContainer");
+
+    static bool HasDesigner(Type aType)
+    {
+        for (Type t = aType; t != null && t.Assembly == s_Views; t = t.BaseType)
+        {
+            if (Read(t) != null) return true;
+        }
+        return false;
+    }
+
+    static bool FullRow(Designer aD, string aExpr)
+    {
+        Type type = TypeOf(aD, aExpr);
+        return IsContainer(aD, aExpr, type) || Wide(type) || Is(type, "TabControl") || Is(type, "SplitContainer") || Is(type, "LayoutControl");
+    }
+
+    /// <summary>Widens a container (and the containers in its rows) to the width of its row.</summary>
+    static void Stretch(Designer aD, string aExpr, int aWidth)
+    {
+        Placed p = aD.Out[aExpr];
+        if (p.Size.Width >= aWidth && !p.Fill) return;
+        p.Size = new Size(Math.Max(aWidth, p.Size.Width), p.Size.Height);
+        Type type = TypeOf(aD, aExpr);
+        if (!IsContainer(aD, aExpr, type)) return;
+        Insets ins = InsetsOf(aD, aExpr, type);
+        foreach (string kid in aD.Kids[aExpr].Where(k => aD.Out.TryGetValue(k, out Placed q) && (q.Fill || !q.Hinted && FullRow(aD, k))))
+        {
+            Stretch(aD, kid, p.Size.Width - ins.Width);
+        }
+    }
+
+    static bool Wide(Type aType) => Is(aType, "GridControl") || Is(aType, "ChartControl") || Is(aType, "MemoEdit") || Is(aType, "DataGridView");
+
+    static Size MeasureTabs(Designer aD, string aExpr, int aWidth)
+    {
+        Size max = Size.Empty;
+        foreach (string page in aD.Kids.TryGetValue(aExpr, out List<string> pages) ? pages : new List<string>())
+        {
+            Size s = Measure(aD, page, aWidth - 8);
+            max = new Size(Math.Max(max.Width, s.Width), Math.Max(max.Height, s.Height));
+        }
+        // The tab control sizes its pages itself.
+        foreach (string page in pages ?? new List<string>())
+        {
+            aD.Out[page] = new Placed { Size = max, Managed = true };
+        }
+        return new Size(max.Width + 8, max.Height + 30);
+    }
+
+    static Size MeasureSplit(Designer aD, string aExpr, int aWidth)
+    {
+        bool vertical = aD.Set.TryGetValue(aExpr + ".Horizontal", out string h) && h == "false";
+        int position = aD.Set.TryGetValue(aExpr + ".SplitterPosition", out string p) ? int.Parse(p) : 0;
+        Size one = aD.Kids.ContainsKey(aExpr + ".Panel1") ? Measure(aD, aExpr + ".Panel1", vertical ? aWidth : aWidth / 2) : new Size(100, 100);
+        Size two = aD.Kids.ContainsKey(aExpr + ".Panel2") ? Measure(aD, aExpr + ".Panel2", vertical ? aWidth : aWidth / 2) : new Size(100, 100);
+        // The split container sizes its panels itself.
+        aD.Out[aExpr + ".Panel1"] = new Placed { Size = one, Managed = true };
+        aD.Out[aExpr + ".Panel2"] = new Placed { Size = two, Managed = true };
+        if (vertical)
+        {
+            return new Size(Math.Max(one.Width, two.Width), Math.Max(position, one.Height) + 6 + two.Height);
+        }
+        return new Size(Math.Max(position, one.Width) + 6 + two.Width, Math.Max(one.Height, two.Height));
+    }
+
+    static Size MeasureLayout(Designer aD, string aExpr, int aWidth)
+    {
+        string root = aD.Set.TryGetValue(aExpr + ".Root", out string r) ? r : aD.Set.Where(kv => kv.Key.EndsWith(".Name") && kv.Value == "\"Root\"").Select(kv => kv.Key.Substring(0, kv.Key.Length - 5)).FirstOrDefault();
+        Size size = root != null && aD.Set.TryGetValue(root + ".Size", out string s) ? ParseSize(s) : new Size(aWidth, 400);
+        // The layout places its controls by their items; the controls inside them are placed here, in the item's size.
+        foreach (var item in aD.ItemControl)
+        {
+            Type type = TypeOf(aD, item.Value);
+            Size space = aD.Set.TryGetValue(item.Key + ".Size", out string itemSize) ? ParseSize(itemSize) : new Size(size.Width, 24);
+            space = new Size(Math.Max(1, space.Width - 4), Math.Max(1, space.Height - 4));
+            if (IsContainer(aD, item.Value, type))
+            {
+                Place(aD, item.Value, type, space.Width);
+                aD.Out[item.Value] = new Placed { Size = space, Managed = true };
+            }
+            else if (Is(type, "DXEditorBaseBase") && aD.LookedUp.Contains(item.Value + ".LabelControl.Size"))
+            {
+                MeasureEditor(aD, item.Value, type, space.Width);
+            }
+        }
+        return size;
+    }
+
+    static Size ParseSize(string aCode)
+    {
+        Match m = Regex.Match(aCode, @"\((-?\d+), ?(-?\d+)\)");
+        return new Size(int.Parse(m.Groups[1].Value), int.Parse(m.Groups[2].Value));
+    }
+
+    static string Literal(string aCode) => aCode != null && aCode.StartsWith("\"") ? Regex.Unescape(aCode.Trim('"')) : null;
+
+    /// <summary>The text a control shows: the designer's own text, else its name.</summary>
+    static string TextOf(Designer aD, string aExpr) =>
+        Literal(aD.Set.TryGetValue(aExpr + ".Text", out string t) ? t : null) ?? (aD.ResName.TryGetValue(aExpr, out string n) ? n : aExpr);
+
+    static readonly Font s_Font = Control.DefaultFont;
+
+    static Size Text(string aText) => TextRenderer.MeasureText(aText, s_Font);
+
+    static Size LeafSize(Designer aD, string aExpr, Type aType, int aWidth)
+    {
+        if (Is(aType, "CheckEdit"))
+        {
+            string caption = aD.Values.TryGetValue(aExpr + ".Properties.Caption", out string c) ? c : Literal(aD.Set.TryGetValue(aExpr + ".Properties.Caption", out string l) ? l : null) ?? "";
+            return new Size(Math.Min(aWidth, Text(caption).Width + 28), 22);
+        }
+        if (Is(aType, "Label") || Is(aType, "LabelControl"))
+        {
+            Size t = Text(TextOf(aD, aExpr));
+            if (aD.CodeUses(aExpr)) t.Width = Math.Max(t.Width, 94);
+            return t.Width + 6 <= aWidth ? new Size(t.Width + 6, Math.Max(17, t.Height + 2)) : new Size(aWidth, (t.Height + 2) * ((t.Width + aWidth - 1) / aWidth));
+        }
+        if (Is(aType, "ButtonBase") || Is(aType, "SimpleButton"))
+        {
+            return new Size(Math.Min(aWidth, Math.Max(75, Text(TextOf(aD, aExpr)).Width + 24)), 28);
+        }
+        if (Is(aType, "CheckBox") || Is(aType, "RadioButton"))
+        {
+            return new Size(Math.Min(aWidth, Text(TextOf(aD, aExpr)).Width + 28), 24);
+        }
+        if (Wide(aType) || Is(aType, "ListBox") || Is(aType, "TreeView")) return new Size(aWidth, Is(aType, "MemoEdit") ? 80 : 200);
+        if (Is(aType, "PictureEdit") || Is(aType, "PictureBox")) return new Size(32, 32);
+        if (Is(aType, "ProgressBarControl") || Is(aType, "ProgressBar")) return new Size(Math.Min(aWidth, 150), 20);
+        if (Is(aType, "TrackBarControl") || Is(aType, "TrackBar")) return new Size(Math.Min(aWidth, 150), 45);
+        if (Is(aType, "RadioGroup")) return new Size(Math.Min(aWidth, 200), 24 * 3);
+        if (Is(aType, "ComboBoxEdit") || Is(aType, "LookUpEdit") || Is(aType, "ComboBox")) return new Size(Math.Min(aWidth, 180), 22);
+        if (Is(aType, "BaseEdit") || Is(aType, "UpDownBase") || Is(aType, "TextBoxBase") || Is(aType, "ComboBox")) return new Size(Math.Min(aWidth, 120), 22);
+        if (Is(aType, "Panel") || Is(aType, "GroupBox")) return new Size(aWidth, 8);
+        return new Size(Math.Min(aWidth, 100), 23);
+    }
+
+    // ---------------------------------------------------------------------------------------------------------
+    // Writing
+
+    static readonly string[] s_Props = { "Location", "Size", "ClientSize", "AutoScroll", "Dock", "Anchor", "AutoSize", "Text", "Caption", "CheckBoxText" };
+
+    static void Write(Designer aD, Size aSize, bool aForm)
+    {
+        var values = new List<(string Key, string Type, string Value)>();
+        foreach (var kv in aD.Out)
+        {
+            if (!aD.ResName.TryGetValue(kv.Key, out string name) || kv.Key == "this" || kv.Value.Managed) continue;
+            Placed p = kv.Value;
+            Rectangle bounds = new Rectangle(p.Location, p.Size);
+            if (p.Dock != DockStyle.None && p.Parent != null)
+            {
+                // Docked controls get the bounds their dock gives them too: a container that is never resized
+                // does not dock its children again.
+                Type pt = TypeOf(aD, p.Parent);
+                Size ps = p.Parent == "this" ? aSize : aD.Out[p.Parent].Size;
+                Rectangle area = Is(pt, "GroupBox") ? new Rectangle(2, 20, ps.Width - 4, ps.Height - 22)
+                               : Is(pt, "PanelControl") && InsetsOf(aD, p.Parent, pt).Left == 6 ? new Rectangle(2, 2, ps.Width - 4, ps.Height - 4)
+                               : new Rectangle(Point.Empty, ps);
+                bounds = p.Dock == DockStyle.Fill ? area
+                       : p.Dock == DockStyle.Top ? new Rectangle(area.X, p.Location.IsEmpty ? area.Y : p.Location.Y, area.Width, p.Size.Height)
+                       : p.Dock == DockStyle.Bottom ? new Rectangle(area.X, area.Bottom - p.Size.Height, area.Width, p.Size.Height)
+                       : p.Dock == DockStyle.Left ? new Rectangle(area.X, area.Y, p.Size.Width, area.Height)
+                       : p.Dock == DockStyle.Right ? new Rectangle(area.Right - p.Size.Width, area.Y, p.Size.Width, area.Height)
+                       : bounds;
+            }
+            if (p.Dock != DockStyle.None) Add(aD, values, kv.Key, name, "Dock", "System.Windows.Forms.DockStyle, System.Windows.Forms", p.Dock.ToString());
+            if (p.Anchor != null) Add(aD, values, kv.Key, name, "Anchor", "System.Windows.Forms.AnchorStyles, System.Windows.Forms", p.Anchor);
+            if (bounds.Location != Point.Empty) Add(aD, values, kv.Key, name, "Location", "System.Drawing.Point, System.Drawing", bounds.X + ", " + bounds.Y);
+            Add(aD, values, kv.Key, name, "Size", "System.Drawing.Size, System.Drawing", bounds.Width + ", " + bounds.Height);
+        }
+        foreach (var kv in aD.ResName)
+        {
+            Type type = TypeOf(aD, kv.Key);
+            string prop = TextProperty(type);
+            string text = Hint(aD, kv.Key).TryGetValue("Text", out string t) ? t : kv.Value;
+            if (prop != null && kv.Key != "this" && text != "-") Add(aD, values, kv.Key, kv.Value, prop, null, text);
+            if ((aD.CodeUses(kv.Key) && !aD.CodeMeasures(kv.Key) || Hint(aD, kv.Key).ContainsKey("AutoSize")) && (Is(type, "Label") || Is(type, "LabelControl")))
+            {
+                // The view's code writes the label (or shows and hides it): it keeps the size of its place, whatever the text.
+                Add(aD, values, kv.Key, kv.Value, "AutoSize", "System.Boolean, mscorlib", "False");
+            }
+        }
+        values.AddRange(aD.Extra);
+        if (aD.ResName.ContainsKey("this") && !aD.Set.ContainsKey("this.Size") && !aD.Set.ContainsKey("this.ClientSize"))
+        {
+            Add(aD, values, "this", "$this", aForm ? "ClientSize" : "Size", "System.Drawing.Size, System.Drawing", aSize.Width + ", " + aSize.Height);
+        }
+        if (aForm && aD.ResName.ContainsKey("this") && Is(aD.Type, "BaseForm"))
+        {
+            // A form that opens in its last size scrolls its content where it is smaller.
+            Add(aD, values, "this", "$this", "AutoScroll", "System.Boolean, mscorlib", "True");
+        }
+        if (aForm && aD.ResName.ContainsKey("this"))
+        {
+            Add(aD, values, "this", "$this", "Text", null, Literal(aD.Set.TryGetValue("this.Name", out string n) ? n : null) ?? aD.Type.Name);
+        }
+        Save(aD, values);
+    }
+
+    static string TextProperty(Type aType)
+    {
+        if (Is(aType, "GridColumn") || Is(aType, "TreeListColumn")) return "Caption";
+        if (Is(aType, "ucCheckBox")) return "CheckBoxText";
+        if (Is(aType, "Label") || Is(aType, "LabelControl") || Is(aType, "ButtonBase") || Is(aType, "SimpleButton") || Is(aType, "GroupBox") || Is(aType, "TabPage")) return "Text";
+        if (Is(aType, "LayoutControlGroup") || Is(aType, "LayoutControlItem")) return "Text";
+        return null;
+    }
+
+    static void Add(Designer aD, List<(string, string, string)> aValues, string aExpr, string aName, string aProp, string aType, string aValue)
+    {
+        if (aD.Set.ContainsKey(aExpr + "." + aProp)) return;
+        if (aProp == "Text" && (aD.Set.ContainsKey(aExpr + ".TextVisible") && aD.Set[aExpr + ".TextVisible"] == "false")) return;
+        aValues.Add((aName + "." + aProp, aType, aValue));
+    }
+
+    static void Save(Designer aD, List<(string Key, string Type, string Value)> aValues)
+    {
+        if (aValues.Count == 0) return;
+        string text = File.ReadAllText(aD.Resx);
+        // Values of an earlier run that are no longer written go, unless the designer code reads them itself;
+        // the others are rewritten in place.
+        var keys = new HashSet<string>(aValues.Select(v => v.Key));
+        var owned = new HashSet<string>(aD.ResName.Values.SelectMany(n => s_Props.Select(p => n + "." + p)).Where(k => !aD.LookedUp.Contains(k) && !keys.Contains(k)));
+        text = Regex.Replace(text, "  <data name=\"([^\"]+)\"[^\n]*</data>\r?\n", m => owned.Contains(m.Groups[1].Value) ? "" : m.Value);
+        var sb = new StringBuilder();
+        foreach (var v in aValues)
+        {
+            string value = v.Type == null ? System.Net.WebUtility.HtmlEncode(v.Value) : v.Value;
+            var existing = new Regex("(  <data name=\"" + Regex.Escape(v.Key) + "\"[^\n]*?<value>)[^<]*(</value></data>)");
+            if (existing.IsMatch(text)) text = existing.Replace(text, m => m.Groups[1].Value + value + m.Groups[2].Value);
+            else if (v.Type == null) sb.Append($"  <data name=\"{v.Key}\" xml:space=\"preserve\"><value>{value}</value></data>\n");
+            else sb.Append($"  <data name=\"{v.Key}\" type=\"{v.Type}\"><value>{value}</value></data>\n");
+        }
+        if (sb.Length > 0 && !text.Contains(Marker)) sb.Insert(0, Marker + "\n");
+        text = text.Replace("</root>", sb + "</root>");
+        File.WriteAllText(aD.Resx, text);
+    }
+
+    static void Print(Designer aD, string aExpr, int aDepth)
+    {
+        aD.Out.TryGetValue(aExpr, out Placed p);
+        Console.WriteLine($"{new string(' ', aDepth * 2)}{aExpr} : {TypeOf(aD, aExpr).Name} {(p == null ? "" : p.Fill ? "Fill" : p.Location + " " + p.Size)}");
+        if (aD.Kids.TryGetValue(aExpr, out List<string> kids)) foreach (string k in kids) Print(aD, k, aDepth + 1);
+    }
+}

@@ -1,0 +1,20 @@
+#!/bin/bash
+# Writes the layout values of the views the program's menu opens (and of the pages, dialogs and user controls
+# they hold) into their .resx files, from their designer code (texts are measured as the views draw them, so it
+# runs on a display, or under xvfb-run):
+#   dotnet build 009_MIRAVELGuiDevExp/009_MIRAVELGuiDevExp.csproj && bash 009_MIRAVELGuiDevExp/gen/regenerate.sh
+set -e
+G=$(cd "$(dirname "$0")" && pwd)
+T=$(mktemp -d)
+mcs -nowarn:618 -out:$T/layout.exe -r:System.Windows.Forms -r:System.Drawing $G/Layout.cs
+V=MIRAVEL.Gui.DevExp
+RUN=; [ -z "$DISPLAY" ] && RUN="xvfb-run -a"
+$RUN mono $T/layout.exe $G/../src $G/../bin/Debug/$V.dll "$@" \
+  $V.Common.ScrollablePagesControl.ucScrollablePagesControl $V.Common.ScrollablePagesControl.ScrollablePageContainer \
+  $V.Bob.ucConfigCameraControl $V.Ede.ucConfigTraktor $V.Bob.ucTempomatConfig $V.Bob.ucBp10ButtonPanel \
+  $V.Bob.VerifyJoystickCalibrationDlg $V.Milling.ucMillingNanoGator \
+  $V.Ede.ucEdeSecondLevelConfigContainer $V.Ede.Device.MIRAVEL79.ucEdeMIRAVEL7SecondLevelConfig $V.Common.MIRAVELConfigurationDialog \
+  $V.Measurement.ucMeasurementDiameter2Laser $V.Measurement.ucCalibration2LaserCamera \
+  $V.Console.ConsoleOutputForm $V.PerformanceMonitorForm \
+  $V.Hardware.ucHardwareConfig $V.Hardware.ucHardwareDetailContainer
+rm -rf $T
