@@ -57,6 +57,11 @@ static class Layout
         ["MIRAVELConfigurationDialog.panelControl1"] = "Size=560,320",
         // the overlay page sets the general group's height itself (202 with the Lisy button)
         ["ucEdeMIRAVEL7SecondLevelConfig.GeneralGroupControl"] = "Height=202",
+        // the overlay detail page's camera group: its code puts the rows 30 px apart under LC2 (65 px lower with the radio
+        // buttons between), the tilt prefix and field level with the tilt row, and sets the group's height (254 or 319)
+        ["ucEdeMIRAVEL7SecondLevelOverlays.CameraGroupControl"] = "Height=319;Order=LC1CheckBox,LC2CheckBox,radioButtonNurLC2,radioButtonLC1UndLC2,InclinationCheckBox,TemperatureCheckBox,AngleOfViewNumCheckBox,AngleOfViewGraphCheckBox,ExCheckBox,tiltPrefix_labelControl,tiltPrefix_textEdit",
+        ["ucEdeMIRAVEL7SecondLevelOverlays.tiltPrefix_labelControl"] = "Location=184,0;Size=48,17",
+        ["ucEdeMIRAVEL7SecondLevelOverlays.tiltPrefix_textEdit"] = "Location=234,0;Size=44,22",
         // the speedometer's bars stand on y = 36 or hang from y = 5, 31 px for 100 %, left bars at x = 7
         ["CameraSpeedometer.this"] = "Own=1;Size=110,60",
         // the camera button's text fills the space right of the button (CameraButton's size)

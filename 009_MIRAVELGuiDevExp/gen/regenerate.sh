@@ -11,9 +11,11 @@ V=MIRAVEL.Gui.DevExp
 RUN=; [ -z "$DISPLAY" ] && RUN="xvfb-run -a"
 $RUN mono $T/layout.exe $G/../src $G/../bin/Debug/$V.dll "$@" \
   $V.Common.ScrollablePagesControl.ucScrollablePagesControl $V.Common.ScrollablePagesControl.ScrollablePageContainer \
-  $V.Bob.ucConfigCameraControl $V.Ede.ucConfigTraktor $V.Bob.ucTempomatConfig $V.Bob.ucBp10ButtonPanel \
+  $V.Bob.ucConfigCameraControl $V.Ede.ucConfigTraktor $V.Ede.ucTraktorCalibration $V.Bob.ucTempomatConfig $V.Bob.ucBp10ButtonPanel \
   $V.Bob.VerifyJoystickCalibrationDlg $V.Milling.ucMillingNanoGator \
-  $V.Ede.ucEdeSecondLevelConfigContainer $V.Ede.Device.MIRAVEL79.ucEdeMIRAVEL7SecondLevelConfig $V.Common.MIRAVELConfigurationDialog \
+  $V.Ede.ucEdeSecondLevelConfigContainer $V.Ede.Device.MIRAVEL79.ucEdeMIRAVEL7SecondLevelConfig \
+  $V.Ede.Device.MIRAVEL79.ucEdeMIRAVEL7SecondLevelOverlays $V.Ede.Device.MIRAVEL79.ucEdeMIRAVEL7PositionSystemData \
+  $V.Ede.Device.MIRAVEL79.ucEdeMIRAVEL7PositionSystemDataTabPage $V.Common.MIRAVELConfigurationDialog \
   $V.Measurement.ucMeasurementDiameter2Laser $V.Measurement.ucCalibration2LaserCamera \
   $V.Console.ConsoleOutputForm $V.PerformanceMonitorForm \
   $V.Hardware.ucHardwareConfig $V.Hardware.ucHardwareDetailContainer
