@@ -25,7 +25,7 @@ namespace MIRAVEL.Gui.DevExp.Common.ScrollablePagesControl
     /// Das Schliessen inkl. Meldung an den Benutzer geschieht ebenfalls automatisiert.
     /// </summary>
     [ToolboxItem(false)]
-    public class ScrollablePageContainer : XtraUserControl, IScrollablePageContainer
+    public class ScrollablePageContainer : XtraUserControl, IScrollablePageContainer, IScrollablePageCloseable
     {
         #region Fields & variables
 

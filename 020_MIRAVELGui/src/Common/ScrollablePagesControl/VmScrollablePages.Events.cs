@@ -16,6 +16,17 @@ namespace MIRAVEL.Gui.Common.ScrollablePagesControl
             aPage.OnSlideLeftRequested += OnSlideLeftRequested;
             aPage.OnSlideRightRequested -= OnSlideRightRequested;
             aPage.OnSlideRightRequested += OnSlideRightRequested;
+            // the header's close button
+            if (aPage is IScrollablePageCloseable closeable)
+            {
+                closeable.CloseRequested -= OnCloseRequested;
+                closeable.CloseRequested += OnCloseRequested;
+            }
+        }
+
+        private void OnCloseRequested()
+        {
+            Controller?.PageCloseRequested();
         }
 
         private void OnCloseByKeyRequested(string aPageName)
