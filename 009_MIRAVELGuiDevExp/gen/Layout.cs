@@ -55,6 +55,8 @@ static class Layout
         ["ucConfigTraktor.panelTractorSettings"] = "Order=labelControlTraktor,pictureBoxTraktorOberteil,pictureBoxTraktorUnterteil,pictureBoxTraktorVorsatz,labelControlLisyCamera,labelControlLisyCameraName,labelControlKamera,pictureBoxRearCamera,cameraSpeedometer1,labelControl4,labelControl5,labelControl6,buttonCalibrateTraktor,ucTractorExtension1,checkEditATCTraktor",
         // the code puts the configuration grid into the empty panel
         ["MIRAVELConfigurationDialog.panelControl1"] = "Size=560,320",
+        // the code fills the BP10 buttons' drop-down with a button 46 px high for each of its 17 commands
+        ["ucBp10ButtonPanel.bp10_popupControlContainer"] = "Size=240,782",
         // the overlay page sets the general group's height itself (202 with the Lisy button)
         ["ucEdeMIRAVEL7SecondLevelConfig.GeneralGroupControl"] = "Height=202",
         // the overlay detail page's camera group: its code puts the rows 30 px apart under LC2 (65 px lower with the radio
@@ -116,6 +118,8 @@ static class Layout
         public readonly HashSet<string> LookedUp = new HashSet<string>();                         // keys read by GetObject/GetString
         public readonly Dictionary<string, List<string>> Items = new Dictionary<string, List<string>>();
         public readonly Dictionary<string, string> ItemControl = new Dictionary<string, string>();
+        public readonly List<string> Columns = new List<string>();
+        public readonly Dictionary<string, List<string>> RadioItems = new Dictionary<string, List<string>>();
         public readonly Dictionary<string, string> Values = new Dictionary<string, string>();   // resx strings
         public readonly Dictionary<string, Placed> Out = new Dictionary<string, Placed>();
         public readonly List<(string Key, string Type, string Value)> Extra = new List<(string, string, string)>();
@@ -190,6 +194,14 @@ static class Layout
             else if ((m = Regex.Match(s, "^resources\\.ApplyResources\\(([\\w.]+), \"([^\"]+)\"\\)$")).Success)
             {
                 d.ResName[m.Groups[1].Value] = m.Groups[2].Value;
+            }
+            else if ((m = Regex.Match(s, @"^(\w+)\.Properties\.Items\.AddRange\(new [\w.]*RadioGroupItem\[\]")).Success)
+            {
+                d.RadioItems[m.Groups[1].Value] = Regex.Matches(s, "resources\\.GetString\\(\"([^\"]+)\"\\)").Cast<Match>().Select(k => k.Groups[1].Value).ToList();
+            }
+            else if ((m = Regex.Match(s, @"^(\w+)\.Columns\.AddRange\(new [\w.]*GridColumn\[\] ?\{([^}]*)\}\)$")).Success)
+            {
+                d.Columns.AddRange(List(m.Groups[2].Value));
             }
             else if ((m = Regex.Match(s, @"^(\w+)\.Items\.AddRange\(new [\w.]*BaseLayoutItem\[\] ?\{([^}]*)\}\)$")).Success)
             {
@@ -378,8 +390,11 @@ static class Layout
             if (h.ContainsKey("Skip") || Is(TypeOf(aD, kid), "BarDockControl")) continue;
             if (Is(TypeOf(aD, kid), "PopupControlContainer"))
             {
-                // a drop-down's content: shown in its own size when it drops down, not in the row
-                aD.Out[kid] = new Placed { Size = Measure(aD, kid, limit) };
+                // a drop-down's content: shown in its own size when it drops down (in the drop-down's font), not in the row
+                Font font = s_Font;
+                s_Font = new ToolStripDropDown().Font;
+                aD.Out[kid] = new Placed { Size = Measure(aD, kid, FormWidth), Hinted = true };
+                s_Font = font;
                 continue;
             }
             if (!h.ContainsKey("Dock") && !h.ContainsKey("Location"))
@@ -559,7 +574,7 @@ static class Layout
     static string TextOf(Designer aD, string aExpr) =>
         Literal(aD.Set.TryGetValue(aExpr + ".Text", out string t) ? t : null) ?? (aD.ResName.TryGetValue(aExpr, out string n) ? n : aExpr);
 
-    static readonly Font s_Font = Control.DefaultFont;
+    static Font s_Font = Control.DefaultFont;
 
     static Size Text(string aText) => TextRenderer.MeasureText(aText, s_Font);
 
@@ -588,7 +603,12 @@ static class Layout
         if (Is(aType, "PictureEdit") || Is(aType, "PictureBox")) return new Size(32, 32);
         if (Is(aType, "ProgressBarControl") || Is(aType, "ProgressBar")) return new Size(Math.Min(aWidth, 150), 20);
         if (Is(aType, "TrackBarControl") || Is(aType, "TrackBar")) return new Size(Math.Min(aWidth, 150), 45);
-        if (Is(aType, "RadioGroup")) return new Size(Math.Min(aWidth, 200), 24 * 3);
+        if (Is(aType, "RadioGroup"))
+        {
+            // one item under the other
+            List<string> items = aD.RadioItems.TryGetValue(aExpr, out List<string> i) ? i : new List<string>();
+            return new Size(Math.Min(aWidth, items.Select(k => Text(aD.Values.TryGetValue(k, out string v) ? v : k).Width + 30).DefaultIfEmpty(150).Max()), 22 * Math.Max(items.Count, 3) + 4);
+        }
         if (Is(aType, "ComboBoxEdit") || Is(aType, "LookUpEdit") || Is(aType, "ComboBox")) return new Size(Math.Min(aWidth, 180), 22);
         if (Is(aType, "BaseEdit") || Is(aType, "UpDownBase") || Is(aType, "TextBoxBase") || Is(aType, "ComboBox")) return new Size(Math.Min(aWidth, 120), 22);
         if (Is(aType, "Panel") || Is(aType, "GroupBox")) return new Size(aWidth, 8);
@@ -598,7 +618,7 @@ static class Layout
     // ---------------------------------------------------------------------------------------------------------
     // Writing
 
-    static readonly string[] s_Props = { "Location", "Size", "ClientSize", "AutoScroll", "Dock", "Anchor", "AutoSize", "Text", "Caption", "CheckBoxText" };
+    static readonly string[] s_Props = { "Location", "Size", "ClientSize", "AutoScroll", "VisibleIndex", "Dock", "Anchor", "AutoSize", "Text", "Caption", "CheckBoxText" };
 
     static void Write(Designer aD, Size aSize, bool aForm)
     {
@@ -640,6 +660,11 @@ static class Layout
                 // The view's code writes the label (or shows and hides it): it keeps the size of its place, whatever the text.
                 Add(aD, values, kv.Key, kv.Value, "AutoSize", "System.Boolean, mscorlib", "False");
             }
+        }
+        // A grid's columns are shown in the order the designer code adds them.
+        foreach (string column in aD.Columns.Where(c => aD.ResName.ContainsKey(c) && !aD.Set.ContainsKey(c + ".Visible")))
+        {
+            Add(aD, values, column, aD.ResName[column], "VisibleIndex", "System.Int32, mscorlib", aD.Columns.IndexOf(column).ToString());
         }
         values.AddRange(aD.Extra);
         if (aD.ResName.ContainsKey("this") && !aD.Set.ContainsKey("this.Size") && !aD.Set.ContainsKey("this.ClientSize"))
