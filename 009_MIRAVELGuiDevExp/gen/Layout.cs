@@ -1,9 +1,11 @@
 // Writes into 009's .resx files the layout values its designer code looks up through
 // ComponentResourceManager.ApplyResources (Location, Size, Dock, Text, ...): for each view named on the command
 // line it walks InitializeComponent's control tree in Controls.Add order and places each container's controls
-// side by side, rows wrapping at the view's width; a container's only control fills it; a view's own
-// user controls are laid out from their own designer code first. Texts that name a control's purpose show the
-// control's name. Values the designer code sets itself are left out. See regenerate.sh.
+// side by side, rows wrapping at the view's width; a container's only control fills it, panels stacked on each
+// other dock to the top; a view's own user controls are laid out from their own designer code first, a layout
+// control's items keep the bounds the designer code gives them. Texts that tell what a control is for show the
+// control's name. Values the designer code sets itself are left out; .resx laid out by hand before (the touch
+// panel's) are kept. See regenerate.sh (-print shows the trees it placed).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -20,8 +22,9 @@ static class Layout
     const int PageWidth = 320, FormWidth = 560;
 
     /// <summary>
-    /// What the designer code does not tell: controls the view's own code docks, sizes or shows over another
-    /// (Class.control: Prop=value;...), and rows that must keep an order the code relies on (Order=a,b,...).
+    /// What only the views' own code tells ("Class.control" = "Prop=value;..."): controls it docks, sizes or moves
+    /// (Dock, Anchor, Location, Size, Height), rows it relies on (Order, Row: no wrapping, Pad: inner margin),
+    /// controls it alone places (Skip), and hand-laid .resx it takes over (Own).
     /// </summary>
     static readonly Dictionary<string, string> Hints = new Dictionary<string, string>
     {
@@ -64,10 +67,10 @@ static class Layout
         ["ucEdeMIRAVEL7SecondLevelOverlays.CameraGroupControl"] = "Height=319;Order=LC1CheckBox,LC2CheckBox,radioButtonNurLC2,radioButtonLC1UndLC2,InclinationCheckBox,TemperatureCheckBox,AngleOfViewNumCheckBox,AngleOfViewGraphCheckBox,ExCheckBox,tiltPrefix_labelControl,tiltPrefix_textEdit",
         ["ucEdeMIRAVEL7SecondLevelOverlays.tiltPrefix_labelControl"] = "Location=184,0;Size=48,17",
         ["ucEdeMIRAVEL7SecondLevelOverlays.tiltPrefix_textEdit"] = "Location=234,0;Size=44,22",
-        // the speedometer's bars stand on y = 36 or hang from y = 5, 31 px for 100 %, left bars at x = 7
-        ["CameraSpeedometer.this"] = "Own=1;Size=110,60",
         // the camera button's text fills the space right of the button (CameraButton's size)
         ["CameraButtonWithText.this"] = "Own=1;Size=110,80",
+        // the speedometer's bars stand on y = 36 or hang from y = 5, 31 px for 100 %, left bars at x = 7
+        ["CameraSpeedometer.this"] = "Own=1;Size=110,60",
         ["CameraSpeedometer.panelControlStromRechts"] = "Location=98,36;Size=5,0",
         ["CameraSpeedometer.panelControlStromLinks"] = "Location=7,36;Size=5,0",
         ["CameraSpeedometer.panelControl2"] = "Location=93,36;Size=5,0",
@@ -116,7 +119,6 @@ static class Layout
         public readonly Dictionary<string, string> ResName = new Dictionary<string, string>();
         public readonly Dictionary<string, string> Set = new Dictionary<string, string>();      // "x.Prop" -> value code
         public readonly HashSet<string> LookedUp = new HashSet<string>();                         // keys read by GetObject/GetString
-        public readonly Dictionary<string, List<string>> Items = new Dictionary<string, List<string>>();
         public readonly Dictionary<string, string> ItemControl = new Dictionary<string, string>();
         public readonly List<string> Columns = new List<string>();
         public readonly Dictionary<string, List<string>> RadioItems = new Dictionary<string, List<string>>();
@@ -202,10 +204,6 @@ static class Layout
             else if ((m = Regex.Match(s, @"^(\w+)\.Columns\.AddRange\(new [\w.]*GridColumn\[\] ?\{([^}]*)\}\)$")).Success)
             {
                 d.Columns.AddRange(List(m.Groups[2].Value));
-            }
-            else if ((m = Regex.Match(s, @"^(\w+)\.Items\.AddRange\(new [\w.]*BaseLayoutItem\[\] ?\{([^}]*)\}\)$")).Success)
-            {
-                d.Items[m.Groups[1].Value] = List(m.Groups[2].Value);
             }
             else if ((m = Regex.Match(s, @"^(\w+)\.Control = (\w+)$")).Success)
             {

@@ -2,7 +2,8 @@
 # Writes the layout values of the views the program's menu opens (and of the pages, dialogs and user controls
 # they hold) into their .resx files, from their designer code (texts are measured as the views draw them, so it
 # runs on a display, or under xvfb-run):
-#   dotnet build 009_MIRAVELGuiDevExp/009_MIRAVELGuiDevExp.csproj && bash 009_MIRAVELGuiDevExp/gen/regenerate.sh
+#   dotnet build 009_MIRAVELGuiDevExp/009_MIRAVELGuiDevExp.csproj && bash 009_MIRAVELGuiDevExp/gen/regenerate.sh [-print]
+# The views named below are the pages, dialogs and windows the menu's jobs open; the user controls they hold follow.
 set -e
 G=$(cd "$(dirname "$0")" && pwd)
 T=$(mktemp -d)
