@@ -56,6 +56,14 @@ static class Layout
         ["ucConfigTraktor.groupControlDriveBack"] = "Order=ucCheckBoxTempomatOffAuto,tempomatAutoOffLCValue_SimpleTextEdit,tempomatOffAtXm_labelControl,ucCheckBoxRearCameraAutomatic",
         ["ucConfigTraktor.groupControlLisyDriveBack"] = "Order=ucCheckBoxLisyTempomatOffAuto,tempomatLisyAutoOffLCValue_SimpleTextEdit,labelControl1",
         ["ucConfigTraktor.panelTractorSettings"] = "Order=labelControlTraktor,pictureBoxTraktorOberteil,pictureBoxTraktorUnterteil,pictureBoxTraktorVorsatz,labelControlLisyCamera,labelControlLisyCameraName,labelControlKamera,pictureBoxRearCamera,cameraSpeedometer1,labelControl4,labelControl5,labelControl6,buttonCalibrateTraktor,ucTractorExtension1,checkEditATCTraktor",
+        // a device's hardware settings: the code puts the COM port label and box at 74/91 under the device box, at
+        // 33/50 where the device box is hidden
+        ["ucHardwareDevicesHardwareConfig.checkEDEDeviceActive"] = "Location=6,6",
+        ["ucHardwareDevicesHardwareConfig.labelControlEdeDevice"] = "Location=6,33",
+        ["ucHardwareDevicesHardwareConfig.comboBoxEDEDevice"] = "Location=6,50",
+        ["ucHardwareDevicesHardwareConfig.labelControlCOMPort"] = "Location=6,74",
+        ["ucHardwareDevicesHardwareConfig.comboBoxCOMPort"] = "Location=6,91",
+        ["ucHardwareDevicesHardwareConfig.buttonConfigCaptureDevice"] = "Location=6,119",
         // the code puts the configuration grid into the empty panel
         ["MIRAVELConfigurationDialog.panelControl1"] = "Size=560,320",
         // the code fills the BP10 buttons' drop-down with a button 46 px high for each of its 17 commands
@@ -380,6 +388,7 @@ static class Layout
         Insets ins = InsetsOf(aD, aExpr, aType);
         int limit = aLimit - ins.Width;
         var kids = new List<string>();
+        Size located = Size.Empty;
         IEnumerable<string> order = Hint(aD, aExpr).TryGetValue("Order", out string o) ? o.Split(',').ToList() : aD.Kids[aExpr];
         foreach (string kid in order)
         {
@@ -409,7 +418,13 @@ static class Layout
                 Hinted = true,
                 Parent = aExpr,
             };
+            if (aD.Out[kid].Dock == DockStyle.None)
+            {
+                Point at = aD.Out[kid].Location;
+                located = new Size(Math.Max(located.Width, at.X + s.Width + ins.Right), Math.Max(located.Height, at.Y + s.Height + ins.Bottom));
+            }
         }
+        if (kids.Count == 0) return new Size(Math.Max(located.Width, ins.Width), Math.Max(located.Height, ins.Height));
         if (kids.Count > 1 && kids.All(k => IsPanel(TypeOf(aD, k))) && !Hint(aD, aExpr).ContainsKey("Order"))
         {
             // Panels and groups stacked on each other are docked to the top: the last added above the others, each
@@ -452,7 +467,7 @@ static class Layout
         {
             Stretch(aD, kid, right);
         }
-        return new Size(right + ins.Width, y + row + ins.Height);
+        return new Size(Math.Max(located.Width, right + ins.Width), Math.Max(located.Height, y + row + ins.Height));
     }
 
     /// <summary>
