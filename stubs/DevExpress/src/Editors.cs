@@ -450,6 +450,8 @@ namespace DevExpress.XtraEditors
         protected internal override void ApplyProperties()
         {
             base.ApplyProperties();
+            // Without its text editor a combo box still shows its choice; it only takes no typed text.
+            Combo.Visible = true;
             Combo.DropDownStyle = Properties.TextEditStyle == TextEditStyles.Standard && !Properties.ReadOnly ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
             Combo.Enabled = !Properties.ReadOnly || !Enabled ? Enabled : true;
             Combo.MaxDropDownItems = Math.Max(1, Properties.DropDownRows);
