@@ -631,8 +631,6 @@ static class Layout
     // ---------------------------------------------------------------------------------------------------------
     // Writing
 
-    static readonly string[] s_Props = { "Location", "Size", "ClientSize", "AutoScroll", "VisibleIndex", "Dock", "Anchor", "AutoSize", "Text", "Caption", "CheckBoxText" };
-
     static void Write(Designer aD, Size aSize, bool aForm)
     {
         var values = new List<(string Key, string Type, string Value)>();
@@ -716,22 +714,25 @@ static class Layout
     {
         if (aValues.Count == 0) return;
         string text = File.ReadAllText(aD.Resx);
-        // Values of an earlier run that are no longer written go, unless the designer code reads them itself;
-        // the others are rewritten in place.
+        int mark = text.IndexOf(Marker, StringComparison.Ordinal);
+        // Above the marker stand the entries the .resx had before: their texts stay, their layout values (the ones
+        // the designer code reads itself) are rewritten in place. Below it stand the values of an earlier run: those
+        // no longer written go, the others are rewritten.
+        string before = mark < 0 ? text.Replace("</root>\n", "").Replace("</root>", "") : text.Substring(0, mark);
+        string after = mark < 0 ? "" : text.Substring(mark + Marker.Length + 1).Replace("</root>\n", "").Replace("</root>", "");
         var keys = new HashSet<string>(aValues.Select(v => v.Key));
-        var owned = new HashSet<string>(aD.ResName.Values.SelectMany(n => s_Props.Select(p => n + "." + p)).Where(k => !aD.LookedUp.Contains(k) && !keys.Contains(k)));
-        text = Regex.Replace(text, "  <data name=\"([^\"]+)\"[^\n]*</data>\r?\n", m => owned.Contains(m.Groups[1].Value) ? "" : m.Value);
+        after = Regex.Replace(after, "  <data name=\"([^\"]+)\"[^\n]*</data>\r?\n", m => keys.Contains(m.Groups[1].Value) ? m.Value : "");
         var sb = new StringBuilder();
         foreach (var v in aValues)
         {
             string value = v.Type == null ? System.Net.WebUtility.HtmlEncode(v.Value) : v.Value;
             var existing = new Regex("(  <data name=\"" + Regex.Escape(v.Key) + "\"[^\n]*?<value>)[^<]*(</value></data>)");
-            if (existing.IsMatch(text)) text = existing.Replace(text, m => m.Groups[1].Value + value + m.Groups[2].Value);
+            if (existing.IsMatch(after)) after = existing.Replace(after, m => m.Groups[1].Value + value + m.Groups[2].Value);
+            else if (existing.IsMatch(before)) { if (v.Type != null) before = existing.Replace(before, m => m.Groups[1].Value + value + m.Groups[2].Value); }
             else if (v.Type == null) sb.Append($"  <data name=\"{v.Key}\" xml:space=\"preserve\"><value>{value}</value></data>\n");
             else sb.Append($"  <data name=\"{v.Key}\" type=\"{v.Type}\"><value>{value}</value></data>\n");
         }
-        if (sb.Length > 0 && !text.Contains(Marker)) sb.Insert(0, Marker + "\n");
-        text = text.Replace("</root>", sb + "</root>");
+        text = before + Marker + "\n" + after + sb + "</root>\n";
         File.WriteAllText(aD.Resx, text);
     }
 
