@@ -16,6 +16,7 @@ namespace MIRAVEL.Tests.App
             "Crawler/Camera control", "Crawler/Tractor", "Crawler/Tempomat", "Crawler/BP10 buttons", "Crawler/Joystick calibration", "Crawler/Milling",
             "Configuration/Overlay unit", "Configuration/Configuration elements", "Measurement/2-laser", "Calibration/2-laser camera",
             "Calibration/2-laser focus", "Calibration/Tilt", "Calibration/Length counter", "Service/Log", "Service/Console output", "Service/Performance monitor",
+            "Configuration/Hardware, DPS, audio and VoIP", "Configuration/Video hardware",
         };
 
         /// <summary>The view each of these screens shows.</summary>
@@ -23,7 +24,7 @@ namespace MIRAVEL.Tests.App
         {
             "ucConfigCameraControl", "ucConfigTraktor", "ucTempomatConfig", "ucBp10ButtonPanel", "VerifyJoystickCalibrationDlg", "ucMillingNanoGator",
             "ucEdeMIRAVEL7SecondLevelConfig", "MIRAVELConfigurationDialog", "ucMeasurementDiameter2Laser", "ucCalibration2LaserCamera",
-            "ucVerify2LaserFocus", "ucTiltCalibration", "ucLcCalibration", "ViLogDialog", "ConsoleOutputForm", "PerformanceMonitorForm",
+            "ucVerify2LaserFocus", "ucTiltCalibration", "ucLcCalibration", "ViLogDialog", "ConsoleOutputForm", "PerformanceMonitorForm", "ucHardwareConfig",
         };
 
         /// <summary>Indicators whose bounds the view's code computes from the value they show (a bar of 0 % is empty).</summary>
