@@ -49,8 +49,11 @@ namespace MIRAVEL.Gui.Interface.Toolbox
         Int8 = 32,
         Integer = 33,
         Money = 34,
-        String = 35,
-        TEXT = 36,
+        /// <summary>
+        /// Other names of Text, a plain text.
+        /// </summary>
+        String = Text,
+        TEXT = Text,
         Text = 37,
         TextMultiline = 38,
         TextRegex = 39,

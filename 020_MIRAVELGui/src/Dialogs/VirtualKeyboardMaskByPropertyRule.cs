@@ -32,8 +32,9 @@ namespace MIRAVEL.Gui.Dialogs
                     return ContainerProvider.GetInstance<INumericInput>().Show(p.Caption, p.EditValueUnit, p.EditValue, p.PreviousValueType,
                         p.DialogPosition, p.DialogOffset, false, p.EditValueTotalDigits, p.EditValueFractionDigits, p.EditValueMin, p.EditValueMax);
                 default:
+                    // An editor's MaxLength 0 (or none) sets no limit.
                     return ContainerProvider.GetInstance<IVirtualKeyboard>().Show(p.Caption, Convert.ToString(p.EditValue), p.PreviousValueType,
-                        p.DialogPosition, p.EditValueMaxLength ?? 9999, p.ValueEnteredCallback, p.Passwordchar,
+                        p.DialogPosition, p.EditValueMaxLength > 0 ? p.EditValueMaxLength.Value : 9999, p.ValueEnteredCallback, p.Passwordchar,
                         p.DataType == EDXDataType.DataType_String_UpperCase, aOwner);
             }
         }

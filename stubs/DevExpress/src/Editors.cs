@@ -152,7 +152,7 @@ namespace DevExpress.XtraEditors
     /// <summary>A text editor hosting a TextBox; masks limit and read what is typed.</summary>
     public class TextEdit : BaseEdit
     {
-        Timer buffer; string lastGood = "";
+        Timer buffer; string lastGood = "", lastText = "";
         public TextEdit() : this(new RepositoryItemTextEdit()) { }
         protected TextEdit(RepositoryItemTextEdit aProperties) : base(aProperties)
         {
@@ -205,11 +205,13 @@ namespace DevExpress.XtraEditors
             return base.GetDisplayText(aValue);
         }
 
-        protected override void ShowValue() { Inner.Text = GetDisplayText(EditValue); lastGood = Inner.Text; }
+        protected override void ShowValue() { Inner.Text = GetDisplayText(EditValue); lastGood = lastText = Inner.Text; }
 
         void OnInnerTextChanged()
         {
-            if (Updating) return;
+            // Mono's TextBox tells TextChanged also where setting SelectedText left the text as it was: nothing changed then.
+            if (Updating || Inner.Text == lastText) return;
+            lastText = Inner.Text;
             OnTextChanged(EventArgs.Empty);
             if (Properties.EditValueChangedFiringMode == EditValueChangedFiringMode.Buffered)
             {
