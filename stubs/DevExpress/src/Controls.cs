@@ -46,6 +46,15 @@ namespace DevExpress.XtraEditors
         public bool AllowFormGlass { get; set; }
         public DefaultBoolean AllowMdiBar { get; set; }
         public FormIconOptions IconOptions { get; }
+
+        /// <summary>A form centred on its owner stays on the owner's screen, as .NET's CenterToParent keeps it (Mono does not).</summary>
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            if (StartPosition != FormStartPosition.CenterParent) return;
+            var area = Screen.FromControl(Owner ?? (Control)this).WorkingArea;
+            Location = new Point(Math.Max(area.X, Math.Min(Left, area.Right - Width)), Math.Max(area.Y, Math.Min(Top, area.Bottom - Height)));
+        }
     }
 
     /// <summary>The form's icon settings: ShowIcon passes on to the form.</summary>
@@ -395,8 +404,8 @@ namespace DevExpress.XtraEditors
         public void EndInit() { }
     }
 
-    /// <summary>The content shown in a PopupContainerEdit's drop-down.</summary>
-    public class PopupContainerControl : PanelControl { }
+    /// <summary>The content shown in a PopupContainerEdit's drop-down: hidden elsewhere, where the designer puts it.</summary>
+    public class PopupContainerControl : PanelControl { public PopupContainerControl() { Visible = false; } }
 
     /// <summary>A message box form; DoShowDialog shows it.</summary>
     public class XtraMessageBoxForm : XtraForm
