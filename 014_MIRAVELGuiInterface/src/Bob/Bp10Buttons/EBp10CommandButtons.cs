@@ -30,11 +30,9 @@ namespace MIRAVEL.Gui.Interface.Bob.Bp10Buttons
         COUPLING_ONOFF,
         CameraWiper,
         CleaningWithAirAndWiper,
-        CouplingOnOffButton,
         Cutter,
         DREH_360,
         EMPTY,
-        EmptyButton,
         HOLDING_CURRENT_ONOFF,
         HoldingCurrent,
         LASER_ONOFF,
@@ -42,7 +40,6 @@ namespace MIRAVEL.Gui.Interface.Bob.Bp10Buttons
         LIFT_UP,
         LaserOff,
         MILLING_ONOFF,
-        MicrophonButton,
         Microphone,
         RearCamera,
         Record,
@@ -58,9 +55,13 @@ namespace MIRAVEL.Gui.Interface.Bob.Bp10Buttons
         ZOOM_MINUS,
         ZOOM_PLUS,
         ZoomIn,
-        ZoomMinusButton,
         ZoomOut,
-        ZoomPlusButton,
-        _360DegTurn
+        // The names the default pattern gives the commands.
+        CouplingOnOffButton = COUPLING_ONOFF,
+        ZoomMinusButton = ZOOM_MINUS,
+        MicrophonButton = TALK,
+        _360DegTurn = DREH_360,
+        ZoomPlusButton = ZOOM_PLUS,
+        EmptyButton = EMPTY
     }
 }
