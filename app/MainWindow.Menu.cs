@@ -13,6 +13,7 @@ using MIRAVEL.Facade.Interface.Measurement;
 using MIRAVEL.Facade.Measurement;
 using MIRAVEL.Gui.Common;
 using MIRAVEL.Gui.DevExp.Bob;
+using MIRAVEL.Gui.DevExp.Ede;
 using MIRAVEL.Gui.Interface.Bob;
 using MIRAVEL.Gui.Interface.Bob.Bp10Buttons;
 using MIRAVEL.Gui.Interface.Common;
@@ -78,6 +79,13 @@ namespace MIRAVEL
         private CoProfiler m_Profiler;
 
         public CoConfigHardware HardwareConfiguration => m_HardwareConfiguration ?? (m_HardwareConfiguration = new CoConfigHardware { CoOverview = Overview });
+
+        private ucEdeSmartPanel m_SmartPanel;
+
+        /// <summary>
+        /// The Ede smart panel, the view the BP10 buttons' commands show their state on (this window does not host it).
+        /// </summary>
+        public ucEdeSmartPanel SmartPanel => m_SmartPanel ?? (m_SmartPanel = new ucEdeSmartPanel());
 
         private static IServiceSystemData SystemData => ContainerProvider.GetInstance<IServiceSystemData>("ServiceSystemData");
 
@@ -155,6 +163,9 @@ namespace MIRAVEL
 
         public void ShowBp10ButtonConfiguration()
         {
+            // The page works on the one panel "Bp10ButtonPanel": it gets the crawler its commands act on and the view their
+            // state shows on (the first time it builds the commands and loads the saved pattern).
+            ContainerProvider.GetInstance<IBp10ButtonPanel>("Bp10ButtonPanel").Initialize(Crawler, SmartPanel);
             IVmConfigBp10ButtonPanel viewModel = ContainerProvider.GetInstance<IVmConfigBp10ButtonPanel>();
             IViConfigBp10ButtonPanel view = ContainerProvider.GetInstance<IViConfigBp10ButtonPanel>();
             view.ViewModel = viewModel;
