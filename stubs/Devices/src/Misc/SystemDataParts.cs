@@ -127,13 +127,17 @@ namespace MIRAVEL.Devices.Stub
     public partial class Tempomat
     {
         private readonly BobMachine m_Bob;
-        private bool m_TempomatOn;
+        private bool m_TempomatOn, m_AutoSwitchOffTractor, m_AutoSwitchOffLisy;
 
         public Tempomat(BobMachine aBob) { m_Bob = aBob; BopDevice = aBob; IsAvailable = true; TempomatValue = 20; TempomatState = ETempomatState.Stop; }
 
         public IBP2Base BopDevice { get; set; }
 
         public bool TempomatOn => m_TempomatOn;
+
+        // Switching the automatic stop on reverse drive on or off is reported back, as the firmware does.
+        public bool AutoSwitchOffTractor { get => m_AutoSwitchOffTractor; set { if (Dev.Set(ref m_AutoSwitchOffTractor, value)) OnIsAutoSwitchOffActiveTractorChanged?.Invoke(value); } }
+        public bool AutoSwitchOffLisy { get => m_AutoSwitchOffLisy; set { if (Dev.Set(ref m_AutoSwitchOffLisy, value)) OnIsAutoSwitchOffActiveLisyChanged?.Invoke(value); } }
 
         public void SetTempomat(bool aOn, int aTempomatValue, IWin32Window aOwner)
         {

@@ -97,9 +97,7 @@ namespace MIRAVEL.Devices.Stub
         public bool AutoSwitchOff { get; set; }
         public double AutoSwitchOffLcValue { get; set; }
         private bool m_IsLisyTempomat; public bool IsLisyTempomat { get => m_IsLisyTempomat; set { if (Dev.Set(ref m_IsLisyTempomat, value)) { OnIsLisyTempomatChanged?.Invoke(value); } } }
-        public bool AutoSwitchOffTractor { get; set; }
         public double AutoSwitchOffLcValueTractor { get; set; }
-        public bool AutoSwitchOffLisy { get; set; }
         public double AutoSwitchOffLcValueLisy { get; set; }
         private ETempomatState m_TempomatState; public ETempomatState TempomatState { get => m_TempomatState; set { if (Dev.Set(ref m_TempomatState, value)) { OnTempomatStateChanged?.Invoke(value); } } }
         public event IsActiveChangedEvent OnIsActiveChanged;
