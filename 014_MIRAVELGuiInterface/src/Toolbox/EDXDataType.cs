@@ -40,7 +40,10 @@ namespace MIRAVEL.Gui.Interface.Toolbox
         DateAndTime = 23,
         DateTime = 24,
         DateTimes = 25,
-        Decimal = 26,
+        /// <summary>
+        /// Another name of Float, a decimal number.
+        /// </summary>
+        Decimal = Float,
         Duration = 27,
         Float = 28,
         GUID = 29,

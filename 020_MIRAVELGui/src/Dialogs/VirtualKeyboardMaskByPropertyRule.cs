@@ -26,7 +26,6 @@ namespace MIRAVEL.Gui.Dialogs
                         p.DialogPosition, p.DialogOffset, true, p.EditValueTotalDigits, 0, p.EditValueMin, p.EditValueMax);
                 case EDXDataType.DataType_Decimal:
                 case EDXDataType.DataType_Currency:
-                case EDXDataType.Decimal:
                 case EDXDataType.Float:
                 case EDXDataType.Money:
                     return ContainerProvider.GetInstance<INumericInput>().Show(p.Caption, p.EditValueUnit, p.EditValue, p.PreviousValueType,
