@@ -1,8 +1,11 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using MIRAVEL.Gui.DevExp.Toolbox;
 using MIRAVEL.Gui.Interface.Common;
 using MIRAVEL.Gui.Interface.Measurement;
+using MIRAVEL.Gui.Interface.Toolbox;
 using MIRAVEL.Hardware.Interface.Ede.Device.MIRAVEL79;
 
 namespace MIRAVEL.Gui.DevExp.Measurement
@@ -15,7 +18,7 @@ namespace MIRAVEL.Gui.DevExp.Measurement
     {
         private readonly LabelControl m_InstructionLabel = new LabelControl { Dock = DockStyle.Top, Name = "instructionLabel" };
         private readonly LabelControl m_LengthCounterLabel = new LabelControl { Dock = DockStyle.Top, Name = "lengthCounterLabel" };
-        private readonly SpinEdit m_ReferenceDistanceEdit = new SpinEdit { Dock = DockStyle.Top, Name = "referenceDistanceEdit" };
+        private readonly DXVerySimpleTextbox m_ReferenceDistanceEdit = new DXVerySimpleTextbox { Dock = DockStyle.Top, Name = "referenceDistanceEdit", PropertyRuleDataType = EDXDataType.Decimal, FractionDigits = 2, ShowLabelCaption = false };
         private readonly LabelControl m_UnitLabel = new LabelControl { Dock = DockStyle.Top, Name = "unitLabel" };
         private readonly SimpleButton m_StartButton = new SimpleButton { Dock = DockStyle.Top, Height = 40, Name = "startButton", Text = "Start" };
         private readonly SimpleButton m_ConfirmButton = new SimpleButton { Dock = DockStyle.Top, Height = 40, Name = "confirmButton", Text = "OK" };
@@ -35,7 +38,7 @@ namespace MIRAVEL.Gui.DevExp.Measurement
         public IVmLcCalibration ViewModel { set { m_ViewModel = value; } }
         public string Instruction { set { m_InstructionLabel.Text = value; } }
         public string LengthCounter { set { m_LengthCounterLabel.Text = value; } }
-        public double ReferenceDistance => (double)m_ReferenceDistanceEdit.Value;
+        public double ReferenceDistance => Convert.ToDouble(m_ReferenceDistanceEdit.EditValue);
         public bool ButtonStartEnable { get => m_StartButton.Enabled; set => m_StartButton.Enabled = value; }
         public bool ButtonConfirmEnable { get => m_ConfirmButton.Enabled; set => m_ConfirmButton.Enabled = value; }
         public ELCUnit LcUnit { set { m_UnitLabel.Text = value.ToString(); } }
