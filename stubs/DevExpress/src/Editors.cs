@@ -3,6 +3,7 @@
 // keeps its value in EditValue and raises the suite's events from the hosted control's.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
@@ -283,17 +284,23 @@ namespace DevExpress.XtraEditors
         protected virtual void BuildButtons()
         {
             buttonPanel.Controls.Clear();
-            foreach (EditorButton b in Properties.Buttons)
+            foreach (var b in ShownButtons())
             {
-                if (!b.Visible || !ShowsButton(b)) continue;
-                var img = b.ImageOptions.Image ?? b.Image;
-                var w = new Button { Width = b.Width > 0 ? b.Width : 20, Dock = DockStyle.None, Margin = Padding.Empty, Height = Math.Max(16, Height), Enabled = b.Enabled, Tag = b, Image = img, Text = img != null ? "" : b.Caption ?? GlyphText(b.Kind), FlatStyle = FlatStyle.Flat };
+                var w = new Button { Dock = DockStyle.None, Margin = Padding.Empty, Tag = b, FlatStyle = FlatStyle.Flat };
+                ShowButton(w, b);
                 w.FlatAppearance.BorderSize = 0;
                 if (!string.IsNullOrEmpty(b.ToolTip)) ToolTipController.SetTip(w, b.ToolTip);
                 w.MouseDown += (s, e) => ButtonPressed?.Invoke(this, new ButtonPressedEventArgs(b));
                 w.Click += (s, e) => PerformClick(b);
                 buttonPanel.Controls.Add(w);
             }
+        }
+
+        IEnumerable<EditorButton> ShownButtons() => Properties.Buttons.Where(b => b.Visible && ShowsButton(b));
+        void ShowButton(Button w, EditorButton b)
+        {
+            var img = b.ImageOptions.Image ?? b.Image;
+            w.Width = b.Width > 0 ? b.Width : 20; w.Height = Math.Max(16, Height); w.Enabled = b.Enabled; w.Image = img; w.Text = img != null ? "" : b.Caption ?? GlyphText(b.Kind);
         }
 
         protected virtual bool ShowsButton(EditorButton b) => true;
@@ -317,7 +324,11 @@ namespace DevExpress.XtraEditors
             var style = Properties.TextEditStyle;
             Inner.Visible = style != TextEditStyles.HideTextEditor;
             if (Inner is TextBox tb) tb.ReadOnly = Properties.ReadOnly || style == TextEditStyles.DisableTextEditor;
-            BuildButtons();
+            // As in the suite, a change of appearance, border or state only repaints the buttons: their windows
+            // stay (a new window under the pointer tells MouseEnter anew), and are made anew when the buttons shown change.
+            if (ShownButtons().SequenceEqual(buttonPanel.Controls.Cast<Control>().Select(c => c.Tag as EditorButton)))
+                foreach (Button w in buttonPanel.Controls) ShowButton(w, (EditorButton)w.Tag);
+            else BuildButtons();
         }
     }
 
