@@ -43,5 +43,28 @@ namespace MIRAVEL.Tests.App
             }
         }
 
+        [Fact]
+        public void AClickOnTheKeyboardButtonWhoseCopyPasteDropDownOpenedOpensTheKeypad()
+        {
+            using (var shell = new Shell())
+            {
+                shell.Click("Crawler/Tractor");
+                var field = (DXVerySimpleTextbox)shell.Window.Controls.Find("tempomatAutoOffLCValue_SimpleTextEdit", true).Single();
+                ((ucCheckBox)shell.Window.Controls.Find("ucCheckBoxTempomatOffAuto", true).Single()).Checked = true;
+                Assert.True(Shell.Pump(() => field.EditControl.Enabled));
+                var keyboardButton = (DropDownButton)field.Controls.Find("buttonVirtualKeyboard", true).Single();
+                void Raise(string aEvent) => typeof(Control).GetMethod(aEvent, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(keyboardButton, new object[] { EventArgs.Empty });
+
+                // the pointer rests on the button: after 500 ms its copy/paste drop-down opens
+                Raise("OnMouseEnter");
+                Raise("OnMouseHover");
+                Assert.True(Shell.Pump(() => EditorDropDown.SingletonEditorDropDown.popupControlContainer1.IsOpen));
+                // its arrow is drawn into the button (DropDownArrowStyle.Show): a click in its middle is the button's click
+                Cursor.Position = keyboardButton.PointToScreen(new Point(keyboardButton.Width / 2, keyboardButton.Height / 2));
+                keyboardButton.PerformClick();
+
+                Assert.Contains("NumericInputDialog", shell.Dialogs);
+            }
+        }
     }
 }

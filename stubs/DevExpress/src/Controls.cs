@@ -363,11 +363,13 @@ namespace DevExpress.XtraEditors
         public DropDownButton() { Button.Paint += (s, e) => PaintArrow(e.Graphics); }
         public IDXDropDownControl DropDownControl { get; set; }
         public DropDownArrowStyle DropDownArrowStyle { get => arrowStyle; set { arrowStyle = value; Button.Invalidate(); } }
-        public bool ActAsDropDown { get; set; }
+        public bool ActAsDropDown { get; set; } = true;
         public bool IsOpened => DropDownControl?.Visible ?? false;
         public event EventHandler ArrowButtonClick;
         public event EventHandler ShowDropDownControl;
         bool ArrowVisible => arrowStyle != DropDownArrowStyle.Hide;
+        // Only the split style has an arrow button of its own; Show merges the arrow into the button.
+        bool ArrowSplit => arrowStyle == DropDownArrowStyle.Default || arrowStyle == DropDownArrowStyle.SplitButton;
         Rectangle ArrowRect => new Rectangle(Button.Width - 16, 0, 16, Button.Height);
         void PaintArrow(Graphics g)
         {
@@ -378,7 +380,7 @@ namespace DevExpress.XtraEditors
         protected override void OnClick(EventArgs e)
         {
             var p = Button.PointToClient(MousePosition);
-            if (DropDownControl != null && (ActAsDropDown || (ArrowVisible && ArrowRect.Contains(p))))
+            if (DropDownControl != null && (ArrowSplit ? ArrowRect.Contains(p) : ActAsDropDown))
             {
                 ArrowButtonClick?.Invoke(this, e);
                 ShowDropDown();
