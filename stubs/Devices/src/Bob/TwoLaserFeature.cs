@@ -1,26 +1,21 @@
 // Stands in for the crawler's two-laser unit of the driver layer (ITwoLaserMeasurement): two-laser mode switches
-// the crawler's lasers on and, while it runs, turns the camera head round on a timer (each step sets the rotation
-// angle and so raises the crawler's angle-change event, as a rotation command does); it keeps the calibration
-// values it is given and reports them back.
+// the crawler's lasers on and, while it runs, turns the camera head round by one step for each frame the camera
+// grabs (each step sets the rotation angle and so raises the crawler's angle-change event, as a rotation command
+// does); it keeps the calibration values it is given and reports them back.
 using System;
-using System.Timers;
 using MIRAVEL.Hardware.Interface.Bob;
 
 namespace MIRAVEL.Devices.Stub
 {
     public class TwoLaserFeature : ITwoLaserMeasurement
     {
-        /// <summary>Every step of the turn (ms) the head turns by 3° per speed step (speed 1..4: 30..120 °/s).</summary>
-        public const int TURN_STEP_MS = 100;
-
         private readonly BobMachine m_Machine;
-        private readonly Timer m_Turn = new Timer(TURN_STEP_MS);
+        /// <summary>Each frame (ten a second) the head turns by 3° per speed step (speed 1..4: 30..120 °/s); 0 out of two-laser mode.</summary>
         private int m_DegreesPerStep;
 
         public TwoLaserFeature(BobMachine aMachine)
         {
             m_Machine = aMachine;
-            m_Turn.Elapsed += (s, e) => m_Machine.RotationAngle = (m_Machine.RotationAngle + m_DegreesPerStep) % 360;
             CanBpVersionSaveReadCalibValues = CanCameraVersionSaveReadCalibValues = true;
             // calibrated today, exactly (the program's date form: year % 1000, month, day as YYMMDD)
             DateTime now = DateTime.Now;
@@ -46,14 +41,16 @@ namespace MIRAVEL.Devices.Stub
         {
             m_Machine.Laser = true;
             m_DegreesPerStep = 3 * Math.Max(1, aSpeed);
-            m_Turn.Start();
         }
 
         public void StopTwoLaserMode()
         {
-            m_Turn.Stop();
+            m_DegreesPerStep = 0;
             m_Machine.Laser = false;
         }
+
+        /// <summary>The step of the turn between two frames the camera grabs.</summary>
+        public void Turn() => m_Machine.RotationAngle = (m_Machine.RotationAngle + m_DegreesPerStep) % 360;
 
         /// <summary>The camera goes to the measuring range's zoom level with its lasers on.</summary>
         public void PrepareTwoLaserMode(int aZoomlevel)

@@ -294,17 +294,18 @@ namespace MIRAVEL.Devices.Stub
             lock (m_GrabLock)
             {
                 if (!m_Grabbing) return;
+                Crawler?.TwoLaser.Turn();   // the head turns on between frames (while two-laser mode runs)
                 if (m_RawBuffer.IsAllocated && m_RawBuffer.Target is byte[] buffer)
                     using (var bmp = CreatePicture())
                     {
                         var data = bmp.LockBits(new Rectangle(0, 0, bmp.Width, bmp.Height), ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
                         var row = new byte[data.Stride];
-                        for (int y = 0; y < bmp.Height; y++)
+                        for (int y = 0; y < data.Height; y++)
                         {
                             Marshal.Copy(data.Scan0 + y * data.Stride, row, 0, row.Length);
-                            for (int x = 0; x < bmp.Width && (y * bmp.Width + x) * 2 + 1 < buffer.Length; x++)
+                            for (int x = 0; x < data.Width && (y * data.Width + x) * 2 + 1 < buffer.Length; x++)
                             {
-                                int i = (y * bmp.Width + x) * 2;
+                                int i = (y * data.Width + x) * 2;
                                 buffer[i] = 128;
                                 buffer[i + 1] = (byte)((row[x * 3] * 29 + row[x * 3 + 1] * 150 + row[x * 3 + 2] * 77) >> 8);
                             }
@@ -329,11 +330,11 @@ namespace MIRAVEL.Devices.Stub
             var bmp = new Bitmap(aRawImage.Width, aRawImage.Height, PixelFormat.Format24bppRgb);
             var data = bmp.LockBits(new Rectangle(0, 0, bmp.Width, bmp.Height), ImageLockMode.WriteOnly, PixelFormat.Format24bppRgb);
             var row = new byte[data.Stride];
-            for (int y = 0; y < bmp.Height; y++)
+            for (int y = 0; y < data.Height; y++)
             {
-                for (int x = 0; x < bmp.Width; x++)
+                for (int x = 0; x < data.Width; x++)
                 {
-                    int i = (y * bmp.Width + x) * 2 + 1;
+                    int i = (y * data.Width + x) * 2 + 1;
                     row[x * 3] = row[x * 3 + 1] = row[x * 3 + 2] = bytes != null && i < bytes.Length ? bytes[i] : (byte)0;
                 }
                 Marshal.Copy(row, 0, data.Scan0 + y * data.Stride, row.Length);
