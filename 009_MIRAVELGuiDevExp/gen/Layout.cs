@@ -23,8 +23,8 @@ static class Layout
 
     /// <summary>
     /// What only the views' own code tells ("Class.control" = "Prop=value;..."): controls it docks, sizes or moves
-    /// (Dock, Anchor, Location, Size, Height), rows it relies on (Order, Row: no wrapping, Pad: inner margin),
-    /// controls it alone places (Skip), and hand-laid .resx it takes over (Own).
+    /// (Dock, Anchor, Location, Size, Height), rows it relies on (Order, a "|" in it starting a new row; Row: no
+    /// wrapping; Pad: inner margin), controls it alone places (Skip), and hand-laid .resx it takes over (Own).
     /// </summary>
     static readonly Dictionary<string, string> Hints = new Dictionary<string, string>
     {
@@ -64,6 +64,16 @@ static class Layout
         ["ucHardwareDevicesHardwareConfig.labelControlCOMPort"] = "Location=6,74",
         ["ucHardwareDevicesHardwareConfig.comboBoxCOMPort"] = "Location=6,91",
         ["ucHardwareDevicesHardwareConfig.buttonConfigCaptureDevice"] = "Location=6,119",
+        // the ex-protection dialog's code enables its rows in turn: the current password with its check button, then the
+        // new password twice and OK
+        ["ExProtectionConfigDlg.this"] = "Order=labelControl1,dxVerySimpleTextbox1,simpleButtonOKPasswort,|,labelControl2,dxVerySimpleTextbox2,|,labelControl3,dxVerySimpleTextbox3,|,labelControl4,|,labelControl5,|,btnOK,btnCancel",
+        // the video settings place their rows in a table of their own: the device boxes with their buttons beside them
+        ["ucHardwareConfig.ucVideoConfig1"] = "Size=296,112",
+        ["ucHardwareConfig.ucVideoConfigObserver1"] = "Size=190,83",
+        // the recording page's status image and the recording time beside it
+        ["ucTwoLaserProfilerRecording.panelControl3"] = "Row=1;Pad=2",
+        ["ucTwoLaserProfilerRecording.LabelImageRecStatusProfiler"] = "Text=-;Size=32,32",
+        ["ucTwoLaserProfilerRecording.gaugeControl2"] = "Size=101,32",
         // the code puts the configuration grid into the empty panel
         ["MIRAVELConfigurationDialog.panelControl1"] = "Size=560,320",
         // the code fills the BP10 buttons' drop-down with a button 46 px high for each of its 17 commands
@@ -447,11 +457,18 @@ static class Layout
             return new Size(one.Width + ins.Width, one.Height + ins.Height);
         }
         int x = 0, y = 0, row = 0, right = 0;
+        bool wrap = false;
         foreach (string kid in kids)
         {
+            if (kid == "|")
+            {
+                // an Order hint's "|" starts a new row
+                wrap = true;
+                continue;
+            }
             Size s = Measure(aD, kid, limit);
             bool full = FullRow(aD, kid);
-            if (x > 0 && (full || x + s.Width > limit) && !Hint(aD, aExpr).ContainsKey("Row"))
+            if (x > 0 && (wrap || full || x + s.Width > limit) && !Hint(aD, aExpr).ContainsKey("Row"))
             {
                 x = 0;
                 y += row + Gap;
@@ -462,8 +479,9 @@ static class Layout
             row = Math.Max(row, s.Height);
             right = Math.Max(right, x - Gap);
             if (full) x = limit;
+            wrap = false;
         }
-        foreach (string kid in kids.Where(k => FullRow(aD, k)))
+        foreach (string kid in kids.Where(k => k != "|" && FullRow(aD, k)))
         {
             Stretch(aD, kid, right);
         }

@@ -20,7 +20,7 @@ namespace MIRAVEL.Gui.DevExp.Video
         private readonly SimpleButton m_InstallDriverButton = new SimpleButton { Name = "installDriverButton", Text = "Treiber" };
         private readonly ComboBoxEdit m_RecorderDeviceCombo = new ComboBoxEdit { Name = "recorderDeviceComboBoxEdit" };
         private readonly SimpleButton m_RecorderDetailButton = new SimpleButton { Name = "recorderDeviceDetailButton", Text = "..." };
-        private readonly CheckEdit m_SecondPreviewCheckEdit = new CheckEdit { Name = "enableSecondPreviewCheckEdit", Text = "2. Vorschau" };
+        private readonly CheckEdit m_SecondPreviewCheckEdit = new CheckEdit { Name = "enableSecondPreviewCheckEdit", Text = "2. Vorschau", Width = 100 };
         private readonly SpinEdit m_MonitorSpinEdit = new SpinEdit { Name = "secondPreviewMonitorSpinEdit" };
         private EDeviceStatus m_CaptureDeviceStatus;
         private EDeviceStatus m_RecorderDeviceStatus;

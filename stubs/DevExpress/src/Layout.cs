@@ -279,7 +279,8 @@ namespace DevExpress.XtraLayout
                 if (item.TextVisible && !string.IsNullOrEmpty(item.Text))
                 {
                     var font = item.AppearanceItemCaption.Options.UseFont ? item.AppearanceItemCaption.Font : Font;
-                    var ts = item.TextSize.Width > 0 ? item.TextSize : TextRenderer.MeasureText(item.Text, font);
+                    // A caption sized to its text (TextAlignMode AutoSize) takes its text's width, not the TextSize the designer saved.
+                    var ts = item.TextSize.Width > 0 && item.TextAlignMode != TextAlignModeItem.AutoSize ? item.TextSize : TextRenderer.MeasureText(item.Text, font);
                     // A caption beside an item's control takes at most half the item, one above or below it at most half its height.
                     if (ci.Control != null) ts = new Size(Math.Min(ts.Width, client.Width / 2), Math.Min(ts.Height, client.Height / 2));
                     var d = item.TextToControlDistance;
