@@ -4,6 +4,12 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using MIRAVEL.Common.Interface;
+using MIRAVEL.Devices.Stub;
+using MIRAVEL.Gui.DevExp.Bob.BopControlForm;
+using MIRAVEL.Gui.DevExp.Common;
+using MIRAVEL.Gui.DevExp.Dialogs;
+using MIRAVEL.Gui.Interface.Common;
 using Xunit;
 
 namespace MIRAVEL.Tests.App
@@ -16,7 +22,15 @@ namespace MIRAVEL.Tests.App
             "Crawler/Camera control", "Crawler/Tractor", "Crawler/Tempomat", "Crawler/BP10 buttons", "Crawler/Joystick calibration", "Crawler/Milling",
             "Configuration/Overlay unit", "Configuration/Configuration elements", "Measurement/2-laser", "Calibration/2-laser camera",
             "Calibration/2-laser focus", "Calibration/Tilt", "Calibration/Length counter", "Service/Log", "Service/Console output", "Service/Performance monitor",
-            "Configuration/Hardware, DPS, audio and VoIP", "Configuration/Video hardware",
+            "Configuration/Hardware, DPS, audio and VoIP", "Configuration/Video hardware", "Crawler/Ex protection",
+        };
+
+        /// <summary>The buttons of a screen that open its further pages, clicked in turn on the page shown.</summary>
+        private static readonly Dictionary<string, string[]> Buttons = new Dictionary<string, string[]>
+        {
+            ["Configuration/Overlay unit"] = new[] { "ConfigSystemDataSimpleButton", "ConfigPositionSystemData" },
+            ["Calibration/2-laser camera"] = new[] { "startMeasurement_simpleButton" },
+            ["Calibration/Length counter"] = new[] { "startButton" },
         };
 
         /// <summary>The view each of these screens shows.</summary>
@@ -25,6 +39,7 @@ namespace MIRAVEL.Tests.App
             "ucConfigCameraControl", "ucConfigTraktor", "ucTempomatConfig", "ucBp10ButtonPanel", "VerifyJoystickCalibrationDlg", "ucMillingNanoGator",
             "ucEdeMIRAVEL7SecondLevelConfig", "MIRAVELConfigurationDialog", "ucMeasurementDiameter2Laser", "ucCalibration2LaserCamera",
             "ucVerify2LaserFocus", "ucTiltCalibration", "ucLcCalibration", "ViLogDialog", "ConsoleOutputForm", "PerformanceMonitorForm", "ucHardwareConfig",
+            "ucAudioConfig", "ucEdeMIRAVEL7SecondLevelOverlays", "ucEdeMIRAVEL7PositionSystemData", "ucTwoLaserProfilerRecording", "ExProtectionConfigDlg", "ExProtectionKeyDlg",
         };
 
         /// <summary>Indicators whose bounds the view's code computes from the value they show (a bar of 0 % is empty).</summary>
@@ -44,6 +59,20 @@ namespace MIRAVEL.Tests.App
                 var seen = new HashSet<Form> { shell.Window };
                 string screen = null;
                 Action<Form> check = f => { if (seen.Add(f)) Check(screen, f, faults, views); };
+                // Each page shown is checked with each of its tabs selected in turn.
+                Action checkPage = () =>
+                {
+                    Control page = shell.Window.PagesControl.Controls[0].Controls[0];
+                    Check(screen, page, faults, views);
+                    foreach (TabControl tabs in Descendants(page).OfType<TabControl>().Where(t => t.Visible).ToList())
+                    {
+                        foreach (TabPage tab in tabs.TabPages.Cast<TabPage>().Where(t => t != tabs.SelectedTab).ToList())
+                        {
+                            tabs.SelectedTab = tab;
+                            Check(screen + " " + tab.Name, page, faults, views);
+                        }
+                    }
+                };
                 // Dialogs are checked while they are open (the shell closes them), windows when the menu entry opened them.
                 shell.DialogOpen += check;
                 foreach (string path in Screens)
@@ -52,10 +81,41 @@ namespace MIRAVEL.Tests.App
                     string before = shell.Window.Pages.CurrentPage;
                     shell.Click(path);
                     Shell.Pump(() => !shell.Window.PagesControl.IsScrolling);
-                    if (shell.Window.Pages.CurrentPage != before) Check(path, shell.Window.PagesControl.Controls[0].Controls[0], faults, views);
+                    if (shell.Window.Pages.CurrentPage != before) checkPage();
                     foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) check(form);
+                    foreach (string button in Buttons.TryGetValue(path, out string[] buttons) ? buttons : new string[0])
+                    {
+                        screen = path + " " + button;
+                        var target = (IButtonControl)shell.Window.PagesControl.Controls.Find(button, true).SingleOrDefault(b => b.Visible);
+                        Assert.True(target != null, screen);
+                        target.PerformClick();
+                        Shell.Pump(() => !shell.Window.PagesControl.IsScrolling);
+                        checkPage();
+                    }
                 }
-                Assert.Empty(faults);
+                // The profiler recording takes an OmniCam: the crawler reports one. Its recording page stands behind the 2-laser
+                // measurement, which the stand-in's OmniCam does not take: the page host shows it as it would after a measurement.
+                DeviceRegistration.Devices.Bob.Crawler.CameraDevice = ECameraDevices.OmniCamHS;
+                screen = "Measurement/Profiler recording";
+                shell.Click(screen);
+                Shell.Pump(() => !shell.Window.PagesControl.IsScrolling);
+                checkPage();
+                shell.Window.Pages.ViewModel.DisplayPage(EScrollablePages.TWO_LASER_PROFILER_RECORDING.ToString());
+                checkPage();
+
+                // The touch panel's ex-protection pop-up opens the key dialog on the touch panel's thread; it stays open while
+                // it is checked.
+                ((Timer)typeof(Shell).GetField("m_DialogCloser", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(shell)).Stop();
+                shell.Click("Crawler/Touch panel");
+                Assert.True(Shell.Pump(() => Application.OpenForms.OfType<BpControlForm>().Any(f => f.Visible)));
+                var panel = Application.OpenForms.OfType<BpControlForm>().Single();
+                var deactivation = ((Control)panel.ViewEexProtectionPopUp).Controls.Find("cameraButtonEexDeactivation", true).Single();
+                panel.BeginInvoke(new MethodInvoker(() => ((PointerEventButton)deactivation.Controls.Find("CameraControlButton", false).Single()).PerformClick()));
+                Assert.True(Shell.Pump(() => Application.OpenForms.OfType<ExProtectionKeyDlg>().Any(f => f.Visible)));
+                var key = Application.OpenForms.OfType<ExProtectionKeyDlg>().Single();
+                key.Invoke(new MethodInvoker(() => { Check("Crawler/Touch panel ex protection", key, faults, views); key.Close(); }));
+
+                Assert.True(faults.Count == 0, string.Join(Environment.NewLine, faults));
                 Assert.Empty(Views.Except(views));
             }
         }
