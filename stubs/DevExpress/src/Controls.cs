@@ -281,7 +281,7 @@ namespace DevExpress.XtraEditors
     /// <summary>A button hosting a WinForms Button; Image, ImageLocation and Appearance set its look.</summary>
     public class SimpleButton : BaseControl, IButtonControl
     {
-        Image image; ImageLocation imageLocation; BorderStyles buttonStyle; int imageIndex = -1; object imageList;
+        Image image; ImageLocation imageLocation; BorderStyles buttonStyle; int imageIndex = -1; object imageList; DefaultBoolean allowHtmlDraw; string text;
         public SimpleButton()
         {
             var b = CreateButton();
@@ -305,7 +305,9 @@ namespace DevExpress.XtraEditors
         public BorderStyles ButtonStyle { get => buttonStyle; set { buttonStyle = value; ApplyLook(); } }
         public bool AllowFocus { get => Button.TabStop; set { Button.TabStop = value; TabStop = value; } }
         public DefaultBoolean ShowFocusRectangle { get; set; }
-        public DefaultBoolean AllowHtmlDraw { get; set; }
+        /// <summary>With HTML drawing on, a "&lt;br&gt;" in the text is drawn as a line break (Text keeps it as given).</summary>
+        public DefaultBoolean AllowHtmlDraw { get => allowHtmlDraw; set { allowHtmlDraw = value; if (text != null) Text = text; } }
+        public override string Text { get => text ?? base.Text; set { text = value; base.Text = allowHtmlDraw == DefaultBoolean.True ? value?.Replace("<br>", "\n") : value; } }
         public bool AllowGlyphSkinning { get; set; }
         public bool AutoWidthInLayoutControl { get; set; }
         public DialogResult DialogResult { get => ((IButtonControl)Button).DialogResult; set => ((IButtonControl)Button).DialogResult = value; }
