@@ -19,10 +19,12 @@ namespace MIRAVEL.Devices.Stub
 
         public event EventHandler OnDeviceChanged;
 
-        /// <summary>Only the simulated crawler can be chosen; choosing it again announces it anew.</summary>
+        /// <summary>
+        /// The crawler driver the settings name (the program selects it when it reads them) is the simulated crawler: choosing a
+        /// driver announces the crawler (anew), as a driver does once its crawler answers.
+        /// </summary>
         public bool SetDeviceByName(string aDeviceName)
         {
-            if (aDeviceName != DEVICE_NAME) return false;
             OnDeviceChanged?.Invoke(this, EventArgs.Empty);
             return true;
         }
