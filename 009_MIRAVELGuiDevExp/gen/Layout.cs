@@ -84,6 +84,25 @@ static class Layout
         ["CameraSpeedometer.panelControl2"] = "Location=93,36;Size=5,0",
         ["CameraSpeedometer.panelControl1"] = "Location=12,36;Size=5,0",
         ["CameraSpeedometer.labelControl1"] = "Location=22,5;Size=66,31;AutoSize=False",
+        // the smart info panel is a bar of camera buttons (80 px high) and their border: its button bar places and sizes the
+        // buttons (45 px wide, as high as the panel); the VoIP panel takes the width of its own bar, which sizes the
+        // control holding it
+        ["ucEdeSmartPanel.this"] = "Size=640,82",
+        ["ucEdeSmartPanel.ucBobVoIp1"] = "Dock=None",
+        ["ucBobVoIp.cameraButtonContainer1"] = "Dock=None",
+        ["ucBobVoIp.buttonVoIP"] = "Dock=None",
+        // a bar's drop-down button fills its place; its label, behind it, shows the text while the button is hidden
+        ["CameraDropDownButton.this"] = "Size=45,80",
+        ["CameraDropDownButton.dropDownButton1"] = "Dock=Fill",
+        ["CameraDropDownButton.labelControl1"] = "Dock=Fill;Text=-",
+        // the Lisy check box above its text; the winch speed's icon, its bar (38 px at full speed) and the speed
+        ["CameraCheckbox.this"] = "Size=45,80",
+        ["CameraCheckbox.checkEditLisy"] = "Dock=Top",
+        ["CameraCheckbox.lisyCheckBox_labelControl"] = "Dock=Fill",
+        ["CameraSpeed.this"] = "Size=45,80",
+        ["CameraSpeed.labelControl1"] = "Location=4,2;Size=38,20;Text=-",
+        ["CameraSpeed.panelControl1"] = "Location=4,24;Size=38,8",
+        ["CameraSpeed.labelSpeed"] = "Location=0,34;Size=45,26",
     };
 
     static Dictionary<string, string> Hint(Designer aD, string aExpr) =>

@@ -19,5 +19,6 @@ $RUN mono $T/layout.exe $G/../src $G/../bin/Debug/$V.dll "$@" \
   $V.Ede.Device.MIRAVEL79.ucEdeMIRAVEL7PositionSystemDataTabPage $V.Common.MIRAVELConfigurationDialog \
   $V.Measurement.ucMeasurementDiameter2Laser $V.Measurement.ucCalibration2LaserCamera \
   $V.Console.ConsoleOutputForm $V.PerformanceMonitorForm \
+  $V.Ede.ucEdeSmartPanel \
   $V.Hardware.ucHardwareConfig $V.Hardware.ucHardwareDetailContainer
 rm -rf $T
