@@ -13,7 +13,6 @@ using MIRAVEL.Facade.Interface.Measurement;
 using MIRAVEL.Facade.Measurement;
 using MIRAVEL.Gui.Common;
 using MIRAVEL.Gui.DevExp.Bob;
-using MIRAVEL.Gui.DevExp.Ede;
 using MIRAVEL.Gui.Interface.Bob;
 using MIRAVEL.Gui.Interface.Bob.Bp10Buttons;
 using MIRAVEL.Gui.Interface.Common;
@@ -79,13 +78,6 @@ namespace MIRAVEL
         private CoProfiler m_Profiler;
 
         public CoConfigHardware HardwareConfiguration => m_HardwareConfiguration ?? (m_HardwareConfiguration = new CoConfigHardware { CoOverview = Overview });
-
-        private ucEdeSmartPanel m_SmartPanel;
-
-        /// <summary>
-        /// The Ede smart panel, the view the BP10 buttons' commands show their state on (this window does not host it).
-        /// </summary>
-        public ucEdeSmartPanel SmartPanel => m_SmartPanel ?? (m_SmartPanel = new ucEdeSmartPanel());
 
         private static IServiceSystemData SystemData => ContainerProvider.GetInstance<IServiceSystemData>("ServiceSystemData");
 

@@ -11,9 +11,11 @@ using MIRAVEL.Facade.Overview;
 using MIRAVEL.Facade.Interface.Measurement;
 using MIRAVEL.Gui.Bob;
 using MIRAVEL.Gui.DevExp.Common.ScrollablePagesControl;
+using MIRAVEL.Gui.DevExp.Ede;
 using MIRAVEL.Gui.DevExp.Video;
 using MIRAVEL.Gui.Interface.Bob;
 using MIRAVEL.Gui.Interface.Common;
+using MIRAVEL.Gui.Interface.Ede;
 using MIRAVEL.Gui.Interface.Video;
 using MIRAVEL.Service.Interface.ApplicationEvents;
 using Spring.Context.Support;
@@ -61,13 +63,22 @@ namespace MIRAVEL
             CameraCtrl = new VmCameraCtrl { ViewCameraControl = VideoPreview, ViewVideoPreview = VideoPreview };
             VideoPreview.ViewModelCameraControl = CameraCtrl;
 
+            // The smart info panel below the live video: its view model ("VmEdeSmartInfoPanel") feeds it from the system data.
+            SmartPanel = new ucEdeSmartPanel { Dock = DockStyle.Bottom };
+            VmSmartPanel = (IVmEdeSmartInfoPanel)ContextRegistry.GetContext().GetObject("VmEdeSmartInfoPanel");
+            VmSmartPanel.View = SmartPanel;
+            SmartPanel.ViewModel = VmSmartPanel;
+
             m_Split.Panel1.Controls.Add(PagesControl);
             m_Split.Panel2.Controls.Add(VideoPreview);
+            m_Split.Panel2.Controls.Add(SmartPanel);
             Controls.Add(m_Split);
             BuildMenu();
 
             VmVideoPreview.Initialize();
-            // The hardware settings select the devices (the capture device of the preview among them).
+            VmSmartPanel.Initialize();
+            // The hardware settings select the devices (the capture device of the preview among them, the crawler the smart
+            // panel shows).
             HardwareConfiguration.ReadHardwareParameterFromKonfig();
             CameraCtrl.Initialize();
 
@@ -141,6 +152,8 @@ namespace MIRAVEL
         public ucVideoPreview VideoPreview { get; }
         public IVmVideoPreview VmVideoPreview { get; }
         public VmCameraCtrl CameraCtrl { get; }
+        public ucEdeSmartPanel SmartPanel { get; }
+        public IVmEdeSmartInfoPanel VmSmartPanel { get; }
         public ucScrollablePagesControl PagesControl { get; }
         public CoOverviewScrollableControl Overview { get; }
         public CoScrollablePagesBase Pages { get; }
@@ -194,7 +207,8 @@ namespace MIRAVEL
         }
 
         /// <summary>
-        /// Full-screen live video: the page host and the menu give way to the preview, whose button leads back.
+        /// Full-screen live video: the page host and the menu give way to the preview, whose button leads back; the smart
+        /// panel's button shows and hides the page host.
         /// </summary>
         private void SetLivevideoFullScreen(bool aFullScreen)
         {
@@ -204,6 +218,7 @@ namespace MIRAVEL
             WindowState = aFullScreen ? FormWindowState.Maximized : FormWindowState.Normal;
             VideoPreview.ButtonNormalScreenVisible = aFullScreen;
             VideoPreview.ButtonShowEdeControlVisible = aFullScreen;
+            SmartPanel.ButtonHideShowEdeControlOnFullScreenModusVisible = aFullScreen;
         }
 
         private void ShowPagesInFullScreen(bool aShow)
