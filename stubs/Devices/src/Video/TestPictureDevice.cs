@@ -32,6 +32,9 @@ namespace MIRAVEL.Devices.Stub
         private readonly System.Timers.Timer m_GrabTimer = new System.Timers.Timer(100) { AutoReset = false };
         private readonly object m_GrabLock = new object();
         private bool m_Grabbing;
+        // The picture's text font, made once: fonts made and freed on the grabber's and the window's threads corrupt libgdiplus's font cache.
+        private Font m_Font;
+        private readonly object m_PaintLock = new object();
 
         public TestPictureDevice()
         {
@@ -59,6 +62,12 @@ namespace MIRAVEL.Devices.Stub
         /// <summary>The current picture: colour bars, a frame and a centre cross, the device name, the time and, while recording, the record time.</summary>
         public Bitmap CreatePicture()
         {
+            lock (m_PaintLock)
+                return CreatePictureLocked();
+        }
+
+        private Bitmap CreatePictureLocked()
+        {
             var bmp = new Bitmap(VideoWidth, VideoHeight, PixelFormat.Format24bppRgb);
             if (Crawler?.Laser == true)
             {
@@ -66,8 +75,8 @@ namespace MIRAVEL.Devices.Stub
                 return bmp;
             }
             using (var g = Graphics.FromImage(bmp))
-            using (var font = new Font(FontFamily.GenericSansSerif, VideoHeight / 24f, FontStyle.Bold, GraphicsUnit.Pixel))
             {
+                Font font = m_Font ?? (m_Font = new Font(FontFamily.GenericSansSerif, VideoHeight / 24f, FontStyle.Bold, GraphicsUnit.Pixel));
                 int w = VideoWidth / BARS.Length;
                 for (int i = 0; i < BARS.Length; i++)
                     using (var b = new SolidBrush(BARS[i])) g.FillRectangle(b, i * w, 0, i == BARS.Length - 1 ? VideoWidth - i * w : w, VideoHeight * 2 / 3);
