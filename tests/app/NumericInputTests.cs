@@ -50,6 +50,12 @@ namespace MIRAVEL.Tests.App
                 typist.Dispose();
                 Assert.Equal(12.5m, field.EditValue);
                 Assert.Equal(12.5, ServiceSystemData.Instance.Tempomat.AutoSwitchOffLcValueTractor);
+
+                // the page left and opened again shows what the crawler keeps then
+                shell.Window.Pages.PageCloseRequested();
+                ServiceSystemData.Instance.Tempomat.AutoSwitchOffLcValueTractor = 7;
+                shell.Click("Crawler/Tractor");
+                Assert.True(Shell.Pump(() => System.Convert.ToDouble(field.EditValue) == 7));
             }
         }
     }
