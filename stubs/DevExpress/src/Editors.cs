@@ -186,6 +186,8 @@ namespace DevExpress.XtraEditors
         public void Cut() => MaskBox?.Cut();
         public void Copy() => MaskBox?.Copy();
         public void Paste() => MaskBox?.Paste();
+        // AutoHeight: with another font the editor takes the height its text box needs, as the suite's editors do.
+        protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); if (Properties.AutoHeight && MaskBox != null && !MaskBox.Multiline) Height = MaskBox.PreferredHeight; }
 
         void OnSpinKey(bool up, KeyEventArgs e) { if (RaiseSpin(up)) e.Handled = true; }
         /// <summary>Raises Spin; true when a handler took it.</summary>
