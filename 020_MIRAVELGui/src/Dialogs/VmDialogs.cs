@@ -76,12 +76,18 @@ namespace MIRAVEL.Gui.Dialogs
                 case "Percent":
                     return PercentInputDialog.Show(aDialogData, aOwner);
                 case "String":
+                case "InputLine":
+                case "InputWithChanged":
                     return StringInputDialog.Show(aDialogData, aOwner);
                 case "Numeric":
+                case "InputDecimal":
+                case "Driven_Distance":
+                case "RestrictedKeyboardNumeric":
                     return NumericInputDialog.Show(aDialogData, aOwner);
                 case "NumericStep":
                     return NumericStepInputDialog.Show(aDialogData, aOwner);
                 case "DateTime":
+                case "NumOnly":
                     return DateTimeInputDialog.Show(aDialogData, aOwner);
                 default:
                     throw new DomainLayerException("Dialog wurde nicht definiert!");
