@@ -1,10 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraTab;
 using log4net;
+using MIRAVEL.Common.Interface;
 using MIRAVEL.Common.Interface.Container;
 using MIRAVEL.Facade;
 using MIRAVEL.Facade.Overview;
@@ -16,6 +21,7 @@ using MIRAVEL.Gui.DevExp.Video;
 using MIRAVEL.Gui.Interface.Bob;
 using MIRAVEL.Gui.Interface.Common;
 using MIRAVEL.Gui.Interface.Ede;
+using MIRAVEL.Gui.Interface.Measurement;
 using MIRAVEL.Gui.Interface.Video;
 using MIRAVEL.Service.Interface.ApplicationEvents;
 using Spring.Context.Support;
@@ -26,14 +32,25 @@ namespace MIRAVEL
     /// The program's main window, the shell the modules were written for: the live video preview with its
     /// camera bar, the scrollable page host beside it (shown while a page state is open), the menu to each
     /// job (MainWindow.Menu.cs), and the answers to the application events the modules raise for the host.
+    /// It is the tab-page host of the measurement, calibration and overlay-unit controllers: the page they hand
+    /// over shows on a tab beside the live video's, their result and recording images go to the picture folder.
     /// </summary>
-    public partial class MainWindow : Form, IHandledSynchronizable
+    public partial class MainWindow : Form, IHandledSynchronizable, ICoTabPageControl, ICoMeasurementRecording
     {
         private static readonly ILog LOG = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 
         private const int PAGES_WIDTH = 420;
 
+        /// <summary>
+        /// The properties through which the controllers of 003 reach their tab-page host.
+        /// </summary>
+        private static readonly string[] TAB_PAGE_HOSTS = { "UseCaseCalibration2LaserCamera", "CoScrollableControl", "ConfigUseCase",
+            "UseCaseMeasurmentDiameter", "UseCaseMeasurmentDeformation", "UseCaseMeasurmentDamage" };
+
         private readonly SplitContainer m_Split = new SplitContainer { Dock = DockStyle.Fill, Panel1Collapsed = true, SplitterDistance = PAGES_WIDTH };
+        private readonly XtraTabControl m_Tabs = new XtraTabControl { Dock = DockStyle.Fill, ShowToolTips = true };
+        private readonly XtraTabPage m_LiveVideoTab = new XtraTabPage { Text = "Live video", Name = "LiveVideo" };
+        private readonly XtraTabPage m_CustomTab = new XtraTabPage { PageVisible = false, Name = "CustomTabPage" };
         private readonly IApplicationEventManager m_EventManager = ApplicationEventManager.Instance;
         private readonly Dictionary<EIBAKApplicationEvent, Action<ApplicationEventArgs>> m_Answers;
         private readonly IVmLittleHardwareButtonPanel m_LittleHardwareButtonPanel = ContainerProvider.GetInstance<IVmLittleHardwareButtonPanel>();
@@ -69,9 +86,13 @@ namespace MIRAVEL
             VmSmartPanel.View = SmartPanel;
             SmartPanel.ViewModel = VmSmartPanel;
 
+            // The live video's tab holds the preview and the smart panel below it; the second tab, the page a controller hands over.
             m_Split.Panel1.Controls.Add(PagesControl);
-            m_Split.Panel2.Controls.Add(VideoPreview);
-            m_Split.Panel2.Controls.Add(SmartPanel);
+            m_LiveVideoTab.Controls.Add(VideoPreview);
+            m_LiveVideoTab.Controls.Add(SmartPanel);
+            m_Tabs.TabPages.Add(m_LiveVideoTab);
+            m_Tabs.TabPages.Add(m_CustomTab);
+            m_Split.Panel2.Controls.Add(m_Tabs);
             Controls.Add(m_Split);
             BuildMenu();
 
@@ -158,6 +179,7 @@ namespace MIRAVEL
         public CoOverviewScrollableControl Overview { get; }
         public CoScrollablePagesBase Pages { get; }
         public bool PagesVisible => !m_Split.Panel1Collapsed;
+        public XtraTabControl Tabs => m_Tabs;
         public bool LivevideoFullScreen { get; private set; }
 
         /// <summary>
@@ -171,13 +193,68 @@ namespace MIRAVEL
         }
 
         /// <summary>
-        /// A controller of 003 as the container holds it, joined to this window's page host.
+        /// A controller of 003 as the container holds it, joined to this window's page host and to this window as the host of
+        /// its tab page and images.
         /// </summary>
         public T Co<T>()
         {
             T controller = ContainerProvider.GetInstance<T>();
             controller.GetType().GetProperty("CoOverview")?.SetValue(controller, Overview);
+            foreach (string host in TAB_PAGE_HOSTS)
+            {
+                controller.GetType().GetProperty(host)?.SetValue(controller, this);
+            }
             return controller;
+        }
+
+        /// <summary>
+        /// The page a controller hands over (a control) goes on the second tab, with its caption, icon and hint.
+        /// </summary>
+        public void SetTabPage(ICustomTabPage aChar)
+        {
+            var control = (Control)aChar;
+            control.Dock = DockStyle.Fill;
+            m_CustomTab.Controls.Clear();
+            m_CustomTab.Controls.Add(control);
+            m_CustomTab.Text = aChar.Caption;
+            m_CustomTab.Image = aChar.Icon;
+            m_CustomTab.Tooltip = aChar.Hint;
+        }
+
+        /// <summary>
+        /// Shows and selects the second tab, or hides it and returns to the live video.
+        /// </summary>
+        public void ShowTabPage(bool aShow)
+        {
+            m_CustomTab.PageVisible = aShow;
+            m_Tabs.SelectedTabPage = aShow ? m_CustomTab : m_LiveVideoTab;
+        }
+
+        public void ShowMeasurementLiveVideoTabPage() => m_Tabs.SelectedTabPage = m_LiveVideoTab;
+
+        public void SaveResultImage(Bitmap anImage) => SaveImage(anImage);
+
+        public void SaveRecordingImage(Bitmap aImage) => SaveImage(aImage);
+
+        /// <summary>
+        /// The image as a file of its own in the picture folder, named by date and time.
+        /// </summary>
+        private static void SaveImage(Bitmap aImage)
+        {
+            string file = Path.Combine(MIRAVELApplication.Instance.PicturePath, DateTime.Now.ToString("yyyyMMdd_HHmmss_fff") + ".jpg");
+            aImage.Save(file, ImageFormat.Jpeg);
+            LOG.Info("Image saved: " + file);
+        }
+
+        /// <summary>
+        /// The host has nothing to do when a controller's page has scrolled in or out: the controllers show and hide their tab pages.
+        /// </summary>
+        public void OnScrollVisibleComplete()
+        {
+        }
+
+        public void OnScrollInvisibleComplete()
+        {
         }
 
         private void OnApplicationEvent(object aSender, ApplicationEventArgs aEvent)

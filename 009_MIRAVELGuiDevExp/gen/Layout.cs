@@ -85,6 +85,13 @@ static class Layout
         ["ucEdeMIRAVEL7SecondLevelOverlays.CameraGroupControl"] = "Height=319;Order=LC1CheckBox,LC2CheckBox,radioButtonNurLC2,radioButtonLC1UndLC2,InclinationCheckBox,TemperatureCheckBox,AngleOfViewNumCheckBox,AngleOfViewGraphCheckBox,ExCheckBox,tiltPrefix_labelControl,tiltPrefix_textEdit",
         ["ucEdeMIRAVEL7SecondLevelOverlays.tiltPrefix_labelControl"] = "Location=184,0;Size=48,17",
         ["ucEdeMIRAVEL7SecondLevelOverlays.tiltPrefix_textEdit"] = "Location=234,0;Size=44,22",
+        // the position tab page: its code fits the picture panels into the content panel (in the live video's aspect ratio) when
+        // the picture area, anchored to the content panel, is resized with it
+        ["ucEdeMIRAVEL7PositionSystemDataTabPage.ContentPanelControl"] = "Dock=Fill",
+        ["ucEdeMIRAVEL7PositionSystemDataTabPage.PictureAreaPanelControl"] = "Anchor=Top, Bottom, Left, Right",
+        ["ucEdeMIRAVEL7PositionSystemDataTabPage.PictureBorderPanelControl"] = "Skip=1",
+        ["ucEdeMIRAVEL7PositionSystemDataTabPage.PictureEdeResPanelControl"] = "Skip=1",
+        ["ucEdeMIRAVEL7PositionSystemDataTabPage.ucPositionSystemDataToolbar1"] = "Dock=Right",
         // the camera button's text fills the space right of the button (CameraButton's size)
         ["CameraButtonWithText.this"] = "Own=1;Size=110,80",
         // the speedometer's bars stand on y = 36 or hang from y = 5, 31 px for 100 %, left bars at x = 7

@@ -17,7 +17,7 @@ using MIRAVEL.Hardware.Interface.Ede.Device.MIRAVEL79;
 
 namespace MIRAVEL.Gui.DevExp.Ede.Device.MIRAVEL79
 {
-    public partial class ucEdeMIRAVEL7PositionSystemData : DevExpress.XtraEditors.XtraUserControl, IViEde79ConfigPositionSystemData
+    public partial class ucEdeMIRAVEL7PositionSystemData : DevExpress.XtraEditors.XtraUserControl, IViEde79ConfigPositionSystemData, IScrollablePage, IScrollablePageHeaderInfo
     {
         private bool m_IsKnownTraktor;
         private IVmEde79ConfigSecondLevelSystemData m_ViewModelConfigSecondLevelSystemData;

@@ -55,7 +55,7 @@ namespace MIRAVEL.Gui.Ede.Device.MIRAVEL79
     /// <summary>
     /// View model of the EdeConfig, position system data page. 
     /// </summary>
-    public class VmEde79ConfigPositionSystemData : IVmEde79ConfigPositionSystemData
+    public class VmEde79ConfigPositionSystemData : IVmEde79ConfigPositionSystemData, IEdeConfigScrollingEvents, ICoScrollableControl
     {
         #region Construction
 
