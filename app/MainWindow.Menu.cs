@@ -11,6 +11,7 @@ using MIRAVEL.Facade.Interface;
 using MIRAVEL.Facade.Interface.Config;
 using MIRAVEL.Facade.Interface.Measurement;
 using MIRAVEL.Facade.Measurement;
+using MIRAVEL.Gui.Bob;
 using MIRAVEL.Gui.Common;
 using MIRAVEL.Gui.DevExp.Bob;
 using MIRAVEL.Gui.Interface.Bob;
@@ -20,6 +21,7 @@ using MIRAVEL.Gui.Interface.Console;
 using MIRAVEL.Gui.Interface.Dialogs;
 using MIRAVEL.Gui.Interface.Ede;
 using MIRAVEL.Gui.Interface.Log;
+using MIRAVEL.Gui.Interface.Video;
 using MIRAVEL.Hardware.Interface.Bob;
 using MIRAVEL.Hardware.Interface.Common;
 using MIRAVEL.Service.Interface.ApplicationEvents;
@@ -43,6 +45,7 @@ namespace MIRAVEL
             ("Crawler/Touch panel", ShowTouchPanel),
             ("Crawler/Camera bar right or bottom", () => CameraCtrl.SetPostitionCameraControlButtons(VideoPreview.PositionCameraCtrlButtons == DockStyle.Right ? DockStyle.Bottom : DockStyle.Right)),
             ("Crawler/Camera control", ShowCameraControlConfiguration),
+            ("Crawler/Camera position", ShowCameraPositionControl),
             ("Crawler/Tractor", ShowTractorConfiguration),
             ("Crawler/Tempomat", ShowTempomatConfiguration),
             ("Crawler/BP10 buttons", ShowBp10ButtonConfiguration),
@@ -140,6 +143,22 @@ namespace MIRAVEL
                 CameraCtrl.ViewConfig = new ucConfigCameraControl { ViewModel = CameraCtrl };
             }
             ShowPage(EScrollablePages.ConfigCameraControl, (IScrollablePage)CameraCtrl.ViewConfig, EScrollablePagesStates.ConfigurationCameraControl);
+        }
+
+        /// <summary>
+        /// The overlay with the camera head's preset positions over the live video (in place of the preview's other
+        /// embedded control).
+        /// </summary>
+        public void ShowCameraPositionControl()
+        {
+            IViCameraPositionCtrl view = ContainerProvider.GetInstance<IViCameraPositionCtrl>();
+            var viewModel = (VmCameraPositionCtrl)ContainerProvider.GetInstance<IVmCameraPositionCtrl>();
+            view.ViewModel = viewModel;
+            viewModel.View = view;
+            viewModel.Initialize();
+            VideoPreview.HideEmbeddedControl();
+            VideoPreview.EmbeddedControl = view;
+            VideoPreview.ShowEmbeddedControl();
         }
 
         public void ShowTractorConfiguration()

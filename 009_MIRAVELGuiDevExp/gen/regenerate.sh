@@ -19,7 +19,7 @@ $RUN mono $T/layout.exe $G/../src $G/../bin/Debug/$V.dll "$@" \
   $V.Ede.Device.MIRAVEL79.ucEdeMIRAVEL7PositionSystemDataTabPage $V.Common.MIRAVELConfigurationDialog \
   $V.Measurement.ucMeasurementDiameter2Laser $V.Measurement.ucCalibration2LaserCamera \
   $V.Console.ConsoleOutputForm $V.PerformanceMonitorForm \
-  $V.Ede.ucEdeSmartPanel \
+  $V.Ede.ucEdeSmartPanel $V.Video.CameraPositionCtrl \
   $V.Hardware.ucHardwareConfig $V.Hardware.ucHardwareDetailContainer \
   $V.Measurement.ucTwoLaserProfilerRecording $V.Bob.ExProtectionConfigDlg
 rm -rf $T

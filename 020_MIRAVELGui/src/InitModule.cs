@@ -97,6 +97,7 @@ namespace MIRAVEL.Gui
       ContainerProvider.RegisterTypeAsSingleton<IVmVideoInfoPanel, VmVideoInfoPanel>();
       ContainerProvider.RegisterType<IExceptionReporter, ExceptionReporter>();
       ContainerProvider.RegisterTypeAsSingleton<IVmCameraSoftJoystick, VmCameraSoftJoystick>();
+      ContainerProvider.RegisterTypeAsSingleton<IVmCameraPositionCtrl, VmCameraPositionCtrl>();
       ContainerProvider.RegisterType<IVmExternalWinchDisplay, VmExternalWinchDisplay>();
       ContainerProvider.RegisterTypeAsSingleton<IVmJoystickCtrl, VmJoystickCtrl>();
       ContainerProvider.RegisterType<IVmLogDialogBuilder, VmLogDialogBuilder>();

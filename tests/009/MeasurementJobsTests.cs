@@ -1,19 +1,19 @@
 using System.Drawing;
 using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using MIRAVEL.Common.Interface.Container;
-using MIRAVEL.Devices.Stub;
 using MIRAVEL.Gui.DevExp.Common;
 using MIRAVEL.Gui.DevExp.Measurement;
 using MIRAVEL.Gui.Interface.Common;
 using MIRAVEL.Gui.Interface.Measurement;
-using MIRAVEL.Hardware.Interface.Common;
 using MIRAVEL.Tests.App;
 using Spring.Context.Support;
 using Xunit;
 
 namespace MIRAVEL.Tests._009
 {
-    /// <summary>The two-laser jobs of the main window's menu that end in views of 009 (the profile chart, the navigator image with its magnifier).</summary>
+    /// <summary>The two-laser jobs of the main window's menu that end in views of 009 (the profile chart, the focus check, the navigator image with its magnifier).</summary>
     [Collection("Container")]
     public class MeasurementJobsTests
     {
@@ -22,7 +22,9 @@ namespace MIRAVEL.Tests._009
         {
             using (var shell = new Shell())
             {
-                DeviceRegistration.Devices.Bob.Crawler.MoveCamera(0, 90);   // swivelled perpendicular to the pipe wall
+                // the camera-position overlay's top button swivels the head perpendicular to the pipe wall
+                shell.Click("Crawler/Camera position");
+                ((SimpleButton)((Control)shell.Window.VideoPreview.EmbeddedControl).Controls.Find("button90Top", true).Single()).PerformClick();
                 shell.Click("Measurement/2-laser");
                 var viewModel = (IVmMeasurementDiameter2Laser)ContextRegistry.GetContext().GetObject("VmMeasurementDiameter2Laser");
                 Assert.Empty(shell.Messages);
@@ -31,9 +33,11 @@ namespace MIRAVEL.Tests._009
                 viewModel.View.NumRotations = 2;
 
                 // once the camera has started (6 s), a measurement of the profiler recording starts by itself: one turn of the head
-                Assert.True(viewModel.InitCamera(0));
+                ((SimpleButton)((Control)viewModel.View).Controls.Find("initZoom00_simpleButton", true).Single()).PerformClick();
                 Assert.True(Shell.Pump(() => viewModel.MeasurementRun));
                 Assert.True(Shell.Pump(() => chart.MeasurmentDataSource?.Count > 0 && chart.MeasuredFitBSplineDataSource?.Count > 0));
+                Assert.InRange(chart.DiameterMeasured, 290, 310);   // the stand-in's pipe: 150 mm radius
+                Assert.Empty(shell.Messages);
             }
         }
 
@@ -49,6 +53,31 @@ namespace MIRAVEL.Tests._009
                 image.NavImage = new Bitmap(64, 48);
                 image.MagnifierOn = true;
                 Assert.Equal(new Size(64, 48), image.NavImage.Size);
+            }
+        }
+
+        [Fact]
+        public void TwoLaserFocusCheckRunsFromItsButtonToTheSpotAndDistanceValues()
+        {
+            using (var shell = new Shell())
+            {
+                shell.Click("Calibration/2-laser focus");
+                Assert.Empty(shell.Messages);
+                var page = (Control)ContainerProvider.GetInstance<IVmVerify2LaserFocus>().View;
+                Control Find(string aName) => page.Controls.Find(aName, true).Single();
+                var verify = (SimpleButton)Find("verifyLaserButton");
+                // the check can be started once the camera has started
+                Assert.False(verify.Enabled);
+                Assert.True(Shell.Pump(() => verify.Enabled));
+                verify.PerformClick();
+                Assert.True(Shell.Pump(() => Find("distanceLabel").Text.StartsWith("15")));   // the wall 150 mm away
+                Assert.Empty(shell.Messages);
+                // the stand-in's laser points (16 px across) against a tolerance table that does not list its camera: bad
+                Assert.Matches("^2[01][0-9] ", Find("spot0Label").Text);
+                Assert.Equal(Gui.Measurement.resMessageText.CalibTwoLaserCamera_InstructionStartVerify2LaserFocusBad, Find("instructionLabel").Text);
+                Assert.False(verify.Enabled);
+                Assert.False(Find("startMeasurementButton").Enabled);
+                Assert.True(Find("backButton").Enabled);
             }
         }
 

@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using MIRAVEL.Common.EnumHelper;
 using MIRAVEL.Common.Interface;
 using MIRAVEL.Common.Interface.Container;
@@ -14,7 +15,7 @@ using Xunit;
 
 namespace MIRAVEL.Tests.App
 {
-    /// <summary>The jobs that rest on the device stand-ins: live preview, the overlay unit's own pages, the profiler recording, the 2-laser calibration.</summary>
+    /// <summary>The jobs that rest on the device stand-ins: live preview, the overlay unit's own pages, the profiler recording, the camera-position overlay, the 2-laser calibration.</summary>
     [Collection("Container")]
     public class DeviceJobsTests
     {
@@ -69,25 +70,64 @@ namespace MIRAVEL.Tests.App
         }
 
         [Fact]
-        public void TwoLaserCalibrationMeasuresTheFirstReferenceObject()
+        public void CameraPositionOverlayTurnsTheHeadToTheWallAndTheTwoLaserCalibrationMeasuresTheFirstReferenceObject()
         {
             using (var shell = new Shell())
             {
                 DeviceRegistration.Devices.VideoDevices.Capture.PipeRadiusMm = 100;   // the camera in the 200 mm reference object
-                DeviceRegistration.Devices.Bob.Crawler.MoveCamera(0, 90);
+                BobMachine crawler = DeviceRegistration.Devices.Bob.Crawler;
+                shell.Click("Crawler/Camera position");
+                var overlay = (Form)shell.Window.VideoPreview.EmbeddedControl;
+                Assert.True(overlay.Visible);
+                SimpleButton[] sides = new[] { "button90Top", "button90Right", "button90Bottom", "button90Left" }.Select(n => (SimpleButton)overlay.Controls.Find(n, true).Single()).ToArray();
+                Assert.All(sides, b => Assert.True(b.Enabled));
+                sides[0].PerformClick();
+                Image[] plain = sides.Select(b => b.Image).ToArray();   // the overlay has hidden itself
+                Shell.Pump();
+                Assert.False(overlay.Visible);
+                Assert.Equal((0, 90), (crawler.RotationAngle, crawler.PanAngle));
+                // the side the crawler reports reached is highlighted, the others keep their plain images
+                Assert.NotSame(plain[0], sides[0].Image);
+                Assert.Equal(plain.Skip(1), sides.Skip(1).Select(b => b.Image));
+
                 shell.Click("Calibration/2-laser camera");
                 Assert.Empty(shell.Messages);
                 var calibration = (IVmCalibration2LaserCamera)ContextRegistry.GetContext().GetObject("VmCalibration2LaserCamera");
                 var measurement = (IVmMeasurementDiameter2Laser)ContextRegistry.GetContext().GetObject("VmMeasurementDiameter2Laser");
-                calibration.OnClickStart();
+                T Find<T>(object aView, string aName) where T : Control => (T)((Control)aView).Controls.Find(aName, true).Single();
+                Find<SimpleButton>(calibration.View, "startMeasurement_simpleButton").PerformClick();
                 measurement.View.DelayValue = 1;
                 measurement.View.NumRotations = 1;
                 Assert.True(Shell.Pump(() => !measurement.MeasurementInitRun));   // the camera has started
-                measurement.MeasurementStartStop();
-                Control result = ((Control)calibration.View).Controls.Find("meas01Result_labelControl", true).Single();
+                Find<SimpleButton>(measurement.View, "StartStop_simpleButton").PerformClick();
+                Control result = Find<Control>(calibration.View, "meas01Result_labelControl");
                 Assert.True(Shell.Pump(() => result.Text != ""));
                 Assert.InRange(double.Parse(result.Text.Replace(" mm", "")), 196, 204);
                 Assert.Empty(shell.Messages);
+            }
+        }
+
+        [Fact]
+        public void CameraPositionOverlayIsDisabledForACameraTheCameraTableListsWithoutHeadPositions()
+        {
+            ECameraDevices before = StandInSettings.CameraDevice;
+            StandInSettings.CameraDevice = ECameraDevices.CAM_HYDRUS;   // a camera that cannot rotate and pan
+            try
+            {
+                using (var shell = new Shell())
+                {
+                    shell.Click("Crawler/Camera position");
+                    var overlay = (Form)shell.Window.VideoPreview.EmbeddedControl;
+                    var top = (SimpleButton)overlay.Controls.Find("button90Top", true).Single();
+                    Assert.False(top.Enabled);
+                    Assert.True(overlay.Controls.Find("labelControlInfoNotPosible", true).Single().Visible);
+                    top.PerformClick();
+                    Assert.Equal(0, DeviceRegistration.Devices.Bob.Crawler.PanAngle);
+                }
+            }
+            finally
+            {
+                StandInSettings.CameraDevice = before;
             }
         }
     }

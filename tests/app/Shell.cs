@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
+using MIRAVEL.Common.Interface;
 using MIRAVEL.Common.Interface.Container;
 using MIRAVEL.Gui.Interface.Dialogs;
 using MIRAVEL.Service.Interface.ApplicationEvents;
@@ -64,6 +65,7 @@ namespace MIRAVEL.Tests.App
             ContainerProvider.Container = new CompositeServiceLocator();
             ContextRegistry.Clear();
             ApplicationEventManager.Instance = null;
+            MIRAVELApplication.Instance = null;
             return Startup.Initialize();
         }
         public MainWindow Window { get; }

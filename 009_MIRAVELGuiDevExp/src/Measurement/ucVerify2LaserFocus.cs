@@ -8,7 +8,7 @@ namespace MIRAVEL.Gui.DevExp.Measurement
 {
     /// <summary>
     /// Prüfung des Laserfokus der Zwei-Laser-Kamera: Anweisung mit Symbol, die Messwerte der
-    /// beiden Laserpunkte und ihres Abstands, zurück zur Messung bzw. Messung starten.
+    /// beiden Laserpunkte und ihres Abstands, die Prüfung starten, zurück zur Messung bzw. Messung starten.
     /// </summary>
     public class ucVerify2LaserFocus : XtraUserControl, IViVerify2LaserFocus, IScrollablePage, IScrollablePageHeaderInfo, IScrollablePageCloseable
     {
@@ -21,6 +21,7 @@ namespace MIRAVEL.Gui.DevExp.Measurement
         };
         private readonly SimpleButton m_BackButton = new SimpleButton { Dock = DockStyle.Bottom, Height = 40, Name = "backButton" };
         private readonly SimpleButton m_StartButton = new SimpleButton { Dock = DockStyle.Bottom, Height = 40, Name = "startMeasurementButton" };
+        private readonly SimpleButton m_VerifyButton = new SimpleButton { Dock = DockStyle.Bottom, Height = 40, Name = "verifyLaserButton", Enabled = false };
 
         public ucVerify2LaserFocus()
         {
@@ -30,8 +31,11 @@ namespace MIRAVEL.Gui.DevExp.Measurement
             m_StartButton.Text = resMessageText.Button_Verify2LaserRecordStart;
             m_StartButton.Image = resMeasurementPictures.Verify2LaserRecordPlay24;
             m_StartButton.Click += (aSender, aE) => ViewModel?.StartMeasurement();
+            m_VerifyButton.Text = resMessageText.Measurement_Verify2LaserFocusCaption;
+            m_VerifyButton.Image = resMeasurementPictures.Verify2LaserFocus24;
+            m_VerifyButton.Click += (aSender, aE) => ViewModel?.VerifyLaser();
             Controls.AddRange(m_ResultLabels);
-            Controls.AddRange(new Control[] { m_InstructionLabel, m_BackButton, m_StartButton });
+            Controls.AddRange(new Control[] { m_InstructionLabel, m_VerifyButton, m_BackButton, m_StartButton });
             SetResultToSero();
         }
 
@@ -45,6 +49,8 @@ namespace MIRAVEL.Gui.DevExp.Measurement
 
         public void SetInstructionIcon(EVerify2LaserFocusState aEVerify2LaserFocusState)
         {
+            // The check is started from the state that asks for it.
+            m_VerifyButton.Enabled = aEVerify2LaserFocusState == EVerify2LaserFocusState.StartVerify2LaserFocus;
             m_InstructionLabel.Appearance.Image = aEVerify2LaserFocusState == EVerify2LaserFocusState.KameraCheckedGood ? resMeasurementPictures.Verfiy2LaserFocusOkay
                 : aEVerify2LaserFocusState == EVerify2LaserFocusState.KameraCheckedBad ? resMeasurementPictures.Verfiy2LaserFocusBad : resMeasurementPictures.Verfiy2LaserFocusStartVerify;
         }
