@@ -1,6 +1,8 @@
 // Stand-in for the native two-laser image-processing library and its wrapper (ITwoLaserLibWrapper): it finds the
 // two laser points in a camera image and takes the distance to the pipe wall from their spacing. The slice and
-// shape analysis of the library is not here (nothing in the program calls it).
+// shape analysis of the library is not here (nothing in the program calls it). The profiler recording's cameras
+// (PanoView360PlusST and the OmniCams), which 013's camera table does not list, are initialised with the simulated
+// camera's laser spacing, a stand-in value (not the product's), for which the capture stand-in draws its laser points.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -17,7 +19,7 @@ using MIRAVEL.Measurement.Interface.Software.TwoLaser;
 namespace MIRAVEL.TwoLaserLib.Stub
 {
     /// <summary>
-    /// The two lasers of a camera run parallel to its optical axis, TwoLaserDistance [mm] apart (013's camera table),
+    /// The two lasers of a camera run parallel to its optical axis, <see cref="LaserSpacingMm"/> apart,
     /// so their points on the wall are that far apart and their spacing in the image shrinks with the distance:
     /// distance = focal length [px] * laser spacing / point spacing [px]. The stand-in's camera has a horizontal
     /// opening angle of <see cref="OPENING_ANGLE_DEG"/> over the image width. A laser point is a group of the image's
@@ -27,6 +29,17 @@ namespace MIRAVEL.TwoLaserLib.Stub
     public class TwoLaserLibWrapper : ITwoLaserLibWrapper
     {
         public const double OPENING_ANGLE_DEG = 60.0;
+
+        /// <summary>
+        /// The laser spacing [mm] of the simulated camera: a stand-in value, not a fact about those cameras.
+        /// </summary>
+        public const double SIMULATED_CAMERA_LASER_SPACING_MM = 40.0;
+
+        /// <summary>
+        /// The cameras the profiler recording takes: the library knows them, 013's camera table does not.
+        /// </summary>
+        private static readonly ECameraDevices[] SIMULATED_CAMERAS = { ECameraDevices.PanoView360PlusST, ECameraDevices.OmniCamR15, ECameraDevices.OmniCamHS, ECameraDevices.OmniCamR15L };
+
         private const int MIN_BRIGHT = 150, MARGIN = 40, MIN_GAP_PX = 3;
 
         private readonly Dictionary<int, double> m_DistancesCm = new Dictionary<int, double>();
@@ -48,6 +61,14 @@ namespace MIRAVEL.TwoLaserLib.Stub
         }
 
         /// <summary>
+        /// The spacing [mm] of a camera's two lasers: the camera table's, the simulated one for the profiler cameras, 0 for
+        /// a camera without two lasers.
+        /// </summary>
+        public static double LaserSpacingMm(ECameraDevices aCamera) =>
+            SIMULATED_CAMERAS.Contains(aCamera) ? SIMULATED_CAMERA_LASER_SPACING_MM
+            : CameraDevice.IsPropertyAvailable(aCamera, ECameraDeviceProperties.TwoLaser) ? CameraDevice.TwoLaserDistance(aCamera) : 0;
+
+        /// <summary>
         /// Only a camera with two lasers can be measured.
         /// </summary>
         public ETwoLaserLibReturnValue Init(TwoLaserParameter aTwoLaserParameter)
@@ -57,11 +78,11 @@ namespace MIRAVEL.TwoLaserLib.Stub
             {
                 return ETwoLaserLibReturnValue.NoCameraDefined;
             }
-            if (!CameraDevice.IsPropertyAvailable(aTwoLaserParameter.Camera, ECameraDeviceProperties.TwoLaser) || CameraDevice.TwoLaserDistance(aTwoLaserParameter.Camera) <= 0)
+            if (LaserSpacingMm(aTwoLaserParameter.Camera) <= 0)
             {
                 return ETwoLaserLibReturnValue.InvalidCameraDevice;
             }
-            m_LaserSpacingMm = CameraDevice.TwoLaserDistance(aTwoLaserParameter.Camera);
+            m_LaserSpacingMm = LaserSpacingMm(aTwoLaserParameter.Camera);
             return ETwoLaserLibReturnValue.OK;
         }
 

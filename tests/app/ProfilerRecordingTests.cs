@@ -7,7 +7,10 @@ using DevExpress.XtraEditors;
 using MIRAVEL.Common.Interface;
 using MIRAVEL.Common.Interface.Container;
 using MIRAVEL.Devices.Stub;
+using MIRAVEL.Gui.DevExp.Toolbox;
+using MIRAVEL.Gui.Interface.Common;
 using MIRAVEL.Gui.Interface.Dialogs;
+using MIRAVEL.Gui.Interface.Measurement;
 using MIRAVEL.Gui.Measurement;
 using MIRAVEL.Hardware.Interface.Video;
 using MIRAVEL.Tests._013;
@@ -38,13 +41,32 @@ namespace MIRAVEL.Tests.App
                     foreach (string old in Directory.GetFiles(shell.Application.DataPath, "Profiler_*.xml")) File.Delete(old);
                     StubDevices devices = DeviceRegistration.Devices;
 
+                    // the camera-position overlay's top button swivels the head perpendicular to the wall
+                    shell.Click("Crawler/Camera position");
+                    ((SimpleButton)((Control)shell.Window.VideoPreview.EmbeddedControl).Controls.Find("button90Top", true).Single()).PerformClick();
                     shell.Click("Measurement/Profiler recording");
                     Assert.Empty(messages);
                     var vm = (VmTwoLaserProfilerRecording)ContextRegistry.GetContext().GetObject("VmTwoLaserProfilerRecording");
                     var view = (Control)vm.View;
                     T Find<T>(string aName) where T : Control => (T)view.Controls.Find(aName, true).Single();
-                    Find<SimpleButton>("setCamPos_simpleButton").PerformClick();   // the head perpendicular to the wall
-                    vm.OnInitCamera(0);
+
+                    // the recording's camera check on the 2-laser page: its init starts the camera and then a measurement of the
+                    // wall; the pipe's nominal diameter typed in, the result is confirmed
+                    var check = (IVmMeasurementDiameter2Laser)ContextRegistry.GetContext().GetObject("VmMeasurementDiameter2Laser");
+                    var page = (Control)check.View;
+                    T FindOnPage<T>(string aName) where T : Control => (T)page.Controls.Find(aName, true).Single();
+                    check.View.DelayValue = 1;
+                    check.View.NumRotations = 1;
+                    FindOnPage<SimpleButton>("initZoom00_simpleButton").PerformClick();
+                    Assert.True(Shell.Pump(() => check.MeasurementRun));
+                    Assert.True(Enumerable.Range(0, 4).Any(i => Shell.Pump(() => !check.MeasurementRun)));   // one turn of the head
+                    var confirm = FindOnPage<SimpleButton>("buttonOK");
+                    Assert.False(confirm.Enabled);
+                    FindOnPage<DXVerySimpleTextbox>("dxSimpleTextbox_GisobjectHeightInside").EditControl.EditValue = 300.0;   // the stand-in's pipe
+                    Assert.True(confirm.Enabled);
+                    confirm.PerformClick();
+                    // back on the recording page, which initialises the camera for the confirmed test
+                    Assert.True(Shell.Pump(() => shell.Window.Pages.CurrentPage == EScrollablePages.TWO_LASER_PROFILER_RECORDING.ToString()));
                     CheckEdit[] mustHaves = new[] { "RecordingMustHave_Calibriert", "RecordingMustHave_Center", "RecordingMustHave_Dry", "RacordingMustHave_Laserpoints", "RecordingMustHave_LZ1" }.Select(Find<CheckEdit>).ToArray();
                     Assert.True(Shell.Pump(() => mustHaves[0].Enabled));   // the camera is initialised
                     foreach (CheckEdit mustHave in mustHaves) mustHave.Checked = true;

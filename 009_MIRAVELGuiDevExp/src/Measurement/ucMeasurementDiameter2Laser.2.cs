@@ -257,9 +257,8 @@ namespace MIRAVEL.Gui.DevExp.Measurement
         m_Updating = true;
         switch (value)
         {
-          // Circle and Pipe share index 0, so setting Circle reads back as Pipe.
+          // Circle (also named Pipe) is index 0.
           case EShapeType.Circle:
-          case EShapeType.Pipe:
             cbe_Profilart.SelectedIndex = 0;
             break;
           case EShapeType.Elliptical2x3:

@@ -713,7 +713,8 @@ namespace MIRAVEL.Gui.Measurement
         {
           case EMeasurementState.BeforeInit:
             View.InstructionText = resMessageText.TwoLaserProfiler_InitCamera;
-            View.SetInstructionIcon(EMeasurementTwoLaserDiameterState.Nothing);
+            // The start help; the page re-initialises the camera in this state when it comes back with a confirmed test.
+            View.SetInstructionIcon(EMeasurementTwoLaserDiameterState.HelpStartCenter);
             View.RecStopButtonProfilerState = ERecButtonState.Start;
             View.RecordStopProfilerEnable = false;
             View.ButtonAssistentEnable = true;

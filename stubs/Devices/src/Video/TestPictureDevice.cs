@@ -13,6 +13,7 @@ using MIRAVEL.Common.Interface;
 using MIRAVEL.Common.Interface.Video;
 using MIRAVEL.Hardware.Interface.Common;
 using MIRAVEL.Hardware.Interface.Video;
+using MIRAVEL.TwoLaserLib.Stub;
 
 namespace MIRAVEL.Devices.Stub
 {
@@ -41,7 +42,7 @@ namespace MIRAVEL.Devices.Stub
             DeviceName = DEVICE_NAME; IsValid = true; IsSDCapable = true; VideoWidth = 720; VideoHeight = 576; VideoBitCount = 24;
             VideoNorm = EVideoNorm.PAL; InputForAnalogSourceVideo = EVideoInput.videoInputCVideo; DeviceStatus = EDeviceStatus.Stopped;
             State = EVideoState.Stop; CanRecordPause = true; VideoProfil = GetDefaultVideoProfil(); ObserverPreviewMonitor = -1;
-            IsStandardWDMDriver = true; PipeRadiusMm = 150;
+            IsStandardWDMDriver = true; PipeRadiusMm = StandInSettings.PipeRadiusMm;
             m_GrabTimer.Elapsed += (s, e) => NextRawFrame();
         }
 
@@ -91,14 +92,14 @@ namespace MIRAVEL.Devices.Stub
         }
 
         /// <summary>
-        /// The two lasers run parallel to the optical axis, TwoLaserDistance [mm] apart (013's camera table): their points
+        /// The two lasers run parallel to the optical axis, the two-laser library stand-in's laser spacing apart: their points
         /// lie either side of the centre, focal length [px] * laser spacing / distance to the wall apart, with a horizontal
         /// opening angle of 60° over the picture's width (as the two-laser library stand-in takes it).
         /// </summary>
         private void DrawLaserPoints(Bitmap aBmp)
         {
             double focalPx = VideoWidth / 2.0 / Math.Tan(30 * Math.PI / 180);
-            float half = (float)(focalPx * CameraDevice.TwoLaserDistance(Crawler.CameraDevice) / PipeRadiusMm / 2);
+            float half = (float)(focalPx * TwoLaserLibWrapper.LaserSpacingMm(Crawler.CameraDevice) / PipeRadiusMm / 2);
             using (var g = Graphics.FromImage(aBmp))
             using (var spot = new SolidBrush(Color.FromArgb(255, 240, 240)))
             {

@@ -25,11 +25,15 @@ namespace MIRAVEL.Common.Interface.MathStuff.Geometry.Shapes2D3D
         BSpline3D = 130,
         Ovoid3D = 131,
         Circle3D = 132,
-        Kreisprofil_Ellipse2D, Circle, EgOld, Egg303005, Elliptical2x3, Elliptical4x7, Null, OVOID, Pipe,
-        ClosedBSpline, Circular, BSpline, OVOID_EXTENDED, OVOID_WIDE, CO2D_CLOSED_BSPLINE, CIRCLE_PROFILE,
+        Circle, EgOld, Egg303005, Elliptical2x3, Elliptical4x7, Null, OVOID,
+        ClosedBSpline, BSpline, OVOID_EXTENDED, OVOID_WIDE, CO2D_CLOSED_BSPLINE,
         Rect_SpiegelSymmRechtw4Grad2Dim, Eiprofil23_Ovoid2D, Eiprofil47_Ovoid2DExtended,
         Eiprofil45_Ovoid2DWide, BM2, GG2, Bm2Inverse, BM1, GG1, CO2D_ELLIPSE, BSPLINE_2D, CLOSED_BSPLINE_2D,
         CIRCLE_2D, ELLIPSE_2D, RECTANGLE_2D, None, CO2GEO_ANY, Rectangle2DRounded, CO2D_BSPLINE,
-        CO3D_ELLIPSOID, CO3D_SPHERE
+        CO3D_ELLIPSOID, CO3D_SPHERE,
+        /// <summary>
+        /// The circle profile as the 2-laser views and view model name it (the analysis: Circle).
+        /// </summary>
+        Kreisprofil_Ellipse2D = Circle, Pipe = Circle, Circular = Circle, CIRCLE_PROFILE = Circle
     }
 }
