@@ -71,6 +71,15 @@ namespace MIRAVEL.Tests.App
         {
             using (var shell = new Shell())
             {
+                // the hardware configuration's video tab: the device layer has set up its video, the capture device's
+                // detail button opens its configuration as the menu's video hardware entry does
+                shell.Click("Configuration/Hardware, DPS, audio and VoIP");
+                var video = (Control)shell.Window.HardwareConfiguration.ViewDlg.VideoHardwareConfig;
+                Assert.True(video.Enabled);
+                ((SimpleButton)video.Controls.Find("captureDeviceDetailButton", true).Single()).PerformClick();
+                Assert.Equal(EScrollablePages.HardwareDetailConfig.ToString(), shell.Window.Pages.CurrentPage);
+                Assert.Same(DeviceRegistration.Devices.VideoDevices.Capture, shell.Window.HardwareConfiguration.ViewModelVideoDetailDialog.VideoDevice);
+
                 shell.Click("Configuration/Video hardware");
                 Assert.Empty(shell.Messages);
                 Assert.Equal(EScrollablePages.HardwareDetailConfig.ToString(), shell.Window.Pages.CurrentPage);

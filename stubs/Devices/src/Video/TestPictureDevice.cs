@@ -1,6 +1,7 @@
 // Stands in for the video capture and recording device of the driver layer (a capture card): no video
 // source is connected, so it shows a generated test picture (colour bars, device name, time, record
-// time), paints it into the window handle it is given, grabs it to a file and serves it as raw frames.
+// time), paints it into the window handle it is given, grabs it to a file and serves it as raw frames; its property
+// page shows its settings.
 // While the crawler's lasers are on, the camera sees the pipe wall instead: dark, with the two laser points.
 // Recording keeps the state, the times and an (empty) record file; no video is encoded.
 using System;
@@ -42,7 +43,7 @@ namespace MIRAVEL.Devices.Stub
             DeviceName = DEVICE_NAME; IsValid = true; IsSDCapable = true; VideoWidth = 720; VideoHeight = 576; VideoBitCount = 24;
             VideoNorm = EVideoNorm.PAL; InputForAnalogSourceVideo = EVideoInput.videoInputCVideo; DeviceStatus = EDeviceStatus.Stopped;
             State = EVideoState.Stop; CanRecordPause = true; VideoProfil = GetDefaultVideoProfil(); ObserverPreviewMonitor = -1;
-            IsStandardWDMDriver = true; PipeRadiusMm = StandInSettings.PipeRadiusMm;
+            IsStandardWDMDriver = true; PipeRadiusMm = StandInSettings.PipeRadiusMm; CanShowPropertyDialog = true;
             m_GrabTimer.Elapsed += (s, e) => NextRawFrame();
         }
 
@@ -172,6 +173,22 @@ namespace MIRAVEL.Devices.Stub
         {
             Repaint();
             if (State == EVideoState.Record) OnRecordTimeChanged?.Invoke(this, EventArgs.Empty);
+        }
+        #endregion
+
+        #region Dialogs
+        /// <summary>The driver's property page: the device's settings in a property grid.</summary>
+        public void ShowPropertyDialog()
+        {
+            using (var form = new Form { Text = DeviceName, Name = "TestPictureProperties", Size = new Size(400, 500), StartPosition = FormStartPosition.CenterScreen })
+            using (var ok = new Button { Text = "OK", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK })
+            {
+                form.Controls.Add(new PropertyGrid { Dock = DockStyle.Fill, SelectedObject = this });
+                form.Controls.Add(ok);
+                form.AcceptButton = form.CancelButton = ok;
+                form.ShowDialog();
+            }
+            Repaint();
         }
         #endregion
 

@@ -48,7 +48,6 @@ namespace MIRAVEL.Devices.Stub
         public bool CanShowResolutionDialog { get; set; }
         public EVideoNorm VideoNorm { get; set; }
         public void ShowVideoInputDialog() { }
-        public void ShowPropertyDialog() { }
         public void ShowResolutionDialog() { }
         public EVideoInput VideoInput { get; set; }
         public bool Preview2Available { get; set; }

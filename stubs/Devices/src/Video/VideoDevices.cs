@@ -17,6 +17,7 @@ namespace MIRAVEL.Devices.Stub
 
         public bool ActiveObserver { get; set; }
 
+        /// <summary>Set once the test-picture device is chosen as capture device (the hardware settings switch it off without video).</summary>
         public bool HardwareConfigAvailable { get; set; }
 
         public string CaptureDeviceName => Capture.DeviceName;
@@ -54,7 +55,12 @@ namespace MIRAVEL.Devices.Stub
             Capture.Open();
         }
 
-        public bool SetCaptureDeviceByName(string aCaptureDeviceName) => Choose(aCaptureDeviceName, OnCaptureDeviceChanged);
+        public bool SetCaptureDeviceByName(string aCaptureDeviceName)
+        {
+            if (!Choose(aCaptureDeviceName, OnCaptureDeviceChanged)) return false;
+            HardwareConfigAvailable = true;
+            return true;
+        }
 
         public bool SetRecorderDeviceByName(string aRecorderDeviceName) => Choose(aRecorderDeviceName, OnRecorderDeviceChanged);
 
