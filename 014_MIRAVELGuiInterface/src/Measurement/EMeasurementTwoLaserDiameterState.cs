@@ -55,7 +55,6 @@ namespace MIRAVEL.Gui.Interface.Measurement
     ManualMeasure,
     NotCalibrated,
     NotReadyForRecording,
-    Nothing,
     Ready,
     ReadyForRecording,
     Recording,
@@ -64,6 +63,9 @@ namespace MIRAVEL.Gui.Interface.Measurement
     Run,
     Running,
     StartMeasurement,
-    Undefined
+    Undefined,
+    /// <summary> The recording's state before the camera is initialised, as its view model names it: the start help, in
+    /// which the page re-initialises the camera when it comes back with a confirmed test </summary>
+    Nothing = HelpStartCenter
   }
 }

@@ -713,8 +713,7 @@ namespace MIRAVEL.Gui.Measurement
         {
           case EMeasurementState.BeforeInit:
             View.InstructionText = resMessageText.TwoLaserProfiler_InitCamera;
-            // The start help; the page re-initialises the camera in this state when it comes back with a confirmed test.
-            View.SetInstructionIcon(EMeasurementTwoLaserDiameterState.HelpStartCenter);
+            View.SetInstructionIcon(EMeasurementTwoLaserDiameterState.Nothing);
             View.RecStopButtonProfilerState = ERecButtonState.Start;
             View.RecordStopProfilerEnable = false;
             View.ButtonAssistentEnable = true;
