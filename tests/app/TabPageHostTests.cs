@@ -48,8 +48,9 @@ namespace MIRAVEL.Tests.App
                 var tabs = shell.Window.Tabs;
                 shell.Click("Calibration/2-laser focus");
                 var focus = ContainerProvider.GetInstance<IVmVerify2LaserFocus>();
-                Assert.True(Shell.Pump(() => !focus.MeasurementInitRun));
-                focus.VerifyLaser();   // the check's button
+                var verify = (IButtonControl)((Control)focus.View).Controls.Find("verifyLaserButton", true).Single();
+                Assert.True(Shell.Pump(() => ((Control)verify).Enabled));
+                verify.PerformClick();
                 Assert.True(Shell.Pump(() => tabs.TabCount == 2));
                 Assert.Same(focus.ImageView, tabs.SelectedTab.Controls.Cast<Control>().Single());
 
