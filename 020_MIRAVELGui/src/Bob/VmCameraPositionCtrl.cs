@@ -35,6 +35,8 @@ namespace MIRAVEL.Gui.Bob
       {
         m_Bop.OnCameraPositionReached += Bop_OnCameraPositionReached;
       }
+      // Each showing starts with no side highlighted and no notice.
+      View.ResetHighLightedPositionButtons();
       ECameraDevices camera = serviceSystemData.CurrentCameraDevice;
       // A camera the camera table describes without head positions (or no crawler) cannot take a position; the table
       // does not know every camera the crawlers carry.
