@@ -1,5 +1,6 @@
 // Stands in for the crawler's camera-head features of the driver layer (camera info, lighting groups,
-// moves to an angle, the camera adapter): it answers from its own state and from the crawler's head. It is an AI
+// moves to an angle, the camera adapter): it answers from its own state and from the crawler's head. The camera sits
+// on the tractor: its adapter is not in use (IsConnected stays false unless set). It is an AI
 // camera: its AI unit (AiCameraServer) serves on the address and port of the program's AutoCam settings.
 using System;
 using MIRAVEL.AiCamera.Stub;
@@ -16,7 +17,7 @@ namespace MIRAVEL.Devices.Stub
         public CameraFeature(BobMachine aMachine)
         {
             m_Machine = aMachine;
-            InfoReady = true; IsConnected = true; HDCamera = true; NumLaser = 3; SerialNumber = 4711;
+            InfoReady = true; HDCamera = true; NumLaser = 3; SerialNumber = 4711;
             LaserConstant1 = LaserConstant2 = LaserConstant3 = 100; AutofocusAvailable = true; ZoomAvailable = true; OnePushDefaultAvailable = true;
             Lighting01Available = Lighting02Available = true; Lighting01 = Lighting02 = true;
             CameraDevice = aMachine.CameraDevice;

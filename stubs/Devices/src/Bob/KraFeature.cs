@@ -1,5 +1,5 @@
-// Stands in for the crawler's tractor (KRA) feature of the driver layer: drive, brake, steering, tilt and
-// the lift. A command changes the state it names and raises the matching change event.
+// Stands in for the crawler's tractor (KRA) feature of the driver layer: a T76 tractor with its HEK lift; drive,
+// brake, steering, tilt and the lift. A command changes the state it names and raises the matching change event.
 using System;
 using MIRAVEL.Common.Interface;
 using MIRAVEL.Hardware.Interface.Bob;
@@ -16,7 +16,7 @@ namespace MIRAVEL.Devices.Stub
         public KraFeature(BobMachine aMachine)
         {
             m_Machine = aMachine;
-            IsValid = true; InfoReady = true; TractorDevice = ETractorDevices.KRA85; SteeringAvailable = true; CountVideoChannel = 2;
+            IsValid = true; InfoReady = true; TractorDevice = ETractorDevices.T76; SteeringAvailable = true; CountVideoChannel = 2;
             IsFrontCameraConnected = true; IsRollAngleAvailable = true; LiftAvailable = true; MaximumHeight = 300; LiftDevice = ELiftDevices.HEK;
             Temperature = 22.0;
         }
