@@ -676,18 +676,24 @@ namespace DevExpress.XtraEditors
         {
             var p = new PictureBox { SizeMode = PictureBoxSizeMode.Normal };
             Host(p);
-            p.Paint += (s, e) => OnPaint(e);
+            p.Paint += (s, e) => { if (placed) e.Graphics.DrawImage(image, PictureRect()); OnPaint(e); };
         }
         PictureBox Box => (PictureBox)Inner;
+        Image image; bool placed;   // placed: the box has no mode for the alignment, so the editor draws the image itself
         public new RepositoryItemPictureEdit Properties => (RepositoryItemPictureEdit)base.Properties;
-        public Image Image { get => EditValue as Image ?? Box.Image; set => EditValue = value; }
+        public Image Image { get => EditValue as Image ?? image; set => EditValue = value; }
         public bool ShowToolTips { get; set; } = true;
         public override object GetViewInfo() => ViewInfo;
         public PictureEditViewInfo ViewInfo => new PictureEditViewInfo(this);
         internal Rectangle PictureRect()
         {
-            var img = Box.Image; var c = ClientRectangle;
+            var img = image; var c = ClientRectangle;
             if (img == null) return Rectangle.Empty;
+            if (placed)
+            {
+                var n = (int)Math.Log((int)Properties.PictureAlignment, 2);   // ContentAlignment: one bit, four a row
+                return new Rectangle((c.Width - img.Width) * (n % 4) / 2, (c.Height - img.Height) * (n / 4) / 2, img.Width, img.Height);
+            }
             switch (Box.SizeMode)
             {
                 case PictureBoxSizeMode.StretchImage: return c;
@@ -702,12 +708,12 @@ namespace DevExpress.XtraEditors
         protected override void ShowValue()
         {
             var v = EditValue;
-            Box.Image = v is Image i ? i : v is byte[] b && b.Length > 0 ? Image.FromStream(new MemoryStream(b)) : null;
+            image = v is Image i ? i : v is byte[] b && b.Length > 0 ? Image.FromStream(new MemoryStream(b)) : null;
             UpdateSizeMode();
         }
         void UpdateSizeMode()
         {
-            var p = Properties; var img = Box.Image;
+            var p = Properties; var img = image;
             switch (p.SizeMode)
             {
                 case PictureSizeMode.Stretch: case PictureSizeMode.StretchHorizontal: case PictureSizeMode.StretchVertical: Box.SizeMode = PictureBoxSizeMode.StretchImage; break;
@@ -716,6 +722,9 @@ namespace DevExpress.XtraEditors
                     Box.SizeMode = img != null && (img.Width > Width || img.Height > Height) ? PictureBoxSizeMode.Zoom : PictureBoxSizeMode.CenterImage; break;
                 default: Box.SizeMode = p.PictureAlignment == ContentAlignment.MiddleCenter ? PictureBoxSizeMode.CenterImage : PictureBoxSizeMode.Normal; break;
             }
+            placed = Box.SizeMode == PictureBoxSizeMode.Normal && p.PictureAlignment != ContentAlignment.TopLeft;
+            Box.Image = placed ? null : img;
+            Box.Invalidate();
         }
         protected override void OnResize(EventArgs e) { base.OnResize(e); if (Inner != null) UpdateSizeMode(); }
         protected internal override void ApplyProperties()

@@ -69,10 +69,6 @@ namespace MIRAVEL.Gui.Interface.Bob.BopControlForm
         InspectionCamera,
         InspectionCameraSearch,
         LeftWheel,
-        LiftCableHolder,
-        LiftPost,
-        LiftPostLight,
-        LiftShearOuter,
         LisyBase,
         LisyBranchPackerHorizontal,
         LisyBranchPackerVertical,
@@ -99,6 +95,12 @@ namespace MIRAVEL.Gui.Interface.Bob.BopControlForm
         TractorExtionRecessedPart,
         TractorMicroGatorBracingArm,
         TransportRollsBackward,
-        Wheel
+        Wheel,
+        // The HEK lift's post, post light, outer shear and cable holder, as VmBobSvg joins them, are the drawings
+        // named after its back and front shear, top and cable.
+        LiftPost = LiftBackShear,
+        LiftPostLight = LiftFrontShear,
+        LiftShearOuter = LiftTop,
+        LiftCableHolder = LiftCable
     }
 }
