@@ -43,19 +43,22 @@ namespace MIRAVEL.Gui.Interface.Bob
     }
 
     /// <summary>
-    /// Where the camera and winch controls sit on the touch panel.
+    /// Where the camera and winch controls sit on the touch panel: two arrangements, each under the names its
+    /// callers use (the stored setting holds the number).
     /// </summary>
     public enum ETouchPanelControlsArrangement
     {
-        Left,
-        LEFT,
-        LeftArranged,
-        LeftHanded,
-        LeftButtonsRightIndicators,
-        CAMERA_AND_WINCH_CONTROLS_LEFT,
-        CAMERA_AND_WINCH_CONTROLS_RIGHT,
-        RightHand,
-        Mirrored
+        /// <summary>Winch column (with intercom and water pump) on the left, camera column on the right.</summary>
+        Left = 0,
+        LEFT = Left,
+        LeftArranged = Left,
+        LeftButtonsRightIndicators = Left,
+        CAMERA_AND_WINCH_CONTROLS_LEFT = Left,
+        /// <summary>Camera column on the left, winch column on the right; the crawler picture and its indicators mirrored.</summary>
+        LeftHanded = 2,
+        CAMERA_AND_WINCH_CONTROLS_RIGHT = LeftHanded,
+        RightHand = LeftHanded,
+        Mirrored = LeftHanded
     }
 
     /// <summary>

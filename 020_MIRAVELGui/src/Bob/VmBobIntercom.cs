@@ -15,7 +15,7 @@ namespace MIRAVEL.Gui.Bob
     /// AfterSetDevice and may be null when the device does not implement it, so every member checks
     /// m_Intercom or IsIntercomAvailable first.
     /// </summary>
-    public class VmBobIntercom : VmBobBase<IViBobIntercom>, IVmBobIntercom
+    public class VmBobIntercom : VmBobBase<IViBobIntercom>, IVmBobIntercom, IVmBobArrangeableControls
     {
         private IIntercom m_Intercom;
 

@@ -22,7 +22,7 @@ using MIRAVEL.Hardware.Interface.Dps;
 
 namespace MIRAVEL.Gui.Bob
 {
-    public class VmBobSvg : VmBobBase<IViBobSvg>, IVmBobSvg
+    public class VmBobSvg : VmBobBase<IViBobSvg>, IVmBobSvg, IVmBobArrangeableControls
     {
         private const float EXTENSION_KIT_CAMERA_ROTATION_ANGLE_MINILITE2 = 54;
         private const float MICRO_GATOR_BRACING_ARM_DOWN_ANGLE = -7f;

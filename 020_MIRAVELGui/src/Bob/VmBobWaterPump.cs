@@ -14,7 +14,7 @@ namespace MIRAVEL.Gui.Bob
 	/// Shows and controls the cutter winch water pump: on/off, speed in steps of 10 between 0 and
 	/// 100, and flow rate in the project's unit system.
 	/// </summary>
-	public class VmBobWaterPump : VmBobBase<IViBobWaterPump>, IVmBobWaterPump
+	public class VmBobWaterPump : VmBobBase<IViBobWaterPump>, IVmBobWaterPump, IVmBobArrangeableControls
 	{
 		#region properies
 

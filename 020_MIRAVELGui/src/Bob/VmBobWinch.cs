@@ -21,7 +21,7 @@ namespace MIRAVEL.Gui.Bob
   /// <summary>
   /// Touch-Steuerung der Winde.
   /// </summary>
-  public class VmBobWinch : VmBobBase<IViBobWinch>, IVmBobWinch
+  public class VmBobWinch : VmBobBase<IViBobWinch>, IVmBobWinch, IVmBobArrangeableControls
   {
     /// <summary>
     /// Touch control for the winch: on/off, coupling, automatic coupling, total cable length and

@@ -11,7 +11,7 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm
 {
-    public class ucBpControlCamera : ManagedControlWithPopUpMenuPanelBase, IViBobCamera
+    public class ucBpControlCamera : ManagedControlWithPopUpMenuPanelBase, IViBobCamera, IViBobLeftRightArrangeableControl
     {
         IVmBobCamera m_ViewModel;
         readonly ucCameraShutterPopUp m_ShutterPopUp;

@@ -8,7 +8,7 @@ using MIRAVEL.Hardware.Interface.Bob;
 
 namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm
 {
-	public partial class ucBpControlIntercom : ManagedControlWithPopUpMenuPanelBase, IViBobIntercom
+	public partial class ucBpControlIntercom : ManagedControlWithPopUpMenuPanelBase, IViBobIntercom, IViBobLeftRightArrangeableControl
 	{
 		private readonly ucIntercomPopUp m_PopUpMenu;
 		private bool m_PanelVisible = false;

@@ -11,7 +11,7 @@ using MIRAVEL.Gui.Interface.Bob;
 
 namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm
 {
-	public partial class ucBpControlWaterPump : ManagedControlWithPopUpMenuPanelBase, IViBobWaterPump
+	public partial class ucBpControlWaterPump : ManagedControlWithPopUpMenuPanelBase, IViBobWaterPump, IViBobLeftRightArrangeableControl
 	{
 		/// <summary>
 		/// Gibt Auskunft, ob der Panel sichtbar ist oder nicht.

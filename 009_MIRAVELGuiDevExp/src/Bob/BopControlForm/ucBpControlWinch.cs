@@ -19,7 +19,7 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm
     /// pop-up, and total distance button. Clicks are forwarded to the view model, which may be
     /// null; in that case clicks do nothing.
     /// </summary>
-    public class ucBpControlWinch : ManagedControlWithPopUpMenuPanelBase, IViBobWinch
+    public class ucBpControlWinch : ManagedControlWithPopUpMenuPanelBase, IViBobWinch, IViBobLeftRightArrangeableControl
     {
         private readonly ucCouplingPopUp m_CouplingPopUpMenu;
         private bool m_CoupleOutTractorDriveBackEmergency = false;
