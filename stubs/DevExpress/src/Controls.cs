@@ -319,7 +319,9 @@ namespace DevExpress.XtraEditors
         {
             var b = Button;
             Appearance.ApplyTo(b);
-            if (!Appearance.BackColor.IsEmpty) b.UseVisualStyleBackColor = false;
+            // An empty colour gives the button its default colour again.
+            if (Appearance.BackColor.IsEmpty) b.BackColor = Color.Empty;
+            b.UseVisualStyleBackColor = Appearance.BackColor.IsEmpty;
             b.FlatStyle = buttonStyle == BorderStyles.NoBorder || buttonStyle == BorderStyles.Flat || buttonStyle == BorderStyles.UltraFlat || buttonStyle == BorderStyles.HotFlat ? FlatStyle.Flat : FlatStyle.Standard;
             if (buttonStyle == BorderStyles.NoBorder) b.FlatAppearance.BorderSize = 0;
             var img = Image;
