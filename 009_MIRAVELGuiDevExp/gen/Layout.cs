@@ -5,7 +5,8 @@
 // other dock to the top; a view's own user controls are laid out from their own designer code first, a layout
 // control's items keep the bounds the designer code gives them. Texts that tell what a control is for show the
 // control's name. Values the designer code sets itself are left out; .resx laid out by hand before (the touch
-// panel's) are kept. See regenerate.sh (-print shows the trees it placed).
+// panel's) are kept, unless their view is named. A camera button container places its elements in its own code:
+// they are placed as it places them. See regenerate.sh (-print shows the trees it placed).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -113,6 +114,23 @@ static class Layout
         ["CameraSpeed.labelControl1"] = "Location=4,2;Size=38,20;Text=-",
         ["CameraSpeed.panelControl1"] = "Location=4,24;Size=38,8",
         ["CameraSpeed.labelSpeed"] = "Location=0,34;Size=45,26",
+        // the camera head's direction buttons (its code turns the head to 90, 180, 0 and 270 degrees) stand around the
+        // picture of its view direction, in the 160 px square the touch panel gives them
+        ["ucBpControlCameraDirection.this"] = "Size=160,160",
+        ["ucBpControlCameraDirection.buttonUp"] = "Location=55,0;Size=50,50",
+        ["ucBpControlCameraDirection.buttonLeft"] = "Location=0,55;Size=50,50",
+        ["ucBpControlCameraDirection.pictureBoxCamViewDirection"] = "Location=55,55;Size=50,50",
+        ["ucBpControlCameraDirection.buttonRight"] = "Location=110,55;Size=50,50",
+        ["ucBpControlCameraDirection.buttonDown"] = "Location=55,110;Size=50,50",
+        // the light buttons follow the height of the row they are shown in (a pop-up's rows are 40 px or 80 px high)
+        ["ucBpLightControl.cameraButtonLightOn"] = "Anchor=Top, Bottom, Left",
+        ["ucBpLightControl.cameraButtonLightPlus"] = "Anchor=Top, Bottom, Left",
+        ["ucBpLightControl.cameraButtonLightMinus"] = "Anchor=Top, Bottom, Left",
+        // the drive info's holding current: its row (the first of the list, as wide as the pop-up) leaves room at its right
+        // for the minus and plus buttons that stand over it
+        ["ucDriveInfoTraktorPopUp.cameraButtonHolding"] = "Size=480,85",
+        ["ucDriveInfoTraktorPopUp.cameraButtonHoldingMinus"] = "Location=316,3;Size=80,80",
+        ["ucDriveInfoTraktorPopUp.cameraButtonHoldingPlus"] = "Location=398,3;Size=80,80",
     };
 
     static Dictionary<string, string> Hint(Designer aD, string aExpr) =>
@@ -127,6 +145,8 @@ static class Layout
     static readonly HashSet<Type> s_Busy = new HashSet<Type>();
     static bool s_Print;
     static readonly HashSet<Type> s_Roots = new HashSet<Type>();
+    static readonly HashSet<Type> s_Own = new HashSet<Type>();
+    static readonly Dictionary<Type, string> s_Parts = new Dictionary<Type, string>();
 
     static int Main(string[] aArgs)
     {
@@ -134,10 +154,18 @@ static class Layout
         s_Views = Assembly.LoadFrom(aArgs[1]);
         s_Files = Directory.GetFiles(s_Src, "*.cs", SearchOption.AllDirectories);
         s_Print = aArgs.Contains("-print");
+        bool own = false;
         foreach (string name in aArgs.Skip(2).Where(a => a != "-print"))
         {
-            s_Roots.Add(s_Views.GetType(name, true));
+            // the views after -own show in the size their content needs (pop-ups, panels), not as wide as a page
+            // "View:control": only that control of the view (a drop-down it holds) is laid out
+            string[] part = name.Split(':');
+            if (part.Length == 2) s_Parts[s_Views.GetType(part[0], true)] = part[1];
+            if (name == "-own") own = true;
+            else if (own) s_Own.Add(s_Views.GetType(part[0], true));
+            else s_Roots.Add(s_Views.GetType(part[0], true));
         }
+        s_Roots.UnionWith(s_Own);
         foreach (Type type in s_Roots.ToList())
         {
             Generate(type);
@@ -210,9 +238,12 @@ static class Layout
         {
             d.Values[m.Groups[1].Value] = System.Net.WebUtility.HtmlDecode(m.Groups[2].Value);
         }
+        // the resource manager's variable: "resources" in most designer code
+        string rm = Regex.Match(body, @"(\w+)\s*=\s*new [\w.]*ComponentResourceManager\(").Groups[1].Value;
         foreach (string raw in Statements(body))
         {
-            string s = Regex.Replace(Regex.Replace(raw, @"\s+", " ").Trim(), @"\bthis\.", "");
+            string s = Regex.Replace(Regex.Replace(raw, @"\s+", " ").Trim(), @"\b(this|base)\.", "");
+            if (rm != "resources") s = Regex.Replace(s, @"\b" + rm + @"\.", "resources.");
             Match m;
             foreach (Match k in Regex.Matches(s, "resources\\.Get(?:Object|String)\\(\"([^\"]+)\"\\)"))
             {
@@ -322,15 +353,21 @@ static class Layout
         {
             return s_Natural[aType] = inherited.IsEmpty ? new Size(100, 23) : inherited;
         }
-        if (ByHand(d) && !Hint(d, "this").ContainsKey("Own"))
+        if (ByHand(d) && !Hint(d, "this").ContainsKey("Own") && !s_Roots.Contains(aType))
         {
-            // Laid out by hand (the touch panel's controls): kept, its size as its .resx gives it.
+            // Laid out by hand (the touch panel's controls) and not named: kept, its size as its .resx gives it.
             return s_Natural[aType] = d.Values.ContainsKey("$this.Size") ? ParseSize("(" + d.Values["$this.Size"] + ")") : inherited.IsEmpty ? new Size(110, 80) : inherited;
         }
+        if (s_Parts.TryGetValue(aType, out string only))
+        {
+            d.Out[only] = new Placed { Size = Measure(d, only, FormWidth), Hinted = true };
+            Write(d, Size.Empty, false, Subtree(d, only));
+            return s_Natural[aType] = Size.Empty;
+        }
         bool form = typeof(Form).IsAssignableFrom(aType);
-        Size size = Measure(d, "this", form ? FormWidth : PageWidth);
+        Size size = Measure(d, "this", form || s_Own.Contains(aType) ? FormWidth : PageWidth);
         if (!d.Kids.ContainsKey("this") && !inherited.IsEmpty) size = inherited;
-        else if (!form && s_Roots.Contains(aType) && d.Kids.ContainsKey("this"))
+        else if (!form && s_Roots.Contains(aType) && !s_Own.Contains(aType) && d.Kids.ContainsKey("this"))
         {
             // A page fills its host: its rows are as wide as the page.
             d.Out["this"] = new Placed { Size = size };
@@ -395,9 +432,25 @@ static class Layout
             int own = Text("labelControl1").Width + 6;
             return new Size(box.Width - own + Text(aD.ResName.TryGetValue(aExpr, out string n) ? n : aExpr).Width + 18, Math.Max(box.Height, 20));
         }
-        if (aExpr != "this" && type.Assembly == s_Views && !IsContainer(aD, aExpr, type) && HasDesigner(type))
+        if (Is(type, "CameraButtonContainer") && aD.Kids.ContainsKey(aExpr))
         {
-            return Generate(type);
+            return MeasureButtonContainer(aD, aExpr);
+        }
+        if (aExpr != "this" && type.Assembly == s_Views && HasDesigner(type))
+        {
+            // A user control of the views in its own size (a camera button with text as wide as its button and its
+            // text); controls this view adds into it dock to its bottom.
+            Size own = Generate(type);
+            if (Is(type, "CameraButtonWithText"))
+            {
+                int button = aD.Set.TryGetValue(aExpr + ".ButtonWidth", out string w) ? int.Parse(w) : 45;
+                own = new Size(button + Text(aD.ResName.TryGetValue(aExpr, out string n) ? n : aExpr).Width + 12, own.Height);
+            }
+            foreach (string kid in aD.Kids.TryGetValue(aExpr, out List<string> added) ? added : new List<string>())
+            {
+                aD.Out[kid] = new Placed { Dock = DockStyle.Bottom, Size = new Size(own.Width, Measure(aD, kid, own.Width).Height), Parent = aExpr, Hinted = true };
+            }
+            return own;
         }
         if (Is(type, "TabControl")) return MeasureTabs(aD, aExpr, aLimit);
         if (Is(type, "SplitContainer")) return MeasureSplit(aD, aExpr, aLimit);
@@ -426,11 +479,16 @@ static class Layout
             if (h.ContainsKey("Skip") || Is(TypeOf(aD, kid), "BarDockControl")) continue;
             if (Is(TypeOf(aD, kid), "PopupControlContainer"))
             {
-                // a drop-down's content: shown in its own size when it drops down (in the drop-down's font), not in the row
-                Font font = s_Font;
-                s_Font = new ToolStripDropDown().Font;
+                // a drop-down's content: shown in its own size when it drops down, not in the row
                 aD.Out[kid] = new Placed { Size = Measure(aD, kid, FormWidth), Hinted = true };
-                s_Font = font;
+                continue;
+            }
+            if (Is(TypeOf(aD, kid), "CameraButtonContainer"))
+            {
+                // a camera button container moves itself to its parent's corner
+                Size box = Measure(aD, kid, limit);
+                aD.Out[kid] = new Placed { Size = box, Hinted = true, Parent = aExpr };
+                located = new Size(Math.Max(located.Width, box.Width), Math.Max(located.Height, box.Height));
                 continue;
             }
             if (!h.ContainsKey("Dock") && !h.ContainsKey("Location"))
@@ -453,6 +511,8 @@ static class Layout
                 located = new Size(Math.Max(located.Width, at.X + s.Width + ins.Right), Math.Max(located.Height, at.Y + s.Height + ins.Bottom));
             }
         }
+        // a camera button container gives its parent its own size
+        if (kids.Count == 0 && HoldsButtonContainer(aD, aExpr)) return located;
         if (kids.Count == 0) return new Size(Math.Max(located.Width, ins.Width), Math.Max(located.Height, ins.Height));
         if (kids.Count > 1 && kids.All(k => IsPanel(TypeOf(aD, k))) && !Hint(aD, aExpr).ContainsKey("Order"))
         {
@@ -470,8 +530,15 @@ static class Layout
         }
         if (kids.Count == 1 && order.Count() == 1)
         {
-            // In a scrolling container the only child keeps its height and the container scrolls it.
+            // In a scrolling container the only child keeps its height and the container scrolls it; one whose size the
+            // view's code sets is not docked (docking would take that size back at once): it stands in the corner, its
+            // parent as large as it.
             Size one = Measure(aD, kids[0], limit);
+            if (new[] { "Height", "Width", "Size" }.Any(p => aD.CodeSets(kids[0], p)))
+            {
+                aD.Out[kids[0]] = new Placed { Size = one, Parent = aExpr };
+                return one;
+            }
             aD.Out[kids[0]] = new Placed { Dock = Is(aType, "XtraScrollableControl") ? DockStyle.Top : DockStyle.Fill, Size = one, Parent = aExpr };
             return new Size(one.Width + ins.Width, one.Height + ins.Height);
         }
@@ -523,6 +590,109 @@ static class Layout
         return new Size(label ? labelWidth + Gap + edit : Math.Max(edit, 120), 22);
     }
 
+    /// <summary>Whether a control holds only a camera button container (which sets its size).</summary>
+    static bool HoldsButtonContainer(Designer aD, string aExpr) =>
+        aD.Kids.TryGetValue(aExpr, out List<string> kids) && kids.Count == 1 && Is(TypeOf(aD, kids[0]), "CameraButtonContainer");
+
+    static string Setting(Designer aD, string aExpr, string aProp, string aDefault) =>
+        aD.Set.TryGetValue(aExpr + "." + aProp, out string v) ? v : aDefault;
+
+    /// <summary>
+    /// The elements a camera button container places itself (CalculatePanelWidth): those with a ButtonOrder above 0
+    /// that show as camera buttons (CameraButtonVisible: a button's default true, a camera panel's false), by ButtonOrder.
+    /// </summary>
+    static List<string> Wanted(Designer aD, string aExpr) =>
+        aD.Kids[aExpr].Where(k => TypeOf(aD, k).GetInterface("ICameraButtonContainerElement") != null
+                                  && int.Parse(Setting(aD, k, "ButtonOrder", "0")) > 0
+                                  && Setting(aD, k, "CameraButtonVisible", Is(TypeOf(aD, k), "CameraPanel") ? "false" : "true") == "true")
+                      .OrderBy(k => int.Parse(Setting(aD, k, "ButtonOrder", "0"))).ToList();
+
+    /// <summary>
+    /// A camera button container lays out its elements in its own code; placed here as it places them, as wide (one
+    /// under the other) or as high (side by side) as the largest of them. Elements it does not place it does not show:
+    /// they get no size.
+    /// </summary>
+    static Size MeasureButtonContainer(Designer aD, string aExpr)
+    {
+        bool vertical = Setting(aD, aExpr, "VerticalAlignment", "false") == "true";
+        int border = int.Parse(Setting(aD, aExpr, "ButtonBorder", "1"));
+        List<string> wanted = Wanted(aD, aExpr);
+        int cross = wanted.Select(k => MeasureElement(aD, aExpr, k)).Select(s => vertical ? s.Width : s.Height).DefaultIfEmpty(0).Max();
+        foreach (string kid in aD.Kids[aExpr].Except(wanted))
+        {
+            Measure(aD, kid, FormWidth);
+            aD.Out[kid] = new Placed { Parent = aExpr };
+        }
+        return ArrangeButtonContainer(aD, aExpr, cross + 2 * border);
+    }
+
+    /// <summary>
+    /// Places the elements as CalculatePanelWidth does: each ButtonMinHeight high (ButtonMinWidth wide side by side),
+    /// a flexible one in its own height (width), 4 px more before a separated one, the border around them; across, each
+    /// as wide (high) as the container within its border. An element's content is fitted into the size it gets.
+    /// </summary>
+    static Size ArrangeButtonContainer(Designer aD, string aExpr, int aCross)
+    {
+        bool vertical = Setting(aD, aExpr, "VerticalAlignment", "false") == "true";
+        int border = int.Parse(Setting(aD, aExpr, "ButtonBorder", "1"));
+        int min = int.Parse(Setting(aD, aExpr, vertical ? "ButtonMinHeight" : "ButtonMinWidth", "40"));
+        int position = border;
+        List<string> wanted = Wanted(aD, aExpr);
+        foreach (string kid in wanted)
+        {
+            if (Setting(aD, kid, "ButtonSeperator", "false") == "true") position += 4;
+            Size own = MeasureElement(aD, aExpr, kid);
+            int along = Setting(aD, kid, vertical ? "FlexibleHeight" : "FlexibleWidth", "false") == "true" ? (vertical ? own.Height : own.Width) : min;
+            Size size = vertical ? new Size(aCross - 2 * border, along) : new Size(along, aCross - 2 * border);
+            aD.Out[kid] = new Placed { Location = vertical ? new Point(border, position) : new Point(position, border), Size = size, Parent = aExpr, Hinted = true };
+            Fit(aD, kid, size);
+            position += along;
+        }
+        if (wanted.Count == 0) return Size.Empty;
+        return vertical ? new Size(aCross, position + border) : new Size(position + border, aCross);
+    }
+
+    /// <summary>An element's own size: side by side, one not flexible in width is as wide as the container makes it.</summary>
+    static Size MeasureElement(Designer aD, string aContainer, string aElement)
+    {
+        bool fixedWidth = Setting(aD, aContainer, "VerticalAlignment", "false") != "true" && Setting(aD, aElement, "FlexibleWidth", "false") != "true";
+        return Measure(aD, aElement, fixedWidth ? int.Parse(Setting(aD, aContainer, "ButtonMinWidth", "40")) : FormWidth * 2);
+    }
+
+    /// <summary>Fits a control's content into the size its container gives it: what is larger is cut to it.</summary>
+    static void Fit(Designer aD, string aExpr, Size aSize)
+    {
+        Type type = TypeOf(aD, aExpr);
+        if (!IsContainer(aD, aExpr, type) || type.Assembly == s_Views && HasDesigner(type)) return;
+        if (Is(type, "CameraButtonContainer"))
+        {
+            ArrangeButtonContainer(aD, aExpr, Setting(aD, aExpr, "VerticalAlignment", "false") == "true" ? aSize.Width : aSize.Height);
+            return;
+        }
+        List<string> kids = aD.Kids[aExpr].Where(k => aD.Out.ContainsKey(k)).ToList();
+        if (HoldsButtonContainer(aD, aExpr))
+        {
+            aD.Out[kids[0]].Size = aSize;
+            Fit(aD, kids[0], aSize);
+            return;
+        }
+        Insets ins = InsetsOf(aD, aExpr, type);
+        Rectangle area = new Rectangle(ins.Left, ins.Top, aSize.Width - ins.Width, aSize.Height - ins.Height);
+        foreach (string kid in kids)
+        {
+            Placed p = aD.Out[kid];
+            if (p.Dock != DockStyle.None)
+            {
+                if (p.Fill) Fit(aD, kid, area.Size);
+                continue;
+            }
+            Rectangle r = Rectangle.Intersect(new Rectangle(p.Location, p.Size), area);
+            if (r.Size == p.Size) continue;
+            p.Size = r.Size;
+            Fit(aD, kid, r.Size);
+        }
+    }
+
     static bool IsPanel(Type aType) => (Is(aType, "Panel") || Is(aType, "GroupBox")) && !Is(aType, "XtraScrollableControl") && !Is(aType, "PopupControlContainer");
 
     static bool HasDesigner(Type aType)
@@ -545,10 +715,16 @@ static class Layout
     {
         Placed p = aD.Out[aExpr];
         if (p.Size.Width >= aWidth && !p.Fill) return;
-        p.Size = new Size(Math.Max(aWidth, p.Size.Width), p.Size.Height);
         Type type = TypeOf(aD, aExpr);
+        if (Is(type, "CameraButtonContainer"))
+        {
+            // one under the other its elements are as wide as the container; side by side it gives its parent its width
+            if (Setting(aD, aExpr, "VerticalAlignment", "false") == "true") p.Size = ArrangeButtonContainer(aD, aExpr, aWidth);
+            return;
+        }
+        p.Size = new Size(Math.Max(aWidth, p.Size.Width), p.Size.Height);
         if (!IsContainer(aD, aExpr, type)) return;
-        Insets ins = InsetsOf(aD, aExpr, type);
+        Insets ins = HoldsButtonContainer(aD, aExpr) ? new Insets(0, 0) : InsetsOf(aD, aExpr, type);
         foreach (string kid in aD.Kids[aExpr].Where(k => aD.Out.TryGetValue(k, out Placed q) && (q.Fill || !q.Hinted && FullRow(aD, k))))
         {
             Stretch(aD, kid, p.Size.Width - ins.Width);
@@ -624,7 +800,7 @@ static class Layout
     static string TextOf(Designer aD, string aExpr) =>
         Literal(aD.Set.TryGetValue(aExpr + ".Text", out string t) ? t : null) ?? (aD.ResName.TryGetValue(aExpr, out string n) ? n : aExpr);
 
-    static Font s_Font = Control.DefaultFont;
+    static readonly Font s_Font = Control.DefaultFont;
 
     static Size Text(string aText) => TextRenderer.MeasureText(aText, s_Font);
 
@@ -668,12 +844,15 @@ static class Layout
     // ---------------------------------------------------------------------------------------------------------
     // Writing
 
-    static void Write(Designer aD, Size aSize, bool aForm)
+    static HashSet<string> Subtree(Designer aD, string aExpr) =>
+        new HashSet<string>((aD.Kids.TryGetValue(aExpr, out List<string> kids) ? kids : new List<string>()).SelectMany(k => Subtree(aD, k)).Append(aExpr));
+
+    static void Write(Designer aD, Size aSize, bool aForm, HashSet<string> aOnly = null)
     {
         var values = new List<(string Key, string Type, string Value)>();
         foreach (var kv in aD.Out)
         {
-            if (!aD.ResName.TryGetValue(kv.Key, out string name) || kv.Key == "this" || kv.Value.Managed) continue;
+            if (!aD.ResName.TryGetValue(kv.Key, out string name) || kv.Key == "this" || kv.Value.Managed || aOnly?.Contains(kv.Key) == false) continue;
             Placed p = kv.Value;
             Rectangle bounds = new Rectangle(p.Location, p.Size);
             if (p.Dock != DockStyle.None && p.Parent != null)
@@ -697,7 +876,7 @@ static class Layout
             if (bounds.Location != Point.Empty) Add(aD, values, kv.Key, name, "Location", "System.Drawing.Point, System.Drawing", bounds.X + ", " + bounds.Y);
             Add(aD, values, kv.Key, name, "Size", "System.Drawing.Size, System.Drawing", bounds.Width + ", " + bounds.Height);
         }
-        foreach (var kv in aD.ResName)
+        foreach (var kv in aD.ResName.Where(n => aOnly?.Contains(n.Key) != false))
         {
             Type type = TypeOf(aD, kv.Key);
             string prop = TextProperty(type);
@@ -715,7 +894,7 @@ static class Layout
             Add(aD, values, column, aD.ResName[column], "VisibleIndex", "System.Int32, mscorlib", aD.Columns.IndexOf(column).ToString());
         }
         values.AddRange(aD.Extra);
-        if (aD.ResName.ContainsKey("this") && !aD.Set.ContainsKey("this.Size") && !aD.Set.ContainsKey("this.ClientSize"))
+        if (aD.ResName.ContainsKey("this") && !aD.Set.ContainsKey("this.Size") && !aD.Set.ContainsKey("this.ClientSize") && aOnly == null)
         {
             Add(aD, values, "this", "$this", aForm ? "ClientSize" : "Size", "System.Drawing.Size, System.Drawing", aSize.Width + ", " + aSize.Height);
         }
@@ -735,6 +914,7 @@ static class Layout
     {
         if (Is(aType, "GridColumn") || Is(aType, "TreeListColumn")) return "Caption";
         if (Is(aType, "ucCheckBox")) return "CheckBoxText";
+        if (Is(aType, "CameraButtonWithText")) return "ButtonInfoText";
         if (Is(aType, "Label") || Is(aType, "LabelControl") || Is(aType, "ButtonBase") || Is(aType, "SimpleButton") || Is(aType, "GroupBox") || Is(aType, "TabPage")) return "Text";
         if (Is(aType, "LayoutControlGroup") || Is(aType, "LayoutControlItem")) return "Text";
         return null;

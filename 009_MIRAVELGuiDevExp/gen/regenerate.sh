@@ -4,11 +4,14 @@
 # runs on a display, or under xvfb-run):
 #   dotnet build 009_MIRAVELGuiDevExp/009_MIRAVELGuiDevExp.csproj && bash 009_MIRAVELGuiDevExp/gen/regenerate.sh [-print]
 # The views named below are the pages, dialogs and windows the menu's jobs open; the user controls they hold follow.
+# The views after -own (pop-ups, drop-downs, the touch panel's panels) show in the size their content needs; a
+# "View:control" name lays out only that control of the view (a drop-down it holds).
 set -e
 G=$(cd "$(dirname "$0")" && pwd)
 T=$(mktemp -d)
 mcs -nowarn:618 -out:$T/layout.exe -r:System.Windows.Forms -r:System.Drawing $G/Layout.cs
 V=MIRAVEL.Gui.DevExp
+P=$V.Bob.BopControlForm.PopUps
 RUN=; [ -z "$DISPLAY" ] && RUN="xvfb-run -a"
 $RUN mono $T/layout.exe $G/../src $G/../bin/Debug/$V.dll "$@" \
   $V.Common.ScrollablePagesControl.ucScrollablePagesControl $V.Common.ScrollablePagesControl.ScrollablePageContainer \
@@ -21,5 +24,13 @@ $RUN mono $T/layout.exe $G/../src $G/../bin/Debug/$V.dll "$@" \
   $V.Console.ConsoleOutputForm $V.PerformanceMonitorForm \
   $V.Ede.ucEdeSmartPanel \
   $V.Hardware.ucHardwareConfig $V.Hardware.ucHardwareDetailContainer \
-  $V.Measurement.ucTwoLaserProfilerRecording $V.Bob.ExProtectionConfigDlg
+  $V.Measurement.ucTwoLaserProfilerRecording $V.Bob.ExProtectionConfigDlg \
+  -own $P.ucEexProtectionPopUp $P.ucTractorPopUp $P.ucDriveInfoTraktorPopUp $P.ucTempomatPopUp $P.ucLiftPopUp $P.ucLiftCenter \
+  $P.ucFrontCameraPopUp $P.ucObserverCameraPopUp $P.ucCameraAdapterPopUp $P.ucCameraFocusPopUp $P.ucCameraLightingPopUp \
+  $P.ucCameraShutterPopUp $P.ucCutterCamPopUp $P.ucDpsPackerPopUp $P.ucBracingPopUp $P.ucCouplingPopUp $P.ucLisyJoystickModePopUp \
+  $P.ucWaterPumpPopUp $P.ucIntercomPopUp $P.ucPipeConnectorPanPopUp \
+  $V.Bob.BopControlForm.ucBpControlCameraDirection $V.Bob.BopControlForm.Indicator.ucBpControlRollAngle \
+  $V.Bob.BopControlForm.ucBpControlIntercom $V.Bob.BopControlForm.ucBpControlWaterPump $V.Bob.BopControlForm.ucBpControlPipeVentilation \
+  $V.Bob.BopControlForm.ucBpControlBlastWinch $V.Bob.BopControlForm.ucBpExternalWinchControl \
+  $V.Bob.BopControlForm.ucBpLightControl $V.Bob.ucJoystickSensivityControl $V.Bob.ucBobPanel:popupControlContainerJoystickSensivity
 rm -rf $T

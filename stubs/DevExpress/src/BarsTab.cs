@@ -200,6 +200,8 @@ namespace DevExpress.XtraBars
                 drop.Closed += (s, e) => CloseUp?.Invoke(this, EventArgs.Empty);
             }
             drop.Items.Clear();
+            // the content keeps the font of the view that holds it (the drop-down's own font would scale its user controls)
+            drop.Font = Font;
             Visible = true;
             var size = new Size(Math.Max(Width, FormMinimumSize.Width), Math.Max(Height, FormMinimumSize.Height));
             drop.Items.Add(new ToolStripControlHost(this) { Padding = System.Windows.Forms.Padding.Empty, Margin = System.Windows.Forms.Padding.Empty, AutoSize = false, Size = size });
