@@ -146,7 +146,7 @@ static class Layout
     static bool s_Print;
     static readonly HashSet<Type> s_Roots = new HashSet<Type>();
     static readonly HashSet<Type> s_Own = new HashSet<Type>();
-    static readonly Dictionary<Type, string> s_Parts = new Dictionary<Type, string>();
+    static readonly Dictionary<Type, string[]> s_Parts = new Dictionary<Type, string[]>();
 
     static int Main(string[] aArgs)
     {
@@ -158,9 +158,9 @@ static class Layout
         foreach (string name in aArgs.Skip(2).Where(a => a != "-print"))
         {
             // the views after -own show in the size their content needs (pop-ups, panels), not as wide as a page
-            // "View:control": only that control of the view (a drop-down it holds) is laid out
+            // "View:control,...": only those controls of the view (drop-downs it holds) are laid out
             string[] part = name.Split(':');
-            if (part.Length == 2) s_Parts[s_Views.GetType(part[0], true)] = part[1];
+            if (part.Length == 2) s_Parts[s_Views.GetType(part[0], true)] = part[1].Split(',');
             if (name == "-own") own = true;
             else if (own) s_Own.Add(s_Views.GetType(part[0], true));
             else s_Roots.Add(s_Views.GetType(part[0], true));
@@ -358,10 +358,10 @@ static class Layout
             // Laid out by hand (the touch panel's controls) and not named: kept, its size as its .resx gives it.
             return s_Natural[aType] = d.Values.ContainsKey("$this.Size") ? ParseSize("(" + d.Values["$this.Size"] + ")") : inherited.IsEmpty ? new Size(110, 80) : inherited;
         }
-        if (s_Parts.TryGetValue(aType, out string only))
+        if (s_Parts.TryGetValue(aType, out string[] parts))
         {
-            d.Out[only] = new Placed { Size = Measure(d, only, FormWidth), Hinted = true };
-            Write(d, Size.Empty, false, Subtree(d, only));
+            foreach (string part in parts) d.Out[part] = new Placed { Size = Measure(d, part, FormWidth), Hinted = true };
+            Write(d, Size.Empty, false, new HashSet<string>(parts.SelectMany(p => Subtree(d, p))));
             return s_Natural[aType] = Size.Empty;
         }
         bool form = typeof(Form).IsAssignableFrom(aType);
@@ -798,7 +798,10 @@ static class Layout
 
     /// <summary>The text a control shows: the designer's own text, else its name.</summary>
     static string TextOf(Designer aD, string aExpr) =>
-        Literal(aD.Set.TryGetValue(aExpr + ".Text", out string t) ? t : null) ?? (aD.ResName.TryGetValue(aExpr, out string n) ? n : aExpr);
+        Literal(aD.Set.TryGetValue(aExpr + ".Text", out string t) ? t : null) ?? (aD.ResName.TryGetValue(aExpr, out string n) ? MadeUp(n) ? "" : n : aExpr);
+
+    /// <summary>A name the designer made up for a control it copied ("object_" and a GUID): it tells nothing, no text shows it.</summary>
+    static bool MadeUp(string aName) => Regex.IsMatch(aName, @"^object_[0-9a-f]{8}_");
 
     static readonly Font s_Font = Control.DefaultFont;
 
@@ -881,7 +884,7 @@ static class Layout
             Type type = TypeOf(aD, kv.Key);
             string prop = TextProperty(type);
             string text = Hint(aD, kv.Key).TryGetValue("Text", out string t) ? t : kv.Value;
-            if (prop != null && kv.Key != "this" && text != "-") Add(aD, values, kv.Key, kv.Value, prop, null, text);
+            if (prop != null && kv.Key != "this" && text != "-" && !MadeUp(text)) Add(aD, values, kv.Key, kv.Value, prop, null, text);
             if ((aD.CodeUses(kv.Key) && !aD.CodeMeasures(kv.Key) || Hint(aD, kv.Key).ContainsKey("AutoSize")) && (Is(type, "Label") || Is(type, "LabelControl")))
             {
                 // The view's code writes the label (or shows and hides it): it keeps the size of its place, whatever the text.

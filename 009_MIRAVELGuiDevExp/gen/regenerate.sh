@@ -5,7 +5,7 @@
 #   dotnet build 009_MIRAVELGuiDevExp/009_MIRAVELGuiDevExp.csproj && bash 009_MIRAVELGuiDevExp/gen/regenerate.sh [-print]
 # The views named below are the pages, dialogs and windows the menu's jobs open; the user controls they hold follow.
 # The views after -own (pop-ups, drop-downs, the touch panel's panels) show in the size their content needs; a
-# "View:control" name lays out only that control of the view (a drop-down it holds).
+# "View:control,..." name lays out only those controls of the view (the drop-downs it holds).
 set -e
 G=$(cd "$(dirname "$0")" && pwd)
 T=$(mktemp -d)
@@ -32,5 +32,6 @@ $RUN mono $T/layout.exe $G/../src $G/../bin/Debug/$V.dll "$@" \
   $V.Bob.BopControlForm.ucBpControlCameraDirection $V.Bob.BopControlForm.Indicator.ucBpControlRollAngle \
   $V.Bob.BopControlForm.ucBpControlIntercom $V.Bob.BopControlForm.ucBpControlWaterPump $V.Bob.BopControlForm.ucBpControlPipeVentilation \
   $V.Bob.BopControlForm.ucBpControlBlastWinch $V.Bob.BopControlForm.ucBpExternalWinchControl \
-  $V.Bob.BopControlForm.ucBpLightControl $V.Bob.ucJoystickSensivityControl $V.Bob.ucBobPanel:popupControlContainerJoystickSensivity
+  $V.Bob.BopControlForm.ucBpLightControl $V.Bob.ucJoystickSensivityControl $V.Bob.ucBobPanel:popupControlContainerJoystickSensivity \
+  $V.Bob.ucBobInspectionCameraPanel:popupContainerLightControl,popupContainerFocusControl,popupContainerShutterControl
 rm -rf $T
