@@ -17,11 +17,11 @@ namespace MIRAVEL.Gui.DevExp.Video
         private readonly CheckEdit m_ActiveCheckEdit = new CheckEdit { Name = "activeCheckEdit", Text = "Video" };
         private readonly ComboBoxEdit m_CaptureDeviceCombo = new ComboBoxEdit { Name = "captureDeviceComboBoxEdit", Width = 200 };
         private readonly SimpleButton m_CaptureDetailButton = new SimpleButton { Name = "captureDeviceDetailButton", Text = "...", Width = 30 };
-        private readonly SimpleButton m_InstallDriverButton = new SimpleButton { Name = "installDriverButton", Text = "Treiber", Width = 60 };
+        private readonly SimpleButton m_InstallDriverButton = new SimpleButton { Name = "installDriverButton", Text = "Treiber", Width = 56 };
         private readonly ComboBoxEdit m_RecorderDeviceCombo = new ComboBoxEdit { Name = "recorderDeviceComboBoxEdit", Width = 200 };
         private readonly SimpleButton m_RecorderDetailButton = new SimpleButton { Name = "recorderDeviceDetailButton", Text = "...", Width = 30 };
         private readonly CheckEdit m_SecondPreviewCheckEdit = new CheckEdit { Name = "enableSecondPreviewCheckEdit", Text = "2. Vorschau", Width = 100 };
-        private readonly SpinEdit m_MonitorSpinEdit = new SpinEdit { Name = "secondPreviewMonitorSpinEdit", Width = 40 };
+        private readonly SpinEdit m_MonitorSpinEdit = new SpinEdit { Name = "secondPreviewMonitorSpinEdit", Width = 46 };
         private EDeviceStatus m_CaptureDeviceStatus;
         private EDeviceStatus m_RecorderDeviceStatus;
         private int m_Updating;
