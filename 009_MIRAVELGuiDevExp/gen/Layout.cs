@@ -102,6 +102,9 @@ static class Layout
         ["ucEdeSmartPanel.ucBobVoIp1"] = "Dock=None",
         ["ucBobVoIp.cameraButtonContainer1"] = "Dock=None",
         ["ucBobVoIp.buttonVoIP"] = "Dock=None",
+        // the winch drop-down: its code ends it at the top of the couple button (when that is hidden) or at its bottom, so the
+        // winch's name stands above the buttons
+        ["ucEdeSmartPanel.winch_popupControlContainer"] = "Order=panelControl4,|,winchCouple_cameraButtonWithText,winchOnOff_cameraButtonWithText",
         // a bar's drop-down button fills its place; its label, behind it, shows the text while the button is hidden
         ["CameraDropDownButton.this"] = "Size=45,80",
         ["CameraDropDownButton.dropDownButton1"] = "Dock=Fill",

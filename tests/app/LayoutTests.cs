@@ -166,6 +166,7 @@ namespace MIRAVEL.Tests.App
                 slider.Value = 30;
                 Assert.Equal(30, MIRAVEL.Hardware.Interface.Bob.JoystickStrategy.JoystickManager.Instance.JoystickSensivityUpDownMillingOn);
                 Check("Smart panel date and time", DropDown(shell, "cameraDropDownDateTime"), faults, views);
+                Check("Smart panel winch", DropDown(shell, "winch_cameraDropDownButton"), faults, views);
 
                 ((Timer)typeof(Shell).GetField("m_DialogCloser", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(shell)).Stop();
                 shell.Click("Crawler/Touch panel");
