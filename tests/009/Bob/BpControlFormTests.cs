@@ -27,7 +27,8 @@ namespace MIRAVEL.Tests._009.Bob
         [Fact]
         public void CreatorOpensTheControlFormWithItsPanelsAndTheRearCameraPopUpToggles()
         {
-            Startup.Initialize();
+            // A fresh start: an application object left by an earlier test would hold that test's closed main window.
+            MIRAVEL.Tests.App.Shell.Start();
             new MIRAVEL.Gui.DevExp.InitModule().Initialize();
             // The form's view model reaches the whole program; a double stands in for it.
             var viewModel = Fake.Of<IVmBpControlForm>();
