@@ -11,6 +11,8 @@ namespace MIRAVEL
         [STAThread]
         public static int Main(string[] args)
         {
+            // Under Mono the two GUI threads (the touch panel has its own) draw text one at a time.
+            GdiPlusSerial.Use();
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             KIASApplication application = Startup.Initialize();

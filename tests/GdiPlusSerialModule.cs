@@ -1,0 +1,17 @@
+namespace System.Runtime.CompilerServices
+{
+    [AttributeUsage(AttributeTargets.Method)]
+    internal sealed class ModuleInitializerAttribute : Attribute
+    {
+    }
+}
+
+namespace MIRAVEL.Tests
+{
+    internal static class GdiPlusSerialModule
+    {
+        /// <summary>As the program's start does: the tests' GUI threads (the touch panel has its own) draw text one at a time.</summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void Use() => GdiPlusSerial.Use();
+    }
+}
