@@ -92,7 +92,9 @@ namespace MIRAVEL.Tests.App
         public void Dispose()
         {
             m_DialogCloser.Stop();
-            foreach (Form form in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f != Window).ToList()) form.Close();
+            // A form on its own thread (the touch panel) is closed by the main window, as the program closes it: closed
+            // from here as well, its close could end its window while the main window's close still invokes on it.
+            foreach (Form form in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f != Window && !f.InvokeRequired).ToList()) form.Close();
             Window.Close();
             Pump();
         }

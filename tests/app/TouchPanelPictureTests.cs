@@ -25,7 +25,7 @@ namespace MIRAVEL.Tests.App
         {
             ((Timer)typeof(Shell).GetField("m_DialogCloser", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(aShell)).Stop();
             aShell.Click("Crawler/Touch panel");
-            Assert.True(Shell.Pump(() => Application.OpenForms.OfType<BpControlForm>().Any(f => f.Visible)));
+            Assert.True(Shell.Pump(() => Application.OpenForms.OfType<BpControlForm>().Any(f => f.Visible && f.IsHandleCreated)));
             var form = Application.OpenForms.OfType<BpControlForm>().Single();
             var picture = (PictureEdit)((Control)form.ViewBobSvg).Controls.Find("pictureEditSvg", true).Single();
             Assert.True(Shell.Pump(() => (bool)form.Invoke(new Func<bool>(() => picture.Image != null))));
@@ -74,6 +74,32 @@ namespace MIRAVEL.Tests.App
                 var up = (SimpleButton)liftPopUp.Controls.Find("cameraButtonLiftUp", true).Single().Controls.Find("CameraControlButton", false).Single();
                 form.Invoke(new MethodInvoker(up.PerformClick));
                 Assert.True(Shell.Pump(() => systemData.LiftHeight > height));
+            }
+        }
+
+        [Fact]
+        public void TheCruiseControlPopUpDrivesTheCrawlerAtItsSpeedAndItsFasterButtonSpeedsItUp()
+        {
+            using (var shell = new Shell())
+            {
+                var form = OpenTouchPanel(shell);
+                var bar = (ucBpTractorChassis)form.ViewBobTractorChassis;
+                var popUp = (Control)bar.TempomatPopUp;
+                SimpleButton Button(Control aIn, string aName) => (SimpleButton)aIn.Controls.Find(aName, true).Single().Controls.Find("CameraControlButton", false).Single();
+                void Click(SimpleButton aButton) => form.Invoke(new MethodInvoker(aButton.PerformClick));
+                var faster = Button(popUp, "cameraButtonTempomatFaster");
+                var smartPanel = shell.Window.SmartPanel;
+
+                // the bar's cruise-control button opens its pop-up and switches it on: the crawler drives at its value
+                Click(Button(bar, "cameraDropDownButtonTempomat"));
+                Assert.True(Shell.Pump(() => popUp.Visible && faster.Enabled && smartPanel.Speed > 0));
+                int speed = smartPanel.Speed;
+                Click(faster);
+                Assert.True(Shell.Pump(() => smartPanel.Speed > speed && form.ViewBobLengthCounter.Speed == smartPanel.Speed));
+
+                // its on/off button stops the crawler
+                Click(Button(popUp, "cameraButtonWithTextTempomat"));
+                Assert.True(Shell.Pump(() => smartPanel.Speed == 0 && form.ViewBobLengthCounter.Speed == 0));
             }
         }
 

@@ -62,6 +62,17 @@ namespace MIRAVEL.Devices.Stub
 
         public event EventHandler LC1Changed;
 
+        private int m_Speed;
+
+        /// <summary>The crawler's speed (set by the tractor's drive); SpeedChanged reports a change to the system-data hub.</summary>
+        public int Speed
+        {
+            get => m_Speed;
+            set { if (Dev.Set(ref m_Speed, value)) SpeedChanged?.Invoke(this, EventArgs.Empty); }
+        }
+
+        public event EventHandler SpeedChanged;
+
         /// <summary>
         /// The commands that name a state of the crawler change it: the video source the Lisy winch passes on (the
         /// tractor's signal shows the rear camera while that is on, else the observer camera), the ex protection.

@@ -184,7 +184,6 @@ namespace MIRAVEL.Devices.Stub
         public event EventHandler<string> OnPortChanged;
         public double LC2 { get; set; }
         public ELCUnit LCUnit { get; set; }
-        public int Speed { get; set; }
         private DateTime m_Date; public DateTime Date { get => m_Date; set { if (Dev.Set(ref m_Date, value)) { OnDateChanged?.Invoke(this, EventArgs.Empty); } } }
         private DateTime m_Time; public DateTime Time { get => m_Time; set { if (Dev.Set(ref m_Time, value)) { OnTimeChanged?.Invoke(this, EventArgs.Empty); } } }
         private int m_PhotoCounter; public int PhotoCounter { get => m_PhotoCounter; set { if (Dev.Set(ref m_PhotoCounter, value)) { OnPhotoCounterChanged?.Invoke(this, EventArgs.Empty); } } }

@@ -49,6 +49,7 @@ namespace MIRAVEL.Devices.Stub
             aBob.OnEexStatusChanged += (s, e) => On(ESystemData.ExProtection);
             aBob.OnEexProtectionFired += (s, e) => On(ESystemData.EexProtectionFired);
             aBob.LC1Changed += (s, e) => On(ESystemData.LC1);
+            aBob.SpeedChanged += (s, e) => On(ESystemData.Speed);
             aBob.OnDeviceStatusChanged += (s, e) => OnStatusChanged?.Invoke(this, EventArgs.Empty);
             aBob.Kra.OnTiltChanged += (s, v) => On(ESystemData.Tilt);
             aBob.Kra.OnLiftHeightChanged += (s, v) => On(ESystemData.LiftHeight);
