@@ -20,20 +20,16 @@ namespace MIRAVEL.Tests._009
         {
             using (var shell = new Shell())
             {
-                // the touch panel is a modal window on its own thread: the shell's dialog closer must leave it open
-                ((Timer)typeof(Shell).GetField("m_DialogCloser", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(shell)).Stop();
-                shell.Click("Crawler/Touch panel");
-                Assert.True(Shell.Pump(() => Application.OpenForms.OfType<BpControlForm>().Any(f => f.Visible)));
-                Shell.Pump(null, 1000);
+                // the touch panel is a modal window on its own thread: the shell's dialog closer leaves it open
+                var form = shell.OpenTouchPanel();
                 Assert.Empty(shell.Messages);   // its view model initialized on the stand-in crawler
 
-                var form = Application.OpenForms.OfType<BpControlForm>().Single();
                 var svg = form.ViewBobSvg;
                 foreach (ITouchPanelPopUp popUp in new[] { svg.ViewTractorPopUp, svg.ViewLiftPopUp, svg.ViewCameraPopup, svg.ViewRearCameraPopUp, svg.ViewObserverCameraPopUp,
                                                            svg.ViewFrontCameraPopUp, svg.ViewCutterCamPopUp, svg.ViewDpsPackerPopUp, svg.ViewLisyPopUp })
                 {
                     form.Invoke(new MethodInvoker(() => Assert.True(popUp.TogglePopUp(null))));
-                    Shell.Pump(null, 300);
+                    System.Threading.Thread.Sleep(300);
                     Assert.True((bool)form.Invoke(new Func<bool>(() => popUp.Visible)));
                 }
 
@@ -42,7 +38,7 @@ namespace MIRAVEL.Tests._009
                 int light = bop.CameraLight;
                 var plus = ((Control)form.ViewBobCamera).Controls.Find("cameraButtonLightPlus", true).Single();
                 form.Invoke(new MethodInvoker(() => ((PointerEventButton)plus.Controls.Find("CameraControlButton", false).Single()).PerformClick()));
-                Assert.True(Shell.Pump(() => bop.CameraLight > light));
+                Assert.True(Shell.Wait(() => bop.CameraLight > light));
             }
         }
     }

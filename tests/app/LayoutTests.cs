@@ -113,13 +113,10 @@ namespace MIRAVEL.Tests.App
 
                 // The touch panel's ex-protection pop-up opens the key dialog on the touch panel's thread; it stays open while
                 // it is checked.
-                ((Timer)typeof(Shell).GetField("m_DialogCloser", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(shell)).Stop();
-                shell.Click("Crawler/Touch panel");
-                Assert.True(Shell.Pump(() => Application.OpenForms.OfType<BpControlForm>().Any(f => f.Visible)));
-                var panel = Application.OpenForms.OfType<BpControlForm>().Single();
+                var panel = shell.OpenTouchPanel();
                 var deactivation = ((Control)panel.ViewEexProtectionPopUp).Controls.Find("cameraButtonEexDeactivation", true).Single();
                 panel.BeginInvoke(new MethodInvoker(() => ((PointerEventButton)deactivation.Controls.Find("CameraControlButton", false).Single()).PerformClick()));
-                Assert.True(Shell.Pump(() => Application.OpenForms.OfType<ExProtectionKeyDlg>().Any(f => f.Visible)));
+                Assert.True(Shell.Wait(() => Application.OpenForms.OfType<ExProtectionKeyDlg>().Any(f => f.Visible)));
                 var key = Application.OpenForms.OfType<ExProtectionKeyDlg>().Single();
                 key.Invoke(new MethodInvoker(() => { Check("Crawler/Touch panel ex protection", key, faults, views); key.Close(); }));
 
@@ -168,16 +165,12 @@ namespace MIRAVEL.Tests.App
                 Check("Smart panel date and time", DropDown(shell, "cameraDropDownDateTime"), faults, views);
                 Check("Smart panel winch", DropDown(shell, "winch_cameraDropDownButton"), faults, views);
 
-                ((Timer)typeof(Shell).GetField("m_DialogCloser", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(shell)).Stop();
-                shell.Click("Crawler/Touch panel");
-                Assert.True(Shell.Pump(() => Application.OpenForms.OfType<BpControlForm>().Any(f => f.Visible)));
-                var panel = Application.OpenForms.OfType<BpControlForm>().Single();
-                Shell.Pump(null, 1000);
+                var panel = shell.OpenTouchPanel();
                 Action<string, Func<Control>> open = (aName, aOpen) =>
                 {
                     Control popUp = null;
                     panel.Invoke(new MethodInvoker(() => popUp = aOpen()));
-                    Shell.Pump(null, 300);
+                    System.Threading.Thread.Sleep(300);
                     panel.Invoke(new MethodInvoker(() => { Assert.True(popUp.Visible, aName); Check("Crawler/Touch panel " + aName, popUp, faults, views); }));
                 };
                 // the crawler picture's parts: the picture opens a part's pop-up above the part
@@ -209,7 +202,7 @@ namespace MIRAVEL.Tests.App
                 });
                 var password = panel.Controls.Find("cameraButtonEexPassword", true).Single();
                 panel.BeginInvoke(new MethodInvoker(() => ((PointerEventButton)password.Controls.Find("CameraControlButton", false).Single()).PerformClick()));
-                Assert.True(Shell.Pump(() => Application.OpenForms.OfType<ExProtectionConfigDlg>().Any(f => f.Visible)));
+                Assert.True(Shell.Wait(() => Application.OpenForms.OfType<ExProtectionConfigDlg>().Any(f => f.Visible)));
                 var dialog = Application.OpenForms.OfType<ExProtectionConfigDlg>().Single();
                 dialog.Invoke(new MethodInvoker(dialog.Close));
                 // the camera head's direction buttons, the roll angle and the right column's panels

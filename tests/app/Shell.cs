@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using MIRAVEL.Common.Interface;
 using MIRAVEL.Common.Interface.Container;
+using MIRAVEL.Gui.DevExp.Bob.BopControlForm;
 using MIRAVEL.Gui.Interface.Dialogs;
 using MIRAVEL.Service.Interface.ApplicationEvents;
 using MIRAVEL.Tests._013;
@@ -89,13 +90,60 @@ namespace MIRAVEL.Tests.App
             return aUntil == null;
         }
 
+        /// <summary>
+        /// The touch panel from the menu: a window on its own thread, which the dialog closer leaves open. While it is open the
+        /// test thread reads no events but beside it (Wait, PumpBeside).
+        /// </summary>
+        public BpControlForm OpenTouchPanel()
+        {
+            m_DialogCloser.Stop();
+            Window.MenuItem("Crawler/Touch panel").PerformClick();
+            Xunit.Assert.True(Wait(() => System.Windows.Forms.Application.OpenForms.OfType<BpControlForm>().Any(f => f.Visible && f.IsHandleCreated)));
+            System.Threading.Thread.Sleep(1000);   // its views finish loading
+            return System.Windows.Forms.Application.OpenForms.OfType<BpControlForm>().Single();
+        }
+
+        /// <summary>
+        /// Waits for the condition without reading events, while the window of another thread (the touch panel) works: Mono's
+        /// X11 driver handles an event of any window on the thread that reads it, and two readers race on a window's invalid area.
+        /// </summary>
+        public static bool Wait(Func<bool> aUntil)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!aUntil())
+            {
+                if (watch.ElapsedMilliseconds > 10000) return false;
+                System.Threading.Thread.Sleep(20);
+            }
+            return true;
+        }
+
+        /// <summary>Pumps this thread's messages while the thread of the other window stays in a call of its own, reading no events.</summary>
+        public static bool PumpBeside(Control aOther, Func<bool> aUntil)
+        {
+            var parked = new System.Threading.ManualResetEventSlim();
+            var release = new System.Threading.ManualResetEventSlim();
+            aOther.BeginInvoke(new MethodInvoker(() => { parked.Set(); release.Wait(15000); }));
+            parked.Wait(10000);
+            try
+            {
+                return Pump(aUntil);
+            }
+            finally
+            {
+                release.Set();
+            }
+        }
+
         public void Dispose()
         {
             m_DialogCloser.Stop();
             // A form on its own thread (the touch panel) is closed by the main window, as the program closes it: closed
             // from here as well, its close could end its window while the main window's close still invokes on it.
             foreach (Form form in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f != Window && !f.InvokeRequired).ToList()) form.Close();
+            var others = System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.InvokeRequired).ToList();
             Window.Close();
+            Wait(() => others.All(f => f.IsDisposed));
             Pump();
         }
 

@@ -74,16 +74,14 @@ namespace MIRAVEL.Tests.App
                 Assert.Equal(MD5.Create().ComputeHash(Encoding.UTF8.GetBytes("new password")), crawler.HashValue);
 
                 // the touch panel's ex-protection pop-up opens the key dialog; the new password switches the protection off
-                shell.Click("Crawler/Touch panel");
-                Assert.True(Shell.Pump(() => Application.OpenForms.OfType<BpControlForm>().Any(f => f.Visible)));
-                var form = Application.OpenForms.OfType<BpControlForm>().Single();
+                var form = shell.OpenTouchPanel();
                 var deactivation = ((Control)form.ViewEexProtectionPopUp).Controls.Find("cameraButtonEexDeactivation", true).Single();
                 form.BeginInvoke(new MethodInvoker(() => ((PointerEventButton)deactivation.Controls.Find("CameraControlButton", false).Single()).PerformClick()));
-                Assert.True(Shell.Pump(() => Application.OpenForms.OfType<ExProtectionKeyDlg>().Any(f => f.Visible)));
+                Assert.True(Shell.Wait(() => Application.OpenForms.OfType<ExProtectionKeyDlg>().Any(f => f.Visible)));
                 var key = Application.OpenForms.OfType<ExProtectionKeyDlg>().Single();
                 key.Invoke(new MethodInvoker(() => Enter(key, "passwordTextEdit", "new password", "okButton")));
-                Assert.True(Shell.Pump(() => !crawler.EexStatus));
-                Assert.True(Shell.Pump(() => !key.Visible));
+                Assert.True(Shell.Wait(() => !crawler.EexStatus));
+                Assert.True(Shell.Wait(() => !key.Visible));
             }
         }
 
@@ -93,24 +91,21 @@ namespace MIRAVEL.Tests.App
             using (var shell = new Shell())
             {
                 // the touch panel holds the AI control panel; it stays open on its own thread
-                ((Timer)typeof(Shell).GetField("m_DialogCloser", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(shell)).Stop();
-                shell.Click("Crawler/Touch panel");
-                Assert.True(Shell.Pump(() => Application.OpenForms.OfType<BpControlForm>().Any(f => f.Visible)));
-                var form = Application.OpenForms.OfType<BpControlForm>().Single();
+                var form = shell.OpenTouchPanel();
                 var button = (CameraButton)((Control)form.ViewBobAiControl).Controls.Find("cameraButtonAiControlStartStop", true).Single();
                 bool Lit() => (bool)form.Invoke(new Func<bool>(() => button.On));
                 var service = ContainerProvider.GetInstance<IGrpcAutoCamService>();
                 AiCameraServer ai = DeviceRegistration.Devices.Bob.Crawler.Camera.Ai;
 
-                shell.Click("Service/AutoCam start or stop");
+                shell.Window.MenuItem("Service/AutoCam start or stop").PerformClick();
                 Assert.Equal(EAutoCamStatus.Running, service.AutoDriveStatus);
-                Assert.True(Shell.Pump(() => ai.ReportedStatus == EStatusAi.Inspect));   // the program's AI2EVO server took the AI's status
-                Assert.True(Shell.Pump(Lit));
+                Assert.True(Shell.PumpBeside(form, () => ai.ReportedStatus == EStatusAi.Inspect));   // the program's AI2EVO server took the AI's status
+                Assert.True(Shell.Wait(Lit));
 
-                shell.Click("Service/AutoCam start or stop");
+                shell.Window.MenuItem("Service/AutoCam start or stop").PerformClick();
                 Assert.Equal(EAutoCamStatus.Stopped, service.AutoDriveStatus);
-                Assert.True(Shell.Pump(() => ai.Status == EStatusAi.Idle && ai.EvoAddress == null));
-                Assert.True(Shell.Pump(() => !Lit()));
+                Assert.True(Shell.PumpBeside(form, () => ai.Status == EStatusAi.Idle && ai.EvoAddress == null));
+                Assert.True(Shell.Wait(() => !Lit()));
                 Assert.Empty(shell.Messages);
             }
         }

@@ -23,13 +23,10 @@ namespace MIRAVEL.Tests.App
         /// <summary>The touch panel from the menu (a window on its own thread), once its crawler picture is drawn.</summary>
         private static BpControlForm OpenTouchPanel(Shell aShell)
         {
-            ((Timer)typeof(Shell).GetField("m_DialogCloser", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(aShell)).Stop();
-            aShell.Click("Crawler/Touch panel");
-            Assert.True(Shell.Pump(() => Application.OpenForms.OfType<BpControlForm>().Any(f => f.Visible && f.IsHandleCreated)));
-            var form = Application.OpenForms.OfType<BpControlForm>().Single();
+            var form = aShell.OpenTouchPanel();
             var picture = (PictureEdit)((Control)form.ViewBobSvg).Controls.Find("pictureEditSvg", true).Single();
-            Assert.True(Shell.Pump(() => (bool)form.Invoke(new Func<bool>(() => picture.Image != null))));
-            Shell.Pump(null, 1000);
+            Assert.True(Shell.Wait(() => (bool)form.Invoke(new Func<bool>(() => picture.Image != null))));
+            System.Threading.Thread.Sleep(1000);
             return form;
         }
 
@@ -57,12 +54,12 @@ namespace MIRAVEL.Tests.App
                 var adapterPopUp = (Control)form.ViewBobSvg.ViewCameraAdapterPopUp.PopUpMenuPanel;
 
                 ClickAt(Part(ESvgId.Tractor));
-                Assert.True(Shell.Pump(() => tractorPopUp.Visible));
+                Assert.True(Shell.Wait(() => tractorPopUp.Visible));
                 Assert.False(liftPopUp.Visible || adapterPopUp.Visible);
 
                 var lift = Part(ESvgId.LiftPost);
                 ClickAt(lift);
-                Assert.True(Shell.Pump(() => liftPopUp.Visible));
+                Assert.True(Shell.Wait(() => liftPopUp.Visible));
                 Assert.False(tractorPopUp.Visible || adapterPopUp.Visible);
                 var popUp = OnScreen(form, liftPopUp);
                 var part = OnScreen(form, picture, lift);
@@ -73,7 +70,7 @@ namespace MIRAVEL.Tests.App
                 int height = systemData.LiftHeight;
                 var up = (SimpleButton)liftPopUp.Controls.Find("cameraButtonLiftUp", true).Single().Controls.Find("CameraControlButton", false).Single();
                 form.Invoke(new MethodInvoker(up.PerformClick));
-                Assert.True(Shell.Pump(() => systemData.LiftHeight > height));
+                Assert.True(Shell.Wait(() => systemData.LiftHeight > height));
             }
         }
 
@@ -92,14 +89,17 @@ namespace MIRAVEL.Tests.App
 
                 // the bar's cruise-control button opens its pop-up and switches it on: the crawler drives at its value
                 Click(Button(bar, "cameraDropDownButtonTempomat"));
-                Assert.True(Shell.Pump(() => popUp.Visible && faster.Enabled && smartPanel.Speed > 0));
+                Assert.True(Shell.Wait(() => popUp.Visible && faster.Enabled));
+                Assert.True(Shell.PumpBeside(form, () => smartPanel.Speed > 0));
                 int speed = smartPanel.Speed;
                 Click(faster);
-                Assert.True(Shell.Pump(() => smartPanel.Speed > speed && form.ViewBobLengthCounter.Speed == smartPanel.Speed));
+                Assert.True(Shell.PumpBeside(form, () => smartPanel.Speed > speed));
+                Assert.True(Shell.Wait(() => form.ViewBobLengthCounter.Speed == smartPanel.Speed));
 
                 // its on/off button stops the crawler
                 Click(Button(popUp, "cameraButtonWithTextTempomat"));
-                Assert.True(Shell.Pump(() => smartPanel.Speed == 0 && form.ViewBobLengthCounter.Speed == 0));
+                Assert.True(Shell.PumpBeside(form, () => smartPanel.Speed == 0));
+                Assert.True(Shell.Wait(() => form.ViewBobLengthCounter.Speed == 0));
             }
         }
 
@@ -119,7 +119,7 @@ namespace MIRAVEL.Tests.App
                 void OpensBeside(bool aColumnLeft)
                 {
                     form.Invoke(new MethodInvoker(arrow.PerformClick));
-                    Assert.True(Shell.Pump(() => popUp.Visible));
+                    Assert.True(Shell.Wait(() => popUp.Visible));
                     var place = OnScreen(form, popUp);
                     var beside = OnScreen(form, button);
                     Assert.Equal(aColumnLeft, beside.Right < screen.Left + screen.Width / 2);
@@ -132,7 +132,7 @@ namespace MIRAVEL.Tests.App
                 try
                 {
                     creator.CameraAndWinchControlsArrangement = ETouchPanelControlsArrangement.CAMERA_AND_WINCH_CONTROLS_LEFT;
-                    Shell.Pump(null, 1000);
+                    System.Threading.Thread.Sleep(1000);
                     OpensBeside(false);
                 }
                 finally

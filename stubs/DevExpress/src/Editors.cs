@@ -678,7 +678,7 @@ namespace DevExpress.XtraEditors
         {
             var p = new PictureBox { SizeMode = PictureBoxSizeMode.Normal };
             Host(p);
-            p.Paint += (s, e) => { if (placed) e.Graphics.DrawImage(image, PictureRect()); OnPaint(e); };
+            p.Paint += (s, e) => { var img = image; if (placed && img != null) e.Graphics.DrawImage(img, PictureRect()); OnPaint(e); };
         }
         PictureBox Box => (PictureBox)Inner;
         Image image; bool placed;   // placed: the box has no mode for the alignment, so the editor draws the image itself
