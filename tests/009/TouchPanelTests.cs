@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using MIRAVEL.Common.Interface.Container;
 using MIRAVEL.Gui.DevExp.Bob.BopControlForm;

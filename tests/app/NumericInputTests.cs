@@ -1,6 +1,5 @@
 using System.Globalization;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using MIRAVEL.Gui.DevExp.Common;
@@ -21,7 +20,7 @@ namespace MIRAVEL.Tests.App
             using (var shell = new Shell())
             {
                 // the keypad stays open while the test types
-                ((Timer)typeof(Shell).GetField("m_DialogCloser", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(shell)).Stop();
+                shell.KeepDialogsOpen();
                 shell.Click("Crawler/Tractor");
                 T Find<T>(string aName) where T : Control => (T)shell.Window.Controls.Find(aName, true).Single();
                 var field = Find<DXVerySimpleTextbox>("tempomatAutoOffLCValue_SimpleTextEdit");

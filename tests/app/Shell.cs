@@ -90,13 +90,16 @@ namespace MIRAVEL.Tests.App
             return aUntil == null;
         }
 
+        /// <summary>Leaves the dialogs a job opens open (the timer no longer closes them), for a test that fills them in.</summary>
+        public void KeepDialogsOpen() => m_DialogCloser.Stop();
+
         /// <summary>
         /// The touch panel from the menu: a window on its own thread, which the dialog closer leaves open. While it is open the
         /// test thread reads no events but beside it (Wait, PumpBeside).
         /// </summary>
         public BpControlForm OpenTouchPanel()
         {
-            m_DialogCloser.Stop();
+            KeepDialogsOpen();
             Window.MenuItem("Crawler/Touch panel").PerformClick();
             Xunit.Assert.True(Wait(() => System.Windows.Forms.Application.OpenForms.OfType<BpControlForm>().Any(f => f.Visible && f.IsHandleCreated)));
             System.Threading.Thread.Sleep(1000);   // its views finish loading

@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using MIRAVEL.Gui.DevExp.Bob.BopControlForm;
 using Xunit;

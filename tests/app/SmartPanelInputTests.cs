@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using MIRAVEL.Devices.Stub;
@@ -63,7 +62,7 @@ namespace MIRAVEL.Tests.App
         {
             var shell = new Shell();
             // the dialogs stay open while the test types
-            ((Timer)typeof(Shell).GetField("m_DialogCloser", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(shell)).Stop();
+            shell.KeepDialogsOpen();
             return shell;
         }
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
@@ -56,7 +55,7 @@ namespace MIRAVEL.Tests.App
             using (var shell = new Shell())
             {
                 // the dialogs stay open while the test fills them in
-                ((Timer)typeof(Shell).GetField("m_DialogCloser", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(shell)).Stop();
+                shell.KeepDialogsOpen();
                 BobMachine crawler = DeviceRegistration.Devices.Bob.Crawler;
                 var config = (ExProtectionConfigDlg)ContainerProvider.GetInstance<IViExProtectionDlg>("ExProtectionConfigDlg");
                 var messages = new List<string>();

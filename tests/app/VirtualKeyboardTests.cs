@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using MIRAVEL.Common.Interface.Container;
@@ -21,7 +20,7 @@ namespace MIRAVEL.Tests.App
             using (var shell = new Shell())
             {
                 // the dialogs stay open while the test types
-                ((Timer)typeof(Shell).GetField("m_DialogCloser", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(shell)).Stop();
+                shell.KeepDialogsOpen();
                 var config = (ExProtectionConfigDlg)ContainerProvider.GetInstance<IViExProtectionDlg>("ExProtectionConfigDlg");
                 var field = (DXVerySimpleTextbox)config.Controls.Find("dxVerySimpleTextbox1", true).Single();
                 object entered = null;
