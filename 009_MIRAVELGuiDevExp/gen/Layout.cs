@@ -607,6 +607,9 @@ static class Layout
     static string Setting(Designer aD, string aExpr, string aProp, string aDefault) =>
         aD.Set.TryGetValue(aExpr + "." + aProp, out string v) ? v : aDefault;
 
+    /// <summary>Whether a camera button container places its elements one under the other (else side by side).</summary>
+    static bool Vertical(Designer aD, string aContainer) => Setting(aD, aContainer, "VerticalAlignment", "false") == "true";
+
     /// <summary>
     /// The elements a camera button container places itself (CalculatePanelWidth): those with a ButtonOrder above 0
     /// that show as camera buttons (CameraButtonVisible: a button's default true, a camera panel's false), by ButtonOrder.
@@ -624,7 +627,7 @@ static class Layout
     /// </summary>
     static Size MeasureButtonContainer(Designer aD, string aExpr)
     {
-        bool vertical = Setting(aD, aExpr, "VerticalAlignment", "false") == "true";
+        bool vertical = Vertical(aD, aExpr);
         int border = int.Parse(Setting(aD, aExpr, "ButtonBorder", "1"));
         List<string> wanted = Wanted(aD, aExpr);
         int cross = wanted.Select(k => MeasureElement(aD, aExpr, k)).Select(s => vertical ? s.Width : s.Height).DefaultIfEmpty(0).Max();
@@ -643,7 +646,7 @@ static class Layout
     /// </summary>
     static Size ArrangeButtonContainer(Designer aD, string aExpr, int aCross)
     {
-        bool vertical = Setting(aD, aExpr, "VerticalAlignment", "false") == "true";
+        bool vertical = Vertical(aD, aExpr);
         int border = int.Parse(Setting(aD, aExpr, "ButtonBorder", "1"));
         int min = int.Parse(Setting(aD, aExpr, vertical ? "ButtonMinHeight" : "ButtonMinWidth", "40"));
         int position = border;
@@ -665,7 +668,7 @@ static class Layout
     /// <summary>An element's own size: side by side, one not flexible in width is as wide as the container makes it.</summary>
     static Size MeasureElement(Designer aD, string aContainer, string aElement)
     {
-        bool fixedWidth = Setting(aD, aContainer, "VerticalAlignment", "false") != "true" && Setting(aD, aElement, "FlexibleWidth", "false") != "true";
+        bool fixedWidth = !Vertical(aD, aContainer) && Setting(aD, aElement, "FlexibleWidth", "false") != "true";
         return Measure(aD, aElement, fixedWidth ? int.Parse(Setting(aD, aContainer, "ButtonMinWidth", "40")) : FormWidth * 2);
     }
 
@@ -676,7 +679,7 @@ static class Layout
         if (!IsContainer(aD, aExpr, type) || type.Assembly == s_Views && HasDesigner(type)) return;
         if (Is(type, "CameraButtonContainer"))
         {
-            ArrangeButtonContainer(aD, aExpr, Setting(aD, aExpr, "VerticalAlignment", "false") == "true" ? aSize.Width : aSize.Height);
+            ArrangeButtonContainer(aD, aExpr, Vertical(aD, aExpr) ? aSize.Width : aSize.Height);
             return;
         }
         List<string> kids = aD.Kids[aExpr].Where(k => aD.Out.ContainsKey(k)).ToList();
@@ -729,7 +732,7 @@ static class Layout
         if (Is(type, "CameraButtonContainer"))
         {
             // one under the other its elements are as wide as the container; side by side it gives its parent its width
-            if (Setting(aD, aExpr, "VerticalAlignment", "false") == "true") p.Size = ArrangeButtonContainer(aD, aExpr, aWidth);
+            if (Vertical(aD, aExpr)) p.Size = ArrangeButtonContainer(aD, aExpr, aWidth);
             return;
         }
         p.Size = new Size(Math.Max(aWidth, p.Size.Width), p.Size.Height);
