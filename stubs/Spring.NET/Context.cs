@@ -17,6 +17,7 @@ namespace Spring.Objects.Factory
         /// <summary>The arguments replace the configured constructor arguments.</summary>
         object GetObject(string name, object[] arguments);
         bool IsSingleton(string name);
+        bool ContainsObject(string name);
         string[] GetAliases(string name);
     }
 
@@ -89,8 +90,12 @@ namespace Spring.Context.Support
 
         public bool IsSingleton(string name) => m_Definitions[Resolve(name)].IsSingleton;
 
+        public bool ContainsObject(string name) =>
+            name != null && m_Definitions.ContainsKey(m_Aliases.TryGetValue(name, out var id) ? id : name);
+
         public string[] GetAliases(string name)
         {
+            if (!ContainsObject(name)) return new string[0];
             var id = Resolve(name);
             return m_Aliases.Where(a => a.Value == id && a.Key != name).Select(a => a.Key).ToArray();
         }

@@ -120,6 +120,24 @@ namespace MIRAVEL.Tests._002
         }
 
         [Fact]
+        public void SpringObjectDefinedOnlyUnderTheFullInterfaceNameIsFound()
+        {
+            var objects = new System.Xml.XmlDocument();
+            objects.LoadXml("<objects><object id=\"" + typeof(IService).FullName + "\" type=\"" + typeof(ServiceA).FullName + "\" /></objects>");
+            SpringServiceLocator.ApplicationContext = new Spring.Context.Support.XmlApplicationContext(objects.DocumentElement);
+            SpringServiceLocator.ObjectDefinitionNames = null;
+            try
+            {
+                Assert.IsType<ServiceA>(ContainerProvider.GetInstance<IService>());
+            }
+            finally
+            {
+                SpringServiceLocator.ApplicationContext = null;
+                SpringServiceLocator.ObjectDefinitionNames = null;
+            }
+        }
+
+        [Fact]
         public void ApplicationIsLookedUpOnceUnderKIASApplicationUntilItIsSet()
         {
             var first = InterfaceDouble<IIBAKApplication>.Create(new Dictionary<string, object> { ["ApplicationPath"] = "first" });

@@ -161,6 +161,7 @@ namespace MIRAVEL.Tests.App
             public object GetObject(string name) => name == m_Name ? m_Object : m_Inner.GetObject(name);
             public object GetObject(string name, object[] arguments) => name == m_Name ? m_Object : m_Inner.GetObject(name, arguments);
             public bool IsSingleton(string name) => m_Inner.IsSingleton(name);
+            public bool ContainsObject(string name) => name == m_Name || m_Inner.ContainsObject(name);
             public string[] GetAliases(string name) => m_Inner.GetAliases(name);
             public string[] GetObjectDefinitionNames() => m_Inner.GetObjectDefinitionNames();
         }

@@ -78,8 +78,10 @@ namespace MIRAVEL.Common.Interface.Container
            var shortNameIsRegistered = ObjectDefinitionNames.Contains(shortName);
            var fullNameIsRegistered = ObjectDefinitionNames.Contains(fullName);
            // Fetching by the short name runs before the registration checks, so a Spring failure
-           // for that name surfaces here rather than in the messages below.
-           var instance = ApplicationContext.GetObject(shortName);
+           // for that name surfaces here rather than in the messages below. It is skipped when
+           // only the full name is defined.
+           var instance = (!fullNameIsRegistered || ApplicationContext.ContainsObject(shortName))
+               ? ApplicationContext.GetObject(shortName) : null;
            var foundKey = shortName;
            var aliases = ApplicationContext.GetAliases(shortName);
            // This falls back to the full name only when the full name alone is defined and the

@@ -125,6 +125,8 @@ namespace MIRAVEL.Devices.Stub
 
         public bool IsSingleton(string name) => m_Devices.ContainsKey(name) || (m_Inner?.IsSingleton(name) ?? throw new NoSuchObjectDefinitionException(name));
 
+        public bool ContainsObject(string name) => m_Devices.ContainsKey(name) || (m_Inner?.ContainsObject(name) ?? false);
+
         public string[] GetAliases(string name) => m_Devices.ContainsKey(name) || m_Inner == null ? new string[0] : m_Inner.GetAliases(name);
 
         public string[] GetObjectDefinitionNames() => (m_Inner?.GetObjectDefinitionNames() ?? new string[0]).Concat(m_Devices.Keys).Distinct().ToArray();
