@@ -37,9 +37,9 @@ namespace MIRAVEL.Common.Interface.MathStuff.Geometry.Shapes2D3D.Parameters
         /// <returns></returns>
         public IEnumerable<IFittingResult> TestFitContours(IEnumerable<EShapeType> aShapesToBeFitted)
         {
-            // Results are keyed and ordered by score, ascending. Two fits with equal scores make
-            // Add throw ArgumentException.
-            var resultList = new SortedList<double, IFittingResult>();
+            // Results are keyed and ordered by score, ascending. Two fits with equal scores are
+            // both kept, in the order they were added.
+            var resultList = new SortedList<double, IFittingResult>(Comparer<double>.Create((a, b) => a < b ? -1 : 1));
             foreach (var shapeType in aShapesToBeFitted)
             {
                 double currentScore;
@@ -48,8 +48,7 @@ namespace MIRAVEL.Common.Interface.MathStuff.Geometry.Shapes2D3D.Parameters
                 // ascending order.
                 if (currentShape.IsNull)
                 {
-                    // A second null shape would also get MaxValue and collide with the first on
-                    // Add.
+                    // A second null shape also gets MaxValue and is placed after the first.
                     currentScore = double.MaxValue;
                 }
                 resultList.Add(currentScore, new FittingResult(currentScore, currentShape));
