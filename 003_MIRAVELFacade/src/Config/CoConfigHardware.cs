@@ -621,7 +621,7 @@ namespace MIRAVEL.Facade.Config
             // the same condition, so the two stay symmetric.
             if (TimeConverter.IsDpsAvailable)
             {
-                string aDpsCom = aConfigurationManager.GetValue(ConfigurationManager.Keys.Hardware.DPS.Com, "COMD") as string;
+                string aDpsCom = aConfigurationManager.GetValue(ConfigurationManager.Keys.Hardware.DPS.Com) as string;
                 string aDpsPlugIn = aConfigurationManager.GetValue(ConfigurationManager.Keys.Hardware.DPS.DeviceName, "SVS Box 4") as string;
                 bool? aDpsUsed = aConfigurationManager.GetValue(ConfigurationManager.Keys.Hardware.DPS.UseDevice) as bool?;
 
