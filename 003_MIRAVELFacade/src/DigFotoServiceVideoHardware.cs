@@ -136,15 +136,15 @@ namespace MIRAVEL.Facade
         /// <returns></returns>
         protected bool MakeDigPictureFromVideoHardware(ref string aError, string aFileName)
         {
-            // Returns false with aError set when there is no grabber, or when the device is not
+            // Returns false with aError set when there is no grabber or capture device, or when the device is not
             // running or the grab fails.
             bool bSave = false;
-            if (m_VideoMachine == null || m_VideoMachine.GrabPicture == null)
+            if (m_VideoMachine == null || m_VideoMachine.GrabPicture == null || m_VideoMachine.CaptureDevice == null)
             {
                 aError = resTextDigFotoService.Error_CaptureDeviceWithoutGrabPicture;
                 return bSave;
             }
-            // CaptureDevice is not checked for null here, unlike in the properties above.
+            // CaptureDevice has been checked for null above, as in the properties above.
             if (m_VideoMachine.CaptureDevice.DeviceStatus != EDeviceStatus.RUNNING)
             {
                 aError = String.Format(resTextDigFotoService.Error_CaptureDeviceNotRunnig, m_VideoMachine.CaptureDevice.DeviceName);
