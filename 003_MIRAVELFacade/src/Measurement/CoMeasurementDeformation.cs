@@ -150,7 +150,7 @@ namespace MIRAVEL.Facade.Measurement
             string errorText = "";
 
             // These three cameras take the two-laser path without a hardware-state check; the flag
-            // is set before the start attempt, so it stays true even when the start fails.
+            // is set before the start attempt and reset when the start fails.
             if (ServiceSystemData.CameraDevice == ECameraDevices.DHV ||
                 ServiceSystemData.CameraDevice == ECameraDevices.LMV ||
                 ServiceSystemData.CameraDevice == ECameraDevices.BXCAMFHD)
@@ -168,6 +168,7 @@ namespace MIRAVEL.Facade.Measurement
                     return true;
                 }
 
+                m_Is2LaserActive = false;
                 return false;
             }
             else if (ServiceSystemData.CameraDevice == ECameraDevices.Videocomponent ||
@@ -472,7 +473,10 @@ namespace MIRAVEL.Facade.Measurement
             // measurement before the wrapped use case is notified.
             if (m_Is2LaserActive == true)
             {
-                ViewModelDNMeasurement2Laser.ViewChartImage.ChartControlsClear();
+                if (ViewModelDNMeasurement2Laser.ViewChartImage != null)
+                {
+                    ViewModelDNMeasurement2Laser.ViewChartImage.ChartControlsClear();
+                }
                 ViewModelDNMeasurement2Laser.MeasurementClose();
                 ShowTabPage(false);
             }
