@@ -434,10 +434,10 @@ namespace MIRAVEL.Facade.Measurement
         public bool StartDnMeasurement()
         {
             // Init is called again here even though InitAndRegister2LaserMeasurement has already
-            // called it. CoOverview is dereferenced without a null check.
+            // called it. The overview page state is loaded only when CoOverview is set.
             if (ViewModelDNMeasurement2Laser.Init(null, 0, OnProfilerRecordMeasurementDone, false, ()=> RcordingTestResultConfirmedAction()))
             {
-                CoOverview.LoadScrollablePagesState(EScrollablePagesStates.MEASUREMENT_2_LASER_DN_MEASUREMENT, true, EScrollablePages.MEASUREMENT_2_LASER);
+                CoOverview?.LoadScrollablePagesState(EScrollablePagesStates.MEASUREMENT_2_LASER_DN_MEASUREMENT, true, EScrollablePages.MEASUREMENT_2_LASER);
                 // For an external start the recording view's buttons are left as they are. Only an
                 // internal start disables them while the measurement runs.
                 if (m_IsStart2LaserDnMeasurementExtern)
