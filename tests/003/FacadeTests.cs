@@ -126,4 +126,16 @@ namespace MIRAVEL.Tests._003
             Assert.Equal("No License", Messages.Single());
         }
     }
+
+    public class ScrollablePagesTests
+    {
+        // as the two-laser recording does when it stops: the state may not be open (here no state is)
+        [Fact]
+        public void ClosingAStateThatIsNotOpenDoesNothing()
+        {
+            var pages = new MIRAVEL.Facade.Overview.CoScrollablePagesBase();
+            pages.CloseState(EScrollablePagesStates.MEASUREMENT_2_LASER);
+            Assert.Null(pages.CurrentPage);
+        }
+    }
 }

@@ -99,9 +99,13 @@ namespace MIRAVEL.Facade.Overview
         public void CloseState(EScrollablePagesStates aStateToClose)
         {
             IScrollablePagesState stateToClose = GetStateFromHistory(aStateToClose);
+            if (stateToClose == null)
+            {
+                return;
+            }
 
-            // Throws when the history is empty, or when the state isn't open, because stateToClose
-            // is then null. A state that isn't in front is removed quietly with no slide, no view
+            // Returns quietly when the history is empty or the state isn't open. A state that
+            // isn't in front is removed quietly with no slide, no view
             // notification and no closed event.
             if (m_StateHistory.First.Value.Name.Equals(stateToClose.Name))
             {
