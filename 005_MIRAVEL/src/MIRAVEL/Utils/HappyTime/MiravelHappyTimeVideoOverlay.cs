@@ -91,6 +91,11 @@ namespace MIRAVEL.Utils.HappyTime
 
         public void UpdateText(long aSecond)
         {
+            if (m_VideoOverlay is null)
+            {
+                return;
+            }
+
             // Position 0 shows image 1 and suspends the hide check until a damage entry is
             // reached.
             if (aSecond == 0)
