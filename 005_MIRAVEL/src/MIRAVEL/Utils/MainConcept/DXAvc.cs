@@ -5,7 +5,7 @@ using System.Security;
 namespace MIRAVEL.Utils.MainConcept
 {
     /// <summary>
-    /// Without PreserveSig, a failed HRESULT from these methods surfaces as a COMException.
+    /// With PreserveSig, a failed HRESULT from these methods is returned rather than thrown as a COMException.
     /// </summary>
     [Guid("486F726E-5043-49b9-8A0C-C22A2B0524E8")]
     [ComImport]
@@ -13,18 +13,31 @@ namespace MIRAVEL.Utils.MainConcept
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IParamConfig
     {
+        [PreserveSig]
         int SetValue(ref object pValue, [In, MarshalAs(UnmanagedType.Bool)] bool bSetAndCommit);
+        [PreserveSig]
         int GetValue(ref object pValue, [In, MarshalAs(UnmanagedType.Bool)] bool bGetCommitted);
+        [PreserveSig]
         int SetVisible([MarshalAs(UnmanagedType.Bool)] bool bVisible);
+        [PreserveSig]
         int GetVisible([MarshalAs(UnmanagedType.Bool)] out bool bVisible);
+        [PreserveSig]
         int GetParamID(out Guid pParamID);
+        [PreserveSig]
         int GetName([MarshalAs(UnmanagedType.BStr)] out string pName);
+        [PreserveSig]
         int GetReadOnly([MarshalAs(UnmanagedType.Bool)] out bool bReadOnly);
+        [PreserveSig]
         int GetFullInfo(out object pValue, [MarshalAs(UnmanagedType.BStr)] out string pMeaning, [MarshalAs(UnmanagedType.BStr)] out string pName, [MarshalAs(UnmanagedType.Bool)] out bool bReadOnly, [MarshalAs(UnmanagedType.Bool)] out bool pVisible);
+        [PreserveSig]
         int GetDefValue(out object pValue);
+        [PreserveSig]
         int GetValidRange(out object pMinValue, out object pMaxValue, out object pDelta);
+        [PreserveSig]
         int EnumValidValues(ref long pNumValidValues, [In, Out, MarshalAs(UnmanagedType.LPArray)] object[] pValidValues , [In, Out, MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.BStr)] string[] pValueNames );
+        [PreserveSig]
         int ValueToMeaning([In] object pValue, [MarshalAs(UnmanagedType.BStr)] out string pMeaning);
+        [PreserveSig]
         int MeaningToValue([In, MarshalAs(UnmanagedType.BStr)] string pMeaning, out object pValue);
     }
 
@@ -94,7 +107,7 @@ namespace MIRAVEL.Utils.MainConcept
         /// cParams is the number of GUIDs in pParamIDs.
         /// </summary>
         [PreserveSig]
-        int OnModuleNotify([In] uint cParams, [In, MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.Struct)] Guid[] pParamIDs);
+        int OnModuleNotify([In] uint cParams, [In, MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.Struct, SizeParamIndex = 0)] Guid[] pParamIDs);
     }
 
     /// <summary>
