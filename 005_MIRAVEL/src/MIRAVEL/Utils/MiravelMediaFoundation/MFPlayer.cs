@@ -324,6 +324,8 @@ namespace MIRAVEL.Utils.MiravelMediaFoundation
                     duration = TimeSpan.FromTicks(time);
 
                     //reset
+                    pSource.Shutdown();
+                    COMBase.SafeRelease(pSource);
                     sourceResolver = null;
                     pMediaObject = null;
                     pTopology = null;
@@ -357,13 +359,24 @@ namespace MIRAVEL.Utils.MiravelMediaFoundation
                 return null;
             }
 
-            SampleImage(mfSourceReader, out hResult, out IMFSample tmpSample);
-            CreateBitmap(out hResult, width, height, punDenominator, punNumerator, tmpSample, out Bitmap tmpBmp,
-                         false);
-
-            if (tmpSample != null)
+            Bitmap tmpBmp = null;
+            try
             {
-                Marshal.ReleaseComObject(tmpSample);
+                SampleImage(mfSourceReader, out hResult, out IMFSample tmpSample);
+                if (tmpSample != null)
+                {
+                    CreateBitmap(out hResult, width, height, punDenominator, punNumerator, tmpSample, out tmpBmp,
+                                 false);
+                }
+
+                if (tmpSample != null)
+                {
+                    Marshal.ReleaseComObject(tmpSample);
+                }
+            }
+            finally
+            {
+                Marshal.ReleaseComObject(mfSourceReader);
             }
 
             if (log.IsDebugEnabled)
@@ -654,7 +667,6 @@ namespace MIRAVEL.Utils.MiravelMediaFoundation
             // Without a session, or before a topology is running, the rate is only stored.
             // MediaSessionStart reapplies PlaybackRate after every start.
             if (m_mediaSession == null ||
-                (PlaybackRate == aRate) ||
                 (State == EPlayState.Init || State == EPlayState.InitForNextFilm))
             {
                 //Merken, damit diese nach dem nächsten Play angesetzt werden kann
