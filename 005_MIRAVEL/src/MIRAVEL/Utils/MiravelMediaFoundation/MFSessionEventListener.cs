@@ -28,6 +28,7 @@ namespace MIRAVEL.Utils.MiravelMediaFoundation
 
         private List<Func<IMFMediaEvent, bool>> m_asyncEventWaiters;
         private Object m_asyncEventWaitersLock;
+        private bool m_waiterCancelled;
 
 		private MFSessionEventListener(IMFMediaSession session)
 		{
@@ -91,6 +92,7 @@ namespace MIRAVEL.Utils.MiravelMediaFoundation
 				if (cancelToken.IsCancellationRequested)
 				{
 					eventWaitTaskResult.TrySetCanceled();
+					m_waiterCancelled = true;
 					return true;
 				}
 
@@ -156,16 +158,21 @@ namespace MIRAVEL.Utils.MiravelMediaFoundation
 				// Get the event.
 				LastResult = m_session.EndGetEvent(asyncResultRef, out currentEvent);
 
-                // At most one waiter is removed per event, the first that returns true. Waiters
-                // after it are not asked, so two waiters for the same event type need two events.
+                // At most one waiter consumes each event, the first live one that returns true;
+                // cancelled waiters are removed without consuming it. Waiters after the consuming
+                // one are not asked, so two waiters for the same event type need two events.
                 lock (m_asyncEventWaitersLock)
                 {
                     for (int i = 0; i < m_asyncEventWaiters.Count; i++)
                     {
+                        m_waiterCancelled = false;
                         if (m_asyncEventWaiters[i].Invoke(currentEvent))
                         {
                             m_asyncEventWaiters.RemoveAt(i);
-                            break;
+                            if (!m_waiterCancelled)
+                                break;
+                            m_waiterCancelled = false;
+                            i--;
                         }
                     }
                 }
