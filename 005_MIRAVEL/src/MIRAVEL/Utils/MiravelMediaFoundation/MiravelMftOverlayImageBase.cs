@@ -119,7 +119,10 @@ namespace MIRAVEL.Utils.MiravelMediaFoundation
                 // ErrorString.
                 if (!string.IsNullOrEmpty(value))
                 {
-                    SetTransparentColor(TransparentColor);
+                    if (IsValid)
+                    {
+                        SetTransparentColor(TransparentColor);
+                    }
                     DoTheOverlay = true;
                     LoadOverlayImage(value);
                 }
