@@ -103,6 +103,12 @@ namespace MIRAVEL.Tests._005
         }
 
         [Fact]
+        public void LowercaseH264SubtypeIsNamedH264()
+        {
+            Assert.Equal("H264", DirectShowTools.MediaSubTypeToString(new Guid("34363268-0000-0010-8000-00AA00389B71")));
+        }
+
+        [Fact]
         public void OverlayShowsBeforeTextThenDuringTextThenDamageTextForFiveSeconds()
         {
             ContainerProvider.RegisterInstance(Double<ISystemDataTextOverlay>.Create((name, args) => null));
