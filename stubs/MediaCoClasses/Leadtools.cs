@@ -49,6 +49,7 @@ namespace Leadtools.Multimedia
     public class ProgressEventArgs : EventArgs
     {
         public int time;
+        public int percent;
     }
 
     public class Compressor

@@ -101,6 +101,7 @@ namespace MIRAVEL.Utils.Utils
                 // Stored before the events fire, so handlers that read CurrentSecond already see
                 // the new position.
                 m_LastCurrentPosition = e.time;
+                m_CurrentPercent = e.percent;
 
                 if (OnPositionChange != null)
                 {
