@@ -80,14 +80,14 @@ namespace MIRAVEL.Utils.VisioForge
 
                     this.m_Effect.Enabled = true;
                 }
+
+                // Set only once the filter has been created.
+                this.m_IsValid = true;
             }
             catch
             {
                 this.m_ErrorString = string.Format(ResourceMessageStrings.DontFindFilter, m_FriendlyName);
             }
-
-            // Set even when the filter could not be created and the catch ran.
-            this.m_IsValid = true;
         }
 
         public void BitmapInit()
@@ -123,6 +123,7 @@ namespace MIRAVEL.Utils.VisioForge
                 this.GenerateTextBitmap(this.TextStorageBeforeInspection);
                 // Removing effect 1 first keeps a second copy of the same effect from being added.
                 this.m_SourceEffects.remove_effect(1);
+                this.m_Effect.GraphicalLogo.Filename = m_Path + IMAGEFILE;
                 this.m_SourceEffects.add_effect(this.m_Effect);
             }
 
