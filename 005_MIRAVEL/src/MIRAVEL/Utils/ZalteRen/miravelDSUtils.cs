@@ -174,7 +174,7 @@ namespace MIRAVEL.Utils.ZalteRen
       {
         if (ppp != null)
         {
-          Marshal.ReleaseComObject(ppp); ppp = null;
+          ppp = null;
         }
       }
     }
@@ -260,7 +260,8 @@ namespace MIRAVEL.Utils.ZalteRen
         IAMAnalogVideoDecoder lAnalogVideoDecoder = lFilter as IAMAnalogVideoDecoder;
         if (lAnalogVideoDecoder != null)
         {
-          lAnalogVideoDecoder.put_TVFormat(aVideoNorm);
+          DsError.ThrowExceptionForHR(lAnalogVideoDecoder.put_TVFormat(aVideoNorm));
+          return true;
         }
 
         return false;
