@@ -94,7 +94,8 @@ namespace MIRAVEL.Utils.ZalteRen
 
       if (m_FileSinkFilter != null)
       {
-        Marshal.ReleaseComObject(m_FileSinkFilter); m_FileSinkFilter = null;
+        // Same RCW as BaseFilter, which base.Dispose() already releases.
+        m_FileSinkFilter = null;
         log.Debug("DirectShow; miravelElecardFileSink.m_FileSinkFilter freigeben; (this=" + ToString() + ")");
       }
     }
