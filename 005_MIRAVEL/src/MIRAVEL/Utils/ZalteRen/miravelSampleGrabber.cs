@@ -47,9 +47,8 @@ namespace MIRAVEL.Utils.ZalteRen
 
       BaseFilter = m_SampleGrabber as IBaseFilter;      
 
-      // IsValid is still false here, so this return is always taken and the grabber is never set
-      // up by this constructor.
-      if (m_IsValid == false) return;
+      // Without a sample grabber object there is nothing to set up.
+      if (m_SampleGrabber == null) return;
       InitializeSampleGrabber(DirectShowLib.MediaSubType.RGB32);
     }
 
@@ -103,7 +102,8 @@ namespace MIRAVEL.Utils.ZalteRen
       base.Dispose();
       if (m_SampleGrabber != null)
       {
-        Marshal.ReleaseComObject(m_SampleGrabber); m_SampleGrabber = null;
+        // Same RCW as BaseFilter, which base.Dispose() already releases.
+        m_SampleGrabber = null;
         log.Debug("DirectShow; miravelSampleGrabber.m_SampleGrabber freigeben; (this=" + this.ToString() + ")");
       }
     }
@@ -176,9 +176,10 @@ namespace MIRAVEL.Utils.ZalteRen
         int lStride = lVideoInfoHeader.BmiHeader.Width * (lVideoInfoHeader.BmiHeader.BitCount / 8);
 
         int lBufferSize = Math.Abs(lStride) * lHeigth;
-        // The header's image size replaces the computed size, so the buffer matches what the
-        // grabber reports.
-        lBufferSize = lVideoInfoHeader.BmiHeader.ImageSize;
+        // The header's image size, when given, replaces the computed size, so the buffer matches
+        // what the grabber reports.
+        if (lVideoInfoHeader.BmiHeader.ImageSize > 0)
+          lBufferSize = lVideoInfoHeader.BmiHeader.ImageSize;
 
         lBuffer = Marshal.AllocCoTaskMem(lBufferSize);
         try
