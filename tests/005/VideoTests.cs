@@ -103,6 +103,29 @@ namespace MIRAVEL.Tests._005
         }
 
         [Fact]
+        public void PercentGotoSeeksWithinTheLoadedSecondClip()
+        {
+            var second = Path.GetTempFileName();
+            File.WriteAllBytes(second, new byte[20000]);
+            try
+            {
+                var player = new miravelVideoPlayer(m_Window, "");
+                var videos = new List<miravelVideoFile> { new miravelVideoFile { Filename = m_File }, new miravelVideoFile { Filename = second, BeginnCounter = 60000 } };
+                Assert.True(player.Play(videos), videos[0].ErrorMessage);
+                Assert.True(player.Goto(90000, false));
+                Assert.Equal(second, player.Videofile.Filename);
+
+                Assert.True(player.Goto(50));
+                Assert.Equal(90000, player.GetCurrentPosition(true));
+                player.Close();
+            }
+            finally
+            {
+                File.Delete(second);
+            }
+        }
+
+        [Fact]
         public void LowercaseH264SubtypeIsNamedH264()
         {
             Assert.Equal("H264", DirectShowTools.MediaSubTypeToString(new Guid("34363268-0000-0010-8000-00AA00389B71")));

@@ -482,7 +482,7 @@ namespace MIRAVEL.Utils.ZalteRen
                     this.SetTimeValuesFromPlaylist();
                 }
                 // m_Videofile is cleared before the existence check. If the file is missing and
-                // the next clip also fails, the exit log reads Filename from null.
+                // the next clip also fails, it stays null.
                 m_Videofile = null;
 
                 if (File.Exists(aVideoFile.Filename) == true)
@@ -558,7 +558,7 @@ namespace MIRAVEL.Utils.ZalteRen
                 log.Debug("Die if Bedingung ist nicht erfüllt für das abspielen ");
             }
 
-            if (log.IsDebugEnabled) log.Debug(methodInfo.Name + " (Exit) with Videofile = " + m_Videofile.Filename);
+            if (log.IsDebugEnabled) log.Debug(methodInfo.Name + " (Exit) with Videofile = " + m_Videofile?.Filename);
             return bRet;
         }
 
@@ -571,7 +571,7 @@ namespace MIRAVEL.Utils.ZalteRen
         public bool Goto(long aMiliseconds, bool aIsRelative)
         {
             // Without seeking, the graph is not open yet, so the clip that contains the target is
-            // opened first. A relative goto would still fail below if opening fails.
+            // opened first. A relative goto returns false below if no graph is open.
             if (m_MediaSeeking == null)
             {
                 miravelVideoFile aNewVideofile = this.FindVideofile(aMiliseconds);
@@ -605,6 +605,11 @@ namespace MIRAVEL.Utils.ZalteRen
             //wenn relativ, dann von der aktuellen position aus weiterschalten
             if (aIsRelative == true)
             {
+                if (m_MediaSeeking == null)
+                {
+                    log.Debug("No Mediaseeking Interface");
+                    return false;
+                }
                 long lCurrent = 0;
                 long dummy = 0;
                 m_MediaSeeking.GetPositions(out lCurrent, out dummy);
@@ -784,7 +789,7 @@ namespace MIRAVEL.Utils.ZalteRen
                 // The percentage applies to the current clip's length, not to the whole playlist.
                 // Example: 40 % of 90,000 ms gives 36,000 ms.
                 long lGotolength = (videolen * aPercent / 100);
-                return Goto(lGotolength, false);
+                return Goto(m_Videofile.BeginnCounter + lGotolength, false);
             }
         }
 
@@ -1949,6 +1954,8 @@ namespace MIRAVEL.Utils.ZalteRen
                         m_Stride = m_VideoWidth * (videoInfoHeader.BmiHeader.BitCount / 8);
                     }
                     m_ImageSize = videoInfoHeader.BmiHeader.ImageSize;
+                    // Uncompressed RGB headers may give 0; the frame size is then stride times height.
+                    if (m_ImageSize == 0) m_ImageSize = Math.Abs(m_Stride * m_VideoHeight);
                 }
                 finally
                 {
@@ -2228,11 +2235,10 @@ namespace MIRAVEL.Utils.ZalteRen
                 log.Error(exep.ToString());
                 log.Debug("Dispose StatusTimer");
 
-                // On error the timer is disposed and the exception is rethrown on the thread-pool
-                // thread.
-                m_StatusTimer.Dispose();
+                // On error the timer is disposed and the exception is logged.
+                m_StatusTimer?.Dispose();
 
-                throw exep;
+                return;
             }
 
             if (log.IsDebugEnabled) log.Debug(methodInfo.Name + " (Exit)");
