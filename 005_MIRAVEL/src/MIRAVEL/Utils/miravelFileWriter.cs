@@ -42,14 +42,14 @@ namespace MIRAVEL.Utils
             //Set member variable
 
             m_IsValid = false;
-            // This constructor never sets m_IsValid to true, even when the filter it is given
-            // works.
+            // m_IsValid becomes true once the class ID has been read from the given filter.
             m_ErrorString = "";
             m_FriendlyName = "File Writer";
             this.BaseFilter = aFilter;
 
             // A null aFilter throws here, because there is no try block.
             this.BaseFilter.GetClassID(out m_Guid);
+            m_IsValid = true;
 
         }
 
