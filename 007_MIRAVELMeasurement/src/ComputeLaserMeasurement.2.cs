@@ -90,8 +90,8 @@ namespace MIRAVEL.Measurement
                 if (aX3 != aX2)
                 {
                     o1 = Math.Abs((aY3 - aY2) / (aX3 - aX2));
-                    if (aX2 != 0)
-                        o3 = Math.Abs(aY2 / aX2);
+                    if (aX3 != 0)
+                        o3 = Math.Abs(aY3 / aX3);
                     else
                         o3 = 0;
 
