@@ -39,8 +39,8 @@ namespace MIRAVEL.Measurement
             // once the check below has passed.
             Array.Sort(ax, ay);
 
-            // Two equal x values would make a slope infinite. Points on a horizontal line (a1 or
-            // a2 zero) are not rejected here, and the perpendicular slope then becomes infinite.
+            // Two equal x values would make a slope infinite. For a horizontal line (a1 or a2
+            // zero) the perpendicular is vertical, so the centre lies at that line's middle x.
             if ((ax[1] - ax[2]) == 0 || (ax[0] - ax[1]) == 0)
                 throw new Exception("Invalid measuring points!");
 
@@ -62,8 +62,8 @@ namespace MIRAVEL.Measurement
             // a line perpendicular to the first line through the defined middle point
             double a2s = -1 / a2;
             //find the intersection point of the mid-line
-            double x = (a1s * MidX1 - a2s * MidX2 - MidY1 + MidY2) / (a1s - a2s);
-            double y = a1s * x - a1s * MidX1 + MidY1;
+            double x = a1 == 0 ? MidX1 : a2 == 0 ? MidX2 : (a1s * MidX1 - a2s * MidX2 - MidY1 + MidY2) / (a1s - a2s);
+            double y = a1 == 0 ? a2s * x - a2s * MidX2 + MidY2 : a1s * x - a1s * MidX1 + MidY1;
             // the absolute distances
             double d1 = 2 * Math.Sqrt((ax[1] - x) * (ax[1] - x) + (ay[1] - y) * (ay[1] - y));
             double d2 = 2 * Math.Sqrt((ax[2] - x) * (ax[2] - x) + (ay[2] - y) * (ay[2] - y));

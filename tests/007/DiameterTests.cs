@@ -66,6 +66,13 @@ namespace MIRAVEL.Tests._007
             Assert.Equal(2, new ComputeLaserMeasurementArgus5(167, 224, 304).ComputeDiameter(-1, 0, 0, 1, 1, 0), 9);
         }
 
+        // (-3,4) and (3,4) lie at the same height: the line between them has no slope
+        [Fact]
+        public void TwoNeighbouringPointsAtTheSameHeightGiveTheDiameter()
+        {
+            Assert.Equal(10, new ComputeLaserMeasurementArgus5(167, 224, 304).ComputeDiameter(-5, 0, -3, 4, 3, 4), 9);
+        }
+
         [Theory]
         [InlineData(100, true, 100)]
         [InlineData(110, true, 100)]    // upper limit belongs to the range
