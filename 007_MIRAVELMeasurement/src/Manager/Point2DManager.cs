@@ -141,13 +141,13 @@ namespace MIRAVEL.Measurement.Manager
 
             var minDist = MaxDistForSelection;
 
-            foreach (var candidate in m_Points[type])
+            foreach (var candidate in m_IDsToPoints)
             {
-                var dist = candidate.Distance(point);
+                if (m_IDsToLists[candidate.Key] != type) continue;
+                var dist = candidate.Value.Distance(point);
                 if (dist > minDist) continue;
-                // Returns the closest point over all types, not over this type, so the result may
-                // belong to another type.
-                retVal = GetClosestPointID(point);
+                // Only points of this type are considered.
+                retVal = candidate.Key;
                 minDist = dist;
             }
 
