@@ -61,9 +61,14 @@ namespace MIRAVEL.Measurement.MathStuff
 
         public override int GetHashCode()
         {
-            // The hash code is by reference while Equals compares values, so equal points can hash
-            // differently in dictionaries.
-            return base.GetHashCode();
+            // The hash code is built from the coordinates, matching the value comparison in Equals.
+            // Zero is normalised so that 0.0 and -0.0, which compare equal, hash alike.
+            double x = X == 0 ? 0.0 : X;
+            double y = Y == 0 ? 0.0 : Y;
+            unchecked
+            {
+                return (x.GetHashCode() * 397) ^ y.GetHashCode();
+            }
         }
     }
 }
