@@ -17,6 +17,8 @@ namespace MIRAVEL.Common.Collections
 
     private Task m_Task;
 
+    private readonly object m_Lock = new object();
+
     private IList<T> m_ValueList;
 
     public static AsyncActionQueue<T> CreateInstance(Action<T> aAction)
@@ -42,11 +44,12 @@ namespace MIRAVEL.Common.Collections
     public void Dispose()
     {
       m_Enabled = false; // stops processing the queue
-      if (m_Task != null && !m_Task.IsCompleted)
+      var task = m_Task;
+      if (task != null && !task.IsCompleted)
       {
-        m_Task.Wait(); 
+        task.Wait(); 
       }
-      m_Task?.Dispose();
+      task?.Dispose();
     }
 
     public new void Enqueue(T aValue)
@@ -61,11 +64,14 @@ namespace MIRAVEL.Common.Collections
     /// </summary>
     public void EnqueueSingle(T aValue)
     {
-      if (!m_ValueList.Contains(aValue))
+      lock (m_Lock)
       {
-        m_ValueList.Add(aValue);
-        base.Enqueue(aValue);
-        DoAction();
+        if (!m_ValueList.Contains(aValue))
+        {
+          m_ValueList.Add(aValue);
+          base.Enqueue(aValue);
+          DoAction();
+        }
       }
     }
 
@@ -76,24 +82,38 @@ namespace MIRAVEL.Common.Collections
     private void DoAction()
     {
       Task.Delay(10);
-      if (m_Task == null || m_Task.IsCompleted)
+      lock (m_Lock)
       {
-        m_Task = Task.Run(() =>
+        if (m_Task == null || m_Task.IsCompleted)
         {
-          T value;
-          while (m_Enabled && base.TryDequeue(out value))
+          m_Task = Task.Run(() =>
           {
-            m_Action?.Invoke(value);
-            if (m_ValueList.Contains(value))
+            T value;
+            while (m_Enabled)
             {
-              m_ValueList.RemoveAt(m_ValueList.IndexOf(value));
+              lock (m_Lock)
+              {
+                if (!base.TryDequeue(out value))
+                {
+                  m_Task = null;
+                  break;
+                }
+              }
+              m_Action?.Invoke(value);
+              lock (m_Lock)
+              {
+                if (m_ValueList.Contains(value))
+                {
+                  m_ValueList.RemoveAt(m_ValueList.IndexOf(value));
+                }
+              }
+              if (IsEmpty)
+              {
+                OnQueueEmpty?.Invoke();
+              }
             }
-            if (IsEmpty)
-            {
-              OnQueueEmpty?.Invoke();
-            }
-          }
-        });
+          });
+        }
       }
     }
   }
