@@ -139,7 +139,7 @@ namespace MIRAVEL.Common.Collections
         /// <returns>An IIsolatedIterator.</returns>
         public static IIsolatedIterator All(IEnumerable enumerable)
         {
-            // Passing another IsoIterAll reuses its buffer instead of copying it.
+            // Passing another IsoIterAll copies its buffer.
             return new IsoIterAll(enumerable);
         }
 

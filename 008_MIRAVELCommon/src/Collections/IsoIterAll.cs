@@ -17,9 +17,9 @@ namespace MIRAVEL.Common.Collections
             var iterall = enumerable as IsoIterAll;
             if (iterall != null)
             {
-                // The buffer is shared, not copied, so a subclass that changes it also changes the
-                // source iterator's buffer.
-                _alItems = iterall._alItems;
+                // The buffer is copied, so a subclass that changes it leaves the source iterator's
+                // buffer as it was.
+                _alItems = new ArrayList(iterall._alItems);
             }
             else
             {

@@ -7,8 +7,7 @@ namespace MIRAVEL.Common.Collections
         public IsoIterFilter(IEnumerable enumerable, Predicates.Predicate predFilter)
             : base(enumerable)
         {
-            // The base constructor may have reused another iterator's buffer. Filtering clears and
-            // refills it, which changes that shared buffer too.
+            // Filtering clears and refills the buffer the base constructor built.
             var arrayList = (ArrayList)_alItems.Clone();
             _alItems.Clear();
             foreach (object obj in arrayList)

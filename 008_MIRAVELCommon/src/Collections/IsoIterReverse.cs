@@ -7,8 +7,7 @@ namespace MIRAVEL.Common.Collections
         public IsoIterReverse(IEnumerable enumerable)
             : base(enumerable)
         {
-            // Reverses the buffer in place; with a shared buffer, the source iterator sees the new
-            // order too.
+            // Reverses the buffer in place.
             _alItems.Reverse();
         }
     }
