@@ -6,7 +6,7 @@ using MIRAVEL.Common.Interface.Collections;
 
 namespace MIRAVEL.Common.Collections
 {
-    internal class IterLinesOf : IDirectIterator
+    internal class IterLinesOf : IDirectIterator, IDisposable
     {
         /// <summary>
         /// Ownership: when built from a file name this class opens and closes _sr. A reader passed
@@ -126,6 +126,19 @@ namespace MIRAVEL.Common.Collections
         public IEnumerator GetEnumerator()
         {
             return (IEnumerator)this;
+        }
+
+        /// <summary>
+        /// Closes a reader this class opened. Reset reopens it.
+        /// </summary>
+        public void Dispose()
+        {
+            if (_strFileName != null && _sr != null)
+            {
+                _sr.Close();
+                _sr = null;
+                _fAtEnd = true;
+            }
         }
     }
 }
