@@ -34,12 +34,11 @@ namespace MIRAVEL.Common.Collections
         {
             while (_enumerator.MoveNext())
             {
-                // _iCurrIndex counts every source element here, not only those in range.
-                if (++_iCurrIndex >= _iIndex && _iCurrIndex < _iIndex + _iCount)
+                // _iOrigIndex counts every source element here, not only those in range.
+                if (++_iOrigIndex >= _iIndex && _iOrigIndex < _iIndex + _iCount)
                 {
-                    // OriginalIndex is computed as _iCurrIndex plus _iIndex, although _iCurrIndex
-                    // is already a source position.
-                    _iOrigIndex = _iCurrIndex + _iIndex;
+                    // CurrentIndex is the position within the range.
+                    _iCurrIndex = _iOrigIndex - _iIndex;
                     return true;
                 }
             }
