@@ -11,8 +11,7 @@ namespace MIRAVEL.Common.Collections
     public class ListByThread<TList>
     {
         /// <summary>
-        /// The dictionary is concurrent, but the lists in it are plain List&lt;TList&gt; without
-        /// synchronization.
+        /// The dictionary is concurrent, and the lists in it lock around each operation.
         /// </summary>
         private readonly IDictionary<int, IList<TList>> m_ListThreaDictionary =
             new ConcurrentDictionary<int, IList<TList>>();
@@ -36,7 +35,10 @@ namespace MIRAVEL.Common.Collections
             var list = new List<TList>();
             foreach (var pair in m_ListThreaDictionary)
             {
-                list.AddRange(pair.Value);
+                foreach (var value in pair.Value)
+                {
+                    list.Add(value);
+                }
             }
             return list;
         }
@@ -57,11 +59,10 @@ namespace MIRAVEL.Common.Collections
             // theirs.
             foreach (var pair in m_ListThreaDictionary)
             {
-                if (!pair.Value.Contains(aValue))
+                if (!pair.Value.Remove(aValue))
                 {
                     continue;
                 }
-                pair.Value.Remove(aValue);
                 return true;
             }
             return false;
@@ -75,12 +76,48 @@ namespace MIRAVEL.Common.Collections
             }
 
             //add new list
-            list = new List<TList>();
+            list = new SyncList();
             // Each thread adds a list only under its own id, so no other thread adds this key at
             // the same time.
             m_ListThreaDictionary.Add(aThreadId, list);
 
             return list;
+        }
+
+        private sealed class SyncList : IList<TList>
+        {
+            private readonly List<TList> m_Items = new List<TList>();
+            private readonly object m_Lock = new object();
+
+            public TList this[int aIndex]
+            {
+                get { lock (m_Lock) { return m_Items[aIndex]; } }
+                set { lock (m_Lock) { m_Items[aIndex] = value; } }
+            }
+
+            public int Count { get { lock (m_Lock) { return m_Items.Count; } } }
+
+            public bool IsReadOnly => false;
+
+            public void Add(TList aItem) { lock (m_Lock) { m_Items.Add(aItem); } }
+
+            public void Clear() { lock (m_Lock) { m_Items.Clear(); } }
+
+            public bool Contains(TList aItem) { lock (m_Lock) { return m_Items.Contains(aItem); } }
+
+            public void CopyTo(TList[] aArray, int aIndex) { lock (m_Lock) { m_Items.CopyTo(aArray, aIndex); } }
+
+            public int IndexOf(TList aItem) { lock (m_Lock) { return m_Items.IndexOf(aItem); } }
+
+            public void Insert(int aIndex, TList aItem) { lock (m_Lock) { m_Items.Insert(aIndex, aItem); } }
+
+            public bool Remove(TList aItem) { lock (m_Lock) { return m_Items.Remove(aItem); } }
+
+            public void RemoveAt(int aIndex) { lock (m_Lock) { m_Items.RemoveAt(aIndex); } }
+
+            public IEnumerator<TList> GetEnumerator() { lock (m_Lock) { return m_Items.ToList().GetEnumerator(); } }
+
+            System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
         }
     }
 }
