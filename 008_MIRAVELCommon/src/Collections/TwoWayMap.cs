@@ -15,16 +15,31 @@ namespace MIRAVEL.Common.Collections
         public T2 this[T1 aKey]
         {
             get { return m_MapOne[aKey]; }
-            // Writes only the first-to-second dictionary; the reverse entry is not updated, so the
-            // two directions can disagree after this setter.
-            set { m_MapOne[aKey] = value; }
+            // Writes both dictionaries, dropping any entries the new pair replaces.
+            set
+            {
+                T2 oldValue;
+                if (m_MapOne.TryGetValue(aKey, out oldValue)) m_MapTwo.Remove(oldValue);
+                T1 oldKey;
+                if (m_MapTwo.TryGetValue(value, out oldKey)) m_MapOne.Remove(oldKey);
+                m_MapOne[aKey] = value;
+                m_MapTwo[value] = aKey;
+            }
         }
 
         public T1 this[T2 aKey]
         {
             get { return m_MapTwo[aKey]; }
-            // Writes only the second-to-first dictionary; the forward entry is not touched.
-            set { m_MapTwo[aKey] = value; }
+            // Writes both dictionaries, dropping any entries the new pair replaces.
+            set
+            {
+                T1 oldValue;
+                if (m_MapTwo.TryGetValue(aKey, out oldValue)) m_MapOne.Remove(oldValue);
+                T2 oldKey;
+                if (m_MapOne.TryGetValue(value, out oldKey)) m_MapTwo.Remove(oldKey);
+                m_MapTwo[aKey] = value;
+                m_MapOne[value] = aKey;
+            }
         }
 
         /// <summary>
