@@ -85,7 +85,10 @@ namespace MIRAVEL.Common.Command
       if (HasToDelayExecution)
       {
         IsAwaitingExecution = true;
-        BackgroundWorkerAwaitCanExecute.RunWorkerAsync();
+        if (!BackgroundWorkerAwaitCanExecute.IsBusy)
+        {
+          BackgroundWorkerAwaitCanExecute.RunWorkerAsync();
+        }
       }
       else
       {
