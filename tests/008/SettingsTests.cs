@@ -47,6 +47,21 @@ namespace MIRAVEL.Tests._008
         }
 
         [Fact]
+        public void SmallDoubleSettingReadsBack()
+        {
+            Container008.Get<IConfigElementFactory>();
+            string file = Path.Combine(NewFolderWithTemplate(), "KIAS.config");
+
+            var manager = new ConfigurationManager(file, true, true);
+            manager.SetValue("Test.Tolerance", 0.00001); // stored as "1E-05"
+            manager.Close();
+
+            var reread = new ConfigurationManager(file);
+            Assert.Equal(0.00001, reread.GetValue("Test.Tolerance"));
+            reread.Close();
+        }
+
+        [Fact]
         public void BrokenSettingsFileWithoutTemplateIsRefused()
         {
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".config");

@@ -46,7 +46,7 @@ namespace MIRAVEL.Common.Configuration
             aConvertedValue = null;
 
             double doubleValue;
-            if (double.TryParse(PrepareElementsStringValue4Parse2Double(aElementsStringValue), NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out doubleValue))
+            if (double.TryParse(PrepareElementsStringValue4Parse2Double(aElementsStringValue), NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands | NumberStyles.AllowExponent, CultureInfo.InvariantCulture, out doubleValue))
             {
                 aConvertedValue = doubleValue;
                 result = true;
