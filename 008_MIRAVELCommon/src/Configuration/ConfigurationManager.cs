@@ -275,6 +275,7 @@ namespace MIRAVEL.Common.Configuration
 			{
 				m_WorkingPath = value;
 				AppConfigPath =  GetConfigFile();
+				m_MIRAVELSection = null;
 			}
 		}
 
@@ -1214,15 +1215,17 @@ namespace MIRAVEL.Common.Configuration
 			string lName2Validate, lValidationName, lXMLName;
 
 			//collection
-			System.Xml.XmlReader lReader = System.Xml.XmlReader.Create(Configuration.FilePath);
-			if (lReader.ReadToFollowing("MIRAVEL.Configuration"))
+			using (System.Xml.XmlReader lReader = System.Xml.XmlReader.Create(Configuration.FilePath))
 			{
-				lXMLName = lReader.GetAttribute("configSource");
-				string lPath = Configuration.FilePath.Substring(0, Configuration.FilePath.LastIndexOf(@"\"));
-				lValidationName = lXMLName.Substring(0, lXMLName.LastIndexOf(@".")) + ".xsd";
-				lXMLName = lPath + @"\" + lXMLName;
-				lValidationName = lPath + @"\" + lValidationName;
-				lValidator.Validate(lXMLName, lValidationName);
+				if (lReader.ReadToFollowing("MIRAVEL.Configuration"))
+				{
+					lXMLName = lReader.GetAttribute("configSource");
+					string lPath = Configuration.FilePath.Substring(0, Configuration.FilePath.LastIndexOf(@"\"));
+					lValidationName = lXMLName.Substring(0, lXMLName.LastIndexOf(@".")) + ".xsd";
+					lXMLName = lPath + @"\" + lXMLName;
+					lValidationName = lPath + @"\" + lValidationName;
+					lValidator.Validate(lXMLName, lValidationName);
+				}
 			}
 
 			if (log.IsDebugEnabled)
