@@ -35,7 +35,7 @@ namespace MIRAVEL.Common.EnumHelper
         private static readonly object m_SyncResManagerList = new object();
 
         private static readonly IDictionary<Type, object> DEFAULT_VALUE_CACHE =
-            new Dictionary<Type, object>();
+            new ConcurrentDictionary<Type, object>();
 
         private static readonly IDictionary<string, Type> TYPE_CACHE = new ConcurrentDictionary<string, Type>();
 
