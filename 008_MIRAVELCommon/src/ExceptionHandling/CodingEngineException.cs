@@ -7,6 +7,7 @@ namespace MIRAVEL.Common.ExceptionHandling
     /// Serializable exception indicating service call errors for the 
     /// automatic coding engine
     /// </summary>
+    [Serializable]
     public class CodingEngineException : KIASBaseException
     {
         /// <summary>
