@@ -1100,7 +1100,7 @@ namespace MIRAVEL.Common.ExtCursor
 
 							if (!lbMatch)
 							{
-								if (lsCursorFolderPart == "")
+								if (string.IsNullOrEmpty(lsCursorFolderPart))
 									break;
 
 								// Append the last folder of the cursor path to the root path for the next pass.
@@ -1210,7 +1210,7 @@ namespace MIRAVEL.Common.ExtCursor
 				Delegate hndHandleCreated = Events[EventHandleCreated];
 
 				if (hndHandleCreated != null)
-					hndHandleCreated.DynamicInvoke(new object[] { new EventArgs() });
+					hndHandleCreated.DynamicInvoke(new object[] { this, new EventArgs() });
 			}
 		}
 
@@ -1222,7 +1222,7 @@ namespace MIRAVEL.Common.ExtCursor
 				Delegate hndHandleDestroyed = Events[EventHandleDestroyed];
 
 				if (hndHandleDestroyed != null)
-					hndHandleDestroyed.DynamicInvoke(new object[] { new EventArgs() });
+					hndHandleDestroyed.DynamicInvoke(new object[] { this, new EventArgs() });
 			}
 		}
 		#endregion
@@ -1279,9 +1279,9 @@ namespace MIRAVEL.Common.ExtCursor
 			get
 			{
 				// Stream data is exposed for serialization only when the cursor has no other
-				// recorded source (None). File and resource sources persist through their own
-				// properties instead.
-				if ((this._LoadFrom == _DesignLoadCursorFrom.None) & (this._CursorStream != null))
+				// recorded source (None) or comes from a local (form) resource. File and resource
+				// sources persist through their own properties instead.
+				if (((this._LoadFrom == _DesignLoadCursorFrom.None) || (this._LoadFrom == _DesignLoadCursorFrom.LocalResource)) & (this._CursorStream != null))
 				{
 					ExtCursorFileStreamer lo = new ExtCursorFileStreamer(this._CursorStream);
 					return lo;
@@ -1493,7 +1493,7 @@ namespace MIRAVEL.Common.ExtCursor
 						// The file is copied into the stream immediately. If this fails, every
 						// source is cleared before the rebuild, so the component ends up with no
 						// cursor instead of a stale one.
-						if (!this.LoadCursorStreamFromFile(this._CursorLocation))
+						if (!this.LoadCursorStreamFromFile(this.LocalPath))
 							this.ClearAll();
 
 						this.ReBuildCursor();
