@@ -121,8 +121,8 @@ namespace MIRAVEL.Common.ExtCursor
         /// <param name="extCursor">cursor the control should get</param>
         public void SetCursor(System.Windows.Forms.Control extendee, ExtCursor extCursor)
         {
-            // Assigning null removes the link; the control itself is updated by the AssignCursor
-            // call below.
+            // Assigning null removes the link; the control itself is reset to the default cursor
+            // below.
             if (extCursor == null)
             {
                 if (this._CursorLinks.ContainsKey(extendee))
@@ -146,10 +146,15 @@ namespace MIRAVEL.Common.ExtCursor
             // pass.
             if (!this._Initializing)
             {
-                // With a null extCursor this call throws NullReferenceException at
-                // cursor._Initializing outside design mode, so only non-null cursors get past this
-                // point there.
-                this.AssignCursor(extendee, extCursor);
+                // A null extCursor resets the control to the default cursor outside design mode.
+                if (extCursor != null)
+                {
+                    this.AssignCursor(extendee, extCursor);
+                }
+                else if (!this.DesignMode)
+                {
+                    extendee.Cursor = System.Windows.Forms.Cursors.Default;
+                }
             }
 
         }
