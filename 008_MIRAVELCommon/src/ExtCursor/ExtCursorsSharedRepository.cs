@@ -244,10 +244,10 @@ namespace MIRAVEL.Common.ExtCursor
                     }
                     Target.AssignHCursor(HCursor, false);
                     this._HandleUsedDictionary[Target] = HCursor;
-                    // The indexer assumes every cached handle still has a used-by list; a handle
-                    // removed from that list but still in _HCursorDictionary would throw
-                    // KeyNotFoundException here, which the catch turns into false.
+                    // Every cached handle still has a used-by list, since DestroyUnusedHandles
+                    // drops a handle from both dictionaries.
                     this._HandleUsedByDictionary[HCursor].Add(Target);
+                    this._UnusedHandles.Remove(HCursor);
                     Result = true;
                 }
             }
@@ -354,8 +354,15 @@ namespace MIRAVEL.Common.ExtCursor
             foreach (System.IntPtr CurrentHandle in Destroyed)
             {
                 this._UnusedHandles.Remove(CurrentHandle);
-                // _HCursorDictionary keeps its key for a destroyed handle.
+                // _HCursorDictionary drops every key for a destroyed handle.
                 this._HandleUsedByDictionary.Remove(CurrentHandle);
+                foreach (string CurrentKey in new System.Collections.Generic.List<string>(this._HCursorDictionary.Keys))
+                {
+                    if (this._HCursorDictionary[CurrentKey] == CurrentHandle)
+                    {
+                        this._HCursorDictionary.Remove(CurrentKey);
+                    }
+                }
             }
         }
 
