@@ -17,10 +17,9 @@ namespace MIRAVEL.Common.Extensions
         /// <example>dict.cast[number, string]</example>
         public static IDictionary<TKey, TValue> Cast<TKey, TValue>(this IDictionary dict)
         {
-            // Each enumerated item must already be a KeyValuePair<TKey, TValue>. A source that
-            // enumerates DictionaryEntry items, as Hashtable does, makes the cast throw while the
-            // result is being built.
-            return dict.Cast<KeyValuePair<TKey, TValue>>().ToDictionary();
+            // Each key and its value are read through the untyped dictionary and cast to TKey and
+            // TValue, so any IDictionary, such as a Hashtable, can be converted.
+            return dict.Keys.Cast<object>().ToDictionary(k => (TKey)k, k => (TValue)dict[k]);
         }
 
         /// <summary>
@@ -132,12 +131,11 @@ namespace MIRAVEL.Common.Extensions
         /// </example>
         public static TValue Find<TKey, TValue>(this IEnumerable<KeyValuePair<TKey, TValue>> source, System.Func<TKey, TValue, bool> func, System.Func<TValue> ifnone=null)
         {
-            // When nothing matches, FirstOrDefault yields a default pair, so val becomes
-            // default(TValue).
-            TValue val = source.FirstOrDefault(kvp => func(kvp.Key, kvp.Value)).Value;
-            // ifnone is called only when the found value is null. That covers both a missing match
-            // and a matching entry whose value is null.
-            return val != null ? val : (ifnone == null ? val : ifnone());
+            // When nothing matches, hit is null and val becomes default(TValue).
+            var hit = source.Select(kvp => new { kvp.Key, kvp.Value }).FirstOrDefault(p => func(p.Key, p.Value));
+            TValue val = hit == null ? default(TValue) : hit.Value;
+            // ifnone is called when there is no match, or when the matching entry's value is null.
+            return hit != null && val != null ? val : (ifnone == null ? val : ifnone());
         }
 
         /// <summary>
