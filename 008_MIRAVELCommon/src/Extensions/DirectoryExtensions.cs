@@ -45,9 +45,15 @@ namespace MIRAVEL.Common.Extensions
                 string tempDirName = string.Format("TempDir_{0:N}", Guid.NewGuid());
                 string tempDirPath = Path.Combine(path, tempDirName);
 
+                bool pathExisted = Directory.Exists(path);
+
                 // Try to create and then delete the directory
                 Directory.CreateDirectory(tempDirPath);
                 Directory.Delete(tempDirPath);
+                if (!pathExisted)
+                {
+                    Directory.Delete(path);
+                }
                 return true;
             }
             catch (UnauthorizedAccessException)
