@@ -101,6 +101,7 @@ namespace MIRAVEL.Common.Extensions
 			Logger logger = aLog.Logger as Logger;
 
 			if (logger != null)
+			lock (logger)
 			{
 				Level oldLevel = logger.Level;
 				logger.Level = aLevel;
