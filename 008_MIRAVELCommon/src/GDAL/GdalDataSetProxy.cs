@@ -29,7 +29,7 @@ namespace MIRAVEL.Common.GDAL
         public override void Dispose()
         {
             base.Dispose();
-            SpatialReference?.Dispose();
+            m_SpatialReference?.Dispose();
         }
     }
 }
