@@ -226,10 +226,11 @@ namespace MIRAVEL.Common.IO
 
             // Pfad aufbereiten
             string aTmp = aFileName.Replace("<", FileName.ESCAPE_CHAR + ((int)("<".ToCharArray()[0])).ToString("X"));
-            // '<', '>' and '|' are escaped before calling Path.GetPathRoot, which can reject these
+            // '<', '>', '|' and '"' are escaped before calling Path.GetPathRoot, which can reject these
             // characters; none of them can appear in a root, so its length still matches the
             // original.
             aTmp = aTmp.Replace(">", FileName.ESCAPE_CHAR + ((int)(">".ToCharArray()[0])).ToString("X"));
+            aTmp = aTmp.Replace("\"", FileName.ESCAPE_CHAR + ((int)('"')).ToString("X"));
             aTmp = aTmp.Replace("|", FileName.ESCAPE_CHAR + ((int)("|".ToCharArray()[0])).ToString("X"));
 
             // Root zurückliefern
@@ -244,12 +245,14 @@ namespace MIRAVEL.Common.IO
         public static string AddCounterToFileName(string aFilename, int aCounter)
         {
             // The counter is padded to at least two digits and the directory is joined with a
-            // backslash; for a bare name without a directory the result starts with "\".
-            return string.Format(@"{0}\{1}{2:00}{3}",
-                                 System.IO.Path.GetDirectoryName(aFilename),
+            // backslash; a bare name without a directory stays relative.
+            string aDirectory = System.IO.Path.GetDirectoryName(aFilename);
+            return string.Format(@"{0}{4}{1}{2:00}{3}",
+                                 aDirectory,
                                  System.IO.Path.GetFileNameWithoutExtension(aFilename),
                                  aCounter,
-                                 System.IO.Path.GetExtension(aFilename));
+                                 System.IO.Path.GetExtension(aFilename),
+                                 aDirectory == "" ? "" : @"\");
         }
     }
 }
