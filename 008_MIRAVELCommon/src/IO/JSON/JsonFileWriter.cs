@@ -28,7 +28,9 @@ namespace MIRAVEL.Common.IO.JSON
             LogHelper.LogDebugMethodEnterIfDebugEnabled(m_Log);
 
             string zJsonText = SerializeJson(aObject);
-            // A serialization failure leaves zJsonText null and writes an empty file.
+            // A serialization failure leaves zJsonText null and is reported to the caller.
+            if (zJsonText == null)
+                throw new InvalidOperationException($"Fehler beim Serialisieren des JSON-Texts für \"{aFullFilePath}\"");
             File.WriteAllText(aFullFilePath, zJsonText);
 
             LogHelper.LogDebugMethodLeaveIfDebugEnabled(m_Log);
@@ -41,7 +43,8 @@ namespace MIRAVEL.Common.IO.JSON
             LogHelper.LogDebugMethodEnterIfDebugEnabled(m_Log);
 
             string zJsonText = SerializeJson(aJsonTextObject, aJsonConverterContainer);
-            WriteJsonToFile(zJsonText, aFileName);
+            if (zJsonText != null)
+                WriteJsonToFile(zJsonText, aFileName);
         }
 
         /// <inheritdoc />
@@ -50,7 +53,8 @@ namespace MIRAVEL.Common.IO.JSON
             LogHelper.LogDebugMethodEnterIfDebugEnabled(m_Log);
 
             string zJsonText = SerializeJson(aJsonTextObject, aJsonConverterContainer);
-            WriteJsonToFile(zJsonText, aFileName);
+            if (zJsonText != null)
+                WriteJsonToFile(zJsonText, aFileName);
         }
 
         /// <inheritdoc />
