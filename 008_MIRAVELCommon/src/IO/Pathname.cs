@@ -46,8 +46,12 @@ namespace MIRAVEL.Common.IO
                 // A length of 5 allocates 5 characters; n may be smaller at end of file, so only
                 // the first n are returned.
                 char[] buf = new char[(int)length];
-                int n = File.OpenText(path).Read(buf, offset, buf.Length);
-                return new string(buf, 0, n);
+                int n;
+                using (var reader = File.OpenText(path))
+                {
+                    n = reader.Read(buf, offset, buf.Length - offset);
+                }
+                return new string(buf, offset, n);
             }
             else
             {
@@ -79,11 +83,12 @@ namespace MIRAVEL.Common.IO
         }
         public static bool operator ==(Pathname path0, Pathname path1)
         {
+            if ((object)path0 == null || (object)path1 == null) return ReferenceEquals(path0, path1);
             return path0.path == path1.path;
         }
         public static bool operator !=(Pathname path0, Pathname path1)
         {
-            return path0.path != path1.path;
+            return !(path0 == path1);
         }
         public static implicit operator string(Pathname obj)
         {
