@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
 using MIRAVEL.Common.Interface.Image;
 
 namespace MIRAVEL.Common.Image
@@ -11,9 +12,10 @@ namespace MIRAVEL.Common.Image
 	{
 		public Bitmap Scale(Bitmap aImage, int aNewImageWidth, int aNewImageHeight)
 		{
-			// The source pixel format is kept; Graphics.FromImage throws for indexed pixel
-			// formats. The caller owns the returned bitmap.
-			var destImage = new Bitmap(aNewImageWidth, aNewImageHeight, aImage.PixelFormat);
+			// The source pixel format is kept unless it is indexed, because Graphics.FromImage
+			// throws for indexed pixel formats. The caller owns the returned bitmap.
+			var destFormat = (aImage.PixelFormat & PixelFormat.Indexed) != 0 ? PixelFormat.Format32bppArgb : aImage.PixelFormat;
+			var destImage = new Bitmap(aNewImageWidth, aNewImageHeight, destFormat);
 			using (var g = Graphics.FromImage(destImage))
 			{
 				g.InterpolationMode = InterpolationMode.Bilinear;
