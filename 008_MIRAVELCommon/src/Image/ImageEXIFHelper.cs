@@ -37,7 +37,13 @@ namespace MIRAVEL.Common.Image
             }
             // A missing file makes Image.FromFile throw; only null or empty paths return null. The
             // loaded image stays locked until it is disposed.
-            return RotateAccordingToEXIF(Image.FromFile(aFileName));
+            var loadedImage = Image.FromFile(aFileName);
+            var resultImage = RotateAccordingToEXIF(loadedImage);
+            if (!ReferenceEquals(resultImage, loadedImage))
+            {
+                loadedImage.Dispose();
+            }
+            return resultImage;
         }
 
         /// <summary>
@@ -145,6 +151,7 @@ namespace MIRAVEL.Common.Image
             // A white fill shows through any transparent areas after the redraw.
             graphicsHandle.Clear(Color.White);
             graphicsHandle.DrawImage(aImange, 0, 0, aImange.Width, aImange.Height);
+            graphicsHandle.Dispose();
             // RotateFlip swaps width and height for turns of 90 and 270 degrees.
             bmp.RotateFlip(aRotationFLipType);
             return bmp;
