@@ -31,14 +31,14 @@ namespace MIRAVEL.Common.Image
                 if (File.Exists(aImagePath))
                 {
                     var originalImage = Image.FromFile(aImagePath);
-                    using(var stream = new MemoryStream())
+                    var stream = new MemoryStream();
                     {
                         // Re-encoding as JPEG releases the file lock, but it is lossy and drops
                         // transparency.
                         originalImage.Save(stream, ImageFormat.Jpeg);
                         originalImage.Dispose();
-                        // GDI+ needs the stream to stay open for the image's lifetime; when the
-                        // using block disposes it, later operations on the image may fail.
+                        // GDI+ needs the stream to stay open for the image's lifetime, so it is
+                        // not disposed here.
                         image = Image.FromStream(stream);
                     }
                 }
