@@ -51,12 +51,15 @@ namespace MIRAVEL.Common.Inflector
             var pNew = new PropertyIndexer(this);
             var pOrig = new PropertyIndexer(orig);
 
-            // Scopes are looked up by property name. A value that is not ICloneable is set to null
-            // in the copy.
-            new[] { "Plurals", "Singulars", "Uncountables", "Humans", "Acronyms" }.Each(scope =>
+            // Rule scopes are looked up by property name and copied into new arrays.
+            new[] { "Plurals", "Singulars", "Humans" }.Each(scope =>
                 {
-                    pNew[scope] = (pOrig[scope] as ICloneable)?.Clone();
+                    pNew[scope] = ((IEnumerable<Inflection>)pOrig[scope]).ToArray();
                 });
+            Uncountables = new Uncountables();
+            Uncountables.AddRange(orig.Uncountables);
+            Acronyms = new Dictionary<string, string>(orig.Acronyms);
+            DefineAcronymRegexPatterns();
         }
 
         #endregion
