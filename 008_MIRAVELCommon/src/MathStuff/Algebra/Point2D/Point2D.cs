@@ -112,9 +112,8 @@ namespace MIRAVEL.Common.MathStuff.Algebra.Point2D
         /// <returns>A hash code for the current Point.</returns>
         public override int GetHashCode()
         {
-            // The reference hash conflicts with value-based Equals; equal points can hash
-            // differently.
-            return base.GetHashCode();
+            // Built from the coordinates so that equal points hash alike.
+            return (X.GetHashCode() * 397) ^ Y.GetHashCode();
         }
 
         /// <summary>
