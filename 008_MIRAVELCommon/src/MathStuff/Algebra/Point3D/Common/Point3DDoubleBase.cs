@@ -79,12 +79,11 @@ namespace MIRAVEL.Common.MathStuff.Algebra.Point3D.Common
     }
 
     /// <summary>
-    /// The hash is reference based while Equals compares values. Equal points can hash differently,
-    /// so dictionaries and sets miss them.
+    /// The hash comes from the same coordinate comparer that Equals relies on, so equal points hash alike.
     /// </summary>
     public override int GetHashCode()
     {
-      return base.GetHashCode();
+      return EqualityComparerCoordinates.GetHashCode(this);
     }
 
     public IPoint3D ClonePoint3D()
