@@ -63,7 +63,7 @@ namespace MIRAVEL.Common.MathStuff.Algebra.Point3D.Common
 
         public object Clone()
         {
-            return new Point3DWithID(ID, Point, PointAttributeSewage);
+            return MemberwiseClone();
         }
 
         public override bool Equals(object obj)
@@ -79,12 +79,12 @@ namespace MIRAVEL.Common.MathStuff.Algebra.Point3D.Common
                 Point == point.Point;
         }
         /// <summary>
-        /// The hash is the reference hash, so two equal points can get different hashes; don't use
-        /// them as dictionary keys by value.
+        /// The hash is built from ID and Point, the values Equals compares, so equal points hash
+        /// alike.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode() ^ Point.GetHashCode();
         }
     }
 }
