@@ -20,7 +20,7 @@ namespace MIRAVEL.Common.MathStuff.Algebra.Point3D.Wrapper
 
             foreach (IPoint3D point in aInputList.Points)
             {
-                if (m_PointIsIrreparablyInvalidCondition.Check(point))
+                if (!m_PointIsIrreparablyInvalidCondition.Check(point))
                 {
                     if (m_PointIsReparableInvalidCondition.Check(point))
                     {
