@@ -21,10 +21,10 @@ namespace MIRAVEL.Common.MathStuff.Algebra.Point3D.Wrapper
                 if (pointList[i] == aPointToBeWrapped)
                 {
                     pointToAdaptZ = GetPrevValidPoint(pointList, i);
-                }
-                else
-                {
-                    pointToAdaptZ = GetNextValidPoint(pointList, i);
+                    if (pointToAdaptZ == null)
+                    {
+                        pointToAdaptZ = GetNextValidPoint(pointList, i);
+                    }
                 }
                 if (pointToAdaptZ != null)
                 {
