@@ -110,15 +110,15 @@ namespace MIRAVEL.Common.MathStuff.Algebra
         {
             Interface.MathStuff.IVector3D vectorToPointOnTube = null;
             double radius = aCalculationParams.Diameter / 2;
-            // The vector is Point minus PointNearPolyline, so it runs from the near point towards
-            // the axis point, not outwards.
+            // The vector is PointNearPolyline minus Point, so it runs from the axis point outwards
+            // towards the near point.
             var vectorSegmentToPointNearSegment = GetVectorSegmentToPointNearSegment(aCalculationParams, aPointOnLineSegmentParams);
             var lengthVectorSegmentToPointNearSegment = VectorHelper.GetLength(vectorSegmentToPointNearSegment);
 
 
             // The 12 o'clock vector is computed here only as a guard; a null result, for example
             // at the first or last vertex, skips straight to the clock angle path.
-            if (!IsSegmentDirectionZAxis(aPointOnLineSegmentParams.Segment.NearestSegmentPoint1, aPointOnLineSegmentParams.Segment.NearestSegmentPoint2)
+            if (IsSegmentDirectionZAxis(aPointOnLineSegmentParams.Segment.NearestSegmentPoint1, aPointOnLineSegmentParams.Segment.NearestSegmentPoint2)
                 && !Calculate12OClockVectorOfToSegment(aPointOnLineSegmentParams.Segment, aCalculationParams.PolylineAxisHeights, aCalculationParams.Invert12OClockVectorOfZSegment).IsNull)
             {
                 //  [1]
@@ -175,7 +175,8 @@ namespace MIRAVEL.Common.MathStuff.Algebra
         {
             Interface.MathStuff.IPoint3D pt = aCalculationParams.PointNearPolyline;
             Interface.MathStuff.IPoint3D pm = aPointOnLineSegmentParams.Point;
-            // Order is pm minus pt, giving a vector from the near point to the axis point.
+            // Substract returns its second argument minus its first, so this is pt minus pm, a
+            // vector from the axis point to the near point.
             return VectorHelper.Substract(pm,pt);
         }
 
