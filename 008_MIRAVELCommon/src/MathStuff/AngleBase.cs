@@ -230,7 +230,7 @@ namespace MIRAVEL.Common.MathStuff
                 // Sixteen sectors of 22.5°, offset by one sector and shifted by one, e.g. 0° gives
                 // "N" and 90° gives "O" (east in this German-style readout). Angles of 360 or more
                 // are not reduced first.
-                int i = (int)Math.Round((((aDegValue + 22.5) % 360D) / 22.5D)) - 1;
+                int i = ((int)Math.Round((((aDegValue + 22.5) % 360D) / 22.5D)) + 15) % 16;
                 switch (i)
                 {
                     case 0:
@@ -265,7 +265,7 @@ namespace MIRAVEL.Common.MathStuff
                         return "NW";
                     case 15:
                         return "NNW";
-                    // Rounding can yield -1 or 16 near sector edges, and then null is returned.
+                    // Any index outside 0..15 returns null.
                     default:
                         return null;
                 }
