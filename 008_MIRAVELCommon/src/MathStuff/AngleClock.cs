@@ -192,15 +192,16 @@ namespace MIRAVEL.Common.MathStuff
 
         public object Clone()
         {
-            // Rebuilt from the stored inputs, so Add or Sub applied to this instance is lost in
-            // the clone.
+            // Rebuilt from the stored inputs, then given the current angle of this instance.
             if (m_Hour != null && m_ZeroAngleHour != null)
             {
                 double dHour = (double)m_Hour;
                 double dZeroAngleHour = (double)m_ZeroAngleHour;
                 ESenseOfRotation aRotation = (ESenseOfRotation)m_SenseOfRotation;
 
-                return new AngleClock(dHour, dZeroAngleHour, aRotation);
+                var clone = new AngleClock(dHour, dZeroAngleHour, aRotation);
+                clone.DegValue = DegValue;
+                return clone;
             }
             throw new InvalidOperationException("Data unavailable to clone object.");
         }
