@@ -5,7 +5,8 @@ namespace MIRAVEL.Common.MathStuff.Computation
     using MIRAVEL.Common.Interface.MathStuff.Computation;
 
     /// <summary>
-    /// Finite difference derivatives with a fixed step of 1e-10, plus a Newton step built on them.
+    /// Finite difference derivatives with a step of 1e-10 (1e-5 for the second derivative), plus a
+    /// Newton step built on them.
     /// </summary>
     public class NumericalDerivativeHelper : INumericalDerivativeHelper
     {
@@ -69,14 +70,14 @@ namespace MIRAVEL.Common.MathStuff.Computation
 
             lock (m_LockObject)
             {
-                double halfIntervall = FINITE_DIFFERENCE_INTERVALL;
+                double halfIntervall = Math.Sqrt(FINITE_DIFFERENCE_INTERVALL);
                 double value0 = aFunctionValueMethod.Invoke(aArgument);
                 double value2 = aFunctionValueMethod.Invoke(aArgument + halfIntervall);
                 double value1 = aFunctionValueMethod.Invoke(aArgument - halfIntervall);
 
                 double derivativeDividend = value2 - 2.0 * value0 + value1;
-                // With h = 1e-10 this divider is 1e-20, below the 1e-12 threshold, so IsZero is
-                // true and the result is always 0 with the current constants.
+                // With h = 1e-5 this divider is 1e-10, above the 1e-12 threshold, and the
+                // difference of the function values is not lost to rounding.
                 double derivativeDivider = halfIntervall * halfIntervall;
 
                 if (!this.IsZero(derivativeDivider))
