@@ -76,8 +76,8 @@ namespace MIRAVEL.Common.MathStuff.Geometry
         /// </summary>
         public static double CalcAreaProfileEgg(double aWidth, double aHeight)
         {
-            // Example: a width of 2 and a height of 3 give Ï€Â·3 â‰ˆ 9.42.
-            return Math.PI * aHeight * aWidth / 2;
+            // Example: a width of 2 and a height of 3 give Ï€Â·1.5 â‰ˆ 4.71.
+            return Math.PI * aHeight * aWidth / 4;
         }
 
         public static double CalcAreaProfileRectangle(double aWidth, double aHeight)
