@@ -2,6 +2,7 @@ using MIRAVEL.Common.Interface.MathStuff;
 using MIRAVEL.Common.Interface.MathStuff.Algebra.Point2D;
 using MIRAVEL.Common.Interface.MathStuff.Computation.Tilt;
 using MIRAVEL.Common.Interface.MathStuff.Geometry.RightTriangle;
+using MIRAVEL.Common.Interface.MathStuff.Geometry.Shapes2D3D.Parameters;
 using MIRAVEL.Common.Interface.MathStuff.PolarCoordinates;
 using Xunit;
 
@@ -34,6 +35,27 @@ namespace MIRAVEL.Tests._008
             Container008.Get<IPolarCoordinateTransformerBuilder>().Create(points.Create(2, 2)).Transform(polar);
             Assert.Equal(2.0, polar.Radius, 9);
             Assert.Equal(-90.0, polar.Angle.DegValue, 9);
+        }
+
+        [Fact]
+        public void RotatedRectangleCornersSurviveTheParameterRoundTrip()
+        {
+            var points = Container008.Get<IPoint2DFactory>();
+            var converter = Container008.Get<IShapeParametersRectangle2DConverter>();
+
+            IShapeParametersRectangle2D parameters = converter.GetParameters(points.Create(2.8, -4.6), points.Create(6.4, 0.2), points.Create(0, 5), points.Create(-3.6, 0.2));
+            converter.GetPoints(parameters, out IPoint2D topLeft, out IPoint2D bottomLeft, out IPoint2D bottomRight, out IPoint2D topRight);
+
+            Assert.Equal(0.6, parameters.NormalX, 9);
+            Assert.Equal(0.8, parameters.NormalY, 9);
+            Assert.Equal(2.8, topLeft.X, 9);
+            Assert.Equal(-4.6, topLeft.Y, 9);
+            Assert.Equal(6.4, bottomLeft.X, 9);
+            Assert.Equal(0.2, bottomLeft.Y, 9);
+            Assert.Equal(0.0, bottomRight.X, 9);
+            Assert.Equal(5.0, bottomRight.Y, 9);
+            Assert.Equal(-3.6, topRight.X, 9);
+            Assert.Equal(0.2, topRight.Y, 9);
         }
     }
 }

@@ -27,9 +27,9 @@ namespace MIRAVEL.Common.MathStuff.Geometry.Shapes2D3D.Parameters
         {
             double nt1 = aParameters.NormalX;
             double nt2 = aParameters.NormalY;
-            // When the normal components sum to about zero, all four corners come back as null
+            // When both normal components are about zero, all four corners come back as null
             // points instead of coordinates.
-            if ((m_MathProxy.Abs(nt1 + nt2) <= double.Epsilon))
+            if ((m_MathProxy.Abs(nt1) <= double.Epsilon) && (m_MathProxy.Abs(nt2) <= double.Epsilon))
             {
                 aTopLeft = m_Point2DFactory.CreateNull();
                 aBottomLeft = m_Point2DFactory.CreateNull();
@@ -37,8 +37,8 @@ namespace MIRAVEL.Common.MathStuff.Geometry.Shapes2D3D.Parameters
                 aTopRight = m_Point2DFactory.CreateNull();
                 return;
             }
-            // Distances are negated here. GetParameters also stores negated distances, so the two
-            // sign flips cancel.
+            // Distances are negated here. GetParameters stores them as positive values, matching
+            // the corner formulas below.
             double dt = -aParameters.DistanceTop;
             double dr = -aParameters.DistanceRight;
             double db = -aParameters.DistanceBottom;
@@ -53,14 +53,14 @@ namespace MIRAVEL.Common.MathStuff.Geometry.Shapes2D3D.Parameters
         {
             //1st p = bottomleft vs bottomright, otherwise topright - bottomleft
             double nx = aBottomLeft.Y - aBottomRight.Y;
-            double ny = aBottomLeft.X - aBottomRight.X;
-            // If both bottom corners give this zero test, the top-right minus bottom-left diagonal
+            double ny = aBottomRight.X - aBottomLeft.X;
+            // If the bottom corners give a zero direction, the top-right minus bottom-left diagonal
             // is used instead. If that also fails, the null rectangle is returned.
-            if (m_MathProxy.Abs(nx + ny) <= double.Epsilon)
+            if ((m_MathProxy.Abs(nx) <= double.Epsilon) && (m_MathProxy.Abs(ny) <= double.Epsilon))
             {
                 nx = aTopRight.X - aBottomLeft.X;
                 ny = aTopRight.Y - aBottomLeft.Y;
-                if (m_MathProxy.Abs(nx + ny) <= double.Epsilon)
+                if ((m_MathProxy.Abs(nx) <= double.Epsilon) && (m_MathProxy.Abs(ny) <= double.Epsilon))
                 {
                     return m_ParametersFactory.CreateParametersRectangle2DNull();
                 }
@@ -81,10 +81,10 @@ namespace MIRAVEL.Common.MathStuff.Geometry.Shapes2D3D.Parameters
             double distanceRight = m_MathProxy.Abs(aTopRight.X * ny - aTopRight.Y * nx);
             double distanceBottom = m_MathProxy.Abs(aBottomLeft.X * nx + aBottomLeft.Y * ny);
             double distanceLeft = m_MathProxy.Abs(aBottomLeft.X * ny - aBottomLeft.Y * nx);
-            // Distances are passed negated, matching the negation GetPoints applies when reading
+            // Distances are passed as positive values; GetPoints applies its negation when reading
             // them back.
-            return m_ParametersFactory.CreateParametersRectangle2D(nx, ny, -distanceTop, -distanceRight,
-                -distanceBottom, -distanceLeft);
+            return m_ParametersFactory.CreateParametersRectangle2D(nx, ny, distanceTop, distanceRight,
+                distanceBottom, distanceLeft);
         }
     }
 }
