@@ -28,8 +28,8 @@ namespace MIRAVEL.Common.MathStuff.Geometry.Triangle
             m_HalfArrowLength = aArrowLength / 2;
             m_HalfArrowWidth = aArrowWidth / 2;
 
-            // The list is created once and kept. Points added by one call are still there on the
-            // next call, unless SetArrowPointList replaces the list.
+            // A new list is created for each call, unless SetArrowPointList has handed one over
+            // for this call. The list is released once the call returns it.
             if (m_ArrowPoints == null)
             {
                 m_ArrowPoints = new List<IPoint3D>();
@@ -43,7 +43,9 @@ namespace MIRAVEL.Common.MathStuff.Geometry.Triangle
                 m_Successor?.CalculateArrowPoints(aRotationCenter, aRotationAngleToXAxisInRad, aArrowLength, aArrowWidth);
             }
 
-            return m_ArrowPoints;
+            var arrowPoints = m_ArrowPoints;
+            m_ArrowPoints = null;
+            return arrowPoints;
         }
 
         public void SetArrowPointList(IList<IPoint3D> aArrowPoints)
