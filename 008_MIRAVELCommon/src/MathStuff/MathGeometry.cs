@@ -980,7 +980,7 @@ namespace MIRAVEL.Common.MathStuff
       // Line is exactly vertical line
       else
       {
-        // Because x and y of the end points are never NaN here, the z of the point itself is used.
+        // Because x and y of the end points are never NaN here, the point is given the z of the line.
         lDistance = GetPerpendicularFootLine2Point(ref a2DPointToCalcDistance2Line,
                                                     ref aPointOnLine,
                                                     ref a3DPointToCalcDistance2Line,
@@ -1056,6 +1056,8 @@ namespace MIRAVEL.Common.MathStuff
           // Line starting point + foot factor * line direction = point on line
           Point3D pointOnLine = new Point3D(A1.X + lFactor * u.X, A1.Y + lFactor * u.Y, A1.Z + lFactor * u.Z);
 
+          // The point takes the height of the line, so only the XY distance is measured.
+          P.Z = pointOnLine.Z;
           Vector3D lFootInLineHelp = pointOnLine - P;
 
           aPointOnLine = pointOnLine;
