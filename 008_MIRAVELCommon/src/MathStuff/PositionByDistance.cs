@@ -94,10 +94,10 @@ namespace MIRAVEL.Common.MathStuff
 			// Ermittle die Richtung
 			IVector3D direction = DirectionByPointSegmentIndex.GetDirection(aPointList, index);
 
-			// If no usable direction exists, only the position is reset. m_Direction keeps its
-			// value from the previous call, so GetDirectionAtDistance returns that stale value.
+			// If no usable direction exists, position and direction are reset to their null values.
 			if (direction.IsNull)
 			{
+				m_Direction = NullObject<IVector3D, Vector3DNull>.Instance;
 				m_Position = Point3DNullFactory.CreatePoint3DNull();
 				return;
 			}
