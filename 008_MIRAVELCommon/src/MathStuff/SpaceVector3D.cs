@@ -21,10 +21,13 @@ namespace MIRAVEL.Common.MathStuff {
         }
 
         /// <summary>
-        /// Here only the vector is stored; the inherited components are not set from it.
+        /// Here the vector is stored and the inherited components are set from it.
         /// </summary>
         public SpaceVector3D(IPoint3D aSpaceStartPoint, IVector3D aVector) {
             SpaceStartPositon = aSpaceStartPoint;
+            X = aVector.X;
+            Y = aVector.Y;
+            Z = aVector.Z;
             Vector3D = aVector;
         }
 
