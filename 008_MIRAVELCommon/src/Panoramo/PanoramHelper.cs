@@ -410,9 +410,10 @@ namespace MIRAVEL.Common.Panoramo
                 {
                     return true;
                 }
+                string fullPathToMoveImageFile = null;
+                bool movedToTemp = false;
                 try
                 {
-                    string fullPathToMoveImageFile;
 
                     fullPathToMoveImageFile = Path.Combine(aTempPath, fileNameWouthExtension + specialString + sExtention);
                     // File.Move throws if the destination exists, so a leftover copy from an
@@ -424,6 +425,7 @@ namespace MIRAVEL.Common.Panoramo
                     if (File.Exists(aSaveFileFullPath))
                     {
                         File.Move(aSaveFileFullPath, fullPathToMoveImageFile);
+                        movedToTemp = true;
                     }
 
                     // The Bitmap keeps its source file locked until it is disposed. The temporary
@@ -451,9 +453,32 @@ namespace MIRAVEL.Common.Panoramo
                     }
                     return true;
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
                     // Any I/O or GDI+ failure is reported as false instead of being thrown.
+                    if (log.IsErrorEnabled)
+                    {
+                        log.Error("PanoramoHelper.SaveOroginalExtensionImageInOtherFormat:" + ex.Message);
+                    }
+                    // The original file is put back in place if it was already moved away.
+                    if (movedToTemp && File.Exists(fullPathToMoveImageFile))
+                    {
+                        try
+                        {
+                            if (File.Exists(aSaveFileFullPath))
+                            {
+                                File.Delete(aSaveFileFullPath);
+                            }
+                            File.Move(fullPathToMoveImageFile, aSaveFileFullPath);
+                        }
+                        catch (Exception restoreEx)
+                        {
+                            if (log.IsErrorEnabled)
+                            {
+                                log.Error("PanoramoHelper.SaveOroginalExtensionImageInOtherFormat:" + restoreEx.Message);
+                            }
+                        }
+                    }
                     return false;
                 }
 
