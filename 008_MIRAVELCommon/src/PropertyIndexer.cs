@@ -97,7 +97,7 @@ namespace MIRAVEL.Common
         {
             var typeLock = TYPE_PROPERTY_INFO_LOCKS.GetOrAdd(aObjectType, _ => new ReaderWriterLockSlim());
 
-            typeLock.EnterReadLock();
+            typeLock.EnterWriteLock();
             try
             {
                 if (TYPE_PROPERTY_INFO_MAPPING.TryGetValue(aObjectType, out var propertyInfoMapping))
@@ -106,7 +106,6 @@ namespace MIRAVEL.Common
                 }
 
                 propertyInfoMapping = new Dictionary<string, PropertyInfo>();
-                TYPE_PROPERTY_INFO_MAPPING[aObjectType] = propertyInfoMapping;
 
                 foreach (var propertyInfo in aObjectType.GetProperties())
                 {
@@ -114,11 +113,13 @@ namespace MIRAVEL.Common
                         propertyInfoMapping.Add(propertyInfo.Name, propertyInfo);
                 }
 
+                TYPE_PROPERTY_INFO_MAPPING[aObjectType] = propertyInfoMapping;
+
                 return propertyInfoMapping;
             }
             finally
             {
-                typeLock.ExitReadLock();
+                typeLock.ExitWriteLock();
             }
         }
 
@@ -488,6 +489,8 @@ namespace MIRAVEL.Common
             ((List<string>)PropertyNameList).Sort();
             foreach (var propertyName in PropertyNameList)
             {
+                if (m_PropertyIndex[propertyName].GetIndexParameters().Length > 0)
+                    continue;
                 str.Append(propertyName);
                 str.Append(": ");
                 str.Append(this[propertyName] ?? "<null>");
