@@ -106,6 +106,8 @@ namespace MIRAVEL.Common
                     return ((bool)lpropertyInfo.GetValue(m_Object, null)).ToString();
                 if ((lpropertyInfo.PropertyType == typeof(Guid)) || (lpropertyInfo.PropertyType == typeof(Nullable<Guid>)))
                     return ((Guid)lpropertyInfo.GetValue(m_Object, null)).ToString();
+                if (lpropertyInfo.PropertyType.IsEnum)
+                    return Convert.ChangeType(lpropertyInfo.GetValue(m_Object, null), Enum.GetUnderlyingType(lpropertyInfo.PropertyType)).ToString();
                 throw new Exception("Error in PropertyStringIndexer: Cannot handle get '" + lpropertyInfo.PropertyType.Name + "'");
             }
             set
