@@ -255,11 +255,12 @@ namespace MIRAVEL.Common
             }
             // m_To is widened to the merged list; m_From and the position are left as they were.
             m_To = m_Master.Count - 1;
+            bool hasDetails = m_DetailRecords.Count > 0;
             for (int i = 0; i < r.m_DetailRecords.Count; i++)
             {
                 // Details are paired by position, so both recordsets must list their details in
                 // the same order.
-                if (m_DetailRecords.Count > 0)
+                if (hasDetails)
                 {
                     Recordset detail_rs = (Recordset)m_DetailRecords[i];
                     if (m_PK != -1)
@@ -282,7 +283,7 @@ namespace MIRAVEL.Common
                     // With no details of its own, this recordset takes over the other's detail
                     // instances and link columns.
                     m_DetailRecords.Add(r.m_DetailRecords[i]);
-                    m_MasterIndexColumnList.AddRange(r.m_MasterIndexColumnList);
+                    m_MasterIndexColumnList.Add(r.m_MasterIndexColumnList[i]);
                 }
             }
         }
@@ -356,16 +357,19 @@ namespace MIRAVEL.Common
             {
                 m_Master.RemoveAt(aIndex);
             }
-            // Details are repositioned for the row now at m_MasterPos, which is the one that
-            // followed the deleted row.
-            NextDetailRecords(false);
             // The m_MasterPos is set to the previous row. In the next cycle specified by next() method, the current row is set as expected
-            if (m_MasterPos > 0)
+            if (m_MasterPos > 0 && aIndex <= m_MasterPos)
             {
                 m_MasterPos--;
                 m_OverallPosition--;
+                if (aIndex > m_MasterPos)
+                {
+                    // Details are repositioned to the end of the previous row's group, so the
+                    // next Next moves on to the row that followed the deleted one.
+                    NextDetailRecords(true);
+                }
             }
-            else
+            else if (aIndex <= m_MasterPos || m_MasterPos == -1)
             {
                 // Row 0 has no previous row, so First is used. Its m_DoFirst flag makes the next
                 // Next stay on the row that moved up.
@@ -415,6 +419,7 @@ namespace MIRAVEL.Common
                 m_MasterRowLength = System.Linq.Enumerable.Max(System.Linq.Enumerable.Cast<int>(m_MasterFields.Values));
                 m_MasterRowLength++;
                 m_MasterFields.Add(aColumnname, m_MasterRowLength);
+                m_MasterRowLength = m_MasterFields.Count;
             }
         }
         /// <summary>
@@ -450,6 +455,7 @@ namespace MIRAVEL.Common
                 m_Master[i] = objs.ToArray();
             }
             m_MasterFields.Add(aColumnname, m_MasterRowLength);
+            m_MasterRowLength = m_MasterFields.Count;
         }
 
         #endregion
@@ -879,7 +885,7 @@ namespace MIRAVEL.Common
             if (m_MasterPos < m_Master.Count)
             {
                 // Rows may be plain values instead of arrays, since MakeIndex accepts both. Such
-                // an entry, or an index beyond the row, yields the entry's string form.
+                // an entry yields its string form; an index beyond an array row yields null.
                 if (m_Master[m_MasterPos] is object[]
                     && aColumnIndex < ((object[])m_Master[m_MasterPos]).Length)
                 {
@@ -893,7 +899,7 @@ namespace MIRAVEL.Common
                         retVal = temp;
                     }
                 }
-                else
+                else if (!(m_Master[m_MasterPos] is object[]))
                 {
                     retVal = m_Master[m_MasterPos].ToString();
                 }
