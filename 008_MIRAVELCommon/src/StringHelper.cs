@@ -51,11 +51,11 @@ namespace MIRAVEL.Common
             if (String.IsNullOrEmpty(input))
             {
                 // Against an empty input, only a pattern made entirely of '*' matches.
-                if (String.IsNullOrEmpty(pattern.Trim(new[] { '*' })))
+                if (pattern != null && String.IsNullOrEmpty(pattern.Trim(new[] { '*' })))
                     return true;
                 return false;
             }
-            if (pattern.Length == 0)
+            if (String.IsNullOrEmpty(pattern))
                 return false;
 
             // A '?' at either end consumes exactly one character from the same end of the input.
@@ -115,7 +115,7 @@ namespace MIRAVEL.Common
                 if (i == input.Length && j == pattern.Length)
                     matched = true;
                 else
-                    for (var start = i; start < input.Length; start++)
+                    for (var start = i; start <= input.Length; start++)
                     {
                         var k = start;
                         var l = j + 1;
