@@ -12,11 +12,11 @@ namespace MIRAVEL.Common.Tools
         /// <returns>Returns the average color of the input as a System.Drawing.Color type</returns>
         public static Color GetAverageColor(this Bitmap aBmp)
         {
-            // Sums are held in int, so each channel can add up to about 8.4 million pixels at 255
-            // before overflowing.
-            int lRed = 0;
-            int lGreen = 0;
-            int lBlue = 0;
+            // Sums are held in long, so each channel can add up any realistic number of pixels at 255
+            // without overflowing.
+            long lRed = 0;
+            long lGreen = 0;
+            long lBlue = 0;
             int lCount = 0;
 
             for (int x = 0; x < aBmp.Width; x++)
@@ -38,7 +38,7 @@ namespace MIRAVEL.Common.Tools
             lBlue = lBlue / lCount;
 
             // The alpha channel is not averaged; the result is always opaque.
-            Color lAverage = Color.FromArgb(lRed, lGreen, lBlue);
+            Color lAverage = Color.FromArgb((int)lRed, (int)lGreen, (int)lBlue);
             return lAverage;
         }
 
