@@ -85,8 +85,8 @@ namespace MIRAVEL.Common.Tools
         /// <returns></returns>
         public static IStopwatchEx StartNew(string name, bool clearOldValues)
         {
-            // The lookup and the later Add take the lock separately. Two threads starting the same
-            // new name can both reach Add, and the second Add throws on the duplicate key.
+            // The lookup is repeated under the lock before adding, so two threads starting the same
+            // new name end up sharing one pooled stopwatch.
             var stopwatch = GetStopwatchByName(name);
 
             if (stopwatch == null || stopwatch == NullStopwatch)
@@ -94,7 +94,11 @@ namespace MIRAVEL.Common.Tools
                 stopwatch = new StopwatchEx(name);
                 lock (STOPWATCH_LIST_LOCK)
                 {
-                    STOPWATCH_LIST.Add(name, stopwatch);
+                    IStopwatchEx pooled;
+                    if (STOPWATCH_LIST.TryGetValue(name, out pooled) && pooled != null)
+                        stopwatch = pooled;
+                    else
+                        STOPWATCH_LIST[name] = stopwatch;
                 }
 
             }
