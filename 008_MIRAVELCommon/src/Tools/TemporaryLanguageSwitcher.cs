@@ -20,6 +20,7 @@ namespace MIRAVEL.Common.Tools
             }
 
             CultureInfo originalCultureInfo = Thread.CurrentThread.CurrentUICulture;
+            CultureInfo originalFormatCultureInfo = Thread.CurrentThread.CurrentCulture;
             SetCultureInfo(new CultureInfo(aLanguageCode));
 
             try
@@ -29,6 +30,7 @@ namespace MIRAVEL.Common.Tools
             finally
             {
                 SetCultureInfo(originalCultureInfo);
+                Thread.CurrentThread.CurrentCulture = originalFormatCultureInfo;
             }
         }
 
@@ -46,6 +48,7 @@ namespace MIRAVEL.Common.Tools
             }
 
             CultureInfo originalCultureInfo = Thread.CurrentThread.CurrentUICulture;
+            CultureInfo originalFormatCultureInfo = Thread.CurrentThread.CurrentCulture;
             SetCultureInfo(new CultureInfo(aLanguageCode));
 
             T result;
@@ -56,6 +59,7 @@ namespace MIRAVEL.Common.Tools
             finally
             {
                 SetCultureInfo(originalCultureInfo);
+                Thread.CurrentThread.CurrentCulture = originalFormatCultureInfo;
             }
 
             return result;
