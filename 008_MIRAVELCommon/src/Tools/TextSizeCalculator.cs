@@ -19,7 +19,10 @@ namespace MIRAVEL.Common.Tools
 
                 if (aFont.Unit != GraphicsUnit.Pixel)
                 {
-                    stringFont = new Font(aFont.FontFamily, aFont.Size, GraphicsUnit.Pixel);
+                    lock (myGraphicObject)
+                    {
+                        stringFont = new Font(aFont.FontFamily, aFont.SizeInPoints * myGraphicObject.DpiY / 72f, aFont.Style, GraphicsUnit.Pixel);
+                    }
                 }
                 else
                 {
