@@ -34,9 +34,9 @@ namespace MIRAVEL.Common.UnitSystem
 
       bool hasConversationSuccess = HasConversionSuccess(convertedValue);
 
-      // convertedValue.Value throws InvalidOperationException for an unmapped unit, so the success
-      // flag is never false here.
-      return ConversionResultFactory.CreateConversionResult(convertedValue.Value, hasConversationSuccess);
+      // An unmapped unit yields the default value together with a false success
+      // flag.
+      return ConversionResultFactory.CreateConversionResult(convertedValue.GetValueOrDefault(), hasConversationSuccess);
     }
 
     private decimal? ConvertUnit(decimal aValueToConvert, EUnits aSourceUnit, EUnits aDestinationUnit)
