@@ -18,6 +18,14 @@ namespace MIRAVEL.Tests._008
         }
 
         [Fact]
+        public void FeetConvertAsALengthUnit()
+        {
+            IUnitHelper units = Container008.Get<IUnitHelper>();
+
+            Assert.Equal(0.3048, units.ConvertValue(1.0, EUnits.Feet, EUnits.Meter), 9);
+        }
+
+        [Fact]
         public void SettingValuesFollowTheUnitSystem()
         {
             var converter = Container008.Get<IConfigurationManagerUnitConverter>();

@@ -115,27 +115,27 @@ namespace MIRAVEL.Common.UnitSystem
 
                 new UnitProfile(EUnits.Area_square_meter, EUnitType.Area, EUnitSystem.Metric),
 
-                new UnitProfile(EUnits.Volume_cubic_meter, EUnitType.Area, EUnitSystem.Metric),
+                new UnitProfile(EUnits.Volume_cubic_meter, EUnitType.Volume, EUnitSystem.Metric),
 
 
                 new UnitProfile(EUnits.Length_inch, EUnitType.Length, EUnitSystem.Imperial),
-                new UnitProfile(EUnits.Volume_inch3, EUnitType.Area, EUnitSystem.Imperial),
+                new UnitProfile(EUnits.Volume_inch3, EUnitType.Volume, EUnitSystem.Imperial),
 
-                new UnitProfile(EUnits.Length_feet, EUnitType.Volume, EUnitSystem.Imperial),
+                new UnitProfile(EUnits.Length_feet, EUnitType.Length, EUnitSystem.Imperial),
 
-                new UnitProfile(EUnits.Area_square_feet, EUnitType.Area, EUnitSystem.Metric),
+                new UnitProfile(EUnits.Area_square_feet, EUnitType.Area, EUnitSystem.Imperial),
 
-                new UnitProfile(EUnits.Volume_cubic_feet, EUnitType.Volume, EUnitSystem.Metric),
+                new UnitProfile(EUnits.Volume_cubic_feet, EUnitType.Volume, EUnitSystem.Imperial),
 
                 new UnitProfile(EUnits.Temperature_degree_centigrade, EUnitType.Temperature, EUnitSystem.Metric),
 
                 new UnitProfile(EUnits.Temperature_degree_fahrenheit, EUnitType.Temperature, EUnitSystem.Imperial),
 
-                new UnitProfile(EUnits.Pressure_meter_water, EUnitType.Length, EUnitSystem.Imperial),
+                new UnitProfile(EUnits.Pressure_meter_water, EUnitType.Pressure, EUnitSystem.Metric),
 
-                new UnitProfile(EUnits.Pressure_foot_water, EUnitType.Length, EUnitSystem.Imperial),
+                new UnitProfile(EUnits.Pressure_foot_water, EUnitType.Pressure, EUnitSystem.Imperial),
 
-                new UnitProfile(EUnits.Pressure_inch_water, EUnitType.Length, EUnitSystem.Imperial),
+                new UnitProfile(EUnits.Pressure_inch_water, EUnitType.Pressure, EUnitSystem.Imperial),
 
                 new UnitProfile(EUnits.Pressure_bar, EUnitType.Pressure, EUnitSystem.Metric),
 
