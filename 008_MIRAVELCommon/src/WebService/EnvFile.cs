@@ -420,7 +420,16 @@ namespace MIRAVEL.Common.WebService
         {
             if (this.IsEnvFileAvailable() && !this.IsStoridArtistIwsmPathEqualsMember())
             {
-                this.SaveEnvConfigEx();
+                try
+                {
+                    IList<string> aLinesInnewList = new List<string>(File.ReadAllLines(this.EnvFileInstallationFile));
+                    SetLine(aLinesInnewList, "IWSM_PATH", this.PathWithSlashesToPathWithDoubleSlashes(this.ArtistIwsmPath));
+                    File.WriteAllLines(this.EnvFileInstallationFile, aLinesInnewList);
+                }
+                catch
+                {
+                    //Empty catch only tries to Save the file
+                }
             }
         }      
         
