@@ -27,7 +27,7 @@ namespace MIRAVEL.Common.WebService
 
       // ResponseHeadersRead returns as soon as the headers arrive, so the body is streamed rather
       // than buffered in memory.
-      using (response = await aHttpClient.GetAsync(aRequestUri, HttpCompletionOption.ResponseHeadersRead))
+      using (response = await aHttpClient.GetAsync(aRequestUri, HttpCompletionOption.ResponseHeadersRead, aCancellationToken))
       {
         contentLength = GetContentLength(response);
 
@@ -36,9 +36,8 @@ namespace MIRAVEL.Common.WebService
           // no progress... no contentLength... very sad
           if (aProgress is null || contentLength is null)
           {
-            // Without a progress sink or a known length, a plain copy is done; the cancellation
-            // token is not passed on this path.
-            await download.CopyToAsync(aDestination);
+            // Without a progress sink or a known length, a plain copy is done.
+            await download.CopyToAsync(aDestination, BUFFERSIZE, aCancellationToken);
             return response;
           }
 
