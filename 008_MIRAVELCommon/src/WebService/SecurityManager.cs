@@ -105,7 +105,7 @@ namespace MIRAVEL.Common.WebService
         ManagementObjectCollection moCollection = mgmtObjSearcher.Get();
         foreach (ManagementObject mo in moCollection)
         {
-          processorId = mo.Properties["ProcessorId"].Value.ToString();
+          processorId = Convert.ToString(mo.Properties["ProcessorId"].Value);
           break;
         }
       }
