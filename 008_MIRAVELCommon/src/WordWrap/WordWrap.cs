@@ -484,10 +484,10 @@ namespace MIRAVEL.Common.WordWrap
 							else
 							{
 								// When even the first syllable does not fit, lOutput stays empty
-								// from earlier passes. The hyphenated syllable plus a space is put
+								// from earlier passes. The whole word plus a space is put
 								// into the rest instead; it is replaced by aWord2Split again if
 								// nothing fit overall.
-								if (CurrentSyllableCount == 1) { lOutput = lSentence + " "; }
+								if (CurrentSyllableCount == 1) { lOutput = GetSyllablesByBounds(lSyllablesAndRest, 0, lSyllablesAndRest.Count) + " "; }
 								lReachedBorder = true;
 								break;
 							}
