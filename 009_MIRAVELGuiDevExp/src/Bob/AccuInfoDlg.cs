@@ -30,7 +30,7 @@ namespace MIRAVEL.Gui.DevExp.Bob
 			{
 				m_ConstructionIdentifier = aAccuPowerSupply.ConstructionIdentifier;
 			}
-			m_AccuPowerSupply = aAccuPowerSupply.AccuPowerSupply;
+			m_AccuPowerSupply = (null != aAccuPowerSupply) ? aAccuPowerSupply.AccuPowerSupply : null;
 			if (null == m_AccuPowerSupply)
 				return;
 			// Every registration must be paired with UnregisterAccuPowerSupply, or the power
