@@ -63,6 +63,7 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps
 		{
 			var result = new T();
 			m_popUpPanels.Add(result);
+			result.PopUpMenuPanelManagingControl = PopUpMenuPanelManagingControl;
 			result.Visible = false;
 			var uiControl = result as System.Windows.Forms.Control;
 			if (uiControl != null)
