@@ -124,5 +124,17 @@ namespace MIRAVEL.Tests._009
                 Assert.Equal("Karte B", captureDevices.Text);
             }
         }
+
+        [Fact]
+        public void LiftCenterKeepsTheNotPossibleTopPictureWhenTheLiftProcessFollows()
+        {
+            using (var liftCenter = new Gui.DevExp.Bob.BopControlForm.PopUps.ucLiftCenter())
+            {
+                liftCenter.AutomaticCenteringState = Hardware.Interface.Bob.Device.BP2Base.AutomaticLiftControl.EAutomaticCenteringState.NotPossibleTop;
+                liftCenter.AutomaticCenteringLiftProcess = Hardware.Interface.Bob.Device.BP2Base.AutomaticLiftControl.EAutomaticCenteringLiftProcess.Lower;
+
+                Assert.NotNull(Find<LabelControl>(liftCenter, l => l.Name == "labelControlInfoImage").ImageOptions.Image);
+            }
+        }
     }
 }

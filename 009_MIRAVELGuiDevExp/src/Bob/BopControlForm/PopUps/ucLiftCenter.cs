@@ -52,7 +52,8 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps
 		protected override void OnHandleCreated(EventArgs aEventArgs)
         {
             // Handle creation is forwarded so listeners can start marshalling through
-            // SynchronizingObject. The base OnHandleCreated is not called here.
+            // SynchronizingObject. The base OnHandleCreated runs first.
+            base.OnHandleCreated(aEventArgs);
             this.OnControlHandleCreated?.Invoke(this, aEventArgs);
         }
 
@@ -335,9 +336,8 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps
 				m_AutomaticCenteringLiftProcess = value;
 
 				// AutomaticCenteringLiftProcess only changes the image while the state is Center
-				// or ContinuousCentering. In any other state it clears the image, even one the
-				// state setter chose, such as the NotPossibleTop picture. To keep that picture,
-				// set the lift process before the state.
+				// or ContinuousCentering. In Off it clears the image. In any other state it keeps
+				// the image the state setter chose, such as the NotPossibleTop picture.
 				if (AutomaticCenteringState == EAutomaticCenteringState.Center)
 				{
 					if (m_AutomaticCenteringLiftProcess == EAutomaticCenteringLiftProcess.Reference)
@@ -371,7 +371,7 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps
 						labelControlInfoImage.ImageOptions.Image = resBopControl.LiftCenterInfoCenteringHigh;
 					}
 				}
-				else
+				else if (AutomaticCenteringState == EAutomaticCenteringState.Off)
 				{
 					labelControlInfoImage.ImageOptions.Image = null;
 				}
