@@ -742,7 +742,7 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm
             this.cameraButtonImageStabiliser.Name = "cameraButtonImageStabiliser";
             this.cameraButtonImageStabiliser.On = false;
             this.cameraButtonImageStabiliser.PopUpMenuPanelManager = null;
-            this.cameraButtonImageStabiliser.RepeatOnFingerDownOrMouseClick = true;
+            this.cameraButtonImageStabiliser.RepeatOnFingerDownOrMouseClick = false;
             this.cameraButtonImageStabiliser.RepeatTime = 130;
             this.cameraButtonImageStabiliser.ShowButtonImageWhileNotVisible = false;
             this.cameraButtonImageStabiliser.OnFingerDownOrMouseClick += new System.EventHandler(this.cameraButtonImageStabiliser_OnFingerDownOrMouseClick);
