@@ -121,8 +121,8 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm
             get => cameraButtonLight5.Visible;
             set
             {
-                cameraButtonLight5.Visible = false;
-                cameraButtonLight5.CameraButtonVisible = false;
+                cameraButtonLight5.Visible = value;
+                cameraButtonLight5.CameraButtonVisible = value;
             }
         }
 
