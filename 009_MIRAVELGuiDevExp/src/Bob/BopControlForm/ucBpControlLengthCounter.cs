@@ -175,7 +175,7 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm
             {
                 // Only a real change toggles visibility and recalculates the width, so repeated
                 // sets with the same value cost no relayout.
-                if (cameraButtonLisyDistance.Visible != value)
+                if (cameraButtonLisyDistance.CameraButtonVisible != value)
                 {
                     cameraButtonLisyDistance.Visible = value;
                     cameraButtonLisyDistance.CameraButtonVisible = value;
