@@ -197,12 +197,13 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm
         }
 
         /// <summary>
-        /// Disposes the image but leaves it assigned to pictureEditSvg; SetBitmap is expected to
-        /// replace it before the next paint.
+        /// Disposes the image and clears it from pictureEditSvg; SetBitmap assigns the next one.
         /// </summary>
         public void DeleteBitmap()
         {
-            pictureEditSvg.Image.Dispose();
+            Image oldImage = pictureEditSvg.Image;
+            pictureEditSvg.Image = null;
+            oldImage?.Dispose();
         }
         #endregion
 
