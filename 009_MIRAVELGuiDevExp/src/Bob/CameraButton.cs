@@ -34,6 +34,7 @@ namespace MIRAVEL.Gui.DevExp.Bob
     private ECriticalStates m_CriticalState;
     private Timer m_BlinkingTimer;
     private Timer m_LongPressTimer;
+    private Image m_MergedImage;
     private IContainer components;
 
     /// <summary>
@@ -827,6 +828,13 @@ namespace MIRAVEL.Gui.DevExp.Bob
         }
         
         SetImageToButton(newImage);
+
+        if (m_MergedImage != null && m_MergedImage != newImage)
+        {
+          m_MergedImage.Dispose();
+        }
+
+        m_MergedImage = newImage != m_ButtonImage ? newImage : null;
       }
     }
 
@@ -934,6 +942,13 @@ namespace MIRAVEL.Gui.DevExp.Bob
       if (disposing && (components != null))
       {
         components.Dispose();
+      }
+
+      if (disposing)
+      {
+        m_BlinkingTimer?.Dispose();
+        m_RepeatTimer?.Dispose();
+        m_LongPressTimer?.Dispose();
       }
 
       base.Dispose(disposing);
