@@ -32,7 +32,7 @@ namespace MIRAVEL.Gui.DevExp.Bob
         /// </summary>
         private void CameraButtonContainerBase_OnContainerRecalculated()
         {
-            IsCameraButtonVisible = CameraControlAlignment == ECameraControlAlignment.Horizontal ? Width > 0 : Height > 0;
+            IsCameraButtonVisible = CameraControlAlignment == ECameraControlAlignment.Horizontal ? cameraButtonContainerBase.Width > 0 : cameraButtonContainerBase.Height > 0;
         }
 
         /// <summary>
