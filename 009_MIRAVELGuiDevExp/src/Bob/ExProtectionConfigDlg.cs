@@ -102,7 +102,7 @@ namespace MIRAVEL.Gui.DevExp.Bob
         {
             // On a rejected password nothing changes, so the first field stays editable for
             // another try.
-            if (ViewModel.CheckInput(dxVerySimpleTextbox1.EditValue.ToString()) == true)
+            if (ViewModel.CheckInput(dxVerySimpleTextbox1.EditValue?.ToString() ?? string.Empty) == true)
             {
                 btnOK.Enabled = true;
                 dxVerySimpleTextbox2.Enabled = true;
