@@ -869,9 +869,9 @@ namespace MIRAVEL.Gui.DevExp.Bob
         {
             if (IsSupplementaryLightingEnabled)
             {
-                // Lighting05Visible is not part of this check, so lighting group 5 alone does not
-                // switch the button to the split drop-down.
-                if (m_ZwsVisible || Lighting01Visible || Lighting02Visible || Lighting03Visible || Lighting04Visible)
+                // Any visible switch or lighting group, group 5 included, switches the button to
+                // the split drop-down.
+                if (m_ZwsVisible || Lighting01Visible || Lighting02Visible || Lighting03Visible || Lighting04Visible || Lighting05Visible)
                 {
                     // A split button with the group pop-up needs a wider button, 57 px, than the
                     // plain arrow layout, which is 47 px.
