@@ -1827,9 +1827,10 @@ namespace MIRAVEL.Gui.DevExp.Bob
             float maxPressureValue = float.NaN;
             aPressureData.GetMinMaxPressureValue(ref minPressureValue, ref maxPressureValue);
             // The button is only repainted when min or max moved by more than 0.001. Any
-            // comparison involving NaN is false, so a NaN on one side does not by itself trigger
-            // this.
-            if (Math.Abs(minPressureValue - m_MinPressureValue) > 0.001 || Math.Abs(maxPressureValue - m_MaxPressureValue) > 0.001)
+            // change between a number and NaN on either side also triggers this.
+            if (Math.Abs(minPressureValue - m_MinPressureValue) > 0.001 || Math.Abs(maxPressureValue - m_MaxPressureValue) > 0.001
+                || float.IsNaN(minPressureValue) != float.IsNaN(m_MinPressureValue)
+                || float.IsNaN(maxPressureValue) != float.IsNaN(m_MaxPressureValue))
             {
                 m_MinPressureValue = minPressureValue;
                 m_MaxPressureValue = maxPressureValue;
