@@ -555,7 +555,7 @@ public bool NanoGatorAlternateJoystickChecked
     {
     get
         {
-        return checkEditUseAlternateJoystick.Checked;
+        return checkEditUseAlternateJoystick2.Checked;
         }
     set
         {
