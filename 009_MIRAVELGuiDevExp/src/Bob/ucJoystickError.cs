@@ -79,6 +79,7 @@ namespace MIRAVEL.Gui.DevExp.Bob
                 m_Timer = new System.Timers.Timer();
 
                 m_Timer.Interval = 500;
+                m_Timer.SynchronizingObject = this;
                 m_Timer.Elapsed += this.TimerOnElapsed;
 
                 m_Timer.Start();
