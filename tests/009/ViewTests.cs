@@ -136,5 +136,21 @@ namespace MIRAVEL.Tests._009
                 Assert.NotNull(Find<LabelControl>(liftCenter, l => l.Name == "labelControlInfoImage").ImageOptions.Image);
             }
         }
+
+        [Fact]
+        public void TempomatConfigHidesFasterAndSlowerWhenFirstReportedInactive()
+        {
+            using (var form = new Form { Width = 400, Height = 200 })
+            {
+                var tempomat = new Gui.DevExp.Bob.ucTempomatConfig();
+                form.Controls.Add(tempomat);
+                form.Show();
+
+                tempomat.IsTempomatActive = false;
+
+                Assert.False(Find<SimpleButton>(tempomat, b => b.Name == "simpleButtonTempomatFaster").Visible);
+                Assert.False(Find<SimpleButton>(tempomat, b => b.Name == "simpleButtonTempomatSlower").Visible);
+            }
+        }
     }
 }

@@ -13,8 +13,7 @@ namespace MIRAVEL.Gui.DevExp.Bob
     public partial class ucTempomatConfig : HandledViewBase, IViConfigTempomat
     {
         /// <summary>
-        /// Backing field for IsTempomatActive, so a repeated assignment of the same value can be
-        /// skipped.
+        /// Backing field for IsTempomatActive.
         /// </summary>
         private bool m_IsTempomatActive;
         public ucTempomatConfig()
@@ -50,17 +49,14 @@ namespace MIRAVEL.Gui.DevExp.Bob
             get { return m_IsTempomatActive; }
             set
             {
-                // Only a real change redraws the icon and toggles the buttons, so repeated updates
-                // with the same state cost nothing.
-                if (m_IsTempomatActive != value)
-                {
-                    m_IsTempomatActive = value;
+                // Every assignment redraws the icon and sets the buttons, so the first assignment
+                // and a changed TempomatState are shown as well.
+                m_IsTempomatActive = value;
 
-                    // The image reads IsTempomatActive, so the field must already hold the new
-                    // value here.
-                    this.UpdateTempomatImage();
-                    this.SetTempomatFasterSlowerButtonsVisibility(value);
-                }
+                // The image reads IsTempomatActive, so the field must already hold the new
+                // value here.
+                this.UpdateTempomatImage();
+                this.SetTempomatFasterSlowerButtonsVisibility(value);
             }
         }
 
@@ -68,15 +64,15 @@ namespace MIRAVEL.Gui.DevExp.Bob
 
         /// <summary>
         /// Icon depends on both TempomatState and IsTempomatActive; a change to TempomatState alone
-        /// does not redraw it until IsTempomatActive changes.
+        /// does not redraw it until IsTempomatActive is next assigned.
         /// </summary>
         private void UpdateTempomatImage()
         {
             if (this.TempomatState == ETempomatState.ConstantSpeedWithLocalSpeedLimit)
             {
                 cameraButtonWithTextTempomat.ButtonImage = this.IsTempomatActive
-                    ? resEdeConfigImages.TempomatAutoOff
-                    : resEdeConfigImages.TraktorDriveInfoTempomatOnAutoOff;
+                    ? resEdeConfigImages.TraktorDriveInfoTempomatOnAutoOff
+                    : resEdeConfigImages.TempomatAutoOff;
             }
             else
             {
@@ -88,7 +84,7 @@ namespace MIRAVEL.Gui.DevExp.Bob
 
         /// <summary>
         /// Faster and slower are shown together or hidden together; the designer leaves both
-        /// visible until the first change of the active state.
+        /// visible until the first assignment of the active state.
         /// </summary>
         public void SetTempomatFasterSlowerButtonsVisibility(bool aValue)
         {
