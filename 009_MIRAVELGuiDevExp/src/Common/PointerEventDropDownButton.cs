@@ -89,8 +89,8 @@ namespace MIRAVEL.Gui.DevExp.Common
                 case WM_POINTERUPDATE:
                     // Only x is cast to short. Because y is not masked, it keeps its sign from the
                     // arithmetic shift.
-                    xPos = (short)(m.LParam.ToInt32());
-                    yPos = (m.LParam.ToInt32() >> 16);
+                    xPos = (short)(m.LParam.ToInt64());
+                    yPos = (unchecked((int)m.LParam.ToInt64()) >> 16);
                     relativePoint = this.PointToClient(new Point(xPos, yPos));
                     // With a width of 100, touches at client x from 76 onward fall in the arrow
                     // area and are passed straight to the base handling.
@@ -101,8 +101,8 @@ namespace MIRAVEL.Gui.DevExp.Common
 
                     break;
                 case WM_POINTERLEAVE:
-                    xPos = (short)(m.LParam.ToInt32());
-                    yPos = (m.LParam.ToInt32() >> 16);
+                    xPos = (short)(m.LParam.ToInt64());
+                    yPos = (unchecked((int)m.LParam.ToInt64()) >> 16);
                     relativePoint = this.PointToClient(new Point(xPos, yPos));
                     if (relativePoint.X < this.Width - DROPDOWN_ARROR_WIDTH)
                     {
@@ -111,8 +111,8 @@ namespace MIRAVEL.Gui.DevExp.Common
 
                     break;
                 case WM_POINTERDOWN:
-                    xPos = (short)(m.LParam.ToInt32());
-                    yPos = (m.LParam.ToInt32() >> 16);
+                    xPos = (short)(m.LParam.ToInt64());
+                    yPos = (unchecked((int)m.LParam.ToInt64()) >> 16);
                     relativePoint = this.PointToClient(new Point(xPos, yPos));
                     if (relativePoint.X < this.Width - DROPDOWN_ARROR_WIDTH)
                     {
@@ -121,8 +121,8 @@ namespace MIRAVEL.Gui.DevExp.Common
 
                     break;
                 case WM_POINTERUP:
-                    xPos = (short)(m.LParam.ToInt32());
-                    yPos = (m.LParam.ToInt32() >> 16);
+                    xPos = (short)(m.LParam.ToInt64());
+                    yPos = (unchecked((int)m.LParam.ToInt64()) >> 16);
                     relativePoint = this.PointToClient(new Point(xPos,yPos));
                     if (relativePoint.X < this.Width - DROPDOWN_ARROR_WIDTH)
                     {
