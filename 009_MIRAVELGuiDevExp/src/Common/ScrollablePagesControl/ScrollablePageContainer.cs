@@ -242,7 +242,7 @@ namespace MIRAVEL.Gui.DevExp.Common.ScrollablePagesControl
                 m_DummyImage.Parent = null;
             }
 
-            ((Control) m_ScrollablePage).Visible = false;
+            ((Control) m_ScrollablePage).Visible = m_DoPreserveParent;
 
             m_ScrollablePage.FinishedHiding();
         }
