@@ -398,6 +398,9 @@ namespace MIRAVEL.Gui.DevExp.Common.ScrollablePagesControl
             // Returns the container to its rest position showing the center panel, ready for the
             // next slide.
             PnlScrollContainer.Left = -Width;
+            DisposeSnapshots(PnlLeft);
+            DisposeSnapshots(PnlRight);
+            DisposeSnapshots(PnlCenter);
             PnlLeft.Controls.Clear();
             PnlRight.Controls.Clear();
             PnlCenter.Controls.Clear();
@@ -605,6 +608,24 @@ namespace MIRAVEL.Gui.DevExp.Common.ScrollablePagesControl
         private void SizeChangeBaseControl(EventArgs aE)
         {
             base.OnSizeChanged(aE);
+        }
+
+        /// <summary>
+        /// Disposes the snapshot picture boxes of a scroll panel together with their images.
+        /// </summary>
+        private static void DisposeSnapshots(Control panel)
+        {
+            for (int i = panel.Controls.Count - 1; i >= 0; i--)
+            {
+                var box = panel.Controls[i] as PictureBox;
+                if (box == null)
+                    continue;
+
+                var image = box.Image;
+                box.Image = null;
+                box.Dispose();
+                image?.Dispose();
+            }
         }
 
         private void TimerMove_Tick(object sender, EventArgs e)
