@@ -20,7 +20,7 @@ namespace MIRAVEL.Gui.DevExp.Common
 
             m_Opacity = 50;
 
-            BackColor = Color.Transparent;
+            base.BackColor = Color.Transparent;
 
             DoubleBuffered = true;
         }
