@@ -269,10 +269,13 @@ namespace MIRAVEL.Gui.DevExp.Common
 
 		private void DisplayCurrentValueInTextEdit()
 		{
-			this.Text = this.m_CurrentValue.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			string digits = Math.Abs((long)this.m_CurrentValue).ToString(System.Globalization.CultureInfo.InvariantCulture);
 			// Zero-pads to the digit count so each digit keeps a fixed position. Negative values
-			// are padded before the sign, e.g. "0-5".
-			this.Text = this.Text.PadLeft(this.m_NumberOfDigits, '0');
+			// keep the sign first and are padded after it, e.g. "-05".
+			if (this.m_CurrentValue < 0)
+				this.Text = "-" + digits.PadLeft(Math.Max(0, this.m_NumberOfDigits - 1), '0');
+			else
+				this.Text = digits.PadLeft(this.m_NumberOfDigits, '0');
 		}
 
 		private void FeedCursor()
