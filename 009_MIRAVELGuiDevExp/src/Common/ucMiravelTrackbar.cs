@@ -88,8 +88,8 @@ namespace MIRAVEL.Gui.DevExp.Common
             // LParam packs two 16-bit coordinates. For mouse messages they are client coordinates
             // of the control under the cursor. For pointer messages they are screen coordinates,
             // which is why the touch branch converts them with PointToClient.
-            int xPos = (int)m.LParam & 0xffff;
-            int yPos = (int)(((int)m.LParam & 0xffff0000L) >> 16);
+            int xPos = (int)(m.LParam.ToInt64() & 0xffff);
+            int yPos = (int)((m.LParam.ToInt64() & 0xffff0000L) >> 16);
 
             //MouseMovement manchmal kurzzeitig auf 65280 obwohl repeated
             if (!m_MovingTouch)
