@@ -72,7 +72,7 @@ namespace MIRAVEL.Gui.DevExp.Common
 
     	[Category( "MIRAVEL" )]
     	[Description("In der Liste der Vorlagen wird ein Eintrag \"In Auslieferungszustang zurücksetzen\" angeboten.")]
-    	[DefaultValue(true)]
+    	[DefaultValue(false)]
     	public bool EnableFactoryResetPattern { get; set; }
     	
     	[Category( "MIRAVEL" )]
@@ -425,6 +425,7 @@ namespace MIRAVEL.Gui.DevExp.Common
         		}
 				
 				//Name in Combobox ändern
+				m_PatternList[comboBoxEdit1.SelectedIndex] = DefaultPatternName;
 				comboBoxEdit1.Properties.Items[comboBoxEdit1.SelectedIndex] = DefaultPatternName;               
 				// The entry is renamed to the default display name before the event so that the
 				// list and CurrentPattern match the file just created.
@@ -433,6 +434,7 @@ namespace MIRAVEL.Gui.DevExp.Common
 				string lFileName = GetFullPathAndFileName(DefaultPatternFileName);
 				OnSaveAsPattern?.Invoke(this, lFileName);
 				// ... und der Vorlage zuweisen
+				m_CurrentPattern = DefaultPatternName;
 				m_PatternSelected = true;
 				m_SomethingChanged = false;
 				UpdateButtons();
@@ -459,7 +461,12 @@ namespace MIRAVEL.Gui.DevExp.Common
 				{
 					// After the reset has been reported, the combo goes back to the first entry so
 					// the reset entry never stays selected.
+					m_Updating = true;
 					comboBoxEdit1.SelectedIndex = 0;
+					m_CurrentPattern = comboBoxEdit1.Text;
+					m_PatternSelected = ( m_CurrentPattern != "" );
+					m_Updating = false;
+					UpdateButtons();
 				}
     		}
     	}
@@ -533,7 +540,7 @@ namespace MIRAVEL.Gui.DevExp.Common
 				if (newPatterName == "")
 				{
 					// eigentlich sollte der OK-Button bei dieser Eingabe ja nicht aktivierbar sein!
-				} else if (m_PatternList.IndexOf(newPatterName) != -1)
+				} else if (m_PatternList.Any(aName => aName.Equals(newPatterName, StringComparison.CurrentCultureIgnoreCase)))
 				{
 					MessageBox.Show(
 						this,
