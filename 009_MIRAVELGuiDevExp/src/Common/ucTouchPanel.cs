@@ -24,6 +24,10 @@ namespace MIRAVEL.Gui.DevExp.Common
 
         private Point m_CurrentPoint = Point.Empty;
 
+        private System.DateTime m_LastTapTime = System.DateTime.MinValue;
+
+        private Point m_LastTapPoint = Point.Empty;
+
         public ucTouchPanel()
             : base()
         {
@@ -68,6 +72,24 @@ namespace MIRAVEL.Gui.DevExp.Common
 
                         this.OnMouseUp(mouseUpEvent);
 
+                        // The pointer messages are not passed on, so Windows makes no mouse double
+                        // click from two taps; a second tap within the system's double-click time
+                        // and area raises it here.
+                        Size tapArea = SystemInformation.DoubleClickSize;
+                        if ((System.DateTime.Now - this.m_LastTapTime).TotalMilliseconds <= SystemInformation.DoubleClickTime
+                            && System.Math.Abs(this.m_CurrentPoint.X - this.m_LastTapPoint.X) <= tapArea.Width / 2
+                            && System.Math.Abs(this.m_CurrentPoint.Y - this.m_LastTapPoint.Y) <= tapArea.Height / 2)
+                        {
+                            this.OnMouseDoubleClick(new MouseEventArgs(MouseButtons.Left, 2,
+                                this.m_CurrentPoint.X, this.m_CurrentPoint.Y, 0));
+                            this.m_LastTapTime = System.DateTime.MinValue;
+                        }
+                        else
+                        {
+                            this.m_LastTapTime = System.DateTime.Now;
+                            this.m_LastTapPoint = this.m_CurrentPoint;
+                        }
+
                         this.m_StartPoint = Point.Empty; //reset point
                         this.m_CurrentPoint = Point.Empty;
                     }
@@ -84,20 +106,25 @@ namespace MIRAVEL.Gui.DevExp.Common
                     break;
             }
 
-            // The message is still passed on, so the default handling runs in addition to the
-            // mouse event raised above.
+            // Pointer messages are handled here and not passed on, so the default handling does
+            // not raise mouse messages in addition to the mouse event raised above.
+            if (message == WM_POINTERDOWN || message == WM_POINTERUP || message == WM_POINTERMOVE)
+            {
+                return;
+            }
+
             base.WndProc(ref aMessage);
         }
 
         /// <summary>
         /// LParam holds screen coordinates in its low and high words, which are converted here to
-        /// client coordinates. The 0xffff masks keep the words unsigned, so negative screen
-        /// coordinates become large positive values.
+        /// client coordinates. The words are read as signed values, so negative screen
+        /// coordinates keep their sign.
         /// </summary>
         private Point GetCurentPoint(Message aMessage)
         {
-            int xPos = aMessage.LParam.ToInt32() & 0xffff;
-            int yPos = (aMessage.LParam.ToInt32() >> 16) & 0xffff;
+            int xPos = (short)((long)aMessage.LParam & 0xffff);
+            int yPos = (short)(((long)aMessage.LParam >> 16) & 0xffff);
 
             return this.PointToClient(new Point (xPos, yPos));
         }
