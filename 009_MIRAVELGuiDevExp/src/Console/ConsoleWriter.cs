@@ -37,6 +37,8 @@ namespace MIRAVEL.Gui.DevExp.Console
 
         private bool m_HoldOnBreakpoint;
 
+        private readonly object m_ShowLock = new object();
+
         #endregion
 
         #region Properties
@@ -81,6 +83,11 @@ namespace MIRAVEL.Gui.DevExp.Console
 
         public override void Write(string aValue)
         {
+            if (aValue == null)
+            {
+                return;
+            }
+
             WriteToOutput(aValue);
         }
 
@@ -142,6 +149,7 @@ namespace MIRAVEL.Gui.DevExp.Console
 
             // While the form is hidden or detached, the queue is kept and not restarted, so
             // messages wait until the next write.
+            lock (m_ShowLock)
             if (TextBox?.Visible ?? false)
             {
                 // Always shows the entry at index 0 and then removes it, while the count it
