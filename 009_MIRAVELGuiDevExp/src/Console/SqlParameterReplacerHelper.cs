@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
 
@@ -41,9 +42,9 @@ namespace MIRAVEL.Gui.DevExp.Console
                 if (aParameterValues.TryGetValue(parameterKey, out object value))
                 {
                     var formattedValue = FormatValue(value);
-                    // Replace swaps every occurrence, so "@p1" also changes the head of "@p10"; an
-                    // "@p10" placeholder then gets @p1's value followed by "0".
-                    replacedQuery = replacedQuery.Replace(parameterPlaceholder, formattedValue);
+                    // Replace swaps every occurrence not followed by a further digit, so "@p1"
+                    // leaves the head of "@p10" alone.
+                    replacedQuery = Regex.Replace(replacedQuery, Regex.Escape(parameterPlaceholder) + @"(?!\d)", m => formattedValue);
                 }
             }
 
@@ -113,10 +114,9 @@ namespace MIRAVEL.Gui.DevExp.Console
             {
                 return intVal;
             }
-            // Points become commas before parsing, so the result depends on the current culture:
-            // "1.5" reads as 1.5 where the comma is the decimal separator and as 15 where the
-            // comma groups thousands.
-            if (double.TryParse(aValuePart.Replace(".", ","), out double doubleVal))
+            // Commas become points and the value is parsed with the invariant culture, so "1.5"
+            // and "1,5" both read as 1.5 on any machine.
+            if (double.TryParse(aValuePart.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out double doubleVal))
             {
                 return doubleVal;
             }
