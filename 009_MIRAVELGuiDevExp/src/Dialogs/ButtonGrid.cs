@@ -155,6 +155,7 @@ namespace MIRAVEL.Gui.DevExp.Dialogs
             else
             {
                 aEditorButton.ImageLocation = ImageLocation.Default;
+                aEditorButton.Image = null;
             }
         }
 
@@ -197,7 +198,7 @@ namespace MIRAVEL.Gui.DevExp.Dialogs
         /// Height fits all rows exactly. Example: 3 rows with a row height of 30 and a line width
         /// of 1 give 3·30 + 2·1 = 92. Width 0 leaves the width unlimited.
         /// </summary>
-        public Size MaxSize => new Size(0, CellsHeightSum + CellsSpaceHeightSum);
+        public Size MaxSize => DataSource == null ? Size.Empty : new Size(0, CellsHeightSum + CellsSpaceHeightSum);
         public Size MinSize => new Size(m_BestWidth, 0);
 
         /// <summary>
