@@ -85,6 +85,26 @@ namespace MIRAVEL.Tests._009
         }
 
         [Fact]
+        public void TimeInputDialogReturnsTheTimeTypedAfterAClear()
+        {
+            WhenShown<DateTimeInputDialog>(dialog =>
+            {
+                Find<SimpleButton>(dialog, b => b.Name == "btnClearInput").PerformClick();
+                Find<SimpleButton>(dialog, b => b.Name == "simpleButton1").PerformClick();
+                Find<SimpleButton>(dialog, b => b.Name == "BtnConfirmDialog").PerformClick();
+            });
+            var data = new DialogData { InitialValue = "01:02:03", InputRestriction = new InputRestriction { FormatString = "VideoCounter" } };
+
+            using (var dialog = new DateTimeInputDialog())
+            {
+                IDialogReturn result = dialog.Show(data, null);
+
+                Assert.Equal(EDialogResult.OK, result.DialogStatus);
+                Assert.Equal("11:02:03", result.ReturnValue);
+            }
+        }
+
+        [Fact]
         public void SelectDialogReturnsTheChosenButtonAndASingleEntryWithoutAsking()
         {
             using (var dialog = new GenericButtonSelectDialogBase())

@@ -198,14 +198,13 @@ namespace MIRAVEL.Gui.DevExp.Dialogs
 
         /// <summary>
         /// Keeps the day valid for the month and year. It runs after each digit and after an
-        /// up/down button is released, not during auto-repeat. Any edit in date mode cancels an
-        /// earlier clear.
+        /// up/down button is released, not during auto-repeat. Any edit cancels an earlier clear.
         /// </summary>
         private void CheckDateForMaxValue()
         {
+            m_InputCleared = false;
             if (!m_DateEditMode)
                 return;
-            m_InputCleared = false;
 
             // DateTime has no year 0, and Parse in AssembleReturnValue would throw on it.
             if (int.Parse(m_EditFieldRepository["y"].Value) == 0)
@@ -230,6 +229,7 @@ namespace MIRAVEL.Gui.DevExp.Dialogs
                         m_EditFieldRepository["d"].Value = "28";
                         m_EditFieldRepository["d"].MaxValue = 28;
                     }
+                    m_EditFieldRepository["d"].MaxValue = DateTime.IsLeapYear(year) ? 29 : 28;
                     break;
                 case 4:
                 case 6:
@@ -239,6 +239,7 @@ namespace MIRAVEL.Gui.DevExp.Dialogs
                     {
                         m_EditFieldRepository["d"].Value = "30";
                     }
+                    m_EditFieldRepository["d"].MaxValue = 30;
                     break;
                 // The other months allow 31 days, which lifts the limit set while February was
                 // chosen.
