@@ -505,6 +505,7 @@ namespace MIRAVEL.Gui.DevExp.Dialogs
 
                 if (aHasOkButton)
                 {
+                    m_ObjectChoice = aPreselectedButton;
                     AddOKButton ();
                 }
                 else
@@ -605,8 +606,8 @@ namespace MIRAVEL.Gui.DevExp.Dialogs
             SimpleButton okButton = new SimpleButton ();
             okButton.Text = resUserControl.OK;
             okButton.Image = resToolbox.OK24;
-            // This button only closes with OK and does not set m_ObjectChoice, so the returned
-            // value is whatever m_ObjectChoice held before, or null on a fresh instance.
+            // This button only closes with OK and does not set m_ObjectChoice itself; the returned
+            // value is the preselected entry stored in InitRadioButtonList.
             okButton.DialogResult = DialogResult.OK;
 
             GetLayoutControlItem ().Control = okButton;
