@@ -15,8 +15,8 @@ namespace MIRAVEL.Gui.DevExp.Dialogs
         protected override ObjectPainter CreatePainter()
         {
             // The custom painter and the CaptionHeightChanged event are used only with the
-            // WindowsXP style; other styles use the base painter and never raise this event.
-            if (LookAndFeel.ActiveStyle == ActiveLookAndFeelStyle.WindowsXP)
+            // Skin style; other styles use the base painter and never raise this event.
+            if (LookAndFeel.ActiveStyle == ActiveLookAndFeelStyle.Skin)
             {
                 MyGroupObjectPainter painter = new MyGroupObjectPainter(this, LookAndFeel.ActiveLookAndFeel);
                 painter.CaptionHeightChanged += new CaptionHeightChangedHandler(PainterOnCaptionHeightChanged);
