@@ -90,6 +90,12 @@ namespace MIRAVEL.Gui.DevExp.Dialogs
 
         void OnElapsedEvent(object source, ElapsedEventArgs e)
         {
+            // An event queued before Stop must not restart the timer.
+            if (!m_Timer.Enabled)
+            {
+                return;
+            }
+
             // The first tick only ends the startup delay and does not fire RepeatKey; repeats
             // start one repeat interval later.
             if (!m_SendTicksEnabled)
