@@ -222,7 +222,9 @@ namespace MIRAVEL.Gui.DevExp.Dialogs
             if (l_SelectionInfo.SelectionLength > 0)
             {
                 l_SelectionInfo = ClearSelection(l_SelectionInfo, true);
+                UpdateDisplayValue();
                 m_Context.SetCursorPosition(CalculateSelectionStart(l_SelectionInfo));
+                return;
             }
 
             if (l_SelectionInfo.SelectedPart == ENumericInputParts.IntegralPart)
@@ -284,11 +286,10 @@ namespace MIRAVEL.Gui.DevExp.Dialogs
             // culture, so the input must use "." as separator.
             aValue = RoundValue(aValue);
 
-            // A leading minus sets the negative flag but a value without it leaves the flag
-            // unchanged.
-            if (aValue.StartsWith("-"))
+            // A leading minus sets the negative flag and a value without it clears the flag.
+            m_IsNegativeValue = aValue.StartsWith("-");
+            if (m_IsNegativeValue)
             {
-                m_IsNegativeValue = true;
                 aValue = aValue.TrimStart('-');
             }
 
