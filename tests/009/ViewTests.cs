@@ -105,6 +105,24 @@ namespace MIRAVEL.Tests._009
         }
 
         [Fact]
+        public void NumericInputDialogBackspaceRemovesOnlyTheSelectedDigits()
+        {
+            WhenShown<NumericInputDialog>(dialog =>
+            {
+                foreach (var key in new[] { "C", "1", "5", "0" }) dialog.PressKey(key);
+                Find<TextEdit>(dialog, t => t.Name == "valueTextEdit").Select(1, 1);
+                dialog.PressKey("<-");
+                Find<SimpleButton>(dialog, b => b.Name == "btnOK").PerformClick();
+            });
+            var data = new DialogData { Label = "Tiefe", InitialValue = "42", InputRestriction = new InputRestriction { LowerLimit = 0, UpperLimit = 200 } };
+
+            using (var dialog = new NumericInputDialog())
+            {
+                Assert.Equal("10", dialog.Show(data).ReturnValue);
+            }
+        }
+
+        [Fact]
         public void SelectDialogReturnsTheChosenButtonAndASingleEntryWithoutAsking()
         {
             using (var dialog = new GenericButtonSelectDialogBase())

@@ -163,7 +163,7 @@ namespace MIRAVEL.Gui.DevExp.Dialogs
                 return;
             }
 
-            SetValue(aTextToPaste);
+            SetValue(value.ToString(CultureInfo.InvariantCulture));
         }
 
         public void RemoveDigit()
@@ -179,7 +179,9 @@ namespace MIRAVEL.Gui.DevExp.Dialogs
             if (selectionInfo.SelectionLength > 0)
             {
                 selectionInfo = ClearSelection(selectionInfo);
+                UpdateDisplayValue();
                 m_Context.SetCursorPosition(CalculateSelectionStart(selectionInfo));
+                return;
             }
 
             if (selectionInfo.SelectionStart == 0)
@@ -213,6 +215,7 @@ namespace MIRAVEL.Gui.DevExp.Dialogs
                 return;
             }
 
+            m_IsNegativeValue = false;
             if (value.StartsWith("-"))
             {
                 m_IsNegativeValue = true;
