@@ -271,7 +271,7 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.MIRAVEL79
                 VideoCounterCheckBox.Checked = ((IEde79SecondLevelSystemData)m_ViewModel.ServiceOSD).SystemDataVideoCounter == EEde79Toggle.On;
                 FotoCounterCheckBox.Checked = ((IEde79SecondLevelSystemData)m_ViewModel.ServiceOSD).SystemDataFotoCounter == EEde79Toggle.On;
                 SpeedoNumCheckBox.Checked = ((IEde79SecondLevelSystemData)m_ViewModel.ServiceOSD).SystemDataSpeedoNum == EEde79Toggle.On;
-                SpeedoGraphCheckBox.Checked = ((IEde79SecondLevelSystemData)m_ViewModel.ServiceOSD).SystemDataSpeedoGraph == EEde79Toggle.On;
+                SpeedoGraphCheckBox.Checked = !ViewModel.ServiceOSD.OSDDeviceName.Contains("2253") && ((IEde79SecondLevelSystemData)m_ViewModel.ServiceOSD).SystemDataSpeedoGraph == EEde79Toggle.On;
                 LC1CheckBox.Checked = ((IEde79SecondLevelSystemData)m_ViewModel.ServiceOSD).SystemDataLC1 == EEde79Toggle.On;
                 LC2CheckBox.Checked = ((IEde79SecondLevelSystemData)m_ViewModel.ServiceOSD).SystemDataLC2 == EEde79Toggle.On;
                 InclinationCheckBox.Checked = ((IEde79SecondLevelSystemData)m_ViewModel.ServiceOSD).SystemDataInclination == EEde79Toggle.On;
