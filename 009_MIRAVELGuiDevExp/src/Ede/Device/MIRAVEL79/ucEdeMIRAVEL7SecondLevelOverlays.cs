@@ -108,8 +108,8 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.MIRAVEL79
         {
             // The video counter and the Ex logo are shown while this page is visible and hidden
             // again when it is left. Showing is paired with FinishedShowing.
-            m_ViewModel.OnHideVideocounter();
-            m_ViewModel.OnHideEx();
+            m_ViewModel?.OnHideVideocounter();
+            m_ViewModel?.OnHideEx();
             Positioning = false;
             return true;
         }
@@ -123,8 +123,8 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.MIRAVEL79
         {
             // This is the counterpart of the hide calls in StartHiding. It runs only after the
             // page has finished showing.
-            m_ViewModel.OnShowVideocounter();
-            m_ViewModel.OnShowEx();
+            m_ViewModel?.OnShowVideocounter();
+            m_ViewModel?.OnShowEx();
         }
 
         public void FinishedHiding()
@@ -883,7 +883,7 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.MIRAVEL79
             {
                 // An index at or beyond the number of EDateFormat members is never cast and
                 // stored.
-                if (dateFormat_comboBoxEdit.SelectedIndex < Enum.GetNames(typeof(EDateFormat)).Length)
+                if (dateFormat_comboBoxEdit.SelectedIndex >= 0 && dateFormat_comboBoxEdit.SelectedIndex < Enum.GetNames(typeof(EDateFormat)).Length)
                 {
                     ViewModel.ServiceOSD.OsdDateFormat = (EDateFormat)dateFormat_comboBoxEdit.SelectedIndex;
                 }
