@@ -159,7 +159,8 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.WKI
 	    /// </summary>
 	    public bool StartHiding()
 	    {
-            m_ViewModel.OnHideVideocounter();
+            if (m_ViewModel != null)
+                m_ViewModel.OnHideVideocounter();
 
             Positioning = false;
 
@@ -173,7 +174,8 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.WKI
 
 	    public void FinishedShowing()
 		{
-            m_ViewModel.OnShowVideocounter();
+            if (m_ViewModel != null)
+                m_ViewModel.OnShowVideocounter();
 		}
 
 		public void FinishedHiding()
