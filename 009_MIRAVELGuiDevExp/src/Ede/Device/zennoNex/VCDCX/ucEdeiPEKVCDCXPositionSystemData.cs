@@ -174,9 +174,9 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.zennoNex.VCDCX
 		/// </summary>
 		private void ucEdeMIRAVEL7PositionSystemData_Load(object aSender, EventArgs aEventArgs)
 		{
-			// ServiceOSD is not checked for null here, whereas UpdatePositions and the handlers do
+			// ServiceOSD is checked for null here, as UpdatePositions and the handlers also
 			// check it.
-			if (m_ViewModel != null)
+			if (m_ViewModel?.ServiceOSD != null)
 			{
 				UpdatePositions();
 
