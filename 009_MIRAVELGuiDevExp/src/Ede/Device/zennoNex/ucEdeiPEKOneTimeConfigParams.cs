@@ -154,7 +154,7 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.zennoNex
 
         private void zennoNexSystemRadioGroup_EditValueChanged(object sender, EventArgs e)
         {
-            if (this.ViewModel != null)
+            if (!Updating && this.ViewModel != null)
             {                
                 this.ViewModel.OniPEKSystemChanged(this.ZENNONEXSystem);
             }
