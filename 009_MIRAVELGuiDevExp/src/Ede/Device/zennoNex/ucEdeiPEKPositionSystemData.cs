@@ -223,11 +223,11 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.zennoNex
 		/// </summary>
 		private void ucEdeMIRAVEL7PositionSystemData_Load(object sender, EventArgs e)
 		{
-			if (m_ViewModel != null)
+			if (m_ViewModel != null && m_ViewModel.ServiceOSD != null)
 			{
 				UpdatePositions();
 
-                // Needs ServiceOSD to be non-null and to implement IOSDDevice. Otherwise the cast
+                // Needs ServiceOSD to implement IOSDDevice. Otherwise the cast
                 // or the name lookup throws before any check box is set.
                 if (((IOSDDevice)ViewModel.ServiceOSD).OSDDeviceName.Contains("2253"))
 			    {
