@@ -244,6 +244,8 @@ namespace MIRAVEL.Gui.DevExp.Ede
 
 		private bool m_ConfigButtonAvailable = true;
 
+		private bool m_ConfigButtonVisible = true;
+
 		private bool m_FktAvailable = true;
 
 		private bool m_CameraLisyAvailable = true;
@@ -321,7 +323,8 @@ namespace MIRAVEL.Gui.DevExp.Ede
 			get { return buttonConfig.Visible; }
 			set
 			{
-				buttonConfig.Visible = value && ConfigButtonAvailable;
+				m_ConfigButtonVisible = value && ConfigButtonAvailable;
+				buttonConfig.Visible = m_ConfigButtonVisible;
 				buttonConfig.CameraButtonVisible = value && ConfigButtonAvailable;
 				cameraButtonContainer1.CalculatePanelWidth();
 			}
@@ -405,8 +408,8 @@ namespace MIRAVEL.Gui.DevExp.Ede
 			get { return simpleButtonLisyDistance.Visible; }
 			set
 			{
-				simpleButtonLisyDistance.Visible = value && CameraLisyAvailable;
-				simpleButtonLisyDistance.CameraButtonVisible = value && CameraLisyAvailable;
+				simpleButtonLisyDistance.Visible = value && DistanceLisyAvailable;
+				simpleButtonLisyDistance.CameraButtonVisible = value && DistanceLisyAvailable;
 				cameraButtonContainer1.CalculatePanelWidth();
 			}
 		}
@@ -942,7 +945,7 @@ namespace MIRAVEL.Gui.DevExp.Ede
 					buttonCameraLisy.Enabled = SystemDataStatus;
 					buttonConfig.ButtonImage = resEdeConfigImages.EdeConfigSmartPanel;
 					buttonConfig.ButtonToolTip = resMessageText.ConfigEde_ToolTip;
-					buttonConfig.Visible = ConfigButtonVisible;
+					buttonConfig.Visible = m_ConfigButtonVisible;
 				}
 				else
 				{
@@ -1598,8 +1601,8 @@ namespace MIRAVEL.Gui.DevExp.Ede
 			if (TempomatState == ETempomatState.AutoOff)
 			{
 				cameraDropDownButtonTempomat.ButtonImage = IsTempomatActive
-					                                           ? resEdeConfigImages.TempomatAutoOff
-					                                           : resEdeConfigImages.TraktorDriveInfoTempomatOnAutoOff;
+					                                           ? resEdeConfigImages.TraktorDriveInfoTempomatOnAutoOff
+					                                           : resEdeConfigImages.TempomatAutoOff;
 			}
 			else
 			{
