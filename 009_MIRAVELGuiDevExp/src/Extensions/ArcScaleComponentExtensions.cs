@@ -93,7 +93,7 @@ namespace MIRAVEL.Gui.DevExp.Extensions
             }
             else if (lMinorTicks >= 0 && lMinorTicks <= 10)
             {
-                pressureArcScale.MinorTickCount = lMinorTicks - 1;
+                pressureArcScale.MinorTickCount = Math.Max(lMinorTicks - 1, 0);
             }
             else
             {
