@@ -112,9 +112,13 @@ namespace MIRAVEL.Gui.DevExp.Measurement
         /// </summary>
         public void Draw(double aPanAngle, double aRotAngle)
         {
-            // Any Draw call leaves the cleared state, even if the angle change is too small to
-            // trigger a repaint.
-            this.m_Clear = false;
+            // Any Draw call leaves the cleared state and repaints, even if the angle change is too
+            // small to trigger a repaint.
+            if (this.m_Clear)
+            {
+                this.m_Clear = false;
+                this.Invalidate();
+            }
             if (System.Math.Abs(aPanAngle - m_PanAngle) > 1 || System.Math.Abs(aRotAngle - m_RotAngle) > 1)
             {
                 m_PanAngle = aPanAngle;
