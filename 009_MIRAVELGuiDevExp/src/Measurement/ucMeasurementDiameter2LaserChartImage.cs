@@ -617,7 +617,7 @@ namespace MIRAVEL.Gui.DevExp.Measurement
             }
             // Rounds the spacing to a whole multiple of the band step. Example: 4.6 with a step of
             // 1 gives 5, and 0.64 with a step of 0.1 gives 0.6.
-            gridSpacing = Math.Round(gridSpacing / gradunterteilung, 0) * gradunterteilung;// wie gewünscht runden
+            gridSpacing = Math.Max(Math.Round(gridSpacing / gradunterteilung, 0), 1) * gradunterteilung;// wie gewünscht runden
 
             yAxis.NumericScaleOptions.GridSpacing = gridSpacing;
 
