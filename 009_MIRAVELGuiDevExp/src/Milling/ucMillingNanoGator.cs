@@ -345,8 +345,8 @@ namespace MIRAVEL.Gui.DevExp.Milling
             }
             else
             {
-                // Only the button is re-enabled; the trackbar disabled in DisableControls stays
-                // disabled here.
+                // Both the trackbar and the button disabled in DisableControls are re-enabled here.
+                this.ucMiravelTrackbar1.Enabled = true;
                 this.btnMotorOnOff.Enabled = true;                
             }
         }
