@@ -47,8 +47,8 @@ namespace MIRAVEL.Gui.DevExp
                 m_Value = value * ValueFactor;
                 if (m_ShowMinMax)
                 {
-                    if (m_Value < Min) Min = m_Value;
-                    if (m_Value > Max) Max = m_Value;
+                    if (Min == null || m_Value < Min) Min = m_Value;
+                    if (Max == null || m_Value > Max) Max = m_Value;
                 }
 
             }
