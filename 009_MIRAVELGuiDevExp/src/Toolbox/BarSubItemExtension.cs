@@ -9,7 +9,7 @@ namespace MIRAVEL.Gui.DevExp.Toolbox
         /// <summary>
         /// Deep-copies the source menu: new items are created in the destination's BarManager, and
         /// the source is left unchanged. Anything that is not a BarButtonItem is rebuilt as a
-        /// submenu and recursed into.
+        /// submenu, and source submenus are recursed into.
         /// </summary>
         public static void CopyMenuTo(this BarSubItem aSourceBarSubItem, BarSubItem aDestinationSubItem)
         {
@@ -63,9 +63,10 @@ namespace MIRAVEL.Gui.DevExp.Toolbox
         static private void CopySubMenus(BarItem aBarItem, LinkPersistInfo aSourceLinkPersistInfo)
         {
             var newSubMenu = aBarItem as BarSubItem;
-            if (newSubMenu != null)
+            var sourceSubMenu = aSourceLinkPersistInfo.Item as BarSubItem;
+            if (newSubMenu != null && sourceSubMenu != null)
             {
-                CopyMenuTo((BarSubItem) aSourceLinkPersistInfo.Item, newSubMenu);
+                CopyMenuTo(sourceSubMenu, newSubMenu);
             }
         }
     }
