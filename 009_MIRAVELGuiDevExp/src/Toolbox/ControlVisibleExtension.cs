@@ -47,7 +47,22 @@ namespace MIRAVEL.Gui.DevExp.Toolbox
                 return CONTROL_VISIBILITY[aControl];
 
             CONTROL_VISIBILITY.Add(aControl, new VisibilityObject());
+            aControl.Disposed += Control_Disposed;
             return CONTROL_VISIBILITY[aControl];
+        }
+
+        static private void Control_Disposed(object aSender, System.EventArgs aE)
+        {
+            Control control = (Control)aSender;
+            control.Disposed -= Control_Disposed;
+
+            VisibilityObject visibility;
+            if (!CONTROL_VISIBILITY.TryGetValue(control, out visibility))
+                return;
+
+            CONTROL_VISIBILITY.Remove(control);
+            if (visibility.Parent != null && CONTROL_VISIBILITY.All(a => a.Value.Parent != visibility.Parent))
+                visibility.Parent.VisibleChanged -= ControlParent_VisibleChanged;
         }
 
         static private void SubscribeParentVisibleChanged(VisibilityObject aVisibilityObject, Control aControl)
@@ -102,7 +117,7 @@ namespace MIRAVEL.Gui.DevExp.Toolbox
         }
 
         /// <summary>
-        /// Keyed by control; entries are never removed.
+        /// Keyed by control; an entry is removed when its control is disposed.
         /// </summary>
         static private readonly IDictionary<Control, VisibilityObject> CONTROL_VISIBILITY = new Dictionary<Control, VisibilityObject>();
 
