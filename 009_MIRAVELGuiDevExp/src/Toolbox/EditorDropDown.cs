@@ -110,12 +110,13 @@ namespace MIRAVEL.Gui.DevExp.Toolbox
         /// <param name="aDropDownButton">Der Button aus dem das Dropdown und das PopupControl kommt. </param>
         public void ShowButtons(DXEditorBaseBase aEditor, DropDownButton aDropDownButton, bool readOnlyMode)
         {
-            // When switching to another button, its popup is closed and its hover handler
-            // detached.
+            // When switching to another button, its popup is closed and its hover and press
+            // handlers detached.
             if (DropDownButton != null && DropDownButton != aDropDownButton)
             {
                 DropDownButton.HideDropDown();
                 DropDownButton.MouseHover -= new EventHandler(DropDownButton_MouseHover);
+                DropDownButton.MouseDown -= new MouseEventHandler(DropDownButton_MouseHover);
                
             }
             // For the same button, handlers are not attached a second time.
