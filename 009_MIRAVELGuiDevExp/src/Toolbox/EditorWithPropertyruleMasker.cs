@@ -289,12 +289,12 @@ namespace MIRAVEL.Gui.DevExp.Toolbox
         }
 
         /// <summary>
-        /// Appends ";" only when the rule's minimum is negative. A null or non-negative minimum
+        /// Appends ";" only when the rule's minimum is zero or positive. A null or negative minimum
         /// leaves the mask without the ";" suffix.
         /// </summary>
         private string SetEditMaskNoNegativValuesAllowed(string aEditMask)
         {
-            if (this.m_PropertyruleMaskParams.EditValueMin == null || this.m_PropertyruleMaskParams.EditValueMin >= 0)
+            if (this.m_PropertyruleMaskParams.EditValueMin == null || this.m_PropertyruleMaskParams.EditValueMin < 0)
                 return aEditMask;
 
             return aEditMask + ";";
