@@ -35,6 +35,7 @@ namespace MIRAVEL.Gui.DevExp.Video
         private Control m_ParentControlForCalculateWidth;
         private int m_RealWidth;
         private bool m_EnableRecorderPreviewPanel;
+        private bool m_RecorderPreviewPanelShown;
 
         #endregion
 
@@ -44,6 +45,7 @@ namespace MIRAVEL.Gui.DevExp.Video
         public ucVideoInfoPanel()
         {
             InitializeComponent();
+            m_RecorderPreviewPanelShown = recorderPreviewPanel.Visible;
         }
 
         
@@ -244,8 +246,9 @@ namespace MIRAVEL.Gui.DevExp.Video
 
                 // Layout is only recalculated when visibility really changes, so setting the same
                 // value twice does not widen the control twice.
-                if (value != this.recorderPreviewPanel.Visible)
+                if (value != this.m_RecorderPreviewPanelShown)
                 {
+                    this.m_RecorderPreviewPanelShown = value;
                     // In normal mode the control grows or shrinks by the preview width plus a
                     // 2-pixel gap, and the container check runs again in case the new width no
                     // longer fits.
