@@ -144,7 +144,17 @@ namespace MIRAVEL.Hardware.Interface.Video
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int tHash = 17;
+                tHash = tHash * 31 + m_Bitrate;
+                tHash = tHash * 31 + m_Format.GetHashCode();
+                tHash = tHash * 31 + m_Framerate.GetHashCode();
+                tHash = tHash * 31 + m_Resolution.GetHashCode();
+                tHash = tHash * 31 + (m_Profil ?? "").GetHashCode();
+                tHash = tHash * 31 + (m_FriendlyName ?? "").GetHashCode();
+                return tHash;
+            }
         }
 
         /// <summary>
@@ -158,7 +168,7 @@ namespace MIRAVEL.Hardware.Interface.Video
             {
                 return 1;
             }
-            // Profil and FriendlyName only decide equality. Two profiles that differ only in name
+            // Profil and FriendlyName decide equality and break ties. Two profiles that differ only in name
             // never return 0.
             if (tDigVideoInfo.Bitrate == this.Bitrate && tDigVideoInfo.Format == this.Format &&
                tDigVideoInfo.Framerate == this.Framerate && tDigVideoInfo.Profil == this.Profil &&
@@ -200,9 +210,30 @@ namespace MIRAVEL.Hardware.Interface.Video
             {
                 return 1;
             }
-            // When everything down to the format ranks equal, -1 is returned even though the names
-            // differ, so a.CompareTo(b) and b.CompareTo(a) can both be -1.
-            return -1;
+            if (tIntFormat1 < tIntFormat2)
+            {
+                return -1;
+            }
+            // When everything down to the format ranks equal, the names and then the raw enum
+            // values decide, so a.CompareTo(b) and b.CompareTo(a) have opposite signs.
+            int tNameCompare = string.CompareOrdinal(this.Profil, tDigVideoInfo.Profil);
+            if (tNameCompare == 0)
+            {
+                tNameCompare = string.CompareOrdinal(this.FriendlyName, tDigVideoInfo.FriendlyName);
+            }
+            if (tNameCompare != 0)
+            {
+                return tNameCompare;
+            }
+            if (this.Format != tDigVideoInfo.Format)
+            {
+                return ((int)this.Format).CompareTo((int)tDigVideoInfo.Format);
+            }
+            if (this.Framerate != tDigVideoInfo.Framerate)
+            {
+                return ((int)this.Framerate).CompareTo((int)tDigVideoInfo.Framerate);
+            }
+            return ((int)this.Resolution).CompareTo((int)tDigVideoInfo.Resolution);
         }
     }
 }
