@@ -13,7 +13,7 @@ namespace IMAPI2.Interop
     internal sealed class DiscFormat2Data_EventsProvider : DiscFormat2Data_Events, IDisposable
     {
         private Hashtable m_aEventSinkHelpers;
-        private static IConnectionPoint m_ConnectionPoint;
+        private IConnectionPoint m_ConnectionPoint;
 
         /// <summary>
         /// Asks the container for the connection point of the DDiscFormat2DataEvents interface,
