@@ -49,15 +49,18 @@ namespace MIRAVEL.Service.ApplicationEvents
                 // Null names are skipped silently.
                 if (lApplicationEvent != null)
                 {
-                    if (!eventHandler.TryGetValue(lApplicationEvent, out lApplicationEventHandlerClass))
+                    lock (eventHandler)
                     {
-                        lApplicationEventHandlerClass = new ApplicationEventHandlerClass();
-                        eventHandler.Add(lApplicationEvent, lApplicationEventHandlerClass);
-                    }
-                    else
-                    {
-                        // Only logs an error. Its result is ignored and registration goes on.
-                        lApplicationEventHandlerClass.IsAlreadyRegistered(aApplicationEventHandler);
+                        if (!eventHandler.TryGetValue(lApplicationEvent, out lApplicationEventHandlerClass))
+                        {
+                            lApplicationEventHandlerClass = new ApplicationEventHandlerClass();
+                            eventHandler.Add(lApplicationEvent, lApplicationEventHandlerClass);
+                        }
+                        else
+                        {
+                            // Only logs an error. Its result is ignored and registration goes on.
+                            lApplicationEventHandlerClass.IsAlreadyRegistered(aApplicationEventHandler);
+                        }
                     }
 
                     // Removing before adding keeps a handler at most once per event, so
@@ -102,7 +105,19 @@ namespace MIRAVEL.Service.ApplicationEvents
                 ApplicationEventHandlerClass lApplicationEventHandlerClass;
                 // Unknown names are ignored. A holder stays in the dictionary even after its last
                 // handler is removed.
-                if (lApplicationEvent != null && eventHandler.TryGetValue(lApplicationEvent, out lApplicationEventHandlerClass))
+                bool lFound = false;
+                if (lApplicationEvent != null)
+                {
+                    lock (eventHandler)
+                    {
+                        lFound = eventHandler.TryGetValue(lApplicationEvent, out lApplicationEventHandlerClass);
+                    }
+                }
+                else
+                {
+                    lApplicationEventHandlerClass = null;
+                }
+                if (lFound)
                 {
                     lApplicationEventHandlerClass.eventHandler -= aApplicationEventHandler;
                 }
@@ -120,7 +135,13 @@ namespace MIRAVEL.Service.ApplicationEvents
             // receiver value skips them.
             if (aSyncEventReceiver == ESyncEventReceiver.None || aSyncEventReceiver == ESyncEventReceiver.LocalAndRemoteClients || aSyncEventReceiver == ESyncEventReceiver.LocalClient)
             {
-                if (eventHandler.TryGetValue(aApplicationEvent.EventName, out ApplicationEventHandlerClass lHandlerClass))
+                ApplicationEventHandlerClass lHandlerClass;
+                bool lFound;
+                lock (eventHandler)
+                {
+                    lFound = eventHandler.TryGetValue(aApplicationEvent.EventName, out lHandlerClass);
+                }
+                if (lFound)
                 {
                     lHandlerClass.RaiseEvent(this, aApplicationEvent, aSyncEventReceiver, aClient);
                 }
@@ -195,7 +216,7 @@ namespace MIRAVEL.Service.ApplicationEvents
 
         /// <summary>
         /// Default comparer, so names are matched case-sensitively. Register, Unregister and Raise
-        /// use no lock around this dictionary.
+        /// lock on this dictionary while looking up or adding holders.
         /// </summary>
         IDictionary<string, ApplicationEventHandlerClass> eventHandler = new Dictionary<string, ApplicationEventHandlerClass>();
 
