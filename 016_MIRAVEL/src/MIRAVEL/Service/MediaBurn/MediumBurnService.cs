@@ -280,7 +280,7 @@ namespace MIRAVEL.Service.MediaBurn
                 discData.Update -= new DiscFormat2Data_EventHandler(discFormatData_Update);
 
                 // FAILURE: Failure while trying to record. The exception should provide the details.
-                return true;
+                return false;
             }
             catch (COMException ex)
             {
