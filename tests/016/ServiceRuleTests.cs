@@ -51,6 +51,18 @@ namespace MIRAVEL.Tests._016
         }
 
         [Fact]
+        public void PlaylistReadsOnAfterAnEmptyLine()
+        {
+            var file = Path.GetTempFileName();
+            File.WriteAllText(file, "d=first.avi\n\nd=second.avi", Encoding.GetEncoding(1252));
+            var playlist = new Playlist();
+            playlist.LoadFromFile(file);
+            File.Delete(file);
+
+            Assert.Contains(playlist.Lines, line => line.FileName == "second.avi");
+        }
+
+        [Fact]
         public void ProxySettingsAreWrittenAndReadBackWithoutAPasswordCipher()
         {
             var values = new Dictionary<string, object>();

@@ -58,7 +58,16 @@ namespace MIRAVEL.Service
                     {
                         string aLine;
                         while ((aLine = textReader.ReadLine()) != null)
-                            ProcessLine(aLine);
+                        {
+                            try
+                            {
+                                ProcessLine(aLine);
+                            }
+                            catch (System.ArgumentOutOfRangeException ex)
+                            {
+                                log.Error(ex.Message);
+                            }
+                        }
                     }
                 }
                 catch (System.Exception ex)
@@ -107,7 +116,7 @@ namespace MIRAVEL.Service
             if (strArray.Length >= 1)
             {
                 // Each field must be at least as long as its key. A shorter one throws, and
-                // LoadFromFile then stops reading. Only the key's length is skipped; its text is
+                // LoadFromFile logs it and reads on. Only the key's length is skipped; its text is
                 // not compared.
                 newPlaylistLine.FileName = strArray[0].Substring(KEY_WORD_FILE.Length);
                 GetFilmCounter(newPlaylistLine);
