@@ -72,7 +72,7 @@ namespace _2253Player
             if (ndev == 0)
             {
                 MessageBox.Show("No 2253s found.  Application will now close.");
-                Close(); 
+                Dispatcher.BeginInvoke(new Action(Close)); 
             }
             else
             {
@@ -138,11 +138,13 @@ namespace _2253Player
         private void OnMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             // Both windows go topmost during the drag so the video window, following through
-            // OnLocationChanged, stays above other windows with this one; the button-up handler
-            // clears it.
+            // OnLocationChanged, stays above other windows with this one; it is cleared once
+            // DragMove returns on button release.
             disp.Topmost = true;
             this.Topmost = true;
             this.DragMove();
+            disp.Topmost = false;
+            this.Topmost = false;
         }
 
         /// <summary>
