@@ -56,30 +56,33 @@ namespace MIRAVEL.Gui.Audio
         /// <param name="aValue">true - add m_Mixer as mixer source provider; false - remove m_Mixer as source</param>
         private void InitVoIpPlayback(bool aValue)
         {
-            // The flag must be set before StartOrStopPlaybackIfNeeded, which reads it to decide
-            // whether the output runs.
-            m_IsVoIpPlaying = aValue;
-
-            StartOrStopPlaybackIfNeeded();
-            if (m_IsVoIpPlaying && m_Mixer != null)
+            lock (m_MixerLock)
             {
-                // 250 ms buffer; surplus samples are dropped rather than throwing when the network
-                // delivers faster than playback.
-                m_VoIpBufferedWaveProvider = new BufferedWaveProvider(m_Mixer.WaveFormat)
+                // The flag must be set before StartOrStopPlaybackIfNeeded, which reads it to decide
+                // whether the output runs.
+                m_IsVoIpPlaying = aValue;
+
+                StartOrStopPlaybackIfNeeded();
+                if (m_IsVoIpPlaying && m_Mixer != null)
                 {
-                    BufferDuration = TimeSpan.FromMilliseconds(250),
-                    DiscardOnBufferOverflow = true
-                };
+                    // 250 ms buffer; surplus samples are dropped rather than throwing when the network
+                    // delivers faster than playback.
+                    m_VoIpBufferedWaveProvider = new BufferedWaveProvider(m_Mixer.WaveFormat)
+                    {
+                        BufferDuration = TimeSpan.FromMilliseconds(250),
+                        DiscardOnBufferOverflow = true
+                    };
 
-                m_VoIpBufferedWaveProvider?.ClearBuffer();
-                m_VoIpProvider = m_VoIpBufferedWaveProvider.ToSampleProvider();
-                m_Mixer.AddMixerInput(m_VoIpProvider);
-            }
-            else
-            {
-                m_Mixer?.RemoveMixerInput(m_VoIpProvider);
-                m_VoIpProvider = null;
-                m_VoIpBufferedWaveProvider = null;
+                    m_VoIpBufferedWaveProvider?.ClearBuffer();
+                    m_VoIpProvider = m_VoIpBufferedWaveProvider.ToSampleProvider();
+                    m_Mixer.AddMixerInput(m_VoIpProvider);
+                }
+                else
+                {
+                    m_Mixer?.RemoveMixerInput(m_VoIpProvider);
+                    m_VoIpProvider = null;
+                    m_VoIpBufferedWaveProvider = null;
+                }
             }
         }
 
