@@ -180,6 +180,7 @@ namespace MIRAVEL.Gui.Bob
             catch (UnauthorizedAccessException lUaEx)
             {
                 lResult = false;
+                StopVoIp();
                 MessageDialog.Instance.ShowMessageBox(EDlgIcons.Error,
                     resMessageText.VoIPErrorMicrophoneAccess, resMessageText.VoIpErrorCaption);
                 m_Log.Error(lUaEx.GetType().Name + ": " + lUaEx.Message + "; " + lUaEx.InnerException?.Message);
