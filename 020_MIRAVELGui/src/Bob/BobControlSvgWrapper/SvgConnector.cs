@@ -8,13 +8,15 @@ namespace MIRAVEL.Gui.Bob.BobControlSvgWrapper
 	    public ISvgUnit Y { get; set; }
 
 	    /// <summary>
-	    /// X and Y are not assigned before use here, so this constructor depends on them being set
+	    /// X and Y are not assigned here, so they stay null until they are set
 	    /// some other way.
 	    /// </summary>
 	    public SvgConnector()
 		{
-			X.Value = 0;
-			Y.Value = 0;
+			if (X != null)
+				X.Value = 0;
+			if (Y != null)
+				Y.Value = 0;
 		}
 
 		public SvgConnector(ISvgUnit aX, ISvgUnit aY)
