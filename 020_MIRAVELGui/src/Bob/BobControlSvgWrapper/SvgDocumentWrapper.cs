@@ -328,9 +328,9 @@ namespace MIRAVEL.Gui.Bob.BobControlSvgWrapper
 			var transformedCanvasRect = TransformRectangle(aGlobalTransformMatrix.Clone(), new PointF(canvasRect.X, canvasRect.Y), new PointF(canvasRect.Width, 0), new PointF(canvasRect.X, canvasRect.Height), new PointF(canvasRect.Width, canvasRect.Height));
 			var transformedCanvasAspectRatio = transformedCanvasRect.Height / transformedCanvasRect.Width;
 			var pictureAspectRatio = (float)aPictureRect.Height / (float)aPictureRect.Width;
-			// Example: picture 200x100 (ratio 0.5), canvas ratio 1 gives width 200*0.5*1 = 100, so
+			// Example: picture 200x100 (ratio 0.5), canvas ratio 1 gives width 200*0.5/1 = 100, so
 			// delta = 50.
-			var actualPictureWidth = aPictureRect.Width * pictureAspectRatio * transformedCanvasAspectRatio;
+			var actualPictureWidth = aPictureRect.Width * pictureAspectRatio / transformedCanvasAspectRatio;
 			var delta = (aPictureRect.Width - actualPictureWidth) / 2;
 			var transformFactor = new PointF(transformedCanvasRect.Width / (aPictureRect.Width - delta * 2), transformedCanvasRect.Height / aPictureRect.Height);
 			return new PointF((aPosition.X - delta) * transformFactor.X, aPosition.Y * transformFactor.Y);
@@ -369,11 +369,11 @@ namespace MIRAVEL.Gui.Bob.BobControlSvgWrapper
 					if (einzeleement.Transforms == null)
 						einzeleement.Transforms = new SvgTransformCollection();
 					var bounds   = einzeleement.Bounds;
-					// Inserted in front of the translate, the scale is applied first: x becomes
+					// With the translate in front of the scale, the scale is applied first: x becomes
 					// 2X+W-x, reflecting the element within its own bounds.
 					var mirrorAt = 2f * bounds.X + bounds.Width;
-					einzeleement.Transforms.Insert(0, new SvgTranslate(mirrorAt, 0));
 					einzeleement.Transforms.Insert(0, new SvgScale(-1f, 1f));
+					einzeleement.Transforms.Insert(0, new SvgTranslate(mirrorAt, 0));
 					break;
 				}
 			}
