@@ -15,7 +15,13 @@ namespace MIRAVEL.Gui.Bob.BobControlSvgWrapper
             // The enum name is parsed case-insensitively into Svg.SvgUnitType, so names like "mm"
             // only map if the Svg library has a matching name; anything unparsable falls back to
             // millimetres.
-            if (!Enum.TryParse(aUnitType.ToString(), true, out Svg.SvgUnitType unit))
+            Svg.SvgUnitType unit;
+            if (aUnitType == ESvgUnitType.px)
+            {
+                unit = Svg.SvgUnitType.Pixel;
+                UnitType = aUnitType;
+            }
+            else if (!Enum.TryParse(aUnitType.ToString(), true, out unit))
             {
                 unit = Svg.SvgUnitType.Millimeter;
                 // UnitType is reset to mm so it stays consistent with the fallback unit actually
