@@ -202,6 +202,7 @@ namespace MIRAVEL.Gui.Bob.BpControlForm
                 .ContainerProvider.Container
                 .GetInstance<ISvgDocumentWrapper>(ESvgUnitType.Millimeter, 0f, 0f);
             m_SvgFrontCameraDoc.LoadSvg(svgBytes, ESvgUnitType.Pixel);
+            m_LastRotationAngle = 0f;
 
             // After a load the current light states are applied straight away, so the image does
             // not show stale layers.
@@ -223,11 +224,10 @@ namespace MIRAVEL.Gui.Bob.BpControlForm
 
         private void OnLaserChanged(object aSender, bool aValue)
         {
+            // The laser state is kept even before a document exists, so a later load shows it.
+            this.m_LaserOn = aValue;
             if (null == m_SvgFrontCameraDoc) { return; }
 
-            // The laser state is kept only once a document exists. Earlier changes are lost until
-            // the next laser event.
-            this.m_LaserOn = aValue;
             RefreshPopupSvgFrontCamera();
         }
 
@@ -289,6 +289,7 @@ namespace MIRAVEL.Gui.Bob.BpControlForm
             // Unsubscribing runs first, while the view model references are still set. Once they
             // are nulled, the handlers could no longer be removed.
             UnregisterCustomEvents();
+            PopupView = null;
             if (null != ViewModelCameraLightExt)
             {
                 ViewModelCameraLightExt.View = null;
