@@ -7,6 +7,7 @@ namespace MIRAVEL.Common.ExceptionHandling
     /// Serializable exception indicating incorrect configuration
     /// of the automatic coding engine
     /// </summary>
+    [Serializable]
     public class IncorrectCodingEngineConfigurationException : KIASBaseException
     {
         /// <summary>
