@@ -7,6 +7,7 @@ namespace MIRAVEL.Common.ExceptionHandling
     /// Serializable exception indicating that an
     /// element has failed during execution of a service.
     /// </summary>
+    [Serializable]
     public class InvalidParamException : MIRAVELBaseException
     {
         /// <summary>
