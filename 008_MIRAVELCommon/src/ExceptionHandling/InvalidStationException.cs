@@ -8,6 +8,7 @@ namespace MIRAVEL.Common.ExceptionHandling
     /// that should be configured is either not available in Configuration-DB
     /// or its information is not valid.
     /// </summary>
+    [Serializable]
     public class InvalidStationException : KIASBaseException
     {
         /// <summary>
