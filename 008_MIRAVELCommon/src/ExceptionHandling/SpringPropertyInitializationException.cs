@@ -7,6 +7,7 @@ namespace MIRAVEL.Common.ExceptionHandling
     /// Exception to be thrown if a Spring-injected 
     /// compulsory service reference does not exist.
     /// </summary>
+    [Serializable]
     public class SpringPropertyInitializationException : KIASBaseException
     {
         /// <summary>
