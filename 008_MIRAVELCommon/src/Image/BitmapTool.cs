@@ -376,8 +376,9 @@ namespace MIRAVEL.Common.Image
     /// </summary>
     public static Bitmap SetBrightnessContrastGamma(Bitmap aBitmap, float aBrightness = 1f, float aContrast = 1f, float aGamma = 1f)
     {
-      // Reuses the source pixel format; Graphics.FromImage throws for indexed formats.
-      var tmpBitmap = new Bitmap(aBitmap.Width, aBitmap.Height, aBitmap.PixelFormat);
+      // Reuses the source pixel format unless it is indexed, because Graphics.FromImage throws
+      // for indexed formats.
+      var tmpBitmap = new Bitmap(aBitmap.Width, aBitmap.Height, (aBitmap.PixelFormat & PixelFormat.Indexed) != 0 ? PixelFormat.Format32bppArgb : aBitmap.PixelFormat);
 
       var tmpBrightnessFactor = aBrightness - 1;
       var tmpColorMatrixElements = new[]
@@ -407,12 +408,13 @@ namespace MIRAVEL.Common.Image
     }
 
     /// <summary>
-    /// Returns a greyscale copy at the same size, pixel format and resolution, with alpha kept.
+    /// Returns a greyscale copy at the same size, pixel format (32bpp ARGB for an indexed source)
+    /// and resolution, with alpha kept.
     /// </summary>
     public static Bitmap ToGrayScale(Bitmap aBitmap)
     {
       //create a blank bitmap the same size as original
-      var tmpBitmap = new Bitmap(aBitmap.Width, aBitmap.Height, aBitmap.PixelFormat);
+      var tmpBitmap = new Bitmap(aBitmap.Width, aBitmap.Height, (aBitmap.PixelFormat & PixelFormat.Indexed) != 0 ? PixelFormat.Format32bppArgb : aBitmap.PixelFormat);
       tmpBitmap.SetResolution(aBitmap.HorizontalResolution, aBitmap.VerticalResolution);
 
       //get a graphics object from the new image
