@@ -24,9 +24,11 @@ namespace MIRAVEL.Common.MathStuff
 
         public object Clone()
         {
-            // Cloning goes through the truncated tenths value, so any precision finer than 0.1°
-            // after Add or Sub is lost.
-            return new AnglePanoramoSI(PanoramoSIValue);
+            // The clone takes the current angle of this instance, including Add or Sub applied to
+            // it.
+            var clone = new AnglePanoramoSI(0);
+            clone.RadValue = RadValue;
+            return clone;
         }
         #endregion
     }
