@@ -41,7 +41,7 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm
 			// The pump button counts as visible only while the panel has extent along its layout
 			// axis: width when horizontal, height when vertical. A zero-width horizontal panel
 			// reports invisible even if PanelVisible is true.
-			this.IsCameraButtonVisible = (this.CameraControlAlignment == ECameraControlAlignment.HORIZONTAL) ? this.Width > 0 : this.Height > 0;
+			this.IsCameraButtonVisible = (this.CameraControlAlignment == ECameraControlAlignment.HORIZONTAL) ? this.cameraButtonContainer1.Width > 0 : this.cameraButtonContainer1.Height > 0;
 		}
 
 		public ISynchronizeInvoke SynchronizingObject
