@@ -168,13 +168,9 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.zennoNex
       return true;
     }
 
-    /// <summary>
-    /// m_ViewModel is used without a null check here and in FinishedShowing, so ViewModel must be
-    /// set before the page is shown or hidden.
-    /// </summary>
     public bool StartHiding()
     {
-      m_ViewModel.OnHideVideocounter();
+      m_ViewModel?.OnHideVideocounter();
       Positioning = false;
       return true;
     }
@@ -186,7 +182,7 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.zennoNex
 
     public void FinishedShowing()
     {
-      m_ViewModel.OnShowVideocounter();
+      m_ViewModel?.OnShowVideocounter();
     }
 
     public void FinishedHiding()
