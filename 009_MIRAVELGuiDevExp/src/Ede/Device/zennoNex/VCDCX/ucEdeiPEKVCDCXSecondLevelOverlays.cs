@@ -72,9 +72,8 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.zennoNex.VCDCX
 		public IVmEdeConfigSecondLevelDialog ViewModel
 		{
 			get => m_ViewModel;
-			// The 'as' cast gives null for a view model of another type, so the check box handlers
-			// that use '?.' then do nothing, while StartHiding and FinishedShowing need a non-null
-			// view model.
+			// The 'as' cast gives null for a view model of another type, so the check box handlers,
+			// StartHiding and FinishedShowing, which use '?.', then do nothing.
 			set => m_ViewModel = value as IVmEdeiPEKConfigSecondLevelSystemData;
 		}
 
@@ -147,8 +146,7 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.zennoNex.VCDCX
 
 		public bool StartHiding()
 		{
-			// Needs ViewModel to be set, because this is called without a null check.
-			m_ViewModel.OnHideVideocounter();
+			m_ViewModel?.OnHideVideocounter();
 
 			m_Positioning = false;
 
@@ -162,9 +160,9 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.zennoNex.VCDCX
 
 		public void FinishedShowing()
 		{
-			// Needs ViewModel to be set. This runs after showing, while StartHiding runs
-			// OnHideVideocounter, so the two calls pair up across one show and hide cycle.
-			m_ViewModel.OnShowVideocounter();
+			// This runs after showing, while StartHiding runs OnHideVideocounter, so the two calls
+			// pair up across one show and hide cycle.
+			m_ViewModel?.OnShowVideocounter();
 		}
 
 		public void FinishedHiding()
