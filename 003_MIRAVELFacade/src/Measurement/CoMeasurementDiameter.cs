@@ -202,7 +202,10 @@ namespace MIRAVEL.Facade.Measurement
                     return true;
                 }
                 else
+                {
+                    m_Is2LaserActive = false;
                     return false;
+                }
             }
 
             // With these cameras two-laser is possible only when the video hardware state allows
