@@ -30,16 +30,8 @@ namespace MIRAVEL.Common.Collections
         public T1 this[T2 aKey]
         {
             get { return m_MapTwo[aKey]; }
-            // Writes both dictionaries, dropping any entries the new pair replaces.
-            set
-            {
-                T1 oldValue;
-                if (m_MapTwo.TryGetValue(aKey, out oldValue)) m_MapOne.Remove(oldValue);
-                T2 oldKey;
-                if (m_MapOne.TryGetValue(value, out oldKey)) m_MapTwo.Remove(oldKey);
-                m_MapTwo[aKey] = value;
-                m_MapOne[value] = aKey;
-            }
+            // The same pair written through the first-to-second setter.
+            set { this[value] = aKey; }
         }
 
         /// <summary>
