@@ -267,8 +267,9 @@ namespace MIRAVEL.Measurement.Interface {
                 doc.Load( XmlFilePathAndName );
                 foreach( XmlNode nodeRootVersion in doc.DocumentElement.ChildNodes ) {
                     if( nodeRootVersion.Name == "Classification" ) {
-                        aClassifyRange = new ClassifyRange[nodeRootVersion.SelectNodes( "*" ).Count];
-                        foreach( XmlNode XmlClassificationDN in nodeRootVersion.SelectNodes( "*" ) ) {
+                        XmlNodeList XmlClassificationRanges = nodeRootVersion.SelectNodes( "*" );
+                        aClassifyRange = new ClassifyRange[XmlClassificationRanges.Count];
+                        foreach( XmlNode XmlClassificationDN in XmlClassificationRanges ) {
                             aClassifyRange[i] = new ClassifyRange( Convert.ToDouble( XmlClassificationDN["lower"].InnerText, NumberFormatInfo.InvariantInfo ), Convert.ToDouble( XmlClassificationDN["upper"].InnerText, NumberFormatInfo.InvariantInfo ), Convert.ToInt32( XmlClassificationDN["DN"].InnerText ) );
                             i++;
                         }

@@ -30,8 +30,9 @@ namespace MIRAVEL.Measurement.Interface
                 {
                     if (node1.Name == "Classification")
                     {
-                        aClassifyRange = new ClassifyRange[node1.SelectNodes("*").Count];
-                        foreach (System.Xml.XmlNode node in node1.SelectNodes("*"))
+                        System.Xml.XmlNodeList ranges = node1.SelectNodes("*");
+                        aClassifyRange = new ClassifyRange[ranges.Count];
+                        foreach (System.Xml.XmlNode node in ranges)
                         {
                             aClassifyRange[j] = new ClassifyRange(Convert.ToDouble(node["lower"].InnerText.Replace(".", System.Globalization.NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator)),
                                 Convert.ToDouble(node["upper"].InnerText.Replace(".", System.Globalization.NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator)),
