@@ -102,22 +102,10 @@ namespace MIRAVEL.Service.ApplicationEvents
 
             foreach (string lApplicationEvent in applicationEvents)
             {
-                ApplicationEventHandlerClass lApplicationEventHandlerClass;
                 // Unknown names are ignored. A holder stays in the dictionary even after its last
                 // handler is removed.
-                bool lFound = false;
-                if (lApplicationEvent != null)
-                {
-                    lock (eventHandler)
-                    {
-                        lFound = eventHandler.TryGetValue(lApplicationEvent, out lApplicationEventHandlerClass);
-                    }
-                }
-                else
-                {
-                    lApplicationEventHandlerClass = null;
-                }
-                if (lFound)
+                ApplicationEventHandlerClass lApplicationEventHandlerClass = lApplicationEvent != null ? FindHandlerClass(lApplicationEvent) : null;
+                if (lApplicationEventHandlerClass != null)
                 {
                     lApplicationEventHandlerClass.eventHandler -= aApplicationEventHandler;
                 }
@@ -135,16 +123,7 @@ namespace MIRAVEL.Service.ApplicationEvents
             // receiver value skips them.
             if (aSyncEventReceiver == ESyncEventReceiver.None || aSyncEventReceiver == ESyncEventReceiver.LocalAndRemoteClients || aSyncEventReceiver == ESyncEventReceiver.LocalClient)
             {
-                ApplicationEventHandlerClass lHandlerClass;
-                bool lFound;
-                lock (eventHandler)
-                {
-                    lFound = eventHandler.TryGetValue(aApplicationEvent.EventName, out lHandlerClass);
-                }
-                if (lFound)
-                {
-                    lHandlerClass.RaiseEvent(this, aApplicationEvent, aSyncEventReceiver, aClient);
-                }
+                FindHandlerClass(aApplicationEvent.EventName)?.RaiseEvent(this, aApplicationEvent, aSyncEventReceiver, aClient);
             }
 
             // Runs after local delivery. If a local handler throws, the exception propagates and
@@ -219,6 +198,18 @@ namespace MIRAVEL.Service.ApplicationEvents
         /// lock on this dictionary while looking up or adding holders.
         /// </summary>
         IDictionary<string, ApplicationEventHandlerClass> eventHandler = new Dictionary<string, ApplicationEventHandlerClass>();
+
+        /// <summary>
+        /// The holder registered for the name, or null; looked up under the dictionary's lock.
+        /// </summary>
+        private ApplicationEventHandlerClass FindHandlerClass(string aEventName)
+        {
+            lock (eventHandler)
+            {
+                eventHandler.TryGetValue(aEventName, out ApplicationEventHandlerClass lHandlerClass);
+                return lHandlerClass;
+            }
+        }
 
         #endregion
 
