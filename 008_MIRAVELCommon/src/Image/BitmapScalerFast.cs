@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using System.Drawing.Imaging;
 using MIRAVEL.Common.Interface.Image;
 
 namespace MIRAVEL.Common.Image
@@ -14,8 +13,7 @@ namespace MIRAVEL.Common.Image
 		{
 			// The source pixel format is kept unless it is indexed, because Graphics.FromImage
 			// throws for indexed pixel formats. The caller owns the returned bitmap.
-			var destFormat = (aImage.PixelFormat & PixelFormat.Indexed) != 0 ? PixelFormat.Format32bppArgb : aImage.PixelFormat;
-			var destImage = new Bitmap(aNewImageWidth, aNewImageHeight, destFormat);
+			var destImage = new Bitmap(aNewImageWidth, aNewImageHeight, BitmapTool.DrawablePixelFormat(aImage));
 			using (var g = Graphics.FromImage(destImage))
 			{
 				g.InterpolationMode = InterpolationMode.Bilinear;

@@ -24,6 +24,15 @@ namespace MIRAVEL.Common.Image
     private static readonly Font DEFAULT_TEXT_FONT = new Font(FontFamily.GenericSansSerif, 10, System.Drawing.FontStyle.Bold);
 
     /// <summary>
+    /// The image's pixel format, or 32bpp ARGB for an indexed one, which Graphics.FromImage
+    /// cannot draw on.
+    /// </summary>
+    internal static PixelFormat DrawablePixelFormat(System.Drawing.Image aImage)
+    {
+      return (aImage.PixelFormat & PixelFormat.Indexed) != 0 ? PixelFormat.Format32bppArgb : aImage.PixelFormat;
+    }
+
+    /// <summary>
     /// Returns a new bitmap in which every pixel of exactly aOldColor becomes aNewColor; the input
     /// image is left unchanged.
     /// </summary>
@@ -378,7 +387,7 @@ namespace MIRAVEL.Common.Image
     {
       // Reuses the source pixel format unless it is indexed, because Graphics.FromImage throws
       // for indexed formats.
-      var tmpBitmap = new Bitmap(aBitmap.Width, aBitmap.Height, (aBitmap.PixelFormat & PixelFormat.Indexed) != 0 ? PixelFormat.Format32bppArgb : aBitmap.PixelFormat);
+      var tmpBitmap = new Bitmap(aBitmap.Width, aBitmap.Height, DrawablePixelFormat(aBitmap));
 
       var tmpBrightnessFactor = aBrightness - 1;
       var tmpColorMatrixElements = new[]
@@ -414,7 +423,7 @@ namespace MIRAVEL.Common.Image
     public static Bitmap ToGrayScale(Bitmap aBitmap)
     {
       //create a blank bitmap the same size as original
-      var tmpBitmap = new Bitmap(aBitmap.Width, aBitmap.Height, (aBitmap.PixelFormat & PixelFormat.Indexed) != 0 ? PixelFormat.Format32bppArgb : aBitmap.PixelFormat);
+      var tmpBitmap = new Bitmap(aBitmap.Width, aBitmap.Height, DrawablePixelFormat(aBitmap));
       tmpBitmap.SetResolution(aBitmap.HorizontalResolution, aBitmap.VerticalResolution);
 
       //get a graphics object from the new image
