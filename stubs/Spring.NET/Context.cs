@@ -115,9 +115,8 @@ namespace Spring.Context.Support
 
         private string Resolve(string name)
         {
-            var id = name != null && m_Aliases.TryGetValue(name, out var target) ? target : name;
-            if (id == null || !m_Definitions.ContainsKey(id)) throw new NoSuchObjectDefinitionException(name);
-            return id;
+            if (!ContainsObject(name)) throw new NoSuchObjectDefinitionException(name);
+            return m_Aliases.TryGetValue(name, out var target) ? target : name;
         }
     }
 
