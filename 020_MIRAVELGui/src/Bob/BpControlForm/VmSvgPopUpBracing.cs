@@ -18,7 +18,7 @@ namespace MIRAVEL.Gui.Bob.BpControlForm
                 return m_View;
             }
             // Setting the view rewires both sub-views and selects the bracing pop-up. Initialize
-            // selects the tractor pop-up instead.
+            // selects the bracing pop-up as well.
             set
             {
                 m_View = value;
@@ -43,7 +43,7 @@ namespace MIRAVEL.Gui.Bob.BpControlForm
             ViewModelBracing = ContainerProvider.Container.GetInstance<IVmBobCutterBracing>();
             ConfigureBracingView();
             ConfigureBlastView();
-            PopupView = View?.ViewTractorPopUp;
+            PopupView = View?.ViewBracing;
         }
 
         /// <summary>
