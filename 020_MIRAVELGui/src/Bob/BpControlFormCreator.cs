@@ -31,6 +31,9 @@ namespace MIRAVEL.Gui.Bob
         protected IVmBpControlForm m_ViewModelBpControlForm;
         protected IViBpControlForm m_ViewBpControlForm;
 
+        private readonly object m_CreationLock = new object();
+        private bool m_CreationPending;
+
 
         public IConfigurationManager ConfigManager
         {
@@ -146,6 +149,10 @@ namespace MIRAVEL.Gui.Bob
                         //Unbehandelte Ausnahmen des Fenster-Threads gesammelt verarbeiten.
                         Application.ThreadException += Application_ThreadException;
                 m_ViewBpControlForm = ContainerProvider.Container.GetInstance<IViBpControlForm>();
+                        lock (m_CreationLock)
+                        {
+                            m_CreationPending = false;
+                        }
                         m_ViewModelBpControlForm = ContainerProvider.Container.GetInstance<IVmBpControlForm>();
 
                         // View and view model reference each other; both links are cleared again
@@ -325,9 +332,13 @@ namespace MIRAVEL.Gui.Bob
             }
 
             // Opens only when wanted, not yet open, and supported.
-            if (Wanted && m_ViewBpControlForm == null && IsHardwareCompatible)
+            lock (m_CreationLock)
             {
-                CreateAndShowTheFormInThread();
+                if (Wanted && m_ViewBpControlForm == null && !m_CreationPending && IsHardwareCompatible)
+                {
+                    m_CreationPending = true;
+                    CreateAndShowTheFormInThread();
+                }
             }
         }
 
