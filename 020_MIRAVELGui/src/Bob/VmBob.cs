@@ -1278,6 +1278,7 @@ namespace MIRAVEL.Gui.Bob {
                     MIRAVEL.Hardware.Interface.Bob.ICameraInfo camInfo = kraBp2Base.GetImplemented<MIRAVEL.Hardware.Interface.Bob.ICameraInfo>();
                     if (camInfo != null) {
                         camInfo.OnCameraDeviceChanged -= this.m_CameraInfo_OnCameraDeviceChanged;
+                        camInfo.OnCameraFeatureChanged -= this.CameraInfoOnCameraFeatureChanged;
                     }
 
                     MIRAVEL.Hardware.Interface.Bob.IWinchData winchData = kraBp2Base.GetImplemented<MIRAVEL.Hardware.Interface.Bob.IWinchData>();
