@@ -26,6 +26,7 @@ namespace MIRAVEL.Gui.Bob
         private IApplicationEventManager m_ApplicationEventManager;
         private IGrpcAutoCamService m_GrpcKikaService;
         private ICameraMoveToAngle m_CameraMoveToAngle;
+        private bool m_AiServiceEventsSubscribed;
 
         #endregion
 
@@ -88,6 +89,16 @@ namespace MIRAVEL.Gui.Bob
                     m_CameraMoveToAngle.OnInfoReady += CameraMoveToAngleOnInfoReady;
                 }
             }
+
+            // A session that was running when the events were unregistered gets its service
+            // handlers back.
+            if (m_AiServiceEventsSubscribed && m_GrpcKikaService != null)
+            {
+                m_GrpcKikaService.OnAutoCamStatusChanged -= OnGrpcAutoCamStatusChanged;
+                m_GrpcKikaService.OnAutoCamStatusChanged += OnGrpcAutoCamStatusChanged;
+                m_GrpcKikaService.OnAiStatusChanged -= OnAiStatusChanged;
+                m_GrpcKikaService.OnAiStatusChanged += OnAiStatusChanged;
+            }
         }
 
         protected override void UnregisterCustomEvents()
@@ -102,6 +113,12 @@ namespace MIRAVEL.Gui.Bob
             if (m_CameraMoveToAngle != null)
             {
                 m_CameraMoveToAngle.OnInfoReady -= CameraMoveToAngleOnInfoReady;
+            }
+
+            if (m_GrpcKikaService != null)
+            {
+                m_GrpcKikaService.OnAutoCamStatusChanged -= OnGrpcAutoCamStatusChanged;
+                m_GrpcKikaService.OnAiStatusChanged -= OnAiStatusChanged;
             }
         }
 
@@ -182,6 +199,7 @@ namespace MIRAVEL.Gui.Bob
 
                 m_GrpcKikaService.OnAiStatusChanged -= OnAiStatusChanged;
                 m_GrpcKikaService.OnAiStatusChanged += OnAiStatusChanged;
+                m_AiServiceEventsSubscribed = true;
             }));
         }
 
@@ -203,6 +221,7 @@ namespace MIRAVEL.Gui.Bob
                 {
                     m_GrpcKikaService.OnAutoCamStatusChanged -= OnGrpcAutoCamStatusChanged;
                     m_GrpcKikaService.OnAiStatusChanged -= OnAiStatusChanged;
+                    m_AiServiceEventsSubscribed = false;
                 }
 
                 // Only Error changes the shown AI status here; Stopped leaves the last status on
