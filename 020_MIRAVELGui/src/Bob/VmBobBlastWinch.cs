@@ -57,6 +57,7 @@ namespace MIRAVEL.Gui.Bob
         {
             BeginInvoke(new System.Windows.Forms.MethodInvoker(() =>
             {
+                View.PanelVisible = (aDevice == MIRAVEL.Hardware.Interface.Common.EWinchDevice.Blast);
                 View.WinchName = MIRAVEL.Common.EnumHelper.EnumHelper.GetText(aDevice);
             }));
         }
