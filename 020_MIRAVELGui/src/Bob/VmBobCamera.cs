@@ -202,8 +202,8 @@ namespace MIRAVEL.Gui.Bob
         {
             BeginInvoke(new MethodInvoker(() =>
             {
-                View.IsLightEnabled = aIsInspectionCameraActive;
-                SetButtonEnabledStates(aIsInspectionCameraActive);
+                View.IsLightEnabled = aIsInspectionCameraActive && !IsExtensionKit && !(m_CameraLighting?.IsLightingShutdown ?? false);
+                SetButtonEnabledStates(aIsInspectionCameraActive && !IsExtensionKit);
 
                 if (aIsInspectionCameraActive)
                 {
