@@ -42,7 +42,7 @@ namespace MIRAVEL.Gui.Bob
       m_ViewDirectionAvailable = CameraDevice.IsPropertyAvailable(m_ServiceSystemData.CurrentCameraDevice, ECameraDeviceProperties.ViewDirectionDegree);
       m_HeadPositionAvailable = CameraDevice.IsPropertyAvailable(m_ServiceSystemData.CurrentCameraDevice, ECameraDeviceProperties.PanHeadPosition);
       // CheckCameraDevice runs on every refresh; each time the view direction is available a new
-      // 300 ms timer is created and started.
+      // 300 ms timer replaces the previous one, which is stopped first.
       if (m_ViewDirectionAvailable)
       {
         m_CamViewDirectionImage = ContainerProvider.GetInstance<ICamViewDirection>("CamViewDirectionImage");
@@ -55,6 +55,7 @@ namespace MIRAVEL.Gui.Bob
 
     private void CreateAndStartCamDirectionTimer()
     {
+      StopCameraDirectionTimer();
       m_CamViewDirectionTimer = TimerFactory.Instance.CreateSystemTimer(300);
       // Removing the handler before adding it keeps the tick handler attached once on this timer,
       // even if the same handler was added before.
