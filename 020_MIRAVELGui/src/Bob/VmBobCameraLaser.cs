@@ -57,9 +57,9 @@ namespace MIRAVEL.Gui.Bob
         {
             BeginInvoke(new MethodInvoker(() =>
             {
-                // Unlike RefreshView this ignores IsExtensionKit, so a camera change can enable
-                // the laser on an extension kit until the next refresh.
-                View.IsLaserEnabled = aCameraState;
+                // Like RefreshView this honours IsExtensionKit, so the laser stays disabled on an
+                // extension kit.
+                View.IsLaserEnabled = aCameraState && !IsExtensionKit;
                 // The laser state is pushed only when enabling, leaving the last shown state while
                 // disabled.
                 if (aCameraState)
