@@ -76,8 +76,6 @@ namespace MIRAVEL.Gui.Bob
         private void OnCameraDeviceChanged(object aSender, int aValue)
         {
             OnCameraChanged?.Invoke((ECameraDevices)aValue);
-            // GetEventArgsLightExt reads m_CameraData without a null check, so this step needs
-            // camera data to be present.
             OnLightExtChanged?.Invoke(this, GetEventArgsLightExt());
         }
 
@@ -411,6 +409,9 @@ namespace MIRAVEL.Gui.Bob
 
         public Interface.Bob.EventArgsLightExt GetEventArgsLightExt()
         {
+            // Without camera data every light counts as off.
+            if (m_CameraData == null)
+                return new Interface.Bob.EventArgsLightExt(false, false, false, false, false);
             return new Interface.Bob.EventArgsLightExt(m_CameraData.Lighting01, m_CameraData.Lighting02, m_CameraData.Lighting03, m_CameraData.Lighting04, m_CameraData.Lighting05);
         }
 
