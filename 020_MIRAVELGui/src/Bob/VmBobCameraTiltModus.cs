@@ -104,9 +104,9 @@ namespace MIRAVEL.Gui.Bob
         {
             BeginInvoke(new MethodInvoker(() =>
             {
-                // Sets only the camera state; IsExtensionKit is applied again on the next
-                // RefreshView.
-                View.IsCameraModusTiltHeadEnabled = aIsCameraActive;
+                // Applies the camera state together with the extension-kit rule, as RefreshView
+                // does.
+                View.IsCameraModusTiltHeadEnabled = aIsCameraActive && !IsExtensionKit;
             }));
         }
     }
