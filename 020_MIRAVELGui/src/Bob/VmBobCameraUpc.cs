@@ -124,7 +124,7 @@ namespace MIRAVEL.Gui.Bob
         {
             BeginInvoke(new MethodInvoker(() =>
             {
-                View.IsUpcEnabled = aIsActive;
+                View.IsUpcEnabled = aIsActive && !IsExtensionKit;
             }));
         }
     }
