@@ -134,8 +134,8 @@ namespace MIRAVEL.Gui.Bob
         {
             if (m_ServiceSystemData != null)
             {
-                // Any LCUnit other than NotDefined is treated as imperial for the speed unit.
-                UpdateSpeedUnitSystem(m_ServiceSystemData.LCUnit == ELCUnit.NotDefined ? EUnitSystem.Metric : EUnitSystem.Imperial);
+                // Only an LCUnit of feet is treated as imperial for the speed unit.
+                UpdateSpeedUnitSystem(m_ServiceSystemData.LCUnit == ELCUnit.ft ? EUnitSystem.Imperial : EUnitSystem.Metric);
                 // Passing LC reuses the change handler to redraw the distance.
                 ServiceSystemData_OnSystemDataChanged(null, MIRAVEL.Hardware.Interface.Common.ESystemData.LC);
                 View.DistanceEnabled = true;
@@ -195,9 +195,9 @@ namespace MIRAVEL.Gui.Bob
         {
             BeginInvoke(() =>
             {
-                // In lateral mode the speed display belongs to the lateral winch, so main speed
-                // updates are dropped.
-                if (m_CurrentJoystickLisyMode != EJoystickLisyMode.Lateral)
+                // In Lisy master mode with lateral mode the speed display belongs to the lateral
+                // winch, so main speed updates are dropped.
+                if (!(m_CurrentJoystickMasterMode == EJoystickMasterMode.Lisy && m_CurrentJoystickLisyMode == EJoystickLisyMode.Lateral))
                 {
                     View.Speed = aSpeedValue;
                 }
@@ -216,7 +216,7 @@ namespace MIRAVEL.Gui.Bob
             {
                 // The check runs inside the UI callback, so it uses the joystick mode as it is
                 // when the callback runs.
-                if (m_CurrentJoystickLisyMode != EJoystickLisyMode.Lateral)
+                if (!(m_CurrentJoystickMasterMode == EJoystickMasterMode.Lisy && m_CurrentJoystickLisyMode == EJoystickLisyMode.Lateral))
                 {
                     return;
                 }
@@ -278,9 +278,12 @@ namespace MIRAVEL.Gui.Bob
                 // mode. In every other combination the main speed is shown.
                 if (m_CurrentJoystickMasterMode == EJoystickMasterMode.Lisy && m_CurrentJoystickLisyMode == EJoystickLisyMode.Lateral)
                 {
-                    View.Speed = m_ServiceSystemData.ServiceSystemLateralWinchData.LateralWinchSpeed;
+                    if (m_ServiceSystemData?.ServiceSystemLateralWinchData != null)
+                    {
+                        View.Speed = m_ServiceSystemData.ServiceSystemLateralWinchData.LateralWinchSpeed;
+                    }
                 }
-                else
+                else if (m_ServiceSystemData != null)
                 {
                     View.Speed = m_ServiceSystemData.Speed;
                 }
