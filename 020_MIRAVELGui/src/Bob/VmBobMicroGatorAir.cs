@@ -116,7 +116,7 @@ namespace MIRAVEL.Gui.Bob
             {
                 lBP2.OnFeatureAdded -= Bp2Base_OnFeatureAdded;
                 lBP2.OnFeatureRemoved -= Bp2Base_OnFeatureRemoved;
-                UnregisterMicroGatorAirEvents(lBP2.GetImplemented<ICutterMotorData>());
+                UnregisterMicroGatorAirEvents(lBP2.GetImplemented<ICutterMotorDataMicroGatorAir>());
             }
         }
 
