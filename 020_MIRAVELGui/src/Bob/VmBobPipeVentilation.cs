@@ -64,13 +64,14 @@ namespace MIRAVEL.Gui.Bob
 
 		/// <summary>
 		/// Unsubscribes only when the removed feature is cutter winch data. The stored reference is
-		/// left in place, so RefreshView can still read the last value afterwards.
+		/// then cleared, so RefreshView shows the off state afterwards.
 		/// </summary>
 		private void Bp2Base_OnFeatureRemoved(IBp2Feature aFeature)
 		{
 			UnregisterMicroGatorEvents(aFeature);
 			if (aFeature is ICutterWinchData)
 			{
+				RegisterMicroGatorEvents(null);
 				UpdateView();
 			}
 		}
