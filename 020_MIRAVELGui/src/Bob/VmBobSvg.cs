@@ -357,8 +357,8 @@ namespace MIRAVEL.Gui.Bob
                 IBobSvgProvider provider = ContainerProvider.GetInstance<IBobSvgProvider>();
                 // The lift is added before the extension kit and the tractor, so their ids are
                 // taken first. AddCCLift stores the front fold under CameraBase, and
-                // AddTractorToSvgFiles also adds under the Tractor id, so a kit SVG and a tractor
-                // SVG together throw on the second Add.
+                // AddTractorToSvgFiles also adds under the Tractor id, so a kit SVG replaces the
+                // tractor SVG under that id.
                 AddLiftToSvgFiles(provider);
                 AddCameraBaseToSvgFiles(provider);
                 AddCouplerPackerToSvgFiles(provider);
@@ -484,7 +484,7 @@ namespace MIRAVEL.Gui.Bob
             var extensionKitSvg = aBobSvgProvider.GetExtensionKit(extensionKitInfo?.ExtensionKitDevice ?? EExtensionKitDevices.NONE);
             if (extensionKitSvg != null && extensionKitSvg.Length > 0)
             {
-                m_SvgFiles.Add(ESvgId.Tractor, extensionKitSvg);
+                m_SvgFiles[ESvgId.Tractor] = extensionKitSvg;
             }
         }
 
@@ -785,6 +785,7 @@ namespace MIRAVEL.Gui.Bob
 
         private void InitializeSvgModifiers()
         {
+            DeinitializeSvgModifiers();
             if (m_Bp2Base?.CameraManager?.IsRearCameraAvailable ?? false)
             {
                 InitializeSvgModifier(ESvgId.RearCamera);
