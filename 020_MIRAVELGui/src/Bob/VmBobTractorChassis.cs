@@ -297,11 +297,11 @@ namespace MIRAVEL.Gui.Bob
 			{
 				this.View.DriveInfoTraktorImage = EDriveInfoTraktorImage.Hold;
 			}
-			else if (this.m_KraData.BrakeOn)
+			else if (kraData.BrakeOn)
 			{
 				this.View.DriveInfoTraktorImage = EDriveInfoTraktorImage.Brake;
 			}
-			else if (this.m_KraData.BrakeLevel2On)
+			else if (kraData.BrakeLevel2On)
 			{
 				this.View.DriveInfoTraktorImage = EDriveInfoTraktorImage.BrakePlus_Active;
 			}
