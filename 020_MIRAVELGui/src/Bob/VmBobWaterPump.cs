@@ -46,6 +46,7 @@ namespace MIRAVEL.Gui.Bob
 			View.PanelVisible = winchManagerFeature?.IsWaterPumpAvailable ?? false;
 			RefreshUnitSystem();
 			EnableRotationFrequencyButtons(m_CutterWinchData?.WaterPumpRotationFrequency ?? 0);
+			View.RotationFrequency = m_CutterWinchData?.WaterPumpRotationFrequency ?? 0;
 			View.IsPumpOn = m_CutterWinchData?.IsWaterPumpOn ?? false;
 		}
 
@@ -96,8 +97,7 @@ namespace MIRAVEL.Gui.Bob
 		}
 
 		/// <summary>
-		/// Unlike the ventilation view-model, this clears the reference, so RefreshView then shows
-		/// zeros and the pump as off.
+		/// This clears the reference, so RefreshView then shows zeros and the pump as off.
 		/// </summary>
 		private void UnregisterMicroGatorEvents(IBp2Feature aFeature)
 		{
