@@ -174,9 +174,9 @@ namespace MIRAVEL.Gui.Bob
 
         private void SetViewVisibility(bool aIsVisible)
         {
-            // This dereferences View without a null check, so it needs a view to be set; with no
-            // handle yet, the update is dropped and RefreshView sets it later.
-            if (View.IsHandleCreated)
+            // Without a view or without a handle yet, the update is dropped and RefreshView sets
+            // it later.
+            if (View?.IsHandleCreated == true)
             {
                 SynchronizeHelper.BeginInvoke(View.SynchronizingObject, () => { View.IsAudioVoIpVisible = aIsVisible; });
             }
