@@ -598,7 +598,7 @@ namespace MIRAVEL.Gui.Bob
         private void InitSoftJoystickSettings()
         {
             // The soft joystick state is applied on the preview's thread.
-            if (m_ViewVideoPreview != null && m_ViewCameraCtrl.IsHandleCreated)
+            if (m_ViewVideoPreview is IHandledView viewHandled && viewHandled.IsHandleCreated)
             {
                 SynchronizeHelper.Invoke(m_ViewVideoPreview, () =>
                 {
@@ -1139,9 +1139,9 @@ namespace MIRAVEL.Gui.Bob
                 speed = -speed;
             }
             // The auto-rotate flip is applied on top of the manual inversion, so with both set and
-            // a negative pan direction angle the two cancel out. It needs a non-null
-            // AngleCalculator whenever auto-rotate is on.
-            if (m_JoystickAutoRotateDirection && AngleCalculator.GetPanDirectionAngle(MaxiQuickBob.PanAngle) < 0)
+            // a negative pan direction angle the two cancel out. Without an AngleCalculator the
+            // auto-rotate flip is skipped.
+            if (m_JoystickAutoRotateDirection && AngleCalculator != null && AngleCalculator.GetPanDirectionAngle(MaxiQuickBob.PanAngle) < 0)
             {
                 speed = -speed;
             }
