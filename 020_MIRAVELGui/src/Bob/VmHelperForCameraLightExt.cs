@@ -76,8 +76,9 @@ namespace MIRAVEL.Gui.Bob
 
         private void Bp2Base_OnCameraModusTiltHeadChanged(object aSender, bool aValue)
         {
-            // Re-sends the cached value without recomputing, so listeners reapply mirroring after
+            // Recomputes and re-sends the value, so listeners reapply mirroring after
             // a mode switch even if the angle did not change.
+            this.m_MirrorLightingExtentions = this.RequiresRotationAngleToMirrorLightExtentions();
             this.OnRotationAngleChangedHaveToMirrorLightExtentions?.Invoke(this, this.m_MirrorLightingExtentions);
         }
 
