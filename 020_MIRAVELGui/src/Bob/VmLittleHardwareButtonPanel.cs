@@ -347,9 +347,9 @@ namespace MIRAVEL.Gui.Bob
                     {
                         cVmBobBase.Device = this.ModelBob as IBop;
                         cVmBobBase.UpdateView();
-                        // Reads ModelBob without a null check, unlike the block below.
-                        cVmBobBase.Enabled = this.ModelBob.DeviceStatus == EDeviceStatus.Online;
-                        cVmBobBase.PanelVisible = this.ModelBob.Active;
+                        // A missing device is treated as offline and inactive.
+                        cVmBobBase.Enabled = this.ModelBob != null && this.ModelBob.DeviceStatus == EDeviceStatus.Online;
+                        cVmBobBase.PanelVisible = this.ModelBob != null && this.ModelBob.Active;
                     }
 
 
