@@ -91,9 +91,9 @@ namespace MIRAVEL.Gui.Common
             get { return m_CamView.Size; }
             set
             {
-                // Rebuilds only when the size actually changes. The old Graphics is disposed first
-                // because it is bound to the old bitmap.
-                if (m_CamView == null || m_CamView.Size != value)
+                // Rebuilds when the size actually changes or no Graphics exists yet. The old
+                // Graphics is disposed first because it is bound to the old bitmap.
+                if (m_CamView == null || m_CamViewGraphics == null || m_CamView.Size != value)
                 {
                     if (m_CamViewGraphics != null)
                     {
@@ -249,13 +249,13 @@ namespace MIRAVEL.Gui.Common
         }
 
         /// <summary>
-        /// Returns null until m_ServiceSystemData has been filled. This method reads the field
-        /// directly, so it does not trigger the lazy container lookup. The zoom is always 0, and
+        /// Returns null if the service system data cannot be resolved. This method reads the
+        /// property, so it triggers the lazy container lookup. The zoom is always 0, and
         /// the position angle is taken from the rotation angle.
         /// </summary>
         public System.Drawing.Image SetValuesFromServiceSystemDataAndGetImage()
         {
-            if (m_ServiceSystemData == null)
+            if (ServiceSystemData == null)
                 return null;
 
             if (!UseForPanoramo)
