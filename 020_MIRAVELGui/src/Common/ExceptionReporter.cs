@@ -60,15 +60,28 @@ namespace MIRAVEL.Gui.Common
 
         private static void ShowExceptionDialog( Object aException, string aDialogMessage )
         {
-            Exception exc = aException as Exception;
-            if ( exc != null)
+            try
             {
-                IExceptionMessageDialogFactory dialogFactory = MIRAVEL.Common.Interface.Container.ContainerProvider.Container.GetInstance< IExceptionMessageDialogFactory >();
-                var dialog = dialogFactory.Create( aDialogMessage );
-                dialog.ShowError( exc );
-                // The flag is cleared only after ShowError returns; if the dialog throws, it stays
-                // set and no later dialog appears.
-                m_IsExceptionReportInProgress = false;
+                Exception exc = aException as Exception;
+                if ( exc != null)
+                {
+                    IExceptionMessageDialogFactory dialogFactory = MIRAVEL.Common.Interface.Container.ContainerProvider.Container.GetInstance< IExceptionMessageDialogFactory >();
+                    var dialog = dialogFactory.Create( aDialogMessage );
+                    dialog.ShowError( exc );
+                }
+            }
+            catch ( Exception e )
+            {
+                LOG.Error( "ShowExceptionDialog: The exception dialog could not be shown: \"" + e.Message + "\": " + e.StackTrace );
+            }
+            finally
+            {
+                // The flag is cleared once the dialog has closed or failed, so a later report can
+                // show a dialog again.
+                lock ( m_LockExceptionReporter )
+                {
+                    m_IsExceptionReportInProgress = false;
+                }
             }
         }
     }
