@@ -33,7 +33,10 @@ namespace MIRAVEL.Gui.Common.GraphicObject
             this.SelectedPen.EndCap = System.Drawing.Drawing2D.LineCap.Round;
             this.SelectedPen.LineJoin = System.Drawing.Drawing2D.LineJoin.Round;
             // Tension 0 joins the points with straight segments rather than a smoothed spline.
-            Path.AddCurve(aPoints, 0);
+            if (aPoints.Length > 1)
+            {
+                Path.AddCurve(aPoints, 0);
+            }
         }
 
         /// <summary>
