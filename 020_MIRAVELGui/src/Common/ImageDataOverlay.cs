@@ -178,6 +178,7 @@ namespace MIRAVEL.Gui.Common
                     TextRender.Dispose();
 
                     aGraphicsObject.DrawImageUnscaled( LoadedOSDImage, aOSDParam.Position.X, aOSDParam.Position.Y );
+                    LoadedOSDImage.Dispose();
                 }
             }
         }
