@@ -350,12 +350,14 @@ namespace MIRAVEL.Gui.Common
         {
             // New rows are removed from the view; changed rows are reset to the value the manager
             // still holds.
-            foreach ( KeyValuePair<int, IChangedConfigElement> changedElement in ChangedElements )
+            List<KeyValuePair<int, IChangedConfigElement>> sortedElements = new List<KeyValuePair<int, IChangedConfigElement>>( ChangedElements );
+            sortedElements.Sort( ( a, b ) => b.Key.CompareTo( a.Key ) );
+            foreach ( KeyValuePair<int, IChangedConfigElement> changedElement in sortedElements )
             {
                 if ( changedElement.Value.EditState == EConfigEditState.CfgState_New )
                 {
-                    // Deleting view rows while walking the list does not renumber its keys, so
-                    // several new rows may map to shifted handles.
+                    // Rows are walked from the highest handle down, so deleting a view row
+                    // leaves the handles still to be processed valid.
                     m_View.DeleteElement( changedElement.Key );
                 }
                 else if ( changedElement.Value.EditState == EConfigEditState.CfgState_Changed )
