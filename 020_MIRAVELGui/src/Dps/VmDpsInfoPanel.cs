@@ -239,7 +239,10 @@ namespace MIRAVEL.Gui.Dps
             // A device change swaps the device through the base setter, then redraws for the new
             // device's status.
             Device = m_DpsDevices.DpsHardware;
-            RefreshViewAfterDeviceStatusChanged();
+            if (base.Device != null)
+            {
+                RefreshViewAfterDeviceStatusChanged();
+            }
         }
 
         private void ApplicationEventHandlerMeasurementStartRecord(object Sender, ApplicationEventArgs e)
