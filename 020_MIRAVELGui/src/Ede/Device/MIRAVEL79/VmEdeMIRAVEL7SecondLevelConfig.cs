@@ -35,9 +35,12 @@ namespace MIRAVEL.Gui.Ede.Device.MIRAVEL79
                 m_View.DataShading = m_ServiceOSD.DataShading;
                 m_View.TextShading = m_ServiceOSD.TextShading;
 
-                // Only the OSD service and view are checked above, so a null system data service
-                // here throws while the OSD service is set.
-                m_View.FKTConnected = m_ServiceSystemData.IsFKTConnected;
+                // The system data service is checked separately, as it may be unset while the
+                // OSD service is set.
+                if (m_ServiceSystemData != null)
+                {
+                    m_View.FKTConnected = m_ServiceSystemData.IsFKTConnected;
+                }
 
                 m_View.TextShadingEnable = m_ServiceOSD.TextShadingAvailable;
                 m_View.FontColor = m_ServiceOSD.FontColor;
