@@ -184,9 +184,10 @@ namespace MIRAVEL.Gui.Ede.Device.WKI
                     log.Error("MacroWrapper.StopMacro:" + ex.Message);
                 }
             }
-            // Runs even after an exception, so the process reference is always dropped, while
-            // m_IsRunning can stay true if the failure came before the reset.
+            // Runs even after an exception, so the process reference is always dropped and
+            // m_IsRunning is always reset.
             m_CoWkiMac = null;
+            m_IsRunning = false;
         }
 
         public bool MacroIsRunning
