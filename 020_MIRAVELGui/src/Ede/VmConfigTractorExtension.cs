@@ -116,8 +116,12 @@ namespace MIRAVEL.Gui.Ede
                               // Runs on the UI thread, where the view's TractorDevice property can
                               // be written.
                               DetermineTractorDevice();
-                              View.SetAvailableTractorExtensions(BobTractorExtension.Instance.AvailableExtensions);
-                              View.ActiveTractorExtension = BobTractorExtension.Instance.TractorExtension;
+                              var view = View;
+                              if (view != null)
+                              {
+                                  view.SetAvailableTractorExtensions(BobTractorExtension.Instance.AvailableExtensions);
+                                  view.ActiveTractorExtension = BobTractorExtension.Instance.TractorExtension;
+                              }
                           }));
             }
         }
@@ -166,7 +170,11 @@ namespace MIRAVEL.Gui.Ede
                     new Action(
                         () =>
                         {
-                            View.ActiveTractorExtension = aExtension;
+                            var view = View;
+                            if (view != null)
+                            {
+                                view.ActiveTractorExtension = aExtension;
+                            }
                         }));
             }
         }
