@@ -240,9 +240,9 @@ namespace MIRAVEL.Gui.Ede
         /// <param name="aEventArgs">The <see cref="System.EventArgs" /> instance containing the event data.</param>
         private void M_RearCameraAutomaticManager_OnAutomaticModeChanged(object aSender, System.EventArgs aEventArgs)
         {
-            // Reads View.SynchronizingObject without a null check on View, so this event must not
+            // Reads View.SynchronizingObject with a null check on View, so this event may also
             // arrive while View is null.
-            if (View.SynchronizingObject?.InvokeRequired ?? false)
+            if (View?.SynchronizingObject?.InvokeRequired ?? false)
             {
                 View.SynchronizingObject.BeginInvoke(new System.Windows.Forms.MethodInvoker(UpdateView), null);
             }
@@ -259,7 +259,7 @@ namespace MIRAVEL.Gui.Ede
         /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
         private void m_KraInfo_OnKraInfoPullPowerValuesReceived(object sender, EventArgs e)
         {
-            if (View.SynchronizingObject != null && View.SynchronizingObject.InvokeRequired)
+            if (View?.SynchronizingObject != null && View.SynchronizingObject.InvokeRequired)
             {
                 View.SynchronizingObject.BeginInvoke(new System.Windows.Forms.MethodInvoker(OnPullPowerValuesChanged), null);
             }
@@ -378,7 +378,7 @@ namespace MIRAVEL.Gui.Ede
         private void OnPullPowerValuesChanged()
         {
             // Reposts itself to the UI thread, so callers on any thread can call it directly.
-            if (View.SynchronizingObject != null && View.SynchronizingObject.InvokeRequired)
+            if (View?.SynchronizingObject != null && View.SynchronizingObject.InvokeRequired)
             {
                 View.SynchronizingObject.BeginInvoke(new System.Windows.Forms.MethodInvoker(OnPullPowerValuesChanged), null);
             }
