@@ -405,9 +405,10 @@ namespace MIRAVEL.Gui.Ede
                     (c_ConfigElementLISYModeChecked, false);
                   break;
                 case ETractorDevices.Panoramo:
-                  // Unlike UpdateView, this checks only the board; IsPanoramoTractor is not
-                  // considered here.
-                  if (_serviceSystemData.LisyBoardAvailable)
+                  // Same condition as UpdateView: a lateral board and not running as a Panoramo
+                  // tractor.
+                  if (IsLisyBoardAvailableAndPanoramoNotRunning(
+                        _serviceSystemData))
                   {
                     _serviceSystemData.LISYMode = _isLiSyChecked;
                   }
