@@ -443,6 +443,36 @@ namespace MIRAVEL.Gui.Ede
 
         public void DropSubject()
         {
+            if (m_TimerUpdateFahrwagenInfo != null)
+            {
+                m_TimerUpdateFahrwagenInfo.Stop();
+                m_TimerUpdateFahrwagenInfo.Tick -= TimerUpdateFahrwagenInfo_Tick;
+                m_TimerUpdateFahrwagenInfo = null;
+            }
+            if (m_ServiceOSD != null)
+            {
+                m_ServiceOSD.OnOSDDeviceChanged -= m_ServiceOSD_OnOSDDeviceChanged;
+                m_ServiceOSD.OnOSDDeviceStatusChanged -= m_ServiceOSD_OnOSDDeviceStatusChanged;
+            }
+            if (m_ServiceSystemData != null)
+            {
+                m_ServiceSystemData.OnStatusChanged -= m_ServiceSystemData_OnStatusChanged;
+                m_ServiceSystemData.OnSystemDataChanged -= m_ServiceSystemData_OnSystemDataChanged;
+                m_ServiceSystemData.ServiceSystemKraData.OnSystemKraDataChanged -=
+                    ServiceSystemKraData_OnSystemKraDataChanged;
+                var tractor = m_ServiceSystemData.BopDevice as IBP2Base;
+                if (tractor != null)
+                {
+                    tractor.OnEmergencyStop -= m_Bp2Base_OnEmergencyStop;
+                    var electricPush = tractor.GetImplemented<IElectricPush>();
+                    if (electricPush != null)
+                        electricPush.OnElectricPushAvailableChanged -= OnElectricPushAvailableChanged;
+                }
+            }
+            if (m_WinchData != null)
+            {
+                m_WinchData.OnWinchExternallyControlledChanged -= M_WinchData_OnWinchExternallyControlledChanged;
+            }
         }
 
         /// <summary>
