@@ -162,6 +162,19 @@ namespace MIRAVEL.Gui.Log
       View.SetLogText(tLogText);
       // The cache must equal the text the view shows, because SelectText uses indices into it.
       m_LogMessageText = tLogText;
+      // Hit positions refer to the cached text, so they are searched again in the new text; the
+      // selected hit keeps its number while the new text still has that many hits.
+      if (m_SearchTexts.Count > 0)
+      {
+        int tSelectedIndex = m_SearchTexts.IndexOf(m_SearchTexts.FirstOrDefault(x => x.IsSelected));
+        SearchText(m_SearchTexts[0].Text);
+        if (tSelectedIndex > 0 && tSelectedIndex < m_SearchTexts.Count)
+        {
+          m_SearchTexts[0].IsSelected = false;
+          m_SearchTexts[tSelectedIndex].IsSelected = true;
+          UpdateViewWithSearchText();
+        }
+      }
     }
 
     /// <summary>
