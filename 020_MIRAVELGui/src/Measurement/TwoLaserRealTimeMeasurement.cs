@@ -312,7 +312,10 @@ namespace MIRAVEL.Gui.Measurement
                     lImage = null;
                     return;
                 }
-                m_BitmapImages.Add(lImage);
+                if (!m_BitmapImages.TryAdd(lImage))
+                {
+                    lImage.Dispose();
+                }
             }
         }
 
@@ -562,6 +565,7 @@ namespace MIRAVEL.Gui.Measurement
         private void CheckCameraProcessImages (out string aErrorText, out Bitmap aBitmap) {
             aBitmap = null;
             aErrorText = string.Empty;
+            var lDeadline = DateTime.Now.AddMilliseconds(m_WatchdogTimer.Interval);
 
             while (m_MeasurementStarted) {
                 if (m_BitmapImages.Any()) {
@@ -586,6 +590,12 @@ namespace MIRAVEL.Gui.Measurement
                     }
                 }
                 else {
+                    if (DateTime.Now > lDeadline) {
+                        m_CheckCameraResult = false;
+                        aErrorText = resMessageText.TwoLaserError_VideoHardwareConfig;
+                        Stop();
+                        break;
+                    }
                     Thread.Sleep(10);
                 }
             }
@@ -662,6 +672,9 @@ namespace MIRAVEL.Gui.Measurement
                 lReturn = m_RawFrameGrabber.StartRawFrameGrabber();
                 if (!lReturn) {
                     aErrorText = resMessageText.TwoLaserError_VideoHardwareConfig;
+                    m_PinnedBitmapHandle.Free();
+                    DeInitImageProcessor();
+                    return false;
                 }
             }
             else {
@@ -857,8 +870,8 @@ namespace MIRAVEL.Gui.Measurement
 
         private void StartTimerTEST()
         {
-            // The timer is reused; StopTimerTEST calls Close, and the interval and handler are set
-            // again before each restart.
+            // StopTimerTEST calls Close, so a new timer is created before each restart and the
+            // handler is set again.
             if( m_TimerTEST == null )
             {
                 m_TimerTEST = new System.Timers.Timer(100);
@@ -866,6 +879,7 @@ namespace MIRAVEL.Gui.Measurement
             else
             {
                 StopTimerTEST();
+                m_TimerTEST = new System.Timers.Timer(100);
                 m_TimerTEST.Interval = 100;
             }
 
