@@ -497,6 +497,7 @@ namespace MIRAVEL.Gui.Measurement
 			}
 
 
+			m_CalibDateOld = nDate;
 			m_BpTwoLaserMeasurement.Save2LaserCalibrationValues(REFVALUES[0], m_CalibValsOld[0],
 				REFVALUES[1], m_CalibValsOld[1], REFVALUES[2], m_CalibValsOld[2], nDate);
 			m_WaitForResultsToBeSaved = true;
@@ -535,7 +536,7 @@ namespace MIRAVEL.Gui.Measurement
 			// First plausibility gate, 20 % of the reference distance: for the 200 reference,
 			// results outside 160..240 are rejected and the step is not advanced, so the same
 			// measurement is repeated.
-			if ((Math.Abs(aCalibMeasResult - SollWert) / SollWert) > 20e-2)
+			if (!aResult || (Math.Abs(aCalibMeasResult - SollWert) / SollWert) > 20e-2)
 			{//Wrong measurement
 				MessageDialog.Instance.ShowMessageBox(EDlgIcons.WARNING,
 					resMessageText.CalibTwoLaserCamera_ResultVariance,
