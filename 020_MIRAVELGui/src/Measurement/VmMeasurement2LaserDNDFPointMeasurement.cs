@@ -287,6 +287,7 @@ namespace MIRAVEL.Gui.Measurement
             }
             ServiceOSD.ShowLengthCounterOnly();
             m_ErrorCode = "";
+            m_NextAngleToGo = m_DNAnglesToGo[0];
             m_MeasurementValid = false;
             // Points are cleared before Init so a new series always starts at index 1.
             Measurement2LaserDNDFPoint.ResetMeasPoints();
