@@ -400,6 +400,7 @@ namespace MIRAVEL.Gui.Measurement
             if (Controller != null) {
                 if (NavImage != null) {
                     NavImage.Dispose();
+                    NavImage = null;
                 }
                 if (Controller.DigFotoService.IsLiveVideoAvailable
                     && Controller.DigFotoService.MakeDigPictureFromLiveVideoInTempDirectory(ref tempPath, PictureFileName, ref filePath)) {
@@ -424,8 +425,8 @@ namespace MIRAVEL.Gui.Measurement
             // could be taken.
             OnClickReset();
 
-            // ServiceSystemData is dereferenced here without a null check, unlike in CamDevice.
-            if (ServiceSystemData.RotOriginalAngle != null) {
+            // ServiceSystemData may be missing here, as handled in CamDevice.
+            if (ServiceSystemData != null && ServiceSystemData.RotOriginalAngle != null) {
                 m_DirectionAngle = AngleFactory1.CreateDeg((double)ServiceSystemData.RotOriginalAngle);
                 m_DirectionAngle.AngleClockwise = true;
                 m_DirectionAngleValid = true;
