@@ -391,7 +391,7 @@ namespace MIRAVEL.Gui.Measurement
                     {
                         // If hardware is not connected or no system data and angel data can be read,
                         // terminate
-                        if ((ServiceSystemData.LisyBoardAvailable == false) && (this.View.SimulateCam == false))
+                        if (((ServiceSystemData == null) || (ServiceSystemData.LisyBoardAvailable == false)) && (this.View.SimulateCam == false))
                         {                        
                             this.View.Instruction = resMessageText.Measurement_NoHardware;
                             return;
@@ -399,7 +399,8 @@ namespace MIRAVEL.Gui.Measurement
                     }
 
                     // Before starting a measurement with an ARGUS system, an arm calibration must have been done.
-                    if ((ServiceSystemData.LisyBoardAvailable == true) && 
+                    if ((ServiceSystemData != null) &&
+                        (ServiceSystemData.LisyBoardAvailable == true) && 
                         (ServiceSystemData.CameraDevice == ECameraDevices.ARGUS) &&
                         (ServiceSystemData.Argus4CalibValid == false))
                     {
