@@ -914,6 +914,10 @@ namespace MIRAVEL.Gui.Measurement
             }
             WaitingForCamNullPosition = false;
             WaitingForLaserOn = false;
+            if (m_TimerLaserOnAfterUpcChanged != null)
+                m_TimerLaserOnAfterUpcChanged.Stop();
+            if (m_TimerHeadForNextMeasPointAfterLaserOnChanged != null)
+                m_TimerHeadForNextMeasPointAfterLaserOnChanged.Stop();
 
             string errMsg = null;
             m_MeasurementValid = false;
@@ -1192,7 +1196,8 @@ namespace MIRAVEL.Gui.Measurement
                                 // MaxNumMeasuringPoint, otherwise HeadForNextMeasPoint could index
                                 // past their end; if any check fails, automatic rotation is
                                 // switched off instead.
-                                if ((ModelBob.DeviceStatus == EDeviceStatus.Run)
+                                if ((ModelBob != null)
+                                    && (ModelBob.DeviceStatus == EDeviceStatus.Run)
                                     && (m_Bop != null)
                                     && (m_Bop.CameraControlAvailable)
                                     && (AutoPanAngle.Length >= LaserMeasurement.MaxNumMeasuringPoint)
@@ -1392,6 +1397,10 @@ namespace MIRAVEL.Gui.Measurement
                 m_Bop.OnUPCChanged -= m_Bop_OnUPCChanged;
                 m_Bop.OnLaserChanged -= m_Bop_OnLaserChanged;
             }
+            if (m_TimerLaserOnAfterUpcChanged != null)
+                m_TimerLaserOnAfterUpcChanged.Stop();
+            if (m_TimerHeadForNextMeasPointAfterLaserOnChanged != null)
+                m_TimerHeadForNextMeasPointAfterLaserOnChanged.Stop();
             SetActive(false);
             if (m_Bop != null)
             {
