@@ -292,7 +292,7 @@ namespace MIRAVEL.Gui.Measurement
                     View.ApplyEnable = true;
                 }
                 // With both points set, a changed diameter recomputes and redraws the displayed
-                // length. m_ResultLength and View.Result are not updated here.
+                // length and updates m_ResultLength and View.Result.
                 if (m_ClickIdx == 2)
                 {
 
@@ -303,15 +303,12 @@ namespace MIRAVEL.Gui.Measurement
                                                                             m_ClickPosition02.Y,
                                                                             m_InnerDiameter / 2);
 
-                    if (CurrentUnitSystem == EUnitSystem.Imperial)
-                    {
-                        // In imperial mode the live text is converted from inch to thou before
-                        // formatting.
-                        measureRefLength2 = UnitHelper.ConvertValue(measureRefLength2, EUnits.inch, EUnits.thou);
-                    }
+                    // The length is converted the same way as the result in OnImageClick.
+                    m_ResultLength = UnitHelper.ConvertValue(measureRefLength2, UnitConversions.None, UnitConversions.MillimeterToInch);
+                    View.Result = m_ResultLength;
 
                     ImageView.ClearText();
-                    ImageView.DrawText(1, string.Format(this.UnitFormatMilliMeterMinimumDigitsInch1OrMinumDigit + " " + this.UnitStringMilliMeterOrInch, measureRefLength2));
+                    ImageView.DrawText(1, string.Format(this.UnitFormatMilliMeterMinimumDigitsInch1OrMinumDigit + " " + this.UnitStringMilliMeterOrInch, m_ResultLength));
                 }
             }
 
@@ -742,7 +739,7 @@ namespace MIRAVEL.Gui.Measurement
 
                 if (CurrentUnitSystem == EUnitSystem.Imperial)
                 {
-                    measureRefLength2 = UnitHelper.ConvertValue(measureRefLength2, EUnits.inch, EUnits.thou);
+                    measureRefLength2 = UnitHelper.ConvertValue(measureRefLength2, UnitConversions.None, UnitConversions.MillimeterToInch);
                 }
                 ImageView.ClearText();
                 ImageView.DrawText(1, string.Format(this.UnitFormatMilliMeterMinimumDigitsInch1OrMinumDigit + " " + this.UnitStringMilliMeterOrInch, measureRefLength2));
