@@ -227,7 +227,14 @@ namespace MIRAVEL.Gui.Measurement
         }
 
         m_MeasurementState = EMeasurementState.Recording;
-        UpdateInstruction();
+        if (SynchronizingObject != null && SynchronizingObject.InvokeRequired)
+        {
+          SynchronizingObject.Invoke(new MethodInvoker(this.UpdateInstruction), null);
+        }
+        else
+        {
+          UpdateInstruction();
+        }
       }
       else
       {
@@ -270,18 +277,21 @@ namespace MIRAVEL.Gui.Measurement
 
     /// <summary>
     /// The recorder failure handler is detached here because Init attaches it again each time it
-    /// runs. Hardware is deinitialised only in the pre-recording states, since the stop, failure
-    /// and start-error paths already do it themselves.
+    /// runs. Hardware is deinitialised only in the pre-recording and error states, since the stop
+    /// and failure paths already do it themselves.
     /// </summary>
     public void Close()
     {
       this.VideoMachine.Recorder.OnRecordingFailed -= new EventHandler(Recorder_OnRecordingFailed);
+      m_RecDelayTimer.Enabled = false;
+      m_InitTimer.Stop();
       CoProfilerTwoLaserRecording.RestoreVideoProfile();
       m_BpTwoLaserMeasurement?.StopTwoLaserMode();
 
       if (m_MeasurementState == EMeasurementState.AfterInit ||
           m_MeasurementState == EMeasurementState.Initialising ||
-          m_MeasurementState == EMeasurementState.WaitingConfirm)
+          m_MeasurementState == EMeasurementState.WaitingConfirm ||
+          (m_MeasurementState == EMeasurementState.ErrorRecording && VideoMachine.Recorder.State != EVideoState.RecordPause))
       {
         DeinitVideoHardware();
       }
@@ -305,6 +315,11 @@ namespace MIRAVEL.Gui.Measurement
 
     public override void OnScrollVisibleComplete()
     {
+      // A camera init that Close cut short is started again.
+      if (m_MeasurementState == EMeasurementState.Initialising)
+      {
+        OnInitCamera(m_Zoomlevel);
+      }
       CoScrollableControl?.OnScrollVisibleComplete();
     }
 
@@ -683,6 +698,11 @@ namespace MIRAVEL.Gui.Measurement
     private void M_InitTimer_Elapsed(object sender, ElapsedEventArgs e)
     {
       m_InitTimer.Stop();
+      if (SynchronizingObject != null && SynchronizingObject.InvokeRequired)
+      {
+        SynchronizingObject.Invoke(new ElapsedEventHandler(M_InitTimer_Elapsed), new object[] { sender, e });
+        return;
+      }
       if (!CheckPanDirectionAngle(ECheckPanDirectionAngle.Init))
       {
         MessageDialog.ShowMessageBox(EDlgIcons.WarningMB, m_ErrorText, resMessageText.ProfilerRecording);
