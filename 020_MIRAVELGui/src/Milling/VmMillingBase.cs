@@ -97,8 +97,11 @@ namespace MIRAVEL.Gui.Milling
             if (ServiceSystemData?.BopDevice is IBP2Base board)
             {
                 m_PressureData = board.GetImplemented<IPressureData>();
-                m_PressureData.OnPressureDataChanged -= OnPressureDataChanged;
-                m_PressureData.OnPressureDataChanged += OnPressureDataChanged;
+                if (m_PressureData != null)
+                {
+                    m_PressureData.OnPressureDataChanged -= OnPressureDataChanged;
+                    m_PressureData.OnPressureDataChanged += OnPressureDataChanged;
+                }
             }
             // If no pressure data was found, ?. compares null with Critical and gives false, so
             // pressure never blocks.
@@ -438,12 +441,14 @@ namespace MIRAVEL.Gui.Milling
             if (_Board != null && _Board.EmergencyStop)
             {
                 View.DisableControls();
-                m_SaveMillingMotorSpeedPercent = m_MillingData.CutterMotorSpeedPercent;
+                if (m_MillingData != null)
+                    m_SaveMillingMotorSpeedPercent = m_MillingData.CutterMotorSpeedPercent;
             }
             else
             {
                 View.EnableControls();
-                m_MillingData.CutterMotorSpeedPercent = m_SaveMillingMotorSpeedPercent;
+                if (m_MillingData != null)
+                    m_MillingData.CutterMotorSpeedPercent = m_SaveMillingMotorSpeedPercent;
             }
         }
 
