@@ -113,7 +113,7 @@ namespace MIRAVEL.Gui.Video.Device.Sensoray
                 {
                     AppCursor.ShowHourglass();
                     this.m_VideoDeviceSensorayMID2251.VideoNorm = aVideoNorm;
-                    if (this.m_VideoDeviceSensorayMID2251 is ISensorayMID2253)
+                    if ((this.m_VideoDeviceSensorayMID2251 is ISensorayMID2253) && (this.View is IViVideoWDMConfig))
                     {
                         ((IViVideoWDMConfig)this.View).VideoInfoResolution = ((IVideoDialogs)this.m_VideoDeviceSensorayMID2251).VideoWidth.ToString() + "x" + ((IVideoDialogs)this.m_VideoDeviceSensorayMID2251).VideoHeight.ToString();
                         ((IViVideoWDMConfig)this.View).VideoInfoBitCount = ((IVideoDialogs)this.m_VideoDeviceSensorayMID2251).VideoBitCount.ToString();
