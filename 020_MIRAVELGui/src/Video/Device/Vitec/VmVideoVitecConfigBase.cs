@@ -31,7 +31,7 @@ namespace MIRAVEL.Gui.Video.Device.Vitec
             public virtual void Initialize()
             {
                 IViVideoDeviceName viewDeviceName = this.View as IViVideoDeviceName;
-                if (viewDeviceName != null)
+                if ((viewDeviceName != null) && (this.VideoDevice != null))
                     viewDeviceName.DeviceName = this.VideoDevice.DeviceName;
             }
             public virtual IViVideoDetailDialog View { get; set; }
