@@ -64,9 +64,15 @@ namespace MIRAVEL.Gui.Video
 
         public void SwitchObserverVideoTo(EVideoInput aVideoInput)
         {
-            // The observer choice always goes through SelectVideoSignalMain, whichever switch
-            // input is active.
-            CviVideoSwitchInputSelect.SelectVideoSignalMain(aVideoInput);
+            // The observer choice goes to the signal that the observer switch input shows.
+            if (CviSdiVideoSwitch_BluebirdConfig.CurrentSwitchInputObserver == EVideoSwitchInput.kMainInput)
+            {
+                CviVideoSwitchInputSelect.SelectVideoSignalMain(aVideoInput);
+            }
+            else
+            {
+                CviVideoSwitchInputSelect.SelectVideoSignalLateral(aVideoInput);
+            }
             UpdateVideoStatus();
         }
 
