@@ -378,7 +378,7 @@ namespace MIRAVEL.Gui.Video
         public void SetObserverPreview(bool aActive, int aSelectedMonitor)
         {
             SelectedPreviewMonitorObserver = aSelectedMonitor;
-            if (ObserverDevice != null)
+            if (ObserverDevice is IPreviewObserver)
             {
                 ((IPreviewObserver)ObserverDevice).ObserverPreviewMonitor = aSelectedMonitor;
             }
@@ -408,7 +408,7 @@ namespace MIRAVEL.Gui.Video
 
         public void OnClickInstallDriverCaptureDevice()
         {
-            if (VideoDevices.CaptureDevice.DeviceName == "Sensoray MID2253")
+            if (VideoDevices.CaptureDevice?.DeviceName == "Sensoray MID2253")
             {
                 if (CaptureDevice?.DeviceStatus == MIRAVEL.Hardware.Interface.Common.EDeviceStatus.Ready)
                     CaptureDevice.Halt();
@@ -648,7 +648,7 @@ namespace MIRAVEL.Gui.Video
                 return;
             }
 
-            if (m_View != null)
+            if (ViewObserver != null)
             {
                 ViewObserver.BeginUpdate();
                 if (ObserverDevice == null)
