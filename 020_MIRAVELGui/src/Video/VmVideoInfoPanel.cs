@@ -267,10 +267,9 @@ namespace MIRAVEL.Gui.Video
             UpdateView();
             if (m_Recorder != null && m_Recorder.State == EVideoState.RECORD)
             {
-                // The snapshot uses the remaining time that UpdateView just wrote above, so
-                // UpdateView must run before these two assignments or a stale value from the
-                // previous state is stored.
-                m_RecorderRemainingTimeByRecordStart = m_RecorderRemainingTime;
+                // The snapshot reads the remaining time directly from the recorder, because
+                // UpdateView may only have queued its update to the UI thread.
+                m_RecorderRemainingTimeByRecordStart = m_Recorder.RemainingRecordTime;
                 // RecordTime is in milliseconds; both snapshot and later reads are divided by 1000
                 // so the subtraction in UpdateViewRemainingTime works in whole seconds.
                 m_RecorderRecordTimeByRecordStart = m_Recorder.RecordTime / 1000;
