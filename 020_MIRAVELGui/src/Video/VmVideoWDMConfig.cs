@@ -64,16 +64,19 @@ namespace MIRAVEL.Gui.Video
                             this.m_ViewWDM.WDMDeviceName = this.VideoDevice.DeviceName;
 
                             IVideoDialogs videoDialog = (this.VideoDevice as IVideoDialogs);
-                            this.m_ViewWDM.EnabledCaptureDevicePropertyDialog = videoDialog.CanShowPropertyDialog;
-                            this.m_ViewWDM.EnabledCaptureDeviceResolutionDialog = videoDialog.CanShowResolutionDialog;
-                            this.m_ViewWDM.EnabledCaptureDeviceVideoInputDialog = videoDialog.CanShowVideoInputDialog;
+                            if (videoDialog != null)
+                            {
+                                this.m_ViewWDM.EnabledCaptureDevicePropertyDialog = videoDialog.CanShowPropertyDialog;
+                                this.m_ViewWDM.EnabledCaptureDeviceResolutionDialog = videoDialog.CanShowResolutionDialog;
+                                this.m_ViewWDM.EnabledCaptureDeviceVideoInputDialog = videoDialog.CanShowVideoInputDialog;
 
-                            // Resolution text is "width x height" with spaces, e.g. 720 and 576
-                            // give "720 x 576".
-                            this.m_ViewWDM.VideoInfoResolution = videoDialog.VideoWidth.ToString() + " x " + videoDialog.VideoHeight.ToString();
-                            this.m_ViewWDM.VideoInfoBitCount = videoDialog.VideoBitCount.ToString();
+                                // Resolution text is "width x height" with spaces, e.g. 720 and 576
+                                // give "720 x 576".
+                                this.m_ViewWDM.VideoInfoResolution = videoDialog.VideoWidth.ToString() + " x " + videoDialog.VideoHeight.ToString();
+                                this.m_ViewWDM.VideoInfoBitCount = videoDialog.VideoBitCount.ToString();
 
-                            this.m_ViewWDM.VideoNorm = videoDialog.VideoNorm;
+                                this.m_ViewWDM.VideoNorm = videoDialog.VideoNorm;
+                            }
 
                             IDeinterlace videoDeinterlace = (this.VideoDevice as IDeinterlace);
                             if (videoDeinterlace != null)
@@ -130,8 +133,11 @@ namespace MIRAVEL.Gui.Video
                         // This runs whether or not the property dialog was shown. The device norm
                         // is copied into the view, then the view's value is written back to the
                         // device.
-                        this.m_ViewWDM.VideoNorm = videoDialog.VideoNorm;
-                        videoDialog.VideoNorm = this.m_ViewWDM.VideoNorm;
+                        if ((videoDialog != null) && (this.m_ViewWDM != null))
+                        {
+                            this.m_ViewWDM.VideoNorm = videoDialog.VideoNorm;
+                            videoDialog.VideoNorm = this.m_ViewWDM.VideoNorm;
+                        }
                     }
                 }
 
