@@ -97,7 +97,7 @@ namespace MIRAVEL.Gui.DevExp.Bob
             {
                 m_Unit = value;
 
-                if (m_Unit == MIRAVEL.Common.Interface.EUnitSystem.Unit_ISO_m)
+                if (m_Unit == MIRAVEL.Common.Interface.EUnitSystem.Unit_ISO_m || m_Unit == MIRAVEL.Common.Interface.EUnitSystem.Metric)
                 {
                     m_Speed_Max = SPEED_MAX_VALUE;
                     m_UnitString = " cm/s";
