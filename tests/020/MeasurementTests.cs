@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Drawing;
+using System.Threading.Tasks;
 using MIRAVEL.Common.Interface;
 using MIRAVEL.Common.Interface.Container;
 using MIRAVEL.Common.Interface.Video;
@@ -7,8 +9,13 @@ using MIRAVEL.Gui.Interface.Measurement;
 using MIRAVEL.Gui.Measurement;
 using MIRAVEL.Hardware.Interface.Bob;
 using MIRAVEL.Hardware.Interface.Common;
+using MIRAVEL.Hardware.Interface.Video;
 using MIRAVEL.Measurement;
+using MIRAVEL.Measurement.Interface;
 using MIRAVEL.Measurement.Interface.Software.TwoLaser;
+using MIRAVEL.Tests._013;
+using Spring.Context;
+using Spring.Context.Support;
 using Xunit;
 
 namespace MIRAVEL.Tests._020
@@ -90,6 +97,64 @@ namespace MIRAVEL.Tests._020
             measurement.ResetMeasPoints();
             Assert.Equal(1, measurement.GetNextMeasPointIdx());
             Assert.True(double.IsNaN(measurement.GetDN()));
+        }
+
+        [Fact]
+        public void ReferenceLengthFollowsAChangedInnerDiameterOnceBothPointsAreSet()
+        {
+            ContainerProvider.RegisterInstance(new Fake<IUnitHelper>
+            {
+                OnCall = (m, a) => m == "ConvertValue" ? a[0] : m == "GetUnitSystem" ? (object)EUnitSystem.Metric : m == "GetUnitSignDisplayText4CurrentProject" ? "mm" : null
+            }.Object);
+            ContainerProvider.RegisterInstance(Fake.Of<IServiceSystemData>(), "ServiceSystemData");
+            var lib = new Dictionary<string, object> { ["ComputeDamage"] = 10.0 };
+            ContextRegistry.RegisterContext(new Fake<IApplicationContext> { OnCall = (m, a) => (string)a[0] == "ReferenceMeasurement" ? Fake.Of<IReferenceMeasurement>(lib) : null }.Object);
+            try
+            {
+                var view = Fake.Of<IViReferenceMeasurement>();
+                var measurement = new VmReferenceMeasurement { View = view, ImageView = Fake.Of<IViNavigatorImage>() };
+                measurement.InitImperialMetricUnitSystem();
+                view.InnerDiameter = 300;
+                measurement.OnInnerDiameterChanged();
+                measurement.OnClickApply();   // camera position confirmed
+                measurement.OnImageClick(new Point(10, 10), null);
+                measurement.OnImageClick(new Point(90, 10), null);
+                Assert.Equal(10.0, Fake.Values(view)["Result"]);
+
+                // the user corrects the inner diameter: the shown and the reported length are the new one
+                lib["ComputeDamage"] = 20.0;
+                view.InnerDiameter = 600;
+                measurement.OnInnerDiameterChanged();
+                Assert.Equal(20.0, Fake.Values(view)["Result"]);
+            }
+            finally
+            {
+                ContextRegistry.Clear();
+            }
+        }
+
+        [Fact]
+        public void TwoLaserCameraCheckReportsAFrameGrabberThatDoesNotStart()
+        {
+            var grabber = Fake.Of<IRawFrameGrabber>(new Dictionary<string, object> { ["StartRawFrameGrabber"] = false });
+            var devices = Fake.Of<IVideoDevices>(new Dictionary<string, object> { ["CaptureDevice"] = grabber });
+            ContextRegistry.RegisterContext(new Fake<IApplicationContext> { OnCall = (m, a) => (string)a[0] == "VideoDevices" ? devices : null }.Object);
+            ContainerProvider.RegisterInstance(Fake.Of<ITwoLaserComponentsBuilder>(new Dictionary<string, object> { ["CreateImageProcessor"] = Fake.Of<ITwoLaserImageProcessor>() }));
+            ContainerProvider.RegisterInstance(Fake.Of<IRawImage>());
+            try
+            {
+                var measurement = new TwoLaserRealTimeMeasurement();
+                string error = null;
+                var check = Task.Run(() => measurement.CheckCameraStart(new TwoLaserParameter(ECameraDevices.CAM_ORPHEUS2, 0, false, EVideoNorm.pal, 0), out error, out _));
+
+                Assert.True(check.Wait(5000));   // the check does not wait for frames that never come
+                Assert.False(check.Result);
+                Assert.Equal(resMessageText.TwoLaserError_VideoHardwareConfig, error);
+            }
+            finally
+            {
+                ContextRegistry.Clear();
+            }
         }
     }
 }

@@ -130,5 +130,23 @@ namespace MIRAVEL.Tests.App
                 StandInSettings.CameraDevice = before;
             }
         }
+
+        [Fact]
+        public void CameraPopUpLoadsTheHeadlightPictureOfACrawlerThatReportsNoCameraLightData()
+        {
+            using (new Shell())
+            {
+                // a crawler whose camera info names a camera with headlights, but that supplies no camera light data
+                var cameraInfo = MIRAVEL.Tests._020.Fake.Of<MIRAVEL.Hardware.Interface.Bob.ICameraInfo>(new System.Collections.Generic.Dictionary<string, object> { { "CameraDevice", ECameraDevices.Orpheus2 } });
+                var crawler = MIRAVEL.Tests._020.Fake.Of<MIRAVEL.Hardware.Interface.Bob.IBp100>(new System.Collections.Generic.Dictionary<string, object> { { "DeviceName", "crawler" }, { "GetImplemented<ICameraInfo>", cameraInfo } });
+                var popUp = new Gui.Bob.BpControlForm.VmPopupSvgCamera();
+                popUp.Initialize();
+                popUp.ViewModelCameraLightExt.Device = crawler;
+                // the start reports the camera: the pop-up loads its picture and reads the lights, all off
+                popUp.ViewModelCameraLightExt.AfterFirstStart();
+                Assert.False(popUp.ViewModelCameraLightExt.GetEventArgsLightExt().Lighting01);
+                popUp.Deinitialize();
+            }
+        }
     }
 }

@@ -282,5 +282,27 @@ namespace MIRAVEL.Tests.App
                 }
             }
         }
+
+        [Fact]
+        public void MillingScreenFollowsAnEmergencyStopOfACrawlerWithoutCutterMotor()
+        {
+            using (var shell = new Shell())
+            {
+                // The stand-in crawler has no cutter motor: the stop and its release lock and free the milling controls.
+                shell.Click("Crawler/Milling");
+                var motor = shell.Window.Controls.Find("btnMotorOnOff", true).Single();
+                var crawler = DeviceRegistration.Devices.Bob.Crawler;
+                try
+                {
+                    crawler.EmergencyStop = true;
+                    Assert.False(motor.Enabled);
+                }
+                finally
+                {
+                    crawler.EmergencyStop = false;
+                }
+                Assert.True(motor.Enabled);
+            }
+        }
     }
 }

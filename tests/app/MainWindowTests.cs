@@ -145,5 +145,25 @@ namespace MIRAVEL.Tests.App
                 Assert.StartsWith("Tilt;", File.ReadAllText(file));
             }
         }
+
+        [Fact]
+        public void TheLogsSearchStepsToItsNextHitAfterTheSortOrderIsTurned()
+        {
+            using (var shell = new Shell())
+            {
+                shell.Click("Service/Log");
+                var dialog = Application.OpenForms.OfType<Gui.DevExp.Log.ViLogDialog>().Single();
+                foreach (string message in new[] { "alarm one", "quiet", "alarm two" }) dialog.ViewModel.AddLogMessage(message);
+                var memo = (DevExpress.XtraEditors.MemoEdit)dialog.Controls.Find("logMemoEdit", true).Single();
+                dialog.Controls.Find("searchTextEdit", true).Single().Text = "alarm";
+                Assert.True(Shell.Pump(() => memo.SelectedText == "alarm"));
+
+                // the newest message on top, then the next hit
+                ((DevExpress.XtraEditors.CheckButton)dialog.Controls.Find("sortButton", true).Single()).Checked = true;
+                ((DevExpress.XtraEditors.SimpleButton)dialog.Controls.Find("searchNextButton", true).Single()).PerformClick();
+                Shell.Pump();
+                Assert.Equal("alarm", memo.SelectedText);
+            }
+        }
     }
 }

@@ -109,6 +109,42 @@ namespace MIRAVEL.Tests.App
             }
         }
 
+        [Fact]
+        public void TheTouchPanelDrawsTheCrawlerWithAMiniLiteFrameInPlaceOfItsTractor()
+        {
+            using (var shell = new Shell())
+            {
+                // the crawler carries a MiniLite frame: its picture takes the tractor's place in the crawler picture
+                DeviceRegistration.Devices.Bob.Crawler.GetImplemented<ExtensionKitFeature>().ExtensionKitDevice = EExtensionKitDevices.LicFrame_MiniLite_HD;
+                var form = shell.OpenTouchPanel();
+                var picture = (PictureEdit)((Control)form.ViewBobSvg).Controls.Find("pictureEditSvg", true).Single();
+                Assert.True(Shell.Wait(() => (bool)form.Invoke(new Func<bool>(() => picture.Image != null))));
+            }
+        }
+
+        [Fact]
+        public void TheVideosJoystickTurnsTheCameraWithAutoRotateOnThoughTheCrawlerHasNoAngleCalculator()
+        {
+            using (var shell = new Shell())
+            {
+                var control = shell.Window.CameraCtrl;
+                try
+                {
+                    // the user's choice in the camera control's configuration: joystick, rotation follows the pan direction
+                    control.JoystickAutoRotateDirection = true;
+                    control.Mode = ECameraCtrlMode.Joystick;
+                    var area = shell.Window.VideoPreview.VideoArea;
+                    // a press above the video's middle turns the camera up
+                    Assert.Null(Record.Exception(() => control.OnMouseLeftDown(new System.Drawing.Point(area.Width / 2, area.Height / 10))));
+                }
+                finally
+                {
+                    control.JoystickAutoRotateDirection = false;
+                    control.Mode = ECameraCtrlMode.Off;
+                }
+            }
+        }
+
         private static void Enter(Form aDialog, string aField, string aText, string aButton)
         {
             Control field = aDialog.Controls.Find(aField, true).Single();
