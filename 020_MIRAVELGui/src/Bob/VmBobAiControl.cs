@@ -94,10 +94,7 @@ namespace MIRAVEL.Gui.Bob
             // handlers back.
             if (m_AiServiceEventsSubscribed && m_GrpcKikaService != null)
             {
-                m_GrpcKikaService.OnAutoCamStatusChanged -= OnGrpcAutoCamStatusChanged;
-                m_GrpcKikaService.OnAutoCamStatusChanged += OnGrpcAutoCamStatusChanged;
-                m_GrpcKikaService.OnAiStatusChanged -= OnAiStatusChanged;
-                m_GrpcKikaService.OnAiStatusChanged += OnAiStatusChanged;
+                AttachAiServiceHandlers();
             }
         }
 
@@ -192,15 +189,20 @@ namespace MIRAVEL.Gui.Bob
                     m_GrpcKikaService = ContainerProvider.GetInstance<IGrpcAutoCamService>();
                 }
 
-                // Removing before adding keeps repeated subscribe calls from doubling the
-                // handlers.
-                m_GrpcKikaService.OnAutoCamStatusChanged -= OnGrpcAutoCamStatusChanged;
-                m_GrpcKikaService.OnAutoCamStatusChanged += OnGrpcAutoCamStatusChanged;
-
-                m_GrpcKikaService.OnAiStatusChanged -= OnAiStatusChanged;
-                m_GrpcKikaService.OnAiStatusChanged += OnAiStatusChanged;
-                m_AiServiceEventsSubscribed = true;
+                AttachAiServiceHandlers();
             }));
+        }
+
+        private void AttachAiServiceHandlers()
+        {
+            // Removing before adding keeps repeated subscribe calls from doubling the
+            // handlers.
+            m_GrpcKikaService.OnAutoCamStatusChanged -= OnGrpcAutoCamStatusChanged;
+            m_GrpcKikaService.OnAutoCamStatusChanged += OnGrpcAutoCamStatusChanged;
+
+            m_GrpcKikaService.OnAiStatusChanged -= OnAiStatusChanged;
+            m_GrpcKikaService.OnAiStatusChanged += OnAiStatusChanged;
+            m_AiServiceEventsSubscribed = true;
         }
 
         private void OnAiStatusChanged(EStatusAi aStatusAi)

@@ -191,13 +191,16 @@ namespace MIRAVEL.Gui.Bob
                 SetSpeed(this.m_ServiceSystemData.Speed);
             }
         }
+        /// <summary>True while the speed display belongs to the lateral winch.</summary>
+        private bool IsLateralSpeedShown => m_CurrentJoystickMasterMode == EJoystickMasterMode.Lisy && m_CurrentJoystickLisyMode == EJoystickLisyMode.Lateral;
+
         private void SetSpeed(int aSpeedValue)
         {
             BeginInvoke(() =>
             {
                 // In Lisy master mode with lateral mode the speed display belongs to the lateral
                 // winch, so main speed updates are dropped.
-                if (!(m_CurrentJoystickMasterMode == EJoystickMasterMode.Lisy && m_CurrentJoystickLisyMode == EJoystickLisyMode.Lateral))
+                if (!IsLateralSpeedShown)
                 {
                     View.Speed = aSpeedValue;
                 }
@@ -216,7 +219,7 @@ namespace MIRAVEL.Gui.Bob
             {
                 // The check runs inside the UI callback, so it uses the joystick mode as it is
                 // when the callback runs.
-                if (!(m_CurrentJoystickMasterMode == EJoystickMasterMode.Lisy && m_CurrentJoystickLisyMode == EJoystickLisyMode.Lateral))
+                if (!IsLateralSpeedShown)
                 {
                     return;
                 }
@@ -276,7 +279,7 @@ namespace MIRAVEL.Gui.Bob
 
                 // Lateral winch speed is shown only in Lisy master mode combined with lateral
                 // mode. In every other combination the main speed is shown.
-                if (m_CurrentJoystickMasterMode == EJoystickMasterMode.Lisy && m_CurrentJoystickLisyMode == EJoystickLisyMode.Lateral)
+                if (IsLateralSpeedShown)
                 {
                     if (m_ServiceSystemData?.ServiceSystemLateralWinchData != null)
                     {

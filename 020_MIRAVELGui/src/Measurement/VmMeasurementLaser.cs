@@ -682,6 +682,17 @@ namespace MIRAVEL.Gui.Measurement
         }
 
         /// <summary>
+        /// Stops the laser-on and next-point delays of an abandoned sequence.
+        /// </summary>
+        private void StopMeasPointTimers()
+        {
+            if (m_TimerLaserOnAfterUpcChanged != null)
+                m_TimerLaserOnAfterUpcChanged.Stop();
+            if (m_TimerHeadForNextMeasPointAfterLaserOnChanged != null)
+                m_TimerHeadForNextMeasPointAfterLaserOnChanged.Stop();
+        }
+
+        /// <summary>
         /// Runs on a timer thread, not the UI thread. The laser handler is removed before it is
         /// added so it is never registered twice, and it must be registered before Laser is set so
         /// the change is not missed.
@@ -914,10 +925,7 @@ namespace MIRAVEL.Gui.Measurement
             }
             WaitingForCamNullPosition = false;
             WaitingForLaserOn = false;
-            if (m_TimerLaserOnAfterUpcChanged != null)
-                m_TimerLaserOnAfterUpcChanged.Stop();
-            if (m_TimerHeadForNextMeasPointAfterLaserOnChanged != null)
-                m_TimerHeadForNextMeasPointAfterLaserOnChanged.Stop();
+            StopMeasPointTimers();
 
             string errMsg = null;
             m_MeasurementValid = false;
@@ -1397,10 +1405,7 @@ namespace MIRAVEL.Gui.Measurement
                 m_Bop.OnUPCChanged -= m_Bop_OnUPCChanged;
                 m_Bop.OnLaserChanged -= m_Bop_OnLaserChanged;
             }
-            if (m_TimerLaserOnAfterUpcChanged != null)
-                m_TimerLaserOnAfterUpcChanged.Stop();
-            if (m_TimerHeadForNextMeasPointAfterLaserOnChanged != null)
-                m_TimerHeadForNextMeasPointAfterLaserOnChanged.Stop();
+            StopMeasPointTimers();
             SetActive(false);
             if (m_Bop != null)
             {
