@@ -546,7 +546,7 @@ class CGCPoolEl
 			{
 				if(eGCPoolElType.COMPONENT==m_eType)
 				{
-					if(0==Module1.ew(m_pComponentLink))
+					if(0==LWShellPool.ComponentActive(m_pComponentLink))
 						l_pLabel.ForeColor=System.Drawing.SystemColors.InactiveCaption;
 					else
 						l_pLabel.ForeColor=Color.Black;
@@ -559,7 +559,7 @@ class CGCPoolEl
 					eGCPoolElType.PARAMETER_ENUM == m_eType)
 				{
 					/* Set Color for Label */
-					if(0==Module1.ff(m_pParameterLink))
+					if(0==LWShellPool.ParameterGreyed(m_pParameterLink))
 					{
 						l_pLabel.ForeColor = Color.Black;
 					}
@@ -570,7 +570,7 @@ class CGCPoolEl
 					
 
 					/* Enable/Disable Control */
-					if( 0 == Module1.fg(m_pParameterLink))
+					if( 0 == LWShellPool.ParameterLocked(m_pParameterLink))
 					{
 						m_pControl.Enabled = true;
 						m_pControl.ForeColor = Color.Black;
@@ -586,21 +586,21 @@ class CGCPoolEl
 				{
 					case eGCPoolElType.PROFILE:
 								ComboBox l_pProfileControl=(ComboBox)m_pControl;
-								CTUlist* l_pProfileList= Module1.fl(m_pProfileLink);
+								CTUlist* l_pProfileList= LWShellPool.ProfileComponents(m_pProfileLink);
 
 								// Text is rebuilt from the indent each time so a repeated draw
 								// does not add to the previous text.
 								m_pLabel.Text=m_pLabelTextOffset;
-								if(null!=l_pProfileList && 0!=Module1.fp(l_pProfileList))
+								if(null!=l_pProfileList && 0!=LWShellPool.ListCount(l_pProfileList))
 								{
-									m_pLabel.ImageIndex= (0==Module1.fm(m_pProfileLink))?0:1;
+									m_pLabel.ImageIndex= (0==LWShellPool.ProfileExpanded(m_pProfileLink))?0:1;
 								}
 								else
 								{
 									m_pLabel.ImageIndex= -1;
 								}
 
-								m_pLabel.Text +=new string(Module1.fi(m_pProfileLink));
+								m_pLabel.Text +=new string(LWShellPool.ProfileName(m_pProfileLink));
 
 
 								// The handler is detached before the list is rebuilt and
@@ -614,10 +614,10 @@ class CGCPoolEl
 								
 								
 								
-								CTUlist* l_pProfileChildList= Module1.fj(m_pProfileLink);
+								CTUlist* l_pProfileChildList= LWShellPool.ProfileVariants(m_pProfileLink);
 								// The drop-down is hidden when the profile has no child list or
 								// the list is empty.
-								if(null!=l_pProfileChildList && 0!=Module1.fp(l_pProfileChildList))
+								if(null!=l_pProfileChildList && 0!=LWShellPool.ListCount(l_pProfileChildList))
 								{
 									l_pProfileControl.Visible=true;
 									
@@ -629,21 +629,21 @@ class CGCPoolEl
 									// The list is walked by position: a null start position gives
 									// the first position, and a null result ends the walk. Null
 									// entries are skipped and not added.
-									l_pPos = Module1.fn(l_pProfileChildList,null);
+									l_pPos = LWShellPool.NextPosition(l_pProfileChildList,null);
 									if (0!=(int)l_pPos)
 									{
 										do
 										{
-											l_pProfile = (LWShell_Enum_Value*)Module1.fo(l_pProfileChildList,l_pPos);
+											l_pProfile = (LWShell_Enum_Value*)LWShellPool.DataAt(l_pProfileChildList,l_pPos);
 											if(0!=(int)l_pProfile)
 											{
-												l_pProfileControl.Items.Add(new string(Module1.fh(l_pProfile)));
+												l_pProfileControl.Items.Add(new string(LWShellPool.EnumValueName(l_pProfile)));
 											}
-											l_pPos = Module1.fn(l_pProfileChildList,l_pPos);
+											l_pPos = LWShellPool.NextPosition(l_pProfileChildList,l_pPos);
 										}while(null != l_pPos);
 									}
 									/* Set to the related index */
-									l_pProfileControl.SelectedIndex= Module1.fk(m_pProfileLink);
+									l_pProfileControl.SelectedIndex= LWShellPool.ProfileSelectedIndex(m_pProfileLink);
 									l_pProfileControl.EndUpdate();
 								}
 								else
@@ -656,8 +656,8 @@ class CGCPoolEl
 												break;
 					case eGCPoolElType.COMPONENT:
 												m_pLabel.Text=m_pLabelTextOffset;
-												m_pLabel.ImageIndex= 0==Module1.ev(m_pComponentLink)?0:1;
-												m_pLabel.Text +=new string(Module1.eu(m_pComponentLink));
+												m_pLabel.ImageIndex= 0==LWShellPool.ComponentExpanded(m_pComponentLink)?0:1;
+												m_pLabel.Text +=new string(LWShellPool.ComponentName(m_pComponentLink));
 												break;
 					case eGCPoolElType.PARAMETER_BOOL:
 												CheckBox l_pControl=(CheckBox)m_pControl;
@@ -668,19 +668,19 @@ class CGCPoolEl
 												l_pControl.CheckedChanged-=m_pEvent;
 
 												/* Set Label */
-												m_pLabel.Text=m_pLabelTextOffset + new string(Module1.ex(m_pParameterLink));
+												m_pLabel.Text=m_pLabelTextOffset + new string(LWShellPool.ParameterName(m_pParameterLink));
 												m_pLabel.ImageIndex= 3;
-												l_pControl.Checked=(0==Module1.fd(m_pParameterLink))?false:true;
+												l_pControl.Checked=(0==LWShellPool.ParameterValue(m_pParameterLink))?false:true;
 												// Image 6 stands for off and 7 for on, matching the
 												// start image set in the constructor.
-												l_pControl.ImageIndex=(0==Module1.fd(m_pParameterLink))?6:7;
+												l_pControl.ImageIndex=(0==LWShellPool.ParameterValue(m_pParameterLink))?6:7;
 
 									
 												/* Set Tooltip */
 												if(null != m_pToolTip)
 												{
 													m_pToolTip.SetToolTip(
-														l_pControl, "Default = "+((0!=Module1.fb(m_pParameterLink))?"On":"Off"));
+														l_pControl, "Default = "+((0!=LWShellPool.ParameterDefault(m_pParameterLink))?"On":"Off"));
 												}
 									
 												// All flat-style colors are kept equal to the back
@@ -695,37 +695,37 @@ class CGCPoolEl
 												break;
 					case eGCPoolElType.PARAMETER_TEXT:
 												m_pLabel.ImageIndex= 4;
-												m_pLabel.Text=m_pLabelTextOffset + new string(Module1.ex(m_pParameterLink));
-												((TextBox)m_pControl).Text= new string(Module1.fc(m_pParameterLink));
+												m_pLabel.Text=m_pLabelTextOffset + new string(LWShellPool.ParameterName(m_pParameterLink));
+												((TextBox)m_pControl).Text= new string(LWShellPool.ParameterText(m_pParameterLink));
 												break;
 					case eGCPoolElType.PARAMETER_LONG:
 												TextBox l_pTextBox=(TextBox)m_pControl;
 												m_pLabel.ImageIndex= 5;
-												m_pLabel.Text= m_pLabelTextOffset + new string(Module1.ex(m_pParameterLink));
+												m_pLabel.Text= m_pLabelTextOffset + new string(LWShellPool.ParameterName(m_pParameterLink));
 
 												if(true==i_bHex)
 												{
-													l_pTextBox.Text= LONG2Hex(Module1.fd(m_pParameterLink));
+													l_pTextBox.Text= LONG2Hex(LWShellPool.ParameterValue(m_pParameterLink));
 												}
 												else
 												{
-													l_pTextBox.Text=Convert.ToString(Module1.fd(m_pParameterLink));
+													l_pTextBox.Text=Convert.ToString(LWShellPool.ParameterValue(m_pParameterLink));
 												}
 
 												if(null != m_pToolTip)
 												{
 													if(true==i_bHex)
 													{
-														m_pToolTip.SetToolTip(l_pTextBox,"Range "+LONG2Hex(Module1.fa(m_pParameterLink))+".."+LONG2Hex(Module1.ez(m_pParameterLink))+" Def. = "+LONG2Hex(Module1.fb(m_pParameterLink)));
+														m_pToolTip.SetToolTip(l_pTextBox,"Range "+LONG2Hex(LWShellPool.ParameterMin(m_pParameterLink))+".."+LONG2Hex(LWShellPool.ParameterMax(m_pParameterLink))+" Def. = "+LONG2Hex(LWShellPool.ParameterDefault(m_pParameterLink)));
 													}
 													else
 													{
-														m_pToolTip.SetToolTip(l_pTextBox,"Range "+Convert.ToString(Module1.fa(m_pParameterLink))+".."+Convert.ToString(Module1.ez(m_pParameterLink))+" Def. = "+Convert.ToString(Module1.fb(m_pParameterLink)));
+														m_pToolTip.SetToolTip(l_pTextBox,"Range "+Convert.ToString(LWShellPool.ParameterMin(m_pParameterLink))+".."+Convert.ToString(LWShellPool.ParameterMax(m_pParameterLink))+" Def. = "+Convert.ToString(LWShellPool.ParameterDefault(m_pParameterLink)));
 													}
 												}
 												break;
 					case eGCPoolElType.PARAMETER_ENUM:
-												m_pLabel.Text=m_pLabelTextOffset + new string(Module1.ex(m_pParameterLink));
+												m_pLabel.Text=m_pLabelTextOffset + new string(LWShellPool.ParameterName(m_pParameterLink));
 
 												ComboBox l_pComboBox=(ComboBox)m_pControl;
 
@@ -738,7 +738,7 @@ class CGCPoolEl
 												l_pComboBox.Items.Clear();
 
 
-												CTUlist* l_pEnumList=Module1.fe(m_pParameterLink);
+												CTUlist* l_pEnumList=LWShellPool.ParameterEnumValues(m_pParameterLink);
 												// Unlike the profile case, an existing but empty
 												// list still leaves the box visible, just with no
 												// items.
@@ -750,30 +750,30 @@ class CGCPoolEl
 													l_pComboBox.BeginUpdate();
 
 													/* Add all items */
-													l_pPosition=Module1.fn(l_pEnumList,null);
+													l_pPosition=LWShellPool.NextPosition(l_pEnumList,null);
 
 													if (0!=(int)l_pPosition)
 													{
 														do
 														{
-															l_pEnumValue=(LWShell_Enum_Value*)Module1.fo(l_pEnumList,l_pPosition);
+															l_pEnumValue=(LWShell_Enum_Value*)LWShellPool.DataAt(l_pEnumList,l_pPosition);
 															if(0!=(int)l_pEnumValue)
 															{
-																l_pComboBox.Items.Add(new string(Module1.fh(l_pEnumValue)));
+																l_pComboBox.Items.Add(new string(LWShellPool.EnumValueName(l_pEnumValue)));
 															}
-															l_pPosition = Module1.fn(l_pEnumList,l_pPosition);
+															l_pPosition = LWShellPool.NextPosition(l_pEnumList,l_pPosition);
 														} 
 														while(null != l_pPosition);
 													}
 
 													/* Set to the related index */
-													l_pComboBox.SelectedIndex= Module1.ey(m_pParameterLink);
+													l_pComboBox.SelectedIndex= LWShellPool.ParameterSelectedIndex(m_pParameterLink);
 													l_pComboBox.EndUpdate();
 												}
 
 												if(null != m_pToolTip)
 												{
-													m_pToolTip.SetToolTip(l_pComboBox, "Default = "+ new string(Module1.fc(m_pParameterLink,Module1.fb(m_pParameterLink))));	
+													m_pToolTip.SetToolTip(l_pComboBox, "Default = "+ new string(LWShellPool.ParameterEnumValueName(m_pParameterLink,LWShellPool.ParameterDefault(m_pParameterLink))));	
 												}
 										
 												l_pComboBox.SelectedIndexChanged+=m_pEvent;
@@ -803,7 +803,7 @@ class CGCPoolEl
 
 		uint l_udwValue= (uint)l_lValue;
 
-		return l_lReturnValue + "0x"+ Convert.ToString((uint)l_udwValue,16).ToUpper();
+		return l_lReturnValue + "0x"+ Convert.ToString(l_udwValue,16).ToUpper();
 	}
 
 
