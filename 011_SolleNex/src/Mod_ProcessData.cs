@@ -37,13 +37,13 @@ namespace SolleNex
 
             // Decoding runs on its own thread, so the shared values may be read before it
             // finishes.
-            Thread t = new Thread((a0) => ThreadProc((byte[])a0));
+            Thread t = new Thread((aData) => ThreadProc((byte[])aData));
             t.Start(Data);
         }
 
         private static void ThreadProc(byte[] Data)
         {
-            if ((Data != null))
+            if (Data != null)
             {
                 try
                 {
@@ -56,12 +56,12 @@ namespace SolleNex
 
                     Pitch = BitConverter.ToSingle(Data, 5);
 
-                    short num00 = BitConverter.ToInt16(Data, 9);
+                    short distanceMetres = BitConverter.ToInt16(Data, 9);
 
-                    byte num0 = Data[11];
+                    byte distanceCentimetres = Data[11];
 
                     // Int16 12 and byte 34 give 12.34; a byte of 150 adds 1.5.
-                    Distance = num00 + num0 / 100f;
+                    Distance = distanceMetres + distanceCentimetres / 100f;
 
                     // Metres to feet: 12.34 gives about 40.49.
                     DistanceImperial = (float)(Distance * 3.2808399d);
@@ -76,20 +76,20 @@ namespace SolleNex
                     Messages = BitConverter.ToUInt32(Data, 14);
 
                     // 'get the camera preview position and size parameter'
-                    short a = BitConverter.ToInt16(Data, 18);
+                    short previewX = BitConverter.ToInt16(Data, 18);
 
-                    short b = BitConverter.ToInt16(Data, 20);
+                    short previewY = BitConverter.ToInt16(Data, 20);
 
-                    GetPreviewPos.X = (int)a;
+                    GetPreviewPos.X = previewX;
 
-                    GetPreviewPos.Y = (int)b;
+                    GetPreviewPos.Y = previewY;
 
-                    short c = BitConverter.ToInt16(Data, 22);
+                    short previewWidth = BitConverter.ToInt16(Data, 22);
 
-                    short d = BitConverter.ToInt16(Data, 24);
+                    short previewHeight = BitConverter.ToInt16(Data, 24);
 
-                    GetPreviewSize.Width = (int)c;
-                    GetPreviewSize.Height = (int)d;
+                    GetPreviewSize.Width = previewWidth;
+                    GetPreviewSize.Height = previewHeight;
 
                     CameraIDNumber = BitConverter.ToUInt32(Data, 26);
 
