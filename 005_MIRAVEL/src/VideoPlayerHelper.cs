@@ -258,7 +258,7 @@ public class VideoPlayerHelper
 
         // This asks for filters that take exactly one input type (Video plus the chosen subtype),
         // with a minimum merit of 0.
-        mapper2.EnumMatchingFilters(out enumMoniker, 0, true/* exact match */, 0/* Merit */, true/* Input*/, (int)1/* Typecount*/, _types, null, null/*out media*/, false, true, 0, null, null, null);
+        mapper2.EnumMatchingFilters(out enumMoniker, 0, true/* exact match */, 0/* Merit */, true/* Input*/, 1/* Typecount*/, _types, null, null/*out media*/, false, true, 0, null, null, null);
 
         Guid riid_propertyBag = typeof(IPropertyBag).GUID;
         Guid riid_baseFilter = typeof(IBaseFilter).GUID;
@@ -334,7 +334,7 @@ public class VideoPlayerHelper
 
         Guid[] _types = VideoPlayerHelper.GetSearchVideoTypes(aVideoSubtype);
 
-        mapper2.EnumMatchingFilters(out enumMoniker, (int)0/*Flags*/, true/* exact match */, 0/* Merit */, true/* Input*/, (int)1/* Typecount*/, _types, null, null/*out media*/, false, true, 0, null, null, null);
+        mapper2.EnumMatchingFilters(out enumMoniker, 0/*Flags*/, true/* exact match */, 0/* Merit */, true/* Input*/, 1/* Typecount*/, _types, null, null/*out media*/, false, true, 0, null, null, null);
 
         Guid riid_propertyBag = typeof(IPropertyBag).GUID;
         IMoniker[] moniker = new IMoniker[1];

@@ -379,7 +379,7 @@ namespace MIRAVEL.Facade.Measurement
 
 
             if (!ViewModelDNMeasurement2Laser.Init(
-                null, 0, OnProfilerRecordMeasurementDone, (bool)false, RcordingTestResultConfirmedAction))
+                null, 0, OnProfilerRecordMeasurementDone, false, RcordingTestResultConfirmedAction))
             {
                 // One or more initialization methods failed
                 return;

@@ -77,7 +77,7 @@ namespace MIRAVEL.Facade.Milling
                 m_ViewModelMillingNanoMicroGator = ContainerProvider.GetInstance<IVmMillingNanoGator>();
             }
 
-            m_ViewMillingBase.ViewModel = (IVmMillingBase)m_ViewModelMillingNanoMicroGator;
+            m_ViewMillingBase.ViewModel = m_ViewModelMillingNanoMicroGator;
             // Only a Nano-Gator view model receives the typed view; other view models get just the
             // base view.
             if (m_ViewModelMillingNanoMicroGator is IVmMillingNanoGator)

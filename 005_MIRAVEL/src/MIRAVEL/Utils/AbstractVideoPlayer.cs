@@ -290,7 +290,7 @@ namespace MIRAVEL.Utils
             m_UseSampleGrabber = (bool)m_ConfigManager.GetValue("MIRAVEL.DirectShow.UseSampleGrabber" + aConfigValuePrefix, true);
             m_UseYUVFilter = (bool)m_ConfigManager.GetValue("MIRAVEL.DirectShow.UseYUVFilter" + aConfigValuePrefix, true);
             m_UseDeinterlacefilter = (bool)m_ConfigManager.GetValue("MIRAVEL.DirectShow.UseDeinterlacefilter" + aConfigValuePrefix, false);
-            m_UseDeinterlacefilterWMF = (int)m_ConfigManager.GetValue("MIRAVEL.DirectShow.UseDeinterlacefilterWMF" + aConfigValuePrefix, (int)0);
+            m_UseDeinterlacefilterWMF = (int)m_ConfigManager.GetValue("MIRAVEL.DirectShow.UseDeinterlacefilterWMF" + aConfigValuePrefix, 0);
             m_UseAudio = (bool)m_ConfigManager.GetValue("MIRAVEL.DirectShow.UseAudio" + aConfigValuePrefix, false);
             // The stored configuration value is cast straight to EMPEG2Splitter, so it has to
             // unbox as that enum type.

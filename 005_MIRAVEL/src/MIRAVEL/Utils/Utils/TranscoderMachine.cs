@@ -704,7 +704,7 @@ namespace MIRAVEL.Utils.Utils
                 int hr = m_MediaSeeking.GetDuration( out m_Duration );
                 // The out value is overwritten even if the call failed; the HRESULT is only
                 // checked afterwards.
-                m_Duration = (long)( m_Duration / 10000000 );
+                m_Duration = m_Duration / 10000000;
                 DsError.ThrowExceptionForHR( hr );
             }
 

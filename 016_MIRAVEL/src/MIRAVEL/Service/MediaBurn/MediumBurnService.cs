@@ -723,10 +723,10 @@ namespace MIRAVEL.Service.MediaBurn
 
                         case IMAPI_FORMAT2_DATA_WRITE_ACTION.IMAPI_FORMAT2_DATA_WRITE_ACTION_WRITING_DATA:
                             {
-                                long numSectorsWritten = (long)(_burnData.lastWrittenLba - _burnData.startLba);
+                                long numSectorsWritten = _burnData.lastWrittenLba - _burnData.startLba;
                                 if ((numSectorsWritten > 0) && (_burnData.sectorCount > 0))
                                 {
-                                    long val = (long)(100 * numSectorsWritten) / _burnData.sectorCount;
+                                    long val = 100 * numSectorsWritten / _burnData.sectorCount;
                                     str = _burnData.statusMessage;
                                 }
                                 else
