@@ -1,4 +1,4 @@
-// Stands in for the COM coclasses whose interfaces 005 declares in its own interop code (LEADTOOLS
+// Stands in for the COM coclasses whose interfaces MIRAVEL.Utils declares in its own interop code (LEADTOOLS
 // overlay, rotate, callback and encoder classes, the VisioForge effect filter, the HappyTime video
 // overlay and the Media Foundation overlay transforms). COM does not exist here, so they are plain
 // classes: the DirectShow filters derive from DirectShowLib.StandInFilter and keep the values they

@@ -1,4 +1,4 @@
-// Stands in for System.Runtime.InteropServices.Marshal inside 005 (namespace MIRAVEL.Utils and, by a
+// Stands in for System.Runtime.InteropServices.Marshal inside MIRAVEL.Utils (namespace MIRAVEL.Utils and, by a
 // using alias, VideoPlayerHelper.cs). The DirectShow and Media Foundation objects here are plain
 // stand-in objects, not COM objects, and the runtime's ReleaseComObject throws for those (in
 // finalizers too). Releasing a plain object does nothing; every other member is passed on unchanged.

@@ -34,7 +34,7 @@ namespace MIRAVEL.Service.PrismUnity
         private static IUnityContainer InstallCoreExtensions(IUnityContainer container)
         {
             // Unity 5 cannot remove extensions and has the default strategies and injected members
-            // built in, so of Unity 2's set-up only the safe behavior is added.
+            // built in, so only the safe behavior is added.
             container.AddExtension(new UnitySafeBehaviorExtension());
 
             return container;
