@@ -94,7 +94,7 @@ namespace MIRAVEL.Measurement
             }
             double a = Dist(x[0], y[0], x[1], y[1]), b = Dist(x[1], y[1], x[2], y[2]), c = Dist(x[2], y[2], x[0], y[0]);
             double area2 = Math.Abs((x[1] - x[0]) * (y[2] - y[0]) - (x[2] - x[0]) * (y[1] - y[0]));
-            // Umkreis: R = abc / (4 * Fläche), Durchmesser = 2R = abc / (2 * Fläche) = abc / area2
+            // circumcircle: R = abc / (4 * area), diameter = 2R = abc / (2 * area) = abc / area2
             return area2 < 1e-9 ? double.NaN : a * b * c / area2;
         }
 

@@ -110,7 +110,7 @@ namespace MIRAVEL.Measurement
             return calcTotalHeightOfStroke();
         }
 
-        // IMeasurementDamage (019) reports errors by exceptions: XmlException when measurement.xml cannot be read
+        // IMeasurementDamage (MIRAVEL.Measurement.Interface) reports errors by exceptions: XmlException when measurement.xml cannot be read
         void Interface.IMeasurementDamage.SetParameter(double aDiameter, string aTractor, bool aCentered, bool aLiftAvailable,
             double aHeightOfStroke, string aWheelset, Interface.EWheelType aWheeltype,
             bool aTractorAttachment, int aCamConnector, int aHeightPosition)

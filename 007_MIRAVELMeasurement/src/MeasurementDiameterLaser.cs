@@ -54,7 +54,7 @@ namespace MIRAVEL.Measurement
 
         }
 
-        // IMeasurementDiameterLaserIntern (019) reports a failed computation by an exception
+        // IMeasurementDiameterLaserIntern (MIRAVEL.Measurement.Interface) reports a failed computation by an exception
         void IMeasurementDiameterLaserIntern.ComputeDiameter(ref double aDiameter)
         {
             if (!ComputeDiameter(ref aDiameter))

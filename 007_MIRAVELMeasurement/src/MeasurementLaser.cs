@@ -120,7 +120,7 @@ namespace MIRAVEL.Measurement
             return OK_VAL;
         }
 
-        // IMeasurementLaserIntern (019): ECameraDevices starts with the members of ECameraType, same values; failures throw
+        // IMeasurementLaserIntern (MIRAVEL.Measurement.Interface): ECameraDevices starts with the members of ECameraType, same values; failures throw
         void IMeasurementLaserIntern.SetCameraParams(ECameraDevices aCameraType, int aP1, int aP2, int aP3)
         {
             if (SetCameraParams((ECameraType)aCameraType, aP1, aP2, aP3) != OK_VAL)

@@ -4,8 +4,8 @@ using System.Collections.Generic;
 namespace MIRAVEL.Hardware.Interface.Bob
 {
     /// <summary>
-    /// Bildstabilisator eines BP2: geschaltet über die Kameradaten, verfügbar laut Kamerainfo (ohne Kamerainfo laut
-    /// Steuereinheit). Subscriptions go straight to the features' events.
+    /// Image stabiliser of a BP2: switched through the camera data, available as the camera info says (without
+    /// camera info, as the control unit says). Subscriptions go straight to the features' events.
     /// </summary>
     public class ImageStabiliser : IImageStabiliser
     {
