@@ -246,13 +246,13 @@ namespace MIRAVEL.Common.IO
         {
             // The counter is padded to at least two digits and the directory is joined with a
             // backslash; a bare name without a directory stays relative.
-            string aDirectory = System.IO.Path.GetDirectoryName(aFilename);
+            string directory = System.IO.Path.GetDirectoryName(aFilename);
             return string.Format(@"{0}{4}{1}{2:00}{3}",
-                                 aDirectory,
+                                 directory,
                                  System.IO.Path.GetFileNameWithoutExtension(aFilename),
                                  aCounter,
                                  System.IO.Path.GetExtension(aFilename),
-                                 aDirectory == "" ? "" : @"\");
+                                 directory == "" ? "" : @"\");
         }
     }
 }

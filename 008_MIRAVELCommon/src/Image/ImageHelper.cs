@@ -32,15 +32,13 @@ namespace MIRAVEL.Common.Image
                 {
                     var originalImage = Image.FromFile(aImagePath);
                     var stream = new MemoryStream();
-                    {
-                        // Re-encoding as JPEG releases the file lock, but it is lossy and drops
-                        // transparency.
-                        originalImage.Save(stream, ImageFormat.Jpeg);
-                        originalImage.Dispose();
-                        // GDI+ needs the stream to stay open for the image's lifetime, so it is
-                        // not disposed here.
-                        image = Image.FromStream(stream);
-                    }
+                    // Re-encoding as JPEG releases the file lock, but it is lossy and drops
+                    // transparency.
+                    originalImage.Save(stream, ImageFormat.Jpeg);
+                    originalImage.Dispose();
+                    // GDI+ needs the stream to stay open for the image's lifetime, so it is
+                    // not disposed here.
+                    image = Image.FromStream(stream);
                 }
             }
             catch(OutOfMemoryException ex)

@@ -46,7 +46,7 @@ namespace MIRAVEL.Common.MathStuff.Geometry
             double radiusA = aWidth / 2;
             double radiusB = radiusA;
             double radiusC = aHeight - radiusB;
-            // Because A equals B, eccentricityB is always 0, so that term reduces to Ï€·A.
+            // Because A equals B, eccentricityB is always 0, so that term reduces to π·A.
             double eccentricityC = (radiusA - radiusC) / (radiusA + radiusC);
             double eccentricityB = (radiusA - radiusB) / (radiusA + radiusB);
             return 0.5 * Math.PI * (((radiusA + radiusC)) *
@@ -76,7 +76,7 @@ namespace MIRAVEL.Common.MathStuff.Geometry
         /// </summary>
         public static double CalcAreaProfileEgg(double aWidth, double aHeight)
         {
-            // Example: a width of 2 and a height of 3 give Ï€Â·1.5 â‰ˆ 4.71.
+            // Example: a width of 2 and a height of 3 give π·1.5 ≈ 4.71.
             return Math.PI * aHeight * aWidth / 4;
         }
 
@@ -124,7 +124,7 @@ namespace MIRAVEL.Common.MathStuff.Geometry
 
         public static double CalcAreaProfileCircle(double aDiameter)
         {
-            // Example: a diameter of 2 gives Ï€Â·1Â² â‰ˆ 3.14.
+            // Example: a diameter of 2 gives π·1² ≈ 3.14.
             return Math.PI * Math.Pow(aDiameter / 2, 2);
         }
 
