@@ -162,10 +162,10 @@ namespace MIRAVEL.Gui.DevExp.Bob.Device.MiniLitePro
 
         private void ucJoystickDeviceConfig1_JoystickChanged(object sender, EventArgs e)
         {
-            var grafoomtVm = ViewModel as IVmMiniLiteProConfig;
-            if (grafoomtVm != null)
+            var lVmMiniLiteProConfig = ViewModel as IVmMiniLiteProConfig;
+            if (lVmMiniLiteProConfig != null)
             {
-                grafoomtVm.SetJoystickCamera(CurrentJoystickCamera);
+                lVmMiniLiteProConfig.SetJoystickCamera(CurrentJoystickCamera);
             }
 
             // A clash with the tractor joystick is only resolved while the tractor control is
@@ -176,9 +176,9 @@ namespace MIRAVEL.Gui.DevExp.Bob.Device.MiniLitePro
                 {
                     var lNewJoystickInfoForTraktor = GetOtherJoystick(CurrentJoystickCamera.Guid);
                     CurrentJoystickKra = lNewJoystickInfoForTraktor;
-                    if (grafoomtVm != null)
+                    if (lVmMiniLiteProConfig != null)
                     {
-                        grafoomtVm.SetJoystickKra(lNewJoystickInfoForTraktor);
+                        lVmMiniLiteProConfig.SetJoystickKra(lNewJoystickInfoForTraktor);
                     }
                 }
             }
@@ -187,10 +187,10 @@ namespace MIRAVEL.Gui.DevExp.Bob.Device.MiniLitePro
 
         private void ucJoystickDeviceConfig2_JoystickChanged(object sender, EventArgs e)
         {
-            var grafoomtVm = ViewModel as IVmMiniLiteProConfig;
-            if (grafoomtVm != null)
+            var lVmMiniLiteProConfig = ViewModel as IVmMiniLiteProConfig;
+            if (lVmMiniLiteProConfig != null)
             {
-                grafoomtVm.SetJoystickKra(CurrentJoystickKra);
+                lVmMiniLiteProConfig.SetJoystickKra(CurrentJoystickKra);
             }
 
             // The camera and tractor must not share a device, so the camera is moved to another
@@ -199,9 +199,9 @@ namespace MIRAVEL.Gui.DevExp.Bob.Device.MiniLitePro
             {
                 var lNewJoystickInfoForCamera = GetOtherJoystick(CurrentJoystickKra.Guid);
                 CurrentJoystickCamera = lNewJoystickInfoForCamera;
-                if (grafoomtVm != null)
+                if (lVmMiniLiteProConfig != null)
                 {
-                    grafoomtVm.SetJoystickCamera(lNewJoystickInfoForCamera);
+                    lVmMiniLiteProConfig.SetJoystickCamera(lNewJoystickInfoForCamera);
                 }
             }
             CheckSwapJoystickButtonEnabled();

@@ -337,11 +337,11 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.MIRAVEL79
         private void AddOverlay(EEde79Overlay systemData, PointPos location)
         {
             OverlayLabel overlay = null;
-            foreach (OverlayLabel f in m_OverlayList)
+            foreach (OverlayLabel existingOverlay in m_OverlayList)
             {
-                if (f.Id == Convert.ToInt32(systemData))
+                if (existingOverlay.Id == Convert.ToInt32(systemData))
                 {
-                    overlay = f;
+                    overlay = existingOverlay;
                 }
             }
             if (overlay == null)
@@ -368,13 +368,13 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.MIRAVEL79
         /// </summary>
         private void RemoveOverlay(EEde79Overlay systemData)
         {
-            foreach (OverlayLabel f in m_OverlayList)
+            foreach (OverlayLabel overlay in m_OverlayList)
             {
-                if (f.Id == Convert.ToInt32(systemData))
+                if (overlay.Id == Convert.ToInt32(systemData))
                 {
-                    m_OverlayList.Remove(f);
-                    PictureEdeResPanelControl.Controls.Remove(f);
-                    f.Dispose();
+                    m_OverlayList.Remove(overlay);
+                    PictureEdeResPanelControl.Controls.Remove(overlay);
+                    overlay.Dispose();
                     break;
                 }
             }
