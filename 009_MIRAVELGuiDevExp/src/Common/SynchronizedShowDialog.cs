@@ -19,8 +19,7 @@ namespace MIRAVEL.Gui.DevExp.Common
         /// <returns>Das Ergebnis des Dialogs.</returns>
         public DialogResult ShowDialogSynchronized(Control aOwner)
         {
-            Control syncControl = aOwner ?? MIRAVELApplication.Instance?.SynchronizeControl;
-            return SynchronizeHelper.Invoke(syncControl, () => aOwner == null ? ShowDialog() : ShowDialog(aOwner));
+            return SynchronizeHelper.Invoke(aOwner ?? MIRAVELApplication.Instance?.SynchronizeControl, () => aOwner == null ? ShowDialog() : ShowDialog(aOwner));
         }
     }
 }

@@ -40,7 +40,7 @@ namespace MIRAVEL.Gui.DevExp.Dialogs
             for (int i = 0; i < keys.Length; i++)
             {
                 Control key = keys[i] == null ? null : new SimpleButton { Dock = DockStyle.Fill, Name = "btn" + i, Text = keys[i] };
-                key = key ?? (i == 11 ? m_NegativeButton : i == 13 ? m_SeparatorButton : i == 14 ? m_OkButton : (Control)m_CancelButton);
+                key = key ?? (i == 11 ? m_NegativeButton : i == 13 ? m_SeparatorButton : i == 14 ? m_OkButton : m_CancelButton);
                 key.Click += OnKeyClick;
                 m_KeyPanel.Controls.Add(key, i % 4, i / 4);
             }

@@ -108,7 +108,7 @@ namespace MIRAVEL.Gui.DevExp.Dialogs
         public override void SwitchToNextMode(IViVirtualKeyboard keyboard)
         {
             keyboard.KeyboardMode = m_PreviousMode is VirtualKeyboardLowerMode ? new VirtualKeyboardLowerMode(keyboard)
-                : m_PreviousMode is VirtualKeyboardUpperOnlyMode ? new VirtualKeyboardUpperOnlyMode(keyboard) : (IVirtualKeyboardMode)new VirtualKeyboardUpperMode(keyboard);
+                : m_PreviousMode is VirtualKeyboardUpperOnlyMode ? new VirtualKeyboardUpperOnlyMode(keyboard) : new VirtualKeyboardUpperMode(keyboard);
         }
     }
 }
