@@ -1,4 +1,4 @@
-// Stands in for DirectShowLib's interfaces: the members 005 calls, as plain C# interfaces with
+// Stands in for DirectShowLib's interfaces: the members MIRAVEL.Utils calls, as plain C# interfaces with
 // int HRESULT returns, implemented by the plain classes in FilterGraph.cs.
 using System;
 using System.Runtime.InteropServices.ComTypes;
@@ -145,7 +145,7 @@ namespace DirectShowLib
 
     public interface IPropertyBag { int Read(string pszPropName, out object pVar, object pErrorLog); }
 
-    /// <summary>Base of MainConcept's IModuleConfig (declared in 005, which repeats the members).</summary>
+    /// <summary>Base of MainConcept's IModuleConfig (declared in DXAvc.cs, which repeats the members).</summary>
     public interface IPersistStream { }
 
     public interface IFilterMapper2

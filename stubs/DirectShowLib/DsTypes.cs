@@ -1,6 +1,6 @@
 // Stands in for DirectShowLib (the .NET interop of Windows DirectShow): the structures, enums,
 // GUID classes and helper classes (DsError, DsUtils, DsFindPin, DsToString, DsDevice,
-// FilterGraphTools) that 005 calls. Written from the callers; there is no COM on Mono.
+// FilterGraphTools) that MIRAVEL.Utils calls. Written from the callers; there is no COM on Mono.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -271,7 +271,7 @@ namespace DirectShowLib
 
 namespace DirectShowLib.SBE
 {
-    /// <summary>The stream buffer engine's namespace; 005 imports it but uses none of its types.</summary>
+    /// <summary>The stream buffer engine's namespace; miravelUleadDeinterlace.cs imports it but uses none of its types.</summary>
     internal static class StreamBufferEngine
     {
     }

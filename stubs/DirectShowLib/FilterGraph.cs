@@ -1,4 +1,4 @@
-// Stands in for the DirectShow filter graph manager and the system filters 005 creates
+// Stands in for the DirectShow filter graph manager and the system filters MIRAVEL.Utils creates
 // (FilterGraph, SampleGrabber, NullRenderer, FileWriter, SmartTee, MPEG2Demultiplexer,
 // FilterMapper2, DES.MediaDet) as plain classes. The graph takes the filters, pins
 // and files it is given, connects them, keeps its state and position on a clock and queues the

@@ -1,5 +1,5 @@
 // Stand-in for GDAL's OSGeo.OGR and OSGeo.GDAL bindings: opening vector data sources and raster
-// datasets read-only, the members 008 calls. There are no format drivers here: the spatial
+// datasets read-only, the members MIRAVEL.Common calls. There are no format drivers here: the spatial
 // reference of a file is read from the ESRI ".prj" file beside it (WKT), as for a shapefile or a
 // world-file raster; a file without one has no spatial reference.
 using System;

@@ -1,5 +1,5 @@
 // Stand-in for GDAL's OSGeo.OSR bindings: spatial references and coordinate transformations, the
-// members 008 calls. The coordinate systems and the transformation come from ProjNET; EPSG codes
+// members MIRAVEL.Common calls. The coordinate systems and the transformation come from ProjNET; EPSG codes
 // known here: 4326, 4258, 4314, 3857, WGS 84 UTM (326xx/327xx), ETRS89 UTM (258xx), DHDN
 // Gauss-Krueger (31466-31469). References are read in the traditional GIS order (easting or
 // longitude first), which is the only order ProjNET knows.

@@ -1,4 +1,4 @@
-// Stands in for the COM event providers of the IMAPI2 interop that 016's COMInterfaces.cs names in its
+// Stands in for the COM event providers of the IMAPI2 interop that COMInterfaces.cs names in its
 // ComEventInterface attributes. On Windows the runtime creates one when a handler is added to an event
 // of a COM object and advises the object's connection point. There is no COM here and the IMAPI2
 // coclasses are plain stand-ins with ordinary .NET events, so no provider is ever asked for.

@@ -1,10 +1,10 @@
-// Stands in for the DirectShow filter coclasses 005 creates with `new` but does not declare:
+// Stands in for the DirectShow filter coclasses MIRAVEL.Utils creates with `new` but does not declare:
 // LEADTOOLS, Ulead, Elecard, MainConcept, MontiVision and IAT filters, the MPEG-2 and AVI
 // splitters, the YUV filter and VMR9. Each is a DirectShowLib.StandInFilter with the pins its
-// wrapper in 005 looks for and the class id that wrapper expects; no media is processed. The
-// namespaces are the ones 005's call sites import. Filters whose interface 005 declares itself
+// wrapper in MIRAVEL.Utils looks for and the class id that wrapper expects; no media is processed. The
+// namespaces are the ones the call sites in MIRAVEL.Utils import. Filters whose interface MIRAVEL.Utils declares itself
 // (LMVVOvLy, LMVRotate, LMVCallback, HappyTimeVideoOverlay, VisioForgeEffectFilter, the MFT
-// overlay classes) cannot be given from here and belong to 005.
+// overlay classes) cannot be given from here and belong to MIRAVEL.Utils.
 using System;
 using DirectShowLib;
 
@@ -25,7 +25,7 @@ namespace MIRAVEL.Utils.ZalteRen
         public VMR9() : base("Video Mixing Renderer 9", new Guid("51b4abf3-748f-4e3b-a276-c828330e926a"), "VMR Input0", null) { }
     }
 
-    /// <summary>DirectShow's AVI Splitter, which 005 creates where DirectShowLib is not imported.</summary>
+    /// <summary>DirectShow's AVI Splitter, which MIRAVEL.Utils creates where DirectShowLib is not imported.</summary>
     public class AviSplitter : StandInFilter
     {
         public AviSplitter() : base("AVI Splitter", new Guid("1b544c20-fd0b-11ce-8c63-00aa0044b51e"), "input pin", "Stream 00") { }
@@ -95,7 +95,7 @@ namespace MIRAVEL.Utils.ZalteRen
 
 namespace MIRAVEL.Utils.MainConcept
 {
-    /// <summary>The MainConcept decoders; 005's IModuleConfig is not offered, so their deinterlace switch reports false.</summary>
+    /// <summary>The MainConcept decoders; IModuleConfig (DXAvc.cs) is not offered, so their deinterlace switch reports false.</summary>
     public class MainConceptH264VideoDecoder : StandInFilter
     {
         public MainConceptH264VideoDecoder() : base("MainConcept AVC/H.264 Video Decoder", new Guid("96B9D0ED-8D13-4171-A983-B84D88D627BE"), "Input", "Output") { OutputSubType = MediaSubType.YUY2; }
@@ -152,12 +152,12 @@ namespace LMVDeinterlaceLib
 
 namespace MFT_OverlayLib
 {
-    /// <summary>Base of 005's IOverlayImage; no member of it is called.</summary>
+    /// <summary>Base of IOverlayImage (IOverlayImage.cs); no member of it is called.</summary>
     public interface IMFTransform { }
 }
 
 namespace MFT_Transformer
 {
-    /// <summary>Base of 005's IOverlayImage; no member of it is called.</summary>
+    /// <summary>Base of IOverlayImage (IOverlayImage.cs); no member of it is called.</summary>
     public interface IMFTransform { }
 }

@@ -1,9 +1,9 @@
-// Stands in for the IMAPI2 disc-burning interop that 016's MediumBurnService uses but does not
-// declare, in the namespace of 016's own IMAPI2 declarations. The disc master lists one recorder,
+// Stands in for the IMAPI2 disc-burning interop that MediumBurnService uses but does not
+// declare, in the namespace of MIRAVEL.Service's own IMAPI2 declarations. The disc master lists one recorder,
 // which holds one blank writable disc until it is written; the written disc is the file the image
-// stream is named after (see 016's CoClasses.cs, which holds the format and file-system-image
-// coclasses: their events have 016's own delegate types). The coclasses are COM objects, as IMAPI2's
-// are, since 016 releases them with Marshal.ReleaseComObject, which takes nothing else.
+// stream is named after (see CoClasses.cs, which holds the format and file-system-image
+// coclasses: their events have MIRAVEL.Service's own delegate types). The coclasses are COM objects, as IMAPI2's
+// are, since MediumBurnService releases them with Marshal.ReleaseComObject, which takes nothing else.
 using System;
 using System.Collections;
 using System.IO;

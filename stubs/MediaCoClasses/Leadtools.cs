@@ -1,4 +1,4 @@
-// Stands in for the parts of the LEADTOOLS Multimedia toolkit that 005 uses but does not declare:
+// Stands in for the parts of the LEADTOOLS Multimedia toolkit that MIRAVEL.Utils uses but does not declare:
 // the base interfaces of its own LEAD interop declarations (members are not called through them),
 // the ISO multiplexer's output-type constants, and the Leadtools.Multimedia ConvertCtrl that
 // TranscoderMachine2 drives. There are no codecs here: ConvertCtrl copies the source unchanged.

@@ -1,5 +1,5 @@
 // Stands in for MediaFoundation.NET (the .NET interop of Windows Media Foundation): the enums,
-// GUID classes, HResult, helper classes and interfaces that 005's MFPlayer and its helpers call,
+// GUID classes, HResult, helper classes and interfaces that MFPlayer and its helpers call,
 // with int-valued HResult returns. Written from the callers; there is no COM on Mono. The
 // attribute and service GUIDs are derived from their names: they only have to differ.
 using System;

@@ -525,9 +525,8 @@ namespace MediaFoundation
         /// <summary>Rows run top-down, so the pitch is positive.</summary>
         public HResult Lock2D(out IntPtr pbScanline0, out int plPitch)
         {
-            int length;
             plPitch = SourceReader.Width * 4;
-            return Lock(out pbScanline0, out length, out length);
+            return Lock(out pbScanline0, out _, out _);
         }
 
         public HResult Unlock2D() { return Unlock(); }

@@ -1,4 +1,4 @@
-// Stands in for MiravelDeformationLib.dll, the native ellipse fit that 007 MathStuff/DeformationLibExternals.cs
+// Stands in for MiravelDeformationLib.dll, the native ellipse fit that MathStuff/DeformationLibExternals.cs
 // calls: points are collected one by one, then an ellipse is fitted to them by direct least squares
 // (Fitzgibbon/Pilu/Fisher, in the numerically stable form of Halir/Flusser). Theta is returned in degrees.
 #include <cmath>

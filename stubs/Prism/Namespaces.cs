@@ -1,5 +1,5 @@
 // Stands in for the Prism 4 namespaces Microsoft.Practices.Prism.Events and .ViewModel, which views of
-// 009 and 020 import without using any of their types; these markers only make the namespaces exist.
+// MIRAVEL.Gui.DevExp and MIRAVEL.Gui import without using any of their types; these markers only make the namespaces exist.
 namespace Microsoft.Practices.Prism.Events
 {
     internal static class NamespaceMarker { }

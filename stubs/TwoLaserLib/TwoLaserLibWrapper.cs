@@ -1,7 +1,7 @@
 // Stand-in for the native two-laser image-processing library and its wrapper (ITwoLaserLibWrapper): it finds the
 // two laser points in a camera image and takes the distance to the pipe wall from their spacing. The slice and
 // shape analysis of the library is not here (nothing in the program calls it). The profiler recording's cameras
-// (PanoView360PlusST and the OmniCams), which 013's camera table does not list, are initialised with the simulated
+// (PanoView360PlusST and the OmniCams), which CameraDevice's camera table does not list, are initialised with the simulated
 // camera's laser spacing, a stand-in value (not the product's), for which the capture stand-in draws its laser points.
 using System;
 using System.Collections.Generic;
@@ -36,7 +36,7 @@ namespace MIRAVEL.TwoLaserLib.Stub
         public const double SIMULATED_CAMERA_LASER_SPACING_MM = 40.0;
 
         /// <summary>
-        /// The cameras the profiler recording takes: the library knows them, 013's camera table does not.
+        /// The cameras the profiler recording takes: the library knows them, CameraDevice's camera table does not.
         /// </summary>
         private static readonly ECameraDevices[] SIMULATED_CAMERAS = { ECameraDevices.PanoView360PlusST, ECameraDevices.OmniCamR15, ECameraDevices.OmniCamHS, ECameraDevices.OmniCamR15L };
 

@@ -1,4 +1,4 @@
-// Stands in for the AI unit of an AI camera: its gRPC server CameraControlServer (016's proto), which the inspection
+// Stands in for the AI unit of an AI camera: its gRPC server CameraControlServer (CameraControlServer.proto), which the inspection
 // program's AutoCam client calls. It answers from its own state: it keeps the program's AI2EVO address it is given
 // (Connect) and reports its status there (AiStatusChanged), keeps the camera movement status and the order id it is
 // told, reports its status (GetStatus), and streams no detections until it is stopped: it detects nothing.

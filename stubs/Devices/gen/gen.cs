@@ -1,4 +1,4 @@
-// Writes the plain members of the device stand-ins (the *.g.cs files) from the built device interfaces (013):
+// Writes the plain members of the device stand-ins (the *.g.cs files) from the built device interfaces (MIRAVEL.Hardware.Interface):
 // state for each property (a setter raises the matching change event), declared events, methods that answer the
 // default. Members the hand-written half of a class declares or inherits are left out. Not part of the build; run regenerate.sh.
 using System;
