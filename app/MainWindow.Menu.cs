@@ -35,8 +35,8 @@ using MIRAVEL.Gui.Interface;
 namespace MIRAVEL
 {
     /// <summary>
-    /// The menu of the main window: each entry calls a job's own entry (controllers of 003, view models and
-    /// creators of 020, dialogs of 009, services of 016) the way the program does.
+    /// The menu of the main window: each entry calls a job's own entry (controllers of MIRAVEL.Facade, view models and
+    /// creators of MIRAVEL.Gui, dialogs of MIRAVEL.Gui.DevExp, services of MIRAVEL.Service) the way the program does.
     /// </summary>
     public partial class MainWindow
     {

@@ -7,7 +7,7 @@ namespace MIRAVEL
     /// <summary>
     /// The page states of the main window's page host: the states the controllers of the measurements,
     /// calibrations and configurations load (each opens with the page the controller registers, the pages
-    /// it enables later follow, disabled), and the states of 020's factory for all others.
+    /// it enables later follow, disabled), and the states of MIRAVEL.Gui's ScrollablePagesConfigFactory for all others.
     /// </summary>
     public class ShellScrollablePagesConfigFactory : IScrollablePagesConfigFactory
     {

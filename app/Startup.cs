@@ -39,7 +39,7 @@ namespace MIRAVEL
         }
 
         /// <summary>
-        /// The program's own hardware logic (013) that the view models resolve, and the two-laser library.
+        /// The program's own hardware logic (MIRAVEL.Hardware.Interface) that the view models resolve, and the two-laser library.
         /// </summary>
         private static void RegisterHardwareTypes()
         {

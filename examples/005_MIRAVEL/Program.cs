@@ -1,4 +1,4 @@
-// Plays the video file named first on the command line through a player from 005's factory (play, pause,
+// Plays the video file named first on the command line through a player from MIRAVEL.Utils' player factory (play, pause,
 // seek, stop), printing the state and position the player reports, then transcodes it through
 // TranscoderMachine to the second file named and prints how the transcoder ends.
 using System;

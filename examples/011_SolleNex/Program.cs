@@ -1,5 +1,5 @@
-// Serves the pipe "ExamplePipeName" on this machine: 011's request is answered with one data packet,
-// and the values 011 decoded from it are printed.
+// Serves the pipe "ExamplePipeName" on this machine: SolleNex's request is answered with one data packet,
+// and the values SolleNex decoded from it are printed.
 using System;
 using System.IO.Pipes;
 using System.Reflection;

@@ -19,7 +19,7 @@ using Xunit;
 namespace MIRAVEL.Tests._003
 {
     /// <summary>
-    /// A fresh container with 008's mappings and a message dialog that records its texts and
+    /// A fresh container with MIRAVEL.Common's mappings and a message dialog that records its texts and
     /// answers No; Spring objects come from the given lookup.
     /// </summary>
     public abstract class FacadeTestBase : IDisposable

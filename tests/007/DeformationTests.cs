@@ -61,7 +61,7 @@ namespace MIRAVEL.Tests._007
         [Fact]
         public void RoundPipeFromFiveLaserPoints()
         {
-            // used as the view model does: the "MeasurementDeformationLaser" object through 019's interface
+            // used as the view model does: the "MeasurementDeformationLaser" object through its interface IMeasurementDeformationLaserIntern
             var m = (IMeasurementDeformationLaserIntern)new MeasurementDeformationLaser();
             m.SetCameraParams(ECameraDevices.Argus5, 167, 224, 304);
             double pct = 0, mm = 0, area = 0, min = 0, max = 0, avg = 0;

@@ -10,7 +10,7 @@ namespace MIRAVEL.Tests._007
     {
         public DiameterTests() => _019.MeasurementFile.Provide();
 
-        // used as the view model does: the "MeasurementDiameterLaser" object through 019's interface
+        // used as the view model does: the "MeasurementDiameterLaser" object through its interface IMeasurementDiameterLaserIntern
         private static IMeasurementDiameterLaserIntern Measurement(ECameraDevices aCamera)
         {
             var m = (IMeasurementDiameterLaserIntern)new MeasurementDiameterLaser();

@@ -13,7 +13,7 @@ using Xunit;
 
 namespace MIRAVEL.Tests._009
 {
-    /// <summary>The two-laser jobs of the main window's menu that end in views of 009 (the profile chart, the focus check, the navigator image with its magnifier).</summary>
+    /// <summary>The two-laser jobs of the main window's menu that end in views of MIRAVEL.Gui.DevExp (the profile chart, the focus check, the navigator image with its magnifier).</summary>
     [Collection("Container")]
     public class MeasurementJobsTests
     {

@@ -18,7 +18,7 @@ using Xunit;
 
 namespace MIRAVEL.Tests._009
 {
-    /// <summary>Views of 009 opened under the display; they share the process-wide application object with the start test.</summary>
+    /// <summary>Views of MIRAVEL.Gui.DevExp opened under the display; they share the process-wide application object with the start test.</summary>
     [Collection("Start")]
     public class ViewTests : IDisposable
     {

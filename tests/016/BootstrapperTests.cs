@@ -57,7 +57,7 @@ namespace MIRAVEL.Tests._016
             {
                 domain.DoCallBack(Run);
                 Assert.Equal("SecondModule;FirstModule;", domain.GetData("initialized"));
-                Assert.Equal(true, domain.GetData("proxyRuntime"));   // registered by 016's module, as a singleton
+                Assert.Equal(true, domain.GetData("proxyRuntime"));   // registered by MIRAVEL.Service's module, as a singleton
                 Assert.Equal(true, domain.GetData("instanceOnOtherThread"));
             }
             finally
