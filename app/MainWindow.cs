@@ -42,7 +42,7 @@ namespace MIRAVEL
         private const int PAGES_WIDTH = 420;
 
         /// <summary>
-        /// The properties through which the controllers of 003 reach their tab-page host.
+        /// The properties through which the controllers of MIRAVEL.Facade reach their tab-page host.
         /// </summary>
         private static readonly string[] TAB_PAGE_HOSTS = { "UseCaseCalibration2LaserCamera", "CoScrollableControl", "ConfigUseCase",
             "UseCaseMeasurmentDiameter", "UseCaseMeasurmentDeformation", "UseCaseMeasurmentDamage" };
@@ -193,7 +193,7 @@ namespace MIRAVEL
         }
 
         /// <summary>
-        /// A controller of 003 as the container holds it, joined to this window's page host and to this window as the host of
+        /// A controller of MIRAVEL.Facade as the container holds it, joined to this window's page host and to this window as the host of
         /// its tab page and images.
         /// </summary>
         public T Co<T>()
@@ -210,15 +210,15 @@ namespace MIRAVEL
         /// <summary>
         /// The page a controller hands over (a control) goes on the second tab, with its caption, icon and hint.
         /// </summary>
-        public void SetTabPage(ICustomTabPage aChar)
+        public void SetTabPage(ICustomTabPage aTabPage)
         {
-            var control = (Control)aChar;
+            var control = (Control)aTabPage;
             control.Dock = DockStyle.Fill;
             m_CustomTab.Controls.Clear();
             m_CustomTab.Controls.Add(control);
-            m_CustomTab.Text = aChar.Caption;
-            m_CustomTab.Image = aChar.Icon;
-            m_CustomTab.Tooltip = aChar.Hint;
+            m_CustomTab.Text = aTabPage.Caption;
+            m_CustomTab.Image = aTabPage.Icon;
+            m_CustomTab.Tooltip = aTabPage.Hint;
         }
 
         /// <summary>

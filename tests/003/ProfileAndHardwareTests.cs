@@ -112,10 +112,10 @@ namespace MIRAVEL.Tests._003
                 "<add propertyName=\"Hardware.BOB.Com\" dataType=\"String\" defaultValue=\"COM2\" />" +
                 "</MIRAVEL.Configuration></configuration>");
             MIRAVEL.Common.Interface.Configuration.ConfigurationManager.Instance = new Settings(m_File);
-            foreach (var f in new[] { "HardwareConfigWrapper", "HardwareDetailContainerWrapper" })
+            foreach (var wrapper in new[] { "HardwareConfigWrapper", "HardwareDetailContainerWrapper" })
             {
-                var view = f == "HardwareConfigWrapper" ? new Fake<IViHardwareConfig>().With("ViSubHardwareConfigs", new IViSubHardwareConfig[0]).Object : (object)new Fake<IViHardwareDetailContainer>().Object;
-                ContainerProvider.RegisterInstance(new Fake<IGuiWrapper>().With("Wrap", view).Object, f);
+                var view = wrapper == "HardwareConfigWrapper" ? new Fake<IViHardwareConfig>().With("ViSubHardwareConfigs", new IViSubHardwareConfig[0]).Object : (object)new Fake<IViHardwareDetailContainer>().Object;
+                ContainerProvider.RegisterInstance(new Fake<IGuiWrapper>().With("Wrap", view).Object, wrapper);
             }
             ContainerProvider.RegisterInstance(new Fake<IScrollablePageRegistry>().Object, "ScrollablePageRegistry");
         }

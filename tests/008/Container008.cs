@@ -6,16 +6,16 @@ using MIRAVEL.Common.UnitSystem;
 namespace MIRAVEL.Tests._008
 {
     /// <summary>
-    /// Fills the container (again whenever a test has replaced it) with 008's mappings, and the unit converters the program's
-    /// service module (016) maps.
+    /// Fills the container (again whenever a test has replaced it) with MIRAVEL.Common's mappings, and the unit converters the program's
+    /// service module (MIRAVEL.Service) maps.
     /// </summary>
-    internal static class Container008
+    internal static class CommonContainer
     {
         private static IServiceLocator s_Initialized;
 
         public static T Get<T>()
         {
-            lock (typeof(Container008))
+            lock (typeof(CommonContainer))
             {
                 if (s_Initialized != ContainerProvider.Container)
                 {

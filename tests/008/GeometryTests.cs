@@ -13,8 +13,8 @@ namespace MIRAVEL.Tests._008
         [Fact]
         public void TiltFollowsTheSignOfTheAltitudeDifference()
         {
-            var sides = Container008.Get<IRightTriangleSideFactory>();
-            ITiltComputerRightTriangle tilt = Container008.Get<ITiltComputerRightTriangleBuilder>().Create();
+            var sides = CommonContainer.Get<IRightTriangleSideFactory>();
+            ITiltComputerRightTriangle tilt = CommonContainer.Get<ITiltComputerRightTriangleBuilder>().Create();
 
             Assert.Equal(45.0, tilt.ComputeTilt(sides.CreateCathetus(1), sides.CreateCathetus(1)).DegValue, 9);
             Assert.Equal(-30.0, tilt.ComputeTilt(sides.CreateCathetus(-1), sides.CreateHypotenuse(2)).DegValue, 9);
@@ -23,16 +23,16 @@ namespace MIRAVEL.Tests._008
         [Fact]
         public void PolarCoordinatesConvertAndMoveToAnotherOrigin()
         {
-            var angles = Container008.Get<IAngleFactory>();
-            var polars = Container008.Get<IPolarCoordinateFactory>();
-            var points = Container008.Get<IPoint2DFactory>();
+            var angles = CommonContainer.Get<IAngleFactory>();
+            var polars = CommonContainer.Get<IPolarCoordinateFactory>();
+            var points = CommonContainer.Get<IPoint2DFactory>();
 
-            IPoint2D point = Container008.Get<IPolarCoordinateHelperBuilder>().Create().ToPoint2D(polars.Create(2, angles.CreateDeg(90)));
+            IPoint2D point = CommonContainer.Get<IPolarCoordinateHelperBuilder>().Create().ToPoint2D(polars.Create(2, angles.CreateDeg(90)));
             Assert.Equal(0.0, point.X, 9);
             Assert.Equal(2.0, point.Y, 9);
 
             IPolarCoordinate polar = polars.Create(2, angles.CreateDeg(0));
-            Container008.Get<IPolarCoordinateTransformerBuilder>().Create(points.Create(2, 2)).Transform(polar);
+            CommonContainer.Get<IPolarCoordinateTransformerBuilder>().Create(points.Create(2, 2)).Transform(polar);
             Assert.Equal(2.0, polar.Radius, 9);
             Assert.Equal(-90.0, polar.Angle.DegValue, 9);
         }
@@ -40,8 +40,8 @@ namespace MIRAVEL.Tests._008
         [Fact]
         public void RotatedRectangleCornersSurviveTheParameterRoundTrip()
         {
-            var points = Container008.Get<IPoint2DFactory>();
-            var converter = Container008.Get<IShapeParametersRectangle2DConverter>();
+            var points = CommonContainer.Get<IPoint2DFactory>();
+            var converter = CommonContainer.Get<IShapeParametersRectangle2DConverter>();
 
             IShapeParametersRectangle2D parameters = converter.GetParameters(points.Create(2.8, -4.6), points.Create(6.4, 0.2), points.Create(0, 5), points.Create(-3.6, 0.2));
             converter.GetPoints(parameters, out IPoint2D topLeft, out IPoint2D bottomLeft, out IPoint2D bottomRight, out IPoint2D topRight);

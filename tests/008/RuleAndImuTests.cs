@@ -13,12 +13,12 @@ namespace MIRAVEL.Tests._008
         [Fact]
         public void ConditionsCheckValues()
         {
-            ICondition<double> isReal = Container008.Get<IConditionDoubleBuilder>().CreateIsRealNumber();
+            ICondition<double> isReal = CommonContainer.Get<IConditionDoubleBuilder>().CreateIsRealNumber();
             Assert.True(isReal.Check(1.5));
             Assert.False(isReal.Check(double.NaN));
             Assert.False(isReal.Check(double.PositiveInfinity));
 
-            ICondition<int> atMostFive = Container008.Get<IComparableConditionFactory>().CreateLessEqual(5);
+            ICondition<int> atMostFive = CommonContainer.Get<IComparableConditionFactory>().CreateLessEqual(5);
             Assert.True(atMostFive.Check(5));
             Assert.False(atMostFive.Check(6));
         }
@@ -26,9 +26,9 @@ namespace MIRAVEL.Tests._008
         [Fact]
         public void SamplesAverageOverTheCircleAndSkipNullSamples()
         {
-            var angles = Container008.Get<IAngleFactory>();
-            var samples = Container008.Get<IRollPitchYawSampleBuilder>();
-            IRollPitchYawSample average = Container008.Get<IRollPitchYawSampleAverageComputerBuilder>().Create().GetAverage(new[]
+            var angles = CommonContainer.Get<IAngleFactory>();
+            var samples = CommonContainer.Get<IRollPitchYawSampleBuilder>();
+            IRollPitchYawSample average = CommonContainer.Get<IRollPitchYawSampleAverageComputerBuilder>().Create().GetAverage(new[]
             {
                 samples.Create(angles.CreateDeg(10), angles.CreateDeg(-2), angles.CreateDeg(350), 1.0),
                 samples.CreateNull(),
@@ -39,7 +39,7 @@ namespace MIRAVEL.Tests._008
             Assert.Equal(0.0, average.PitchAngle.DegValue, 6);
             Assert.Equal(0.0, average.YawAngle.DegValue, 6);
             Assert.Equal(2.0, average.LengthCounterValue, 9);
-            Assert.True(Container008.Get<IRollPitchYawSampleAverageComputerBuilder>().Create().GetAverage(Enumerable.Empty<IRollPitchYawSample>()).IsNull);
+            Assert.True(CommonContainer.Get<IRollPitchYawSampleAverageComputerBuilder>().Create().GetAverage(Enumerable.Empty<IRollPitchYawSample>()).IsNull);
         }
     }
 }

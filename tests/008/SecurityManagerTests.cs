@@ -8,7 +8,7 @@ namespace MIRAVEL.Tests._008
         [Fact]
         public void EncryptedTextDecryptsToTheOriginal()
         {
-            ISecurityManager security = Container008.Get<ISecurityManager>();
+            ISecurityManager security = CommonContainer.Get<ISecurityManager>();
 
             string encrypted = security.EncryptString(security.ToSecureString("pass word"));
 

@@ -27,7 +27,7 @@ namespace MIRAVEL.Tests._008
         [Fact]
         public void MissingSettingsFileFallsBackToTemplateAndKeepsWrittenValues()
         {
-            Container008.Get<IConfigElementFactory>(); // the manager adds new settings through the container
+            CommonContainer.Get<IConfigElementFactory>(); // the manager adds new settings through the container
             string file = Path.Combine(NewFolderWithTemplate(), "KIAS.config");
 
             var manager = new ConfigurationManager(file, true, true);
@@ -49,7 +49,7 @@ namespace MIRAVEL.Tests._008
         [Fact]
         public void SmallDoubleSettingReadsBack()
         {
-            Container008.Get<IConfigElementFactory>();
+            CommonContainer.Get<IConfigElementFactory>();
             string file = Path.Combine(NewFolderWithTemplate(), "KIAS.config");
 
             var manager = new ConfigurationManager(file, true, true);

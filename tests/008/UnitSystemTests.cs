@@ -9,7 +9,7 @@ namespace MIRAVEL.Tests._008
         [Fact]
         public void ConvertsBetweenMetricAndImperialUnits()
         {
-            IUnitHelper units = Container008.Get<IUnitHelper>();
+            IUnitHelper units = CommonContainer.Get<IUnitHelper>();
 
             Assert.Equal(39.37008, units.ConvertValue(1.0, EUnits.Meter, EUnits.Inch), 5);
             Assert.Equal(2.54, units.ConvertValue(1.0, EUnits.Inch, EUnits.Centimeter), 9);
@@ -20,7 +20,7 @@ namespace MIRAVEL.Tests._008
         [Fact]
         public void FeetConvertAsALengthUnit()
         {
-            IUnitHelper units = Container008.Get<IUnitHelper>();
+            IUnitHelper units = CommonContainer.Get<IUnitHelper>();
 
             Assert.Equal(0.3048, units.ConvertValue(1.0, EUnits.Feet, EUnits.Meter), 9);
         }
@@ -28,13 +28,13 @@ namespace MIRAVEL.Tests._008
         [Fact]
         public void SettingValuesFollowTheUnitSystem()
         {
-            var converter = Container008.Get<IConfigurationManagerUnitConverter>();
+            var converter = CommonContainer.Get<IConfigurationManagerUnitConverter>();
 
             Assert.Equal(5.08, converter.ConvertValueToCurrentUnitSystem(EUnitSystem.None, 5.08, EUnits.Centimeter));
             Assert.Equal(2.0, (double)converter.ConvertValueToCurrentUnitSystem(EUnitSystem.Imperial, 5.08, EUnits.Centimeter), 9);
             Assert.Equal(2.0, (double)converter.ConvertValueToCurrentUnitSystem(EUnitSystem.Imperial, "5.08", EUnits.Centimeter), 9);
             Assert.Equal("n/a", converter.ConvertValueToCurrentUnitSystem(EUnitSystem.Imperial, "n/a", EUnits.Centimeter));
-            Assert.Equal(EUnits.Feet, Container008.Get<IUnitSystemDefaultUnitsProvider>().GetDefaultUnits(EUnitSystem.Imperial).GetDefaultUnit(EUnitType.Length));
+            Assert.Equal(EUnits.Feet, CommonContainer.Get<IUnitSystemDefaultUnitsProvider>().GetDefaultUnits(EUnitSystem.Imperial).GetDefaultUnit(EUnitType.Length));
         }
     }
 }

@@ -39,7 +39,7 @@ namespace MIRAVEL.Tests.App
                     var view = form.Controls.Find("ucConfiguration", true).OfType<MIRAVEL.Gui.DevExp.Common.ucConfiguration3>().Single();
                     int before = view.GridView.RowCount;
                     added = 0;
-                    foreach (string name in new[] { "ReviewAddedOne", "ReviewAddedTwo" })
+                    foreach (string name in new[] { "AddedRowOne", "AddedRowTwo" })
                     {
                         var element = (MIRAVEL.Common.Configuration.ConfigElement)((System.ComponentModel.IBindingList)view.GridView.DataSource).AddNew();
                         element.PropertyName = name;

@@ -45,15 +45,15 @@ namespace MIRAVEL.Tests.App
                 shell.Click("Service/Burn data folder to disc");   // the disc is written now: the second burn is refused
                 Assert.True(Shell.Pump(() => shell.Messages.Count > 0));
 
-                Encoding bytes = Encoding.GetEncoding("ISO-8859-1");
-                string disc = File.ReadAllText(image, bytes);
+                Encoding latin1 = Encoding.GetEncoding("ISO-8859-1");
+                string disc = File.ReadAllText(image, latin1);
                 foreach (string entry in Directory.GetFileSystemEntries(data, "*", SearchOption.AllDirectories))
                 {
                     string path = entry.Substring(data.Length + 1).Replace('\\', '/');
                     if (Directory.Exists(entry))
                         Assert.Contains(path + "/\n", disc);
                     else
-                        Assert.Contains(path + "\n" + new FileInfo(entry).Length + "\n" + File.ReadAllText(entry, bytes), disc);
+                        Assert.Contains(path + "\n" + new FileInfo(entry).Length + "\n" + File.ReadAllText(entry, latin1), disc);
                 }
                 Assert.Contains("Picture/Burn.txt\n17\na picture's notes", disc);
             }

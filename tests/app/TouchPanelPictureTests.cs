@@ -49,9 +49,9 @@ namespace MIRAVEL.Tests.App
                 Rectangle Part(ESvgId aPart) { var b = parts[aPart]; b.Offset(drawn.Location); return b; }
                 void ClickAt(Rectangle aPart) =>
                     form.Invoke(new MethodInvoker(() => svg.OnMouseUp(picture, new MouseEventArgs(MouseButtons.Left, 1, aPart.X + aPart.Width / 2, aPart.Y + aPart.Height / 2, 0))));
-                var tractorPopUp = (Control)form.ViewBobSvg.ViewTractorPopUp.PopUpMenuPanel;
-                var liftPopUp = (Control)form.ViewBobSvg.ViewLiftPopUp.PopUpMenuPanel;
-                var adapterPopUp = (Control)form.ViewBobSvg.ViewCameraAdapterPopUp.PopUpMenuPanel;
+                var tractorPopUp = form.ViewBobSvg.ViewTractorPopUp.PopUpMenuPanel;
+                var liftPopUp = form.ViewBobSvg.ViewLiftPopUp.PopUpMenuPanel;
+                var adapterPopUp = form.ViewBobSvg.ViewCameraAdapterPopUp.PopUpMenuPanel;
 
                 ClickAt(Part(ESvgId.Tractor));
                 Assert.True(Shell.Wait(() => tractorPopUp.Visible));
@@ -113,7 +113,7 @@ namespace MIRAVEL.Tests.App
                 var light = (CameraPopUpButton)((Control)form.ViewBobCamera).Controls.Find("cameraPopUpButtonLight", true).Single();
                 var button = light.Controls.Find("CameraControlButton", false).Single();
                 var arrow = (SimpleButton)light.Controls.Find("ArrowButton", false).Single();
-                var popUp = (Control)light.PopUpMenuPanel.PopUpMenuPanel;
+                var popUp = light.PopUpMenuPanel.PopUpMenuPanel;
                 var screen = OnScreen(form, form);
                 // the pop-up leaves the light button free, on the side away from the screen's edge
                 void OpensBeside(bool aColumnLeft)
