@@ -187,10 +187,10 @@ namespace MIRAVEL.Gui.Bob
     {
       // Creates the UPC child view model and wires it to this same view, which must also implement
       // IViBobCameraUpc. It is kept in ViewModels so Deinitialize tears it down.
-      IVmBobCameraUpc instance = ContainerProvider.Container.GetInstance<IVmBobCameraUpc>(UpcVisibilityStrategyFactory.Instance.Create(EUpcVisibilityCondition.LightToggle));
-      instance.View = (IViBobCameraUpc) View;
-      ((IViBobCameraUpc) View).ViewModelBobCameraUpc = instance;
-      ViewModels.Add(instance);
+      IVmBobCameraUpc upcViewModel = ContainerProvider.Container.GetInstance<IVmBobCameraUpc>(UpcVisibilityStrategyFactory.Instance.Create(EUpcVisibilityCondition.LightToggle));
+      upcViewModel.View = (IViBobCameraUpc) View;
+      ((IViBobCameraUpc) View).ViewModelBobCameraUpc = upcViewModel;
+      ViewModels.Add(upcViewModel);
     }
 
     private void M_CameraLighting_OnInspectionCameraActiveChanged(object aSender, bool aIsActive)

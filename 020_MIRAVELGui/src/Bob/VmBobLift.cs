@@ -45,12 +45,12 @@ namespace MIRAVEL.Gui.Bob
     {
       // Defaults used when the lift info is missing, not ready or reports a maximum of zero or
       // less: 122 for a Lisy lift, 180 otherwise.
-      int num = !IsLisyLift(aLiftInfo) ? DEFAULT_MAXIMUM_HEK_LIFT_HEIGHT : DEFAULT_MAXIMUM_LISY_LIFT_HEIGHT;
+      int maximumHeight = !IsLisyLift(aLiftInfo) ? DEFAULT_MAXIMUM_HEK_LIFT_HEIGHT : DEFAULT_MAXIMUM_LISY_LIFT_HEIGHT;
       if (aLiftInfo != null && aLiftInfo.InfoReady && aLiftInfo.MaximumHeight > 0)
-        num = aLiftInfo.MaximumHeight;
+        maximumHeight = aLiftInfo.MaximumHeight;
       // Height as a whole percentage of the maximum, truncated toward zero: 61 of 122 gives 50,
       // 100 of 180 gives 55.
-      return (int) ((float) aHeightValue / (float) num * 100f);
+      return (int) ((float) aHeightValue / (float) maximumHeight * 100f);
     }
 
     private bool IsLisyLift(ILiftInfo aLiftInfo)

@@ -85,16 +85,16 @@ public class VmBobLisy : VmBobBase<IViBobLisy>, IVmBobLisy, IVmBobBase, IVmLisy
 				IBP2Base iBP2Base = Device as IBP2Base;
 				// A device without ILisyInfo counts as having no Lisy, which hides the direction
 				// button, the mode button and the distance display.
-				bool num = iBP2Base.GetImplemented<ILisyInfo>()?.LisyAvailable ?? false;
-				base.View.ButtonDurchfahrtrichtungKraVisible = num;
-				base.View.BS10JoystickModeButtonVisible = num;
-				base.View.DistanceLisyVisibleBp2 = num;
-				if (num)
+				bool lisyAvailable = iBP2Base.GetImplemented<ILisyInfo>()?.LisyAvailable ?? false;
+				base.View.ButtonDurchfahrtrichtungKraVisible = lisyAvailable;
+				base.View.BS10JoystickModeButtonVisible = lisyAvailable;
+				base.View.DistanceLisyVisibleBp2 = lisyAvailable;
+				if (lisyAvailable)
 				{
 					ICameraInfo iCameraInfo = iBP2Base.GetImplemented<ICameraInfo>();
 					base.View.CameraTypeLisy = (iCameraInfo?.CameraDevice ?? ECameraDevices.Unknown);
 				}
-				if (num)
+				if (lisyAvailable)
 				{
 					base.View.SetLisyJoystickModeImage(JoystickManager.Instance.JoystickMasterMode, JoystickManager.Instance.JoystickLisyMode);
 					base.View.JoystickModeText = GetJoystickModeText(JoystickManager.Instance.JoystickMasterMode, JoystickManager.Instance.JoystickLisyMode);
@@ -135,10 +135,10 @@ public class VmBobLisy : VmBobBase<IViBobLisy>, IVmBobLisy, IVmBobBase, IVmLisy
 
 	private bool IsLisyConnectable()
 	{
-		IBP2Base obj = Device as IBP2Base;
-		if (obj != null && obj.Implements<IKraData>())
+		IBP2Base iBP2Base = Device as IBP2Base;
+		if (iBP2Base != null && iBP2Base.Implements<IKraData>())
 		{
-			return !obj.Implements<INanoGatorData>() && !obj.Implements<IAspecta>();
+			return !iBP2Base.Implements<INanoGatorData>() && !iBP2Base.Implements<IAspecta>();
 		}
 		return false;
 	}
@@ -158,8 +158,8 @@ public class VmBobLisy : VmBobBase<IViBobLisy>, IVmBobLisy, IVmBobBase, IVmLisy
 		if (m_KraData != null)
 		{
 			m_KraData.OnInfoReady += OnKraDataReady;
-			IApplicationEventManager instance = ContainerProvider.GetInstance<IApplicationEventManager>("ApplicationEventManager");
-			instance.RegisterSubscriber(HandleProgramShutdown, new EIBAKApplicationEvent[1] { EIBAKApplicationEvent.ApplicationClosing });
+			IApplicationEventManager applicationEventManager = ContainerProvider.GetInstance<IApplicationEventManager>("ApplicationEventManager");
+			applicationEventManager.RegisterSubscriber(HandleProgramShutdown, new EIBAKApplicationEvent[1] { EIBAKApplicationEvent.ApplicationClosing });
 		}
 	}
 
@@ -175,8 +175,8 @@ public class VmBobLisy : VmBobBase<IViBobLisy>, IVmBobLisy, IVmBobBase, IVmLisy
 		if (m_KraData != null)
 		{
 			m_KraData.OnInfoReady -= OnKraDataReady;
-			IApplicationEventManager instance = ContainerProvider.Container.GetInstance<IApplicationEventManager>("ApplicationEventManager");
-			instance.UnregisterSubscriber(HandleProgramShutdown, new EIBAKApplicationEvent[1] { EIBAKApplicationEvent.ApplicationClosing });
+			IApplicationEventManager applicationEventManager = ContainerProvider.Container.GetInstance<IApplicationEventManager>("ApplicationEventManager");
+			applicationEventManager.UnregisterSubscriber(HandleProgramShutdown, new EIBAKApplicationEvent[1] { EIBAKApplicationEvent.ApplicationClosing });
 		}
 	}
 
@@ -208,8 +208,7 @@ public class VmBobLisy : VmBobBase<IViBobLisy>, IVmBobLisy, IVmBobBase, IVmLisy
 	{
 		if (Device is IBP2Base iBP2Base)
 		{
-			double num = (double)ConfigurationManager.Instance.GetValue(ConfigurationManager.Keys.Hardware.Lisy.LC2Value, 0.0);
-			iBP2Base.LC2 = num;
+			iBP2Base.LC2 = (double)ConfigurationManager.Instance.GetValue(ConfigurationManager.Keys.Hardware.Lisy.LC2Value, 0.0);
 		}
 	}
 

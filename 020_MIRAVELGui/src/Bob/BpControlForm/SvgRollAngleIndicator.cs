@@ -28,12 +28,12 @@ namespace MIRAVEL.Gui.Bob.BpControlForm
         /// </summary>
         private ECriticalStates DetermineCriticalState(int aRollAngle)
         {
-            int num = Math.Abs(aRollAngle);
-            if (num < 22)
+            int absoluteAngle = Math.Abs(aRollAngle);
+            if (absoluteAngle < 22)
             {
                 return ECriticalStates.None;
             }
-            if (num < 35)
+            if (absoluteAngle < 35)
             {
                 return ECriticalStates.Warning;
             }
@@ -47,13 +47,13 @@ namespace MIRAVEL.Gui.Bob.BpControlForm
         public IImage GetIndicatorImage(int aRollAngle)
         {
             IndicatorState = DetermineCriticalState(aRollAngle);
-            ISvgDocumentWrapper instance = ContainerProvider.Container.GetInstance<ISvgDocumentWrapper>(ESvgUnitType.Ratio, 75f, 75f);
-            instance.LoadSvg(resBopIImages.rollAngle, ESvgUnitType.Ratio);
-            ManipulateSvg(instance, aRollAngle);
-            float scale = ScaleToTargetDimension(instance);
+            ISvgDocumentWrapper gauge = ContainerProvider.Container.GetInstance<ISvgDocumentWrapper>(ESvgUnitType.Ratio, 75f, 75f);
+            gauge.LoadSvg(resBopIImages.rollAngle, ESvgUnitType.Ratio);
+            ManipulateSvg(gauge, aRollAngle);
+            float scale = ScaleToTargetDimension(gauge);
             // The pixel wrapper is kept so the disabled image can reuse the last drawn gauge.
-            m_Wrapper = ContainerProvider.Container.GetInstance<ISvgDocumentWrapper>(ESvgUnitType.Pixel, instance.Width * scale, instance.Height * scale);
-            m_Wrapper.AddChild(instance);
+            m_Wrapper = ContainerProvider.Container.GetInstance<ISvgDocumentWrapper>(ESvgUnitType.Pixel, gauge.Width * scale, gauge.Height * scale);
+            m_Wrapper.AddChild(gauge);
             return m_Wrapper.DrawImage();
         }
 
@@ -70,9 +70,9 @@ namespace MIRAVEL.Gui.Bob.BpControlForm
         /// </summary>
         private float ScaleToTargetDimension(ISvgDocumentWrapper aSvg)
         {
-            float num = (float)TargetHeight / aSvg.Height;
-            aSvg.Scale(num, num);
-            return num;
+            float scale = (float)TargetHeight / aSvg.Height;
+            aSvg.Scale(scale, scale);
+            return scale;
         }
 
         private void RefreshCriticalState(ISvgDocumentWrapper aSvg)
@@ -89,10 +89,10 @@ namespace MIRAVEL.Gui.Bob.BpControlForm
 
         private static void RefreshAngleText(int aRollAngle, ISvgDocumentWrapper aSvg)
         {
-            ISvgText val = aSvg.GetElement("textLabel")?.AsText();
-            if (val != null)
+            ISvgText textLabel = aSvg.GetElement("textLabel")?.AsText();
+            if (textLabel != null)
             {
-                val.Text = $"{aRollAngle}°";
+                textLabel.Text = $"{aRollAngle}°";
             }
         }
 
@@ -103,10 +103,10 @@ namespace MIRAVEL.Gui.Bob.BpControlForm
         private static void RotateTractor(int aRollAngleInDeg, ISvgDocumentWrapper aSvg)
         {
             IAngle angle = AngleFactory.Instance.CreateDeg(aRollAngleInDeg);
-            ISvgReactangle val = aSvg.GetElement("RotationCentre")?.AsRectangle();
-            if (val != null)
+            ISvgReactangle rotationCentre = aSvg.GetElement("RotationCentre")?.AsRectangle();
+            if (rotationCentre != null)
             {
-                aSvg.RotateElement("Tractor", (float)angle.RadValue, val.X.Value, val.Y.Value);
+                aSvg.RotateElement("Tractor", (float)angle.RadValue, rotationCentre.X.Value, rotationCentre.Y.Value);
             }
         }
 
