@@ -227,7 +227,7 @@ namespace MIRAVEL.Gui.Measurement
 
         #endregion // IVmMeasurement
 
-        protected IAngleFactory AngleFactory1
+        protected IAngleFactory AngleFactory
         {
             get
             {

@@ -757,11 +757,11 @@ namespace MIRAVEL.Gui.Measurement
                 // For example, rotation 30 with pan -10 gives 210.
                 if (m_OrigPanAngle < 0)
                 {
-                    mDirectionAngle = AngleFactory1.CreateDeg(m_OrigRotAngle+180);
+                    mDirectionAngle = AngleFactory.CreateDeg(m_OrigRotAngle+180);
                 }
                 else
                 {
-                    mDirectionAngle = AngleFactory1.CreateDeg(m_OrigRotAngle);
+                    mDirectionAngle = AngleFactory.CreateDeg(m_OrigRotAngle);
                 }
 
                 mDirectionAngle.AngleClockwise = true;

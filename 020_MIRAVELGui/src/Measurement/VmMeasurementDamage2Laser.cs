@@ -427,7 +427,7 @@ namespace MIRAVEL.Gui.Measurement
 
             // ServiceSystemData may be missing here, as handled in CamDevice.
             if (ServiceSystemData != null && ServiceSystemData.RotOriginalAngle != null) {
-                m_DirectionAngle = AngleFactory1.CreateDeg((double)ServiceSystemData.RotOriginalAngle);
+                m_DirectionAngle = AngleFactory.CreateDeg((double)ServiceSystemData.RotOriginalAngle);
                 m_DirectionAngle.AngleClockwise = true;
                 m_DirectionAngleValid = true;
             }

@@ -456,11 +456,11 @@ namespace MIRAVEL.Gui.Measurement
                 // added. For example, rotation 30 with pan -10 gives 210 degrees.
                 if (ServiceSystemData.PanOriginalAngle > 0)
                 {
-                    m_DirectionAngle = AngleFactory1.CreateDeg((double)ServiceSystemData.RotOriginalAngle);
+                    m_DirectionAngle = AngleFactory.CreateDeg((double)ServiceSystemData.RotOriginalAngle);
                 }
                 else
                 {
-                    m_DirectionAngle = AngleFactory1.CreateDeg((double)ServiceSystemData.RotOriginalAngle + 180);
+                    m_DirectionAngle = AngleFactory.CreateDeg((double)ServiceSystemData.RotOriginalAngle + 180);
                 }
                 m_DirectionAngle.AngleClockwise = true;
                 m_DirectionAngleValid = true;
