@@ -183,7 +183,7 @@ namespace MIRAVEL.Gui.Bob
 		{
 			// Looks the feature up fresh on every press rather than using m_CutterWinchData, so
 			// the command works even if the stored reference was cleared.
-			ICutterWinchData cutterWinchData = (Device as IBP2Base)?.GetImplemented<ICutterWinchData>() as ICutterWinchData;
+			ICutterWinchData cutterWinchData = (Device as IBP2Base)?.GetImplemented<ICutterWinchData>();
 			if (cutterWinchData != null)
 			{
 				cutterWinchData.SetWaterPumpOn(!cutterWinchData.IsWaterPumpOn);
@@ -192,7 +192,7 @@ namespace MIRAVEL.Gui.Bob
 
 		public void DecreaseRotationFrequency()
 		{
-			ICutterWinchData cutterWinchData = (Device as IBP2Base)?.GetImplemented<ICutterWinchData>() as ICutterWinchData;
+			ICutterWinchData cutterWinchData = (Device as IBP2Base)?.GetImplemented<ICutterWinchData>();
 			if (cutterWinchData != null)
 			{
 				// Steps down by 10; no lower bound is checked here, since the button state is the
@@ -203,7 +203,7 @@ namespace MIRAVEL.Gui.Bob
 
 		public void IncreaseRotationFrequency()
 		{
-			ICutterWinchData cutterWinchData = (Device as IBP2Base)?.GetImplemented<ICutterWinchData>() as ICutterWinchData;
+			ICutterWinchData cutterWinchData = (Device as IBP2Base)?.GetImplemented<ICutterWinchData>();
 			if (cutterWinchData != null)
 			{
 				cutterWinchData.WaterPumpRotationFrequency += 10;

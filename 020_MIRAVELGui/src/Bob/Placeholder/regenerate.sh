@@ -1,7 +1,7 @@
 #!/bin/bash
 # Writes the placeholders of the crawler parts that the stand-in crawler's picture shows (a T76 tractor with its wheels,
 # HEK lift, camera base and camera head) and points their entries in ../MIRAVEL.Gui.Bob.resBpSvg.resx at them; every
-# other part stays BpPart.svg. Not part of the build:  bash 020_MIRAVELGui/src/Bob/Placeholder/regenerate.sh
+# other part stays BpPart.svg. Not part of the build; run it with bash from any folder.
 #
 # Each part is blank but for the outline of its box. VmBobSvg loads a part in centimetres from its viewBox and joins
 # two parts by moving one so that its connector lands on the other's; a connector is the centre of the rectangle named

@@ -51,7 +51,7 @@ namespace MIRAVEL.Gui.Bob.Device.MiniLitePro
                 lViewMiniLitePro.DeviceName = EdeMachine.DeviceName;
 
                 //AutoPush
-                var lAutoPush = (EdeMachine as IBP2Base)?.GetImplemented<IElectricPush>() as IElectricPush;
+                var lAutoPush = (EdeMachine as IBP2Base)?.GetImplemented<IElectricPush>();
                 var lElectricPushAvailable = lAutoPush != null && lAutoPush.ElectricPushAvailable;
                 IVmMiniLiteConfigAutoPush vmAutoPush = new VmMiniLiteConfigAutoPush(lAutoPush as IRS232Base, lViewMiniLitePro as IViMiniLiteConfigAutoPush);
                 vmAutoPush.Initialize();
