@@ -65,7 +65,7 @@ namespace MIRAVEL.Tests.App
             {
                 // the crawler's 2-laser camera makes a 2-laser profiler possible, but the recording takes only its own cameras
                 shell.Click("Measurement/Profiler recording");
-                Assert.Equal(string.Format(Gui.Measurement.resMessageText.TwoLaser_InvalidCamera, ECameraDevices.Orpheus3HD.GetText()), shell.Messages.Single());
+                Assert.Equal(string.Format(MIRAVEL.Gui.Measurement.resMessageText.TwoLaser_InvalidCamera, ECameraDevices.Orpheus3HD.GetText()), shell.Messages.Single());
             }
         }
 
@@ -137,9 +137,9 @@ namespace MIRAVEL.Tests.App
             using (new Shell())
             {
                 // a crawler whose camera info names a camera with headlights, but that supplies no camera light data
-                var cameraInfo = MIRAVEL.Tests._020.Fake.Of<MIRAVEL.Hardware.Interface.Bob.ICameraInfo>(new System.Collections.Generic.Dictionary<string, object> { { "CameraDevice", ECameraDevices.Orpheus2 } });
-                var crawler = MIRAVEL.Tests._020.Fake.Of<MIRAVEL.Hardware.Interface.Bob.IBp100>(new System.Collections.Generic.Dictionary<string, object> { { "DeviceName", "crawler" }, { "GetImplemented<ICameraInfo>", cameraInfo } });
-                var popUp = new Gui.Bob.BpControlForm.VmPopupSvgCamera();
+                var cameraInfo = MIRAVEL.Tests.Gui.Fake.Of<MIRAVEL.Hardware.Interface.Bob.ICameraInfo>(new System.Collections.Generic.Dictionary<string, object> { { "CameraDevice", ECameraDevices.Orpheus2 } });
+                var crawler = MIRAVEL.Tests.Gui.Fake.Of<MIRAVEL.Hardware.Interface.Bob.IBp100>(new System.Collections.Generic.Dictionary<string, object> { { "DeviceName", "crawler" }, { "GetImplemented<ICameraInfo>", cameraInfo } });
+                var popUp = new MIRAVEL.Gui.Bob.BpControlForm.VmPopupSvgCamera();
                 popUp.Initialize();
                 popUp.ViewModelCameraLightExt.Device = crawler;
                 // the start reports the camera: the pop-up loads its picture and reads the lights, all off

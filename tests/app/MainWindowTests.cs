@@ -8,7 +8,7 @@ using MIRAVEL.Gui.Interface.Bob;
 using MIRAVEL.Gui.Interface.Common;
 using MIRAVEL.Hardware.Interface.Common;
 using MIRAVEL.Service.Interface.ApplicationEvents;
-using MIRAVEL.Tests._013;
+using MIRAVEL.Tests.HardwareInterface;
 using Spring.Context.Support;
 using Xunit;
 
@@ -53,7 +53,7 @@ namespace MIRAVEL.Tests.App
                 shell.Click("Measurement/Diameter");
                 shell.Click("Measurement/Deformation");
                 shell.Click("Measurement/Damage");
-                Assert.Equal(new[] { Facade.resMessageText.MeasDN_NoLic, "No License", Facade.resMessageText.MeasDamage_NoLic }, shell.Messages);
+                Assert.Equal(new[] { MIRAVEL.Facade.resMessageText.MeasDN_NoLic, "No License", MIRAVEL.Facade.resMessageText.MeasDamage_NoLic }, shell.Messages);
             }
         }
 
@@ -108,7 +108,7 @@ namespace MIRAVEL.Tests.App
                 shell.Click("Crawler/Joystick calibration");
                 Assert.True(Shell.Pump(() => shell.Messages.Count > 0));
                 Assert.Equal(new[] { "VerifyJoystickCalibrationDlg" }, shell.Dialogs);
-                Assert.Equal(Gui.Bob.resMessageText.JoystickCalibrationVerifyFailed, shell.Messages.Single());
+                Assert.Equal(MIRAVEL.Gui.Bob.resMessageText.JoystickCalibrationVerifyFailed, shell.Messages.Single());
 
                 shell.Click("Configuration/Configuration elements");
                 Assert.True(Shell.Pump(() => shell.Dialogs.Contains("MIRAVELConfigurationDialog")));
@@ -139,7 +139,7 @@ namespace MIRAVEL.Tests.App
 
                 string file = Path.Combine(shell.Application.TempPath, "SystemData.csv");
                 var dialog = new Fake<IOpenFileDialog> { OnCall = (m, a) => file };
-                typeof(Facade.Interface.Dialogs.OpenFileDialog).GetField("m_OpenFileDialog", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, dialog.Object);
+                typeof(MIRAVEL.Facade.Interface.Dialogs.OpenFileDialog).GetField("m_OpenFileDialog", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, dialog.Object);
                 File.Delete(file);
                 shell.Click("Service/Export system data as CSV");
                 Assert.StartsWith("Tilt;", File.ReadAllText(file));
@@ -152,7 +152,7 @@ namespace MIRAVEL.Tests.App
             using (var shell = new Shell())
             {
                 shell.Click("Service/Log");
-                var dialog = Application.OpenForms.OfType<Gui.DevExp.Log.ViLogDialog>().Single();
+                var dialog = Application.OpenForms.OfType<MIRAVEL.Gui.DevExp.Log.ViLogDialog>().Single();
                 foreach (string message in new[] { "alarm one", "quiet", "alarm two" }) dialog.ViewModel.AddLogMessage(message);
                 var memo = (DevExpress.XtraEditors.MemoEdit)dialog.Controls.Find("logMemoEdit", true).Single();
                 dialog.Controls.Find("searchTextEdit", true).Single().Text = "alarm";

@@ -13,7 +13,7 @@ using MIRAVEL.Gui.Interface.Dialogs;
 using MIRAVEL.Gui.Interface.Measurement;
 using MIRAVEL.Gui.Measurement;
 using MIRAVEL.Hardware.Interface.Video;
-using MIRAVEL.Tests._013;
+using MIRAVEL.Tests.HardwareInterface;
 using Spring.Context.Support;
 using Xunit;
 

@@ -8,7 +8,7 @@ using MIRAVEL.Common.Interface.Container;
 using MIRAVEL.Gui.DevExp.Bob.BopControlForm;
 using MIRAVEL.Gui.Interface.Dialogs;
 using MIRAVEL.Service.Interface.ApplicationEvents;
-using MIRAVEL.Tests._013;
+using MIRAVEL.Tests.HardwareInterface;
 using Spring.Context;
 using Spring.Context.Support;
 

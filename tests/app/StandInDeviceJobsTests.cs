@@ -38,7 +38,7 @@ namespace MIRAVEL.Tests.App
                 {
                     shell.Click("Measurement/Profiler recording");
                     // past the camera and calibration checks the overlay shows the length counter only
-                    Assert.DoesNotContain(string.Format(Gui.Measurement.resMessageText.TwoLaser_InvalidCamera, ECameraDevices.OmniCamR15.GetText()), shell.Messages);
+                    Assert.DoesNotContain(string.Format(MIRAVEL.Gui.Measurement.resMessageText.TwoLaser_InvalidCamera, ECameraDevices.OmniCamR15.GetText()), shell.Messages);
                     Assert.Equal(EEde79Toggle.Off, DeviceRegistration.Devices.Ede.Unit.SystemDataDate);
                     Assert.Equal(EEde79Toggle.On, DeviceRegistration.Devices.Ede.Unit.SystemDataLC1);
                 }
@@ -69,7 +69,7 @@ namespace MIRAVEL.Tests.App
                 };
                 shell.Click("Crawler/Ex protection");
                 Assert.True(Shell.Pump(() => !config.Visible && messages.Count > 0));
-                Assert.Equal(new[] { Gui.Bob.resMessageText.ExProtectionBadPasswortText }, messages);
+                Assert.Equal(new[] { MIRAVEL.Gui.Bob.resMessageText.ExProtectionBadPasswortText }, messages);
                 Assert.Equal(MD5.Create().ComputeHash(Encoding.UTF8.GetBytes("new password")), crawler.HashValue);
 
                 // the touch panel's ex-protection pop-up opens the key dialog; the new password switches the protection off

@@ -123,7 +123,7 @@ static class Gen
     {
         // gen.exe out.cs namespace class "comment" handfile iface...
         string outFile = args[0], nsName = args[1], cls = args[2], comment = args[3], hand = args[4];
-        var dir = Environment.GetEnvironmentVariable("HW_BIN") ?? "../../013_MIRAVELHardwareInterface/bin/Debug/";
+        var dir = Environment.GetEnvironmentVariable("HW_BIN") ?? "../../MIRAVEL.Hardware.Interface/bin/Debug/";
         var asms = new List<Assembly> { typeof(object).Assembly, typeof(Uri).Assembly, typeof(Enumerable).Assembly };
         foreach (var f in Directory.GetFiles(dir, "*.dll")) try { asms.Add(Assembly.LoadFrom(f)); } catch { }
         foreach (var r in new[] { "System.Drawing", "System.Windows.Forms" }) asms.Add(Assembly.Load(r + ", Version=4.0.0.0, Culture=neutral, PublicKeyToken=" + (r == "System.Drawing" ? "b03f5f7f11d50a3a" : "b77a5c561934e089")));

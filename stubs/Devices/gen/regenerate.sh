@@ -1,10 +1,10 @@
 #!/bin/bash
 # Regenerates the plain members of the device stand-ins (src/**/*.g.cs) from the built device interfaces:
-#   dotnet build 013_MIRAVELHardwareInterface/013_MIRAVELHardwareInterface.csproj && bash stubs/Devices/gen/regenerate.sh
+#   dotnet build MIRAVEL.Hardware.Interface/MIRAVEL.Hardware.Interface.csproj && bash stubs/Devices/gen/regenerate.sh
 set -e
 G=$(cd "$(dirname "$0")" && pwd)
 D=$G/../src
-export HW_BIN=$G/../../../013_MIRAVELHardwareInterface/bin/Debug/
+export HW_BIN=$G/../../../MIRAVEL.Hardware.Interface/bin/Debug/
 T=$(mktemp -d)
 mcs -out:$T/gen.exe $G/gen.cs
 NS=MIRAVEL.Devices.Stub
