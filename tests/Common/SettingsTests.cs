@@ -37,27 +37,14 @@ namespace MIRAVEL.Tests.Common
 
             manager.SetValue("Test.Distance", 2.5);
             manager.SetValue("Test.Distance", 3.5);
+            manager.SetValue("Test.Tolerance", 0.00001); // stored as "1E-05"
             manager.Close();
 
             var reread = new ConfigurationManager(file);
             Assert.Equal(3.5, reread.GetValue("Test.Distance"));
             Assert.Equal("2.5", reread.GetConfigElement("Test.Distance").LastValue);
-            Assert.Equal("fallback", reread.GetValue("Test.Missing", "fallback"));
-            reread.Close();
-        }
-
-        [Fact]
-        public void SmallDoubleSettingReadsBack()
-        {
-            CommonContainer.Get<IConfigElementFactory>();
-            string file = Path.Combine(NewFolderWithTemplate(), "KIAS.config");
-
-            var manager = new ConfigurationManager(file, true, true);
-            manager.SetValue("Test.Tolerance", 0.00001); // stored as "1E-05"
-            manager.Close();
-
-            var reread = new ConfigurationManager(file);
             Assert.Equal(0.00001, reread.GetValue("Test.Tolerance"));
+            Assert.Equal("fallback", reread.GetValue("Test.Missing", "fallback"));
             reread.Close();
         }
 

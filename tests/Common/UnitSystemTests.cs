@@ -13,16 +13,9 @@ namespace MIRAVEL.Tests.Common
 
             Assert.Equal(39.37008, units.ConvertValue(1.0, EUnits.Meter, EUnits.Inch), 5);
             Assert.Equal(2.54, units.ConvertValue(1.0, EUnits.Inch, EUnits.Centimeter), 9);
+            Assert.Equal(0.3048, units.ConvertValue(1.0, EUnits.Feet, EUnits.Meter), 9);
             Assert.Equal(212.0, units.ConvertValue(100.0, EUnits.DegreeCelsius, EUnits.DegreeFarenheit), 9);
             Assert.Equal(0.0, units.ConvertValue(32.0, EUnits.DegreeFarenheit, EUnits.DegreeCelsius), 9);
-        }
-
-        [Fact]
-        public void FeetConvertAsALengthUnit()
-        {
-            IUnitHelper units = CommonContainer.Get<IUnitHelper>();
-
-            Assert.Equal(0.3048, units.ConvertValue(1.0, EUnits.Feet, EUnits.Meter), 9);
         }
 
         [Fact]

@@ -51,7 +51,8 @@ namespace MIRAVEL.Tests.Facade
     [Collection("Container")]
     public class CsvManagerTests : FacadeTestBase
     {
-        // OpenFileDialog keeps the first dialog it gets (another test may have handed it its own), so each test hands it this one
+        // OpenFileDialog keeps the first dialog it gets (another test may have handed it its own), so each test empties it
+        // and it asks this test's Spring objects again
         private static readonly Fake<IOpenFileDialog> s_Dialog = new Fake<IOpenFileDialog>();
         private readonly string m_Folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
         private readonly Dictionary<string, object> m_Settings = new Dictionary<string, object>();
@@ -69,7 +70,7 @@ namespace MIRAVEL.Tests.Facade
                 }
             }.Object;
             s_Dialog.OnCall = (m, a) => Path.Combine(m_Folder, "Export", (string)a[2]);
-            typeof(MIRAVEL.Facade.Interface.Dialogs.OpenFileDialog).GetField("m_OpenFileDialog", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, s_Dialog.Object);
+            typeof(MIRAVEL.Facade.Interface.Dialogs.OpenFileDialog).GetField("m_OpenFileDialog", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
         }
 
         [Fact]

@@ -116,9 +116,7 @@ namespace MIRAVEL.Tests.App
             {
                 // the crawler carries a MiniLite frame: its picture takes the tractor's place in the crawler picture
                 DeviceRegistration.Devices.Bob.Crawler.GetImplemented<ExtensionKitFeature>().ExtensionKitDevice = EExtensionKitDevices.LicFrame_MiniLite_HD;
-                var form = shell.OpenTouchPanel();
-                var picture = (PictureEdit)((Control)form.ViewBobSvg).Controls.Find("pictureEditSvg", true).Single();
-                Assert.True(Shell.Wait(() => (bool)form.Invoke(new Func<bool>(() => picture.Image != null))));
+                TouchPanelPictureTests.OpenTouchPanel(shell);
             }
         }
 

@@ -21,7 +21,7 @@ namespace MIRAVEL.Tests.App
     public class TouchPanelPictureTests
     {
         /// <summary>The touch panel from the menu (a window on its own thread), once its crawler picture is drawn.</summary>
-        private static BpControlForm OpenTouchPanel(Shell aShell)
+        internal static BpControlForm OpenTouchPanel(Shell aShell)
         {
             var form = aShell.OpenTouchPanel();
             var picture = (PictureEdit)((Control)form.ViewBobSvg).Controls.Find("pictureEditSvg", true).Single();
