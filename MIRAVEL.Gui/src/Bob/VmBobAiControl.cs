@@ -114,8 +114,7 @@ namespace MIRAVEL.Gui.Bob
 
             if (m_GrpcKikaService != null)
             {
-                m_GrpcKikaService.OnAutoCamStatusChanged -= OnGrpcAutoCamStatusChanged;
-                m_GrpcKikaService.OnAiStatusChanged -= OnAiStatusChanged;
+                DetachAiServiceHandlers();
             }
         }
 
@@ -205,6 +204,12 @@ namespace MIRAVEL.Gui.Bob
             m_AiServiceEventsSubscribed = true;
         }
 
+        private void DetachAiServiceHandlers()
+        {
+            m_GrpcKikaService.OnAutoCamStatusChanged -= OnGrpcAutoCamStatusChanged;
+            m_GrpcKikaService.OnAiStatusChanged -= OnAiStatusChanged;
+        }
+
         private void OnAiStatusChanged(EStatusAi aStatusAi)
         {
             BeginInvoke((MethodInvoker)(() =>
@@ -221,8 +226,7 @@ namespace MIRAVEL.Gui.Bob
                 // the next start or click subscribes them again.
                 if (aAutocamstatus != EAutoCamStatus.Started)
                 {
-                    m_GrpcKikaService.OnAutoCamStatusChanged -= OnGrpcAutoCamStatusChanged;
-                    m_GrpcKikaService.OnAiStatusChanged -= OnAiStatusChanged;
+                    DetachAiServiceHandlers();
                     m_AiServiceEventsSubscribed = false;
                 }
 

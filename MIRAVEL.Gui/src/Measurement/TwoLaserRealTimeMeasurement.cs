@@ -872,16 +872,11 @@ namespace MIRAVEL.Gui.Measurement
         {
             // StopTimerTEST calls Close, so a new timer is created before each restart and the
             // handler is set again.
-            if( m_TimerTEST == null )
-            {
-                m_TimerTEST = new System.Timers.Timer(100);
-            }
-            else
+            if( m_TimerTEST != null )
             {
                 StopTimerTEST();
-                m_TimerTEST = new System.Timers.Timer(100);
-                m_TimerTEST.Interval = 100;
             }
+            m_TimerTEST = new System.Timers.Timer(100);
 
             // Removing the handler first keeps it registered only once across restarts.
             m_TimerTEST.Elapsed -= OnStartTimerTEST;

@@ -295,20 +295,7 @@ namespace MIRAVEL.Gui.Measurement
                 // length and updates m_ResultLength and View.Result.
                 if (m_ClickIdx == 2)
                 {
-
-                    var measureRefLength2 = ReferenceMeasurement.ComputeDamage(
-                                                                            m_ClickPosition01.X,
-                                                                            m_ClickPosition01.Y,
-                                                                            m_ClickPosition02.X,
-                                                                            m_ClickPosition02.Y,
-                                                                            m_InnerDiameter / 2);
-
-                    // The length is converted the same way as the result in OnImageClick.
-                    m_ResultLength = UnitHelper.ConvertValue(measureRefLength2, UnitConversions.None, UnitConversions.MillimeterToInch);
-                    View.Result = m_ResultLength;
-
-                    ImageView.ClearText();
-                    ImageView.DrawText(1, string.Format(this.UnitFormatMilliMeterMinimumDigitsInch1OrMinumDigit + " " + this.UnitStringMilliMeterOrInch, m_ResultLength));
+                    ShowResultLength();
                 }
             }
 
@@ -657,21 +644,8 @@ namespace MIRAVEL.Gui.Measurement
                         m_ClickIdx += 1;
                         ImageView.ReferenceMeasurementMode = false;
 
-                        m_ResultLength = ReferenceMeasurement.ComputeDamage(
-                                                                            m_ClickPosition01.X,
-                                                                            m_ClickPosition01.Y,
-                                                                            m_ClickPosition02.X,
-                                                                            m_ClickPosition02.Y,
-                                                                            m_InnerDiameter / 2);
                         m_ResultValid = true;
-                        // From here on, m_ResultLength holds the converted value. The view, the
-                        // drawn text and MeasurementResultList all use this value.
-                        m_ResultLength = UnitHelper.ConvertValue(m_ResultLength, UnitConversions.None, UnitConversions.MillimeterToInch);
-
-                        ImageView.ClearText();
-                        ImageView.DrawText(1, string.Format(this.UnitFormatMilliMeterMinimumDigitsInch1OrMinumDigit + " " + this.UnitStringMilliMeterOrInch, m_ResultLength));
-
-                        View.Result = m_ResultLength;
+                        ShowResultLength();
 
                         View.ShowResultPage();
 
@@ -754,6 +728,27 @@ namespace MIRAVEL.Gui.Measurement
         #endregion
 
         #region [ private ]
+
+        /// <summary>
+        /// Computes the length between the two clicked points for the current inner diameter and
+        /// shows it in the image and on the view. From here on, m_ResultLength holds the converted
+        /// value. The view, the drawn text and MeasurementResultList all use this value.
+        /// </summary>
+        private void ShowResultLength()
+        {
+            var measureRefLength = ReferenceMeasurement.ComputeDamage(
+                                                                m_ClickPosition01.X,
+                                                                m_ClickPosition01.Y,
+                                                                m_ClickPosition02.X,
+                                                                m_ClickPosition02.Y,
+                                                                m_InnerDiameter / 2);
+            m_ResultLength = UnitHelper.ConvertValue(measureRefLength, UnitConversions.None, UnitConversions.MillimeterToInch);
+
+            ImageView.ClearText();
+            ImageView.DrawText(1, string.Format(this.UnitFormatMilliMeterMinimumDigitsInch1OrMinumDigit + " " + this.UnitStringMilliMeterOrInch, m_ResultLength));
+
+            View.Result = m_ResultLength;
+        }
 
         /// <summary>
         /// The instruction, cursor and magnifier follow a fixed order of steps: confirm position,

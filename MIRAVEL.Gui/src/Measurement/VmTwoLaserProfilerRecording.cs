@@ -215,25 +215,14 @@ namespace MIRAVEL.Gui.Measurement
         VideoMachine.Recorder.OnRecordTimeChanged += new EventHandler(Recorder_OnRecordTimeChanged);
         ServiceSystemData.OnSystemDataChanged += new SystemDataChangedEventHandler(ServiceSystemData_OnSystemDataChanged);
 
-        // View updates must run on the UI thread. Invoke blocks until SetViewInRecordMode
-        // finishes, so the state change below happens only after the view shows record mode.
+        // View updates must run on the UI thread. Invoke blocks until EnterRecordMode finishes.
         if (SynchronizingObject != null && SynchronizingObject.InvokeRequired)
         {
-          SynchronizingObject.Invoke(new MethodInvoker(this.SetViewInRecordMode), null);
+          SynchronizingObject.Invoke(new MethodInvoker(this.EnterRecordMode), null);
         }
         else
         {
-          this.SetViewInRecordMode();
-        }
-
-        m_MeasurementState = EMeasurementState.Recording;
-        if (SynchronizingObject != null && SynchronizingObject.InvokeRequired)
-        {
-          SynchronizingObject.Invoke(new MethodInvoker(this.UpdateInstruction), null);
-        }
-        else
-        {
-          UpdateInstruction();
+          this.EnterRecordMode();
         }
       }
       else
@@ -265,6 +254,17 @@ namespace MIRAVEL.Gui.Measurement
         View.DeleteButtonProfilerEnable = CoProfilerTwoLaserRecording.DeleteProfilerAvailable;
         View.SetCamPosEnable = CoProfilerTwoLaserRecording.SetCamPositionAvailable;
       }
+    }
+
+    /// <summary>
+    /// The state changes to Recording only after the view shows record mode, and the instruction
+    /// is updated for the new state.
+    /// </summary>
+    private void EnterRecordMode()
+    {
+      SetViewInRecordMode();
+      m_MeasurementState = EMeasurementState.Recording;
+      UpdateInstruction();
     }
 
     private void SetViewInRecordMode()

@@ -42,6 +42,15 @@ namespace MIRAVEL.Gui.Video
             // The switch is set first and the input signal is selected afterwards, so the status
             // read in UpdateVideoStatus reflects both.
             CviVideoSwitch.SwitchTo(aVideoSwitchInput);
+            SelectVideoSignal(aVideoSwitchInput, aVideoInput);
+            UpdateVideoStatus();
+        }
+
+        /// <summary>
+        /// Selects the video signal on the main input for kMainInput, on the lateral input otherwise.
+        /// </summary>
+        private void SelectVideoSignal(EVideoSwitchInput aVideoSwitchInput, EVideoInput aVideoInput)
+        {
             if (aVideoSwitchInput == EVideoSwitchInput.kMainInput)
             {
                 CviVideoSwitchInputSelect.SelectVideoSignalMain(aVideoInput);
@@ -50,7 +59,6 @@ namespace MIRAVEL.Gui.Video
             {
                 CviVideoSwitchInputSelect.SelectVideoSignalLateral(aVideoInput);
             }
-            UpdateVideoStatus();
         }
 
         /// <summary>
@@ -65,14 +73,7 @@ namespace MIRAVEL.Gui.Video
         public void SwitchObserverVideoTo(EVideoInput aVideoInput)
         {
             // The observer choice goes to the signal that the observer switch input shows.
-            if (CviSdiVideoSwitch_BluebirdConfig.CurrentSwitchInputObserver == EVideoSwitchInput.kMainInput)
-            {
-                CviVideoSwitchInputSelect.SelectVideoSignalMain(aVideoInput);
-            }
-            else
-            {
-                CviVideoSwitchInputSelect.SelectVideoSignalLateral(aVideoInput);
-            }
+            SelectVideoSignal(CviSdiVideoSwitch_BluebirdConfig.CurrentSwitchInputObserver, aVideoInput);
             UpdateVideoStatus();
         }
 

@@ -13,10 +13,6 @@ namespace MIRAVEL.Gui.Bob.BobControlSvgWrapper
 	    /// </summary>
 	    public SvgConnector()
 		{
-			if (X != null)
-				X.Value = 0;
-			if (Y != null)
-				Y.Value = 0;
 		}
 
 		public SvgConnector(ISvgUnit aX, ISvgUnit aY)
