@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Text;
-using System.Threading;
 using MIRAVEL.Common.ExceptionHandling;
 
 namespace MIRAVEL.Common
@@ -28,9 +27,6 @@ namespace MIRAVEL.Common
         /// </summary>
         private static readonly ConcurrentDictionary<Type, Dictionary<string, PropertyInfo>> TYPE_PROPERTY_INFO_MAPPING
             = new ConcurrentDictionary<Type, Dictionary<string, PropertyInfo>>();
-
-        private static readonly ConcurrentDictionary<Type, ReaderWriterLockSlim> TYPE_PROPERTY_INFO_LOCKS
-            = new ConcurrentDictionary<Type, ReaderWriterLockSlim>();
 
         private static readonly ConcurrentDictionary<Type, Dictionary<string, PropertyInfo>> TYPE_PROPERTY_INFO_MAPPING2
             = new ConcurrentDictionary<Type, Dictionary<string, PropertyInfo>>();
@@ -91,36 +87,23 @@ namespace MIRAVEL.Common
 
         /// <summary>
         /// Returns the cached name-to-property map for a type and builds it on the first request
-        /// for that type.
+        /// for that type. Threads racing on the first request may each build a map, but GetOrAdd
+        /// stores only one and returns that one to all of them.
         /// </summary>
         private static Dictionary<string, PropertyInfo> GetPropertyInfosIndex(Type aObjectType)
         {
-            var typeLock = TYPE_PROPERTY_INFO_LOCKS.GetOrAdd(aObjectType, _ => new ReaderWriterLockSlim());
-
-            typeLock.EnterWriteLock();
-            try
+            return TYPE_PROPERTY_INFO_MAPPING.GetOrAdd(aObjectType, aType =>
             {
-                if (TYPE_PROPERTY_INFO_MAPPING.TryGetValue(aObjectType, out var propertyInfoMapping))
-                {
-                    return propertyInfoMapping;
-                }
+                var propertyInfoMapping = new Dictionary<string, PropertyInfo>();
 
-                propertyInfoMapping = new Dictionary<string, PropertyInfo>();
-
-                foreach (var propertyInfo in aObjectType.GetProperties())
+                foreach (var propertyInfo in aType.GetProperties())
                 {
                     if (!propertyInfoMapping.ContainsKey(propertyInfo.Name))
                         propertyInfoMapping.Add(propertyInfo.Name, propertyInfo);
                 }
 
-                TYPE_PROPERTY_INFO_MAPPING[aObjectType] = propertyInfoMapping;
-
                 return propertyInfoMapping;
-            }
-            finally
-            {
-                typeLock.ExitWriteLock();
-            }
+            });
         }
 
         /// <summary>
