@@ -83,7 +83,7 @@ namespace MIRAVEL.Common.Extensions
             }
             else
             {
-                str = str.Sub(String.Concat("^(?:(?:", Inflector.Inflections.Instance("en", null).AcronymRegex, ")(?=\\b|[A-Z_])|\\w)"), part =>
+                str = str.Sub(Inflector.Inflections.Instance("en", null).AcronymsCamelizeRegex, part =>
                     part.Downcase()
                 );
             }

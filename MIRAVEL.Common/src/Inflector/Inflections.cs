@@ -48,14 +48,14 @@ namespace MIRAVEL.Common.Inflector
 
         public Inflections(Inflections orig)
         {
-            var pNew = new PropertyIndexer(this);
-            var pOrig = new PropertyIndexer(orig);
+            // A null original throws ArgumentNullException rather than NullReferenceException.
+            if (orig == null)
+                throw new ArgumentNullException();
 
-            // Rule scopes are looked up by property name and copied into new arrays.
-            new[] { "Plurals", "Singulars", "Humans" }.Each(scope =>
-                {
-                    pNew[scope] = ((IEnumerable<Inflection>)pOrig[scope]).ToArray();
-                });
+            // Rule scopes are copied into new arrays.
+            Plurals = orig.Plurals.ToArray();
+            Singulars = orig.Singulars.ToArray();
+            Humans = orig.Humans.ToArray();
             Uncountables = new Uncountables();
             Uncountables.AddRange(orig.Uncountables);
             Acronyms = new Dictionary<string, string>(orig.Acronyms);
@@ -196,7 +196,7 @@ namespace MIRAVEL.Common.Inflector
             // With no acronyms, the patterns stay valid but find nothing. Acronyms are joined
             // without escaping.
             AcronymRegex = Acronyms.IsEmpty() ? "(?=a)b" : Acronyms.Values.Join("|");
-            AcronymsCamelizeRegex = "^(?:" + AcronymRegex + "(?=\\b|[A-Z_])|\\w)";
+            AcronymsCamelizeRegex = "^(?:(?:" + AcronymRegex + ")(?=\\b|[A-Z_])|\\w)";
             AcronymsUnderscoreRegex = "(?:(?<=([A-Za-z\\d]))|\\b)(" + AcronymRegex + ")(?=\\b|[^a-z])";
         }
 
