@@ -886,22 +886,14 @@ namespace MIRAVEL.Common
             {
                 // Rows may be plain values instead of arrays, since MakeIndex accepts both. Such
                 // an entry yields its string form; an index beyond an array row yields null.
-                if (m_Master[m_MasterPos] is object[]
-                    && aColumnIndex < ((object[])m_Master[m_MasterPos]).Length)
-                {
-                    object temp = m_Master[m_MasterPos];
-                    if (temp is object[])
-                    {
-                        retVal = ((object[])temp)[aColumnIndex];
-                    }
-                    else
-                    {
-                        retVal = temp;
-                    }
-                }
-                else if (!(m_Master[m_MasterPos] is object[]))
+                var row = m_Master[m_MasterPos] as object[];
+                if (row == null)
                 {
                     retVal = m_Master[m_MasterPos].ToString();
+                }
+                else if (aColumnIndex < row.Length)
+                {
+                    retVal = row[aColumnIndex];
                 }
 
             }

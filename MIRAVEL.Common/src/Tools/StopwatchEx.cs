@@ -85,22 +85,16 @@ namespace MIRAVEL.Common.Tools
         /// <returns></returns>
         public static IStopwatchEx StartNew(string name, bool clearOldValues)
         {
-            // The lookup is repeated under the lock before adding, so two threads starting the same
-            // new name end up sharing one pooled stopwatch.
-            var stopwatch = GetStopwatchByName(name);
-
-            if (stopwatch == null || stopwatch == NullStopwatch)
+            // The lookup and the add share one lock, so two threads starting the same new name end
+            // up sharing one pooled stopwatch.
+            IStopwatchEx stopwatch;
+            lock (STOPWATCH_LIST_LOCK)
             {
-                stopwatch = new StopwatchEx(name);
-                lock (STOPWATCH_LIST_LOCK)
+                if (!STOPWATCH_LIST.TryGetValue(name, out stopwatch))
                 {
-                    IStopwatchEx pooled;
-                    if (STOPWATCH_LIST.TryGetValue(name, out pooled) && pooled != null)
-                        stopwatch = pooled;
-                    else
-                        STOPWATCH_LIST[name] = stopwatch;
+                    stopwatch = new StopwatchEx(name);
+                    STOPWATCH_LIST.Add(name, stopwatch);
                 }
-
             }
 
             // Stop runs first so that a running stopwatch records its "Stop" meantime and shares

@@ -29,7 +29,7 @@ namespace MIRAVEL.Common.Tools
             }
             finally
             {
-                SetCultureInfo(originalCultureInfo);
+                Thread.CurrentThread.CurrentUICulture = originalCultureInfo;
                 Thread.CurrentThread.CurrentCulture = originalFormatCultureInfo;
             }
         }
@@ -58,7 +58,7 @@ namespace MIRAVEL.Common.Tools
             }
             finally
             {
-                SetCultureInfo(originalCultureInfo);
+                Thread.CurrentThread.CurrentUICulture = originalCultureInfo;
                 Thread.CurrentThread.CurrentCulture = originalFormatCultureInfo;
             }
 

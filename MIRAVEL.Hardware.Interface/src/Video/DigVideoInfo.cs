@@ -168,14 +168,6 @@ namespace MIRAVEL.Hardware.Interface.Video
             {
                 return 1;
             }
-            // Profil and FriendlyName decide equality and break ties. Two profiles that differ only in name
-            // never return 0.
-            if (tDigVideoInfo.Bitrate == this.Bitrate && tDigVideoInfo.Format == this.Format &&
-               tDigVideoInfo.Framerate == this.Framerate && tDigVideoInfo.Profil == this.Profil &&
-               tDigVideoInfo.Resolution == this.Resolution && tDigVideoInfo.FriendlyName == this.FriendlyName)
-            {
-                return 0; //equals
-            }
             if (this.Bitrate > tDigVideoInfo.Bitrate)
             {
                 return 1;
@@ -214,8 +206,10 @@ namespace MIRAVEL.Hardware.Interface.Video
             {
                 return -1;
             }
-            // When everything down to the format ranks equal, the names and then the raw enum
-            // values decide, so a.CompareTo(b) and b.CompareTo(a) have opposite signs.
+            // When everything down to the format ranks equal, Profil, then FriendlyName, then the raw
+            // enum values decide, so a.CompareTo(b) and b.CompareTo(a) have opposite signs. Only
+            // when all six fields are equal is 0 returned; two profiles that differ only in name
+            // never return 0.
             int tNameCompare = string.CompareOrdinal(this.Profil, tDigVideoInfo.Profil);
             if (tNameCompare == 0)
             {
