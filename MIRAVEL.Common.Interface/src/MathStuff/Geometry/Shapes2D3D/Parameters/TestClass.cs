@@ -37,8 +37,8 @@ namespace MIRAVEL.Common.Interface.MathStuff.Geometry.Shapes2D3D.Parameters
         /// <returns></returns>
         public IEnumerable<IFittingResult> TestFitContours(IEnumerable<EShapeType> aShapesToBeFitted)
         {
-            // Results are keyed and ordered by score, ascending. Two fits with equal scores are
-            // both kept, in the order they were added.
+            // Results are keyed and ordered by score, ascending. The comparer never returns 0, so
+            // two fits with equal scores are both kept, the later-added one first.
             var resultList = new SortedList<double, IFittingResult>(Comparer<double>.Create((a, b) => a < b ? -1 : 1));
             foreach (var shapeType in aShapesToBeFitted)
             {
@@ -48,7 +48,7 @@ namespace MIRAVEL.Common.Interface.MathStuff.Geometry.Shapes2D3D.Parameters
                 // ascending order.
                 if (currentShape.IsNull)
                 {
-                    // A second null shape also gets MaxValue and is placed after the first.
+                    // A second null shape also gets MaxValue and is placed before the first.
                     currentScore = double.MaxValue;
                 }
                 resultList.Add(currentScore, new FittingResult(currentScore, currentShape));
