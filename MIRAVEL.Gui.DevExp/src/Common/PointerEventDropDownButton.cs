@@ -83,15 +83,12 @@ namespace MIRAVEL.Gui.DevExp.Common
         {
             bool m_Handled = false;
 
-            int xPos; int yPos; Point relativePoint;
+            Point relativePoint;
             switch (m.Msg)
             {
                 case WM_POINTERUPDATE:
-                    // Only x is cast to short. Because y is not masked, it keeps its sign from the
-                    // arithmetic shift.
-                    xPos = (short)(m.LParam.ToInt64());
-                    yPos = (unchecked((int)m.LParam.ToInt64()) >> 16);
-                    relativePoint = this.PointToClient(new Point(xPos, yPos));
+                    // LParam holds the screen point as two signed words, so x and y keep their sign.
+                    relativePoint = this.PointToClient(PointerEventHelper.GetXandYfromLParam(m.LParam).Location);
                     // With a width of 100, touches at client x from 76 onward fall in the arrow
                     // area and are passed straight to the base handling.
                     if (relativePoint.X < this.Width - DROPDOWN_ARROR_WIDTH)
@@ -101,9 +98,7 @@ namespace MIRAVEL.Gui.DevExp.Common
 
                     break;
                 case WM_POINTERLEAVE:
-                    xPos = (short)(m.LParam.ToInt64());
-                    yPos = (unchecked((int)m.LParam.ToInt64()) >> 16);
-                    relativePoint = this.PointToClient(new Point(xPos, yPos));
+                    relativePoint = this.PointToClient(PointerEventHelper.GetXandYfromLParam(m.LParam).Location);
                     if (relativePoint.X < this.Width - DROPDOWN_ARROR_WIDTH)
                     {
                         PointerLeave?.Invoke(this, null, ref m_Handled);
@@ -111,9 +106,7 @@ namespace MIRAVEL.Gui.DevExp.Common
 
                     break;
                 case WM_POINTERDOWN:
-                    xPos = (short)(m.LParam.ToInt64());
-                    yPos = (unchecked((int)m.LParam.ToInt64()) >> 16);
-                    relativePoint = this.PointToClient(new Point(xPos, yPos));
+                    relativePoint = this.PointToClient(PointerEventHelper.GetXandYfromLParam(m.LParam).Location);
                     if (relativePoint.X < this.Width - DROPDOWN_ARROR_WIDTH)
                     {
                         PointerDown?.Invoke(this, null, ref m_Handled);
@@ -121,9 +114,7 @@ namespace MIRAVEL.Gui.DevExp.Common
 
                     break;
                 case WM_POINTERUP:
-                    xPos = (short)(m.LParam.ToInt64());
-                    yPos = (unchecked((int)m.LParam.ToInt64()) >> 16);
-                    relativePoint = this.PointToClient(new Point(xPos,yPos));
+                    relativePoint = this.PointToClient(PointerEventHelper.GetXandYfromLParam(m.LParam).Location);
                     if (relativePoint.X < this.Width - DROPDOWN_ARROR_WIDTH)
                     {
                         PointerUp?.Invoke(this, null, ref m_Handled);

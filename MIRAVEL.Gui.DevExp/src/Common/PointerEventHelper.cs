@@ -33,7 +33,7 @@ namespace MIRAVEL.Gui.DevExp.Common
         /// e.g. a low word of 0xFFF6 gives x = -10. The point is not converted to client
         /// coordinates.
         /// </summary>
-        private MouseEventArgs GetXandYfromLParam(System.IntPtr aIntPtr)
+        internal static MouseEventArgs GetXandYfromLParam(System.IntPtr aIntPtr)
         {
             int x = (short)(long)aIntPtr;
             int y = (short)((long)aIntPtr >> 16);

@@ -41,6 +41,8 @@ namespace MIRAVEL.Gui.DevExp.Common
         {
             int message = aMessage.Msg;
 
+            // Pointer messages are handled here and not passed on: each case returns, so the
+            // default handling does not raise mouse messages in addition to the mouse event.
             switch (message)
             {
                 // The start point is recorded only for the first contact; pointer up resets it.
@@ -61,7 +63,7 @@ namespace MIRAVEL.Gui.DevExp.Common
 
                         this.OnMouseDown(mouseDownEvent);
                     }
-                    break;
+                    return;
 
                 case WM_POINTERUP:
                     {
@@ -93,7 +95,7 @@ namespace MIRAVEL.Gui.DevExp.Common
                         this.m_StartPoint = Point.Empty; //reset point
                         this.m_CurrentPoint = Point.Empty;
                     }
-                    break;
+                    return;
                 case WM_POINTERMOVE:
                     {
                         this.m_CurrentPoint = this.GetCurentPoint(aMessage);
@@ -103,14 +105,7 @@ namespace MIRAVEL.Gui.DevExp.Common
 
                         this.OnMouseMove(mouseMoveEvent);
                     }
-                    break;
-            }
-
-            // Pointer messages are handled here and not passed on, so the default handling does
-            // not raise mouse messages in addition to the mouse event raised above.
-            if (message == WM_POINTERDOWN || message == WM_POINTERUP || message == WM_POINTERMOVE)
-            {
-                return;
+                    return;
             }
 
             base.WndProc(ref aMessage);
@@ -123,10 +118,7 @@ namespace MIRAVEL.Gui.DevExp.Common
         /// </summary>
         private Point GetCurentPoint(Message aMessage)
         {
-            int xPos = (short)((long)aMessage.LParam & 0xffff);
-            int yPos = (short)(((long)aMessage.LParam >> 16) & 0xffff);
-
-            return this.PointToClient(new Point (xPos, yPos));
+            return this.PointToClient(PointerEventHelper.GetXandYfromLParam(aMessage.LParam).Location);
         }
 
         #endregion
