@@ -222,12 +222,10 @@ namespace MIRAVEL.Gui.DevExp.Dialogs
                     if (DateTime.IsLeapYear(year)&(day > 29))
                     {
                         m_EditFieldRepository["d"].Value = "29";
-                        m_EditFieldRepository["d"].MaxValue = 29;
                     }
                     else if (!DateTime.IsLeapYear(year) & (day>28))
                     {
                         m_EditFieldRepository["d"].Value = "28";
-                        m_EditFieldRepository["d"].MaxValue = 28;
                     }
                     m_EditFieldRepository["d"].MaxValue = DateTime.IsLeapYear(year) ? 29 : 28;
                     break;

@@ -244,8 +244,6 @@ namespace MIRAVEL.Gui.DevExp.Ede
 
 		private bool m_ConfigButtonAvailable = true;
 
-		private bool m_ConfigButtonVisible = true;
-
 		private bool m_FktAvailable = true;
 
 		private bool m_CameraLisyAvailable = true;
@@ -323,8 +321,7 @@ namespace MIRAVEL.Gui.DevExp.Ede
 			get { return buttonConfig.Visible; }
 			set
 			{
-				m_ConfigButtonVisible = value && ConfigButtonAvailable;
-				buttonConfig.Visible = m_ConfigButtonVisible;
+				buttonConfig.Visible = value && ConfigButtonAvailable;
 				buttonConfig.CameraButtonVisible = value && ConfigButtonAvailable;
 				cameraButtonContainer1.CalculatePanelWidth();
 			}
@@ -945,7 +942,7 @@ namespace MIRAVEL.Gui.DevExp.Ede
 					buttonCameraLisy.Enabled = SystemDataStatus;
 					buttonConfig.ButtonImage = resEdeConfigImages.EdeConfigSmartPanel;
 					buttonConfig.ButtonToolTip = resMessageText.ConfigEde_ToolTip;
-					buttonConfig.Visible = m_ConfigButtonVisible;
+					buttonConfig.Visible = buttonConfig.CameraButtonVisible;
 				}
 				else
 				{

@@ -262,8 +262,8 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.MIRAVEL79
                 }
 
                 // While m_Updating is set, every CheckedChanged handler returns at once. Loading
-                // the fourteen boxes therefore neither writes each value back to the device nor
-                // adds overlays one by one.
+                // the other thirteen boxes therefore neither writes each value back to the device
+                // nor adds overlays one by one.
                 m_Updating = true;
                 DateCheckBox.Checked = ((IEde79SecondLevelSystemData)m_ViewModel.ServiceOSD).SystemDataDate == EEde79Toggle.On;
                 TimeCheckBox.Checked = ((IEde79SecondLevelSystemData)m_ViewModel.ServiceOSD).SystemDataTime == EEde79Toggle.On;
@@ -271,7 +271,6 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.MIRAVEL79
                 VideoCounterCheckBox.Checked = ((IEde79SecondLevelSystemData)m_ViewModel.ServiceOSD).SystemDataVideoCounter == EEde79Toggle.On;
                 FotoCounterCheckBox.Checked = ((IEde79SecondLevelSystemData)m_ViewModel.ServiceOSD).SystemDataFotoCounter == EEde79Toggle.On;
                 SpeedoNumCheckBox.Checked = ((IEde79SecondLevelSystemData)m_ViewModel.ServiceOSD).SystemDataSpeedoNum == EEde79Toggle.On;
-                SpeedoGraphCheckBox.Checked = !ViewModel.ServiceOSD.OSDDeviceName.Contains("2253") && ((IEde79SecondLevelSystemData)m_ViewModel.ServiceOSD).SystemDataSpeedoGraph == EEde79Toggle.On;
                 LC1CheckBox.Checked = ((IEde79SecondLevelSystemData)m_ViewModel.ServiceOSD).SystemDataLC1 == EEde79Toggle.On;
                 LC2CheckBox.Checked = ((IEde79SecondLevelSystemData)m_ViewModel.ServiceOSD).SystemDataLC2 == EEde79Toggle.On;
                 InclinationCheckBox.Checked = ((IEde79SecondLevelSystemData)m_ViewModel.ServiceOSD).SystemDataInclination == EEde79Toggle.On;
@@ -505,7 +504,7 @@ namespace MIRAVEL.Gui.DevExp.Ede.Device.MIRAVEL79
 
         private void SpeedoGraphCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            // SpeedoGraphCheckBox is also set before m_Updating is raised in the load routine. A
+            // SpeedoGraphCheckBox is set before m_Updating is raised in the load routine. A
             // change at that point reaches this handler and writes straight to the device.
             if (m_Updating)
                 return;
