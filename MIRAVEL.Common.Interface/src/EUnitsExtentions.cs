@@ -61,6 +61,12 @@ namespace MIRAVEL.Common.Interface
                     return "mm²";
                 case EUnits.qty:
                     return "qty";
+                case EUnits.mlPerMinute:
+                    return "ml/min";
+                case EUnits.flOzPerMinute:
+                    return "fl.oz/min";
+                case EUnits.lPerSecond:
+                    return "l/s";
                 // A newly added unit shows no symbol until a case is added here.
                 default:
                     return string.Empty;

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using MIRAVEL.Common.Interface;
 using MIRAVEL.Common.Interface.Collections;
 using MIRAVEL.Common.Interface.MathStuff.Geometry.Shapes2D3D;
@@ -25,7 +26,10 @@ namespace MIRAVEL.Tests.CommonInterface
         [InlineData(EUnits.grad, "°")]
         [InlineData(EUnits.fahrenheit, "°F")]
         [InlineData(EUnits.inch, "in")]
-        [InlineData(EUnits.mlPerMinute, "")]
+        [InlineData(EUnits.mlPerMinute, "ml/min")]
+        [InlineData(EUnits.flOzPerMinute, "fl.oz/min")]
+        [InlineData(EUnits.lPerSecond, "l/s")]
+        [InlineData(EUnits.none, "")]
         [InlineData(null, "")]
         public void UnitsShowTheirSignAndUnitsWithoutOneShowNothing(EUnits? aUnit, string aSign)
         {
@@ -84,6 +88,14 @@ namespace MIRAVEL.Tests.CommonInterface
             Assert.IsType<ShapeConstructedOvoid2D>(builder.Create(Parameters(EShapeType.Ovoid2D)));
             Assert.Equal(5, builder.Create(Parameters(EShapeType.Ovoid2DExtended)).GetWidth());
             Assert.Null(builder.Create(Parameters(EShapeType.Circle2D)));
+        }
+
+        [Fact]
+        public void ShapesThatCannotBeFittedGetTheMaximumScore()
+        {
+            var results = new TestClass().TestFitContours(new[] { EShapeType.Ovoid2D, EShapeType.Circle2D });
+
+            Assert.Equal(new[] { double.MaxValue, double.MaxValue }, results.Select(r => r.Score));
         }
     }
 }

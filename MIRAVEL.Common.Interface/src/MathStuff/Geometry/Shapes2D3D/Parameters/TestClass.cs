@@ -44,9 +44,9 @@ namespace MIRAVEL.Common.Interface.MathStuff.Geometry.Shapes2D3D.Parameters
             {
                 double currentScore;
                 var currentShape = Fit(shapeType, out currentScore);
-                // A shape reporting IsNull gets the maximum score, which places it last in the
-                // ascending order.
-                if (currentShape.IsNull)
+                // A missing shape (Fit gives null when nothing fits) or one reporting IsNull gets
+                // the maximum score, which places it last in the ascending order.
+                if (currentShape == null || currentShape.IsNull)
                 {
                     // A second null shape also gets MaxValue and is placed before the first.
                     currentScore = double.MaxValue;
