@@ -155,10 +155,9 @@ namespace MIRAVEL.Utils.Utils
             if (encoder != null)
             {
                 miravelEncoder = new MIRAVEL.Utils.LeadTools.MiravelLeadToolsH264Encoder(encoder as IBaseFilter);
-                // 3000 * 1000 = 3,000,000. It is set after wrapping because the wrapper's
-                // constructor resets the encoder to its defaults, which would discard an earlier
-                // value.
-                miravelEncoder.Bitrate = 3000 * 1000;
+                // The requested bitrate is set after wrapping because the wrapper's constructor
+                // resets the encoder to its defaults, which would discard an earlier value.
+                miravelEncoder.Bitrate = aBitrate;
             }
 
             m_ConvertCtrl.TargetFile = aDestinationFile;
