@@ -56,5 +56,15 @@ namespace MIRAVEL.Tests.Common
 
             Assert.Throws<ConfigFileNotFoundException>(() => new ConfigurationManager(file, true, true));
         }
+
+        [Fact]
+        public void UploadServiceVersionFileIsReadWhole()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(folder, "iwsm"));
+            File.WriteAllText(Path.Combine(folder, "iwsm", "version"), "10.2.3-rc45");
+
+            Assert.Equal("10.2.3-rc45", new MIRAVEL.Common.WebService.EnvFile(folder).GetVersionFromFile());
+        }
     }
 }

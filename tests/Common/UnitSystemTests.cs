@@ -24,6 +24,7 @@ namespace MIRAVEL.Tests.Common
             var converter = CommonContainer.Get<IConfigurationManagerUnitConverter>();
 
             Assert.Equal(5.08, converter.ConvertValueToCurrentUnitSystem(EUnitSystem.None, 5.08, EUnits.Centimeter));
+            Assert.Equal(5.08, converter.ConvertValueToCurrentUnitSystem(EUnitSystem.Metric, 5.08, EUnits.Centimeter));
             Assert.Equal(2.0, (double)converter.ConvertValueToCurrentUnitSystem(EUnitSystem.Imperial, 5.08, EUnits.Centimeter), 9);
             Assert.Equal(2.0, (double)converter.ConvertValueToCurrentUnitSystem(EUnitSystem.Imperial, "5.08", EUnits.Centimeter), 9);
             Assert.Equal("n/a", converter.ConvertValueToCurrentUnitSystem(EUnitSystem.Imperial, "n/a", EUnits.Centimeter));

@@ -123,8 +123,8 @@ namespace MIRAVEL.Common.Collections
         }
 
         /// <summary>
-        /// Removes the items of first whose addition to the set succeeds, meaning items not found
-        /// in second. first is copied with ToList so it can be changed inside the loop.
+        /// Removes the items of first that are not found in second, every copy of them. first is
+        /// copied with ToList so it can be changed inside the loop.
         /// </summary>
         public static bool RetainAll<TSource>(this ICollection<TSource> first, IEnumerable<TSource> second,
             IEqualityComparer<TSource> comparer = null)
@@ -137,7 +137,7 @@ namespace MIRAVEL.Common.Collections
             }
             foreach (var firstItem in first.ToList())
             {
-                if (!set.Add(firstItem))
+                if (set.Contains(firstItem))
                 {
                     continue;
                 }
@@ -195,7 +195,7 @@ namespace MIRAVEL.Common.Collections
                 throw new ArgumentNullException(nameof(target));
             }
             //Copy will fail if array indexes are out of bounds
-            Array.Copy(((IEnumerable<T>)source).ToArray(), 0, target, 0, source.Count);
+            Array.Copy(source.Cast<T>().ToArray(), 0, target, 0, source.Count);
             return target;
         }
     }

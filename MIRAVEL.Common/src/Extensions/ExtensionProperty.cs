@@ -57,7 +57,7 @@ namespace MIRAVEL.Common.Extensions
     public class ExtensionProperty<T> : IExtensionProperty
     {
 #pragma warning disable
-        public ExtensionProperty([MIRAVEL.Common.Attributes.CallerMemberName] string propertyName = null,
+        public ExtensionProperty([CallerMemberName] string propertyName = null,
                                  bool nullable = false)
         {
             if (propertyName == null)

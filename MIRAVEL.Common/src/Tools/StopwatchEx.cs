@@ -67,9 +67,14 @@ namespace MIRAVEL.Common.Tools
             return stopwatch;
         }
 
+        /// <summary>
+        /// An unnamed stopwatch is not pooled, so each caller gets its own.
+        /// </summary>
         public static IStopwatchEx StartNew()
         {
-            return StartNew(String.Empty);
+            var stopwatch = new StopwatchEx(String.Empty);
+            stopwatch.StartInternal();
+            return stopwatch;
         }
 
         public static IStopwatchEx StartNew(string name)

@@ -22,13 +22,15 @@ namespace MIRAVEL.Common.UnitSystem
     }
 
     /// <summary>
-    /// Always converts from a metric config unit to its imperial counterpart, whatever the given
-    /// system is, unless it is None.
+    /// Converts from a metric config unit to its imperial counterpart, unless the given system is
+    /// None or already the unit's own system.
     /// </summary>
     public object ConvertValueToCurrentUnitSystem(EUnitSystem aCurrentUnitSystem, object aConfigValue, EUnits aConfigValueUnit)
     {
-      // A None system, a null value or a None unit returns the value unchanged.
-      if (aCurrentUnitSystem == EUnitSystem.None || aConfigValue == null || aConfigValueUnit == EUnits.None)
+      // A None system, a null value, a None unit or a unit of the current system returns the
+      // value unchanged.
+      if (aCurrentUnitSystem == EUnitSystem.None || aConfigValue == null || aConfigValueUnit == EUnits.None
+          || UnitHelper.GetUnitSystemForUnit(aConfigValueUnit) == aCurrentUnitSystem)
       {
         return aConfigValue;
       }

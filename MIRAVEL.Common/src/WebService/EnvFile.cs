@@ -441,15 +441,15 @@ namespace MIRAVEL.Common.WebService
             {
                 using (var aFileStream = File.OpenRead(this.m_VersionFileInstallationFile))
                 {
-                    // The file is read in 9-byte chunks and only the last chunk is kept. Unused
-                    // bytes of a short final chunk stay from the chunk before, and a UTF-8 BOM is
-                    // decoded as a character.
+                    // The file is read in 9-byte chunks; the bytes read are decoded and appended,
+                    // and a UTF-8 BOM is decoded as a character.
                     var aByteBuffer = new byte[9];
                     var aEncodeUtf8 = new UTF8Encoding(true);
+                    int aReadCount;
                     
-                    while (aFileStream.Read(aByteBuffer, 0, aByteBuffer.Length) > 0)
+                    while ((aReadCount = aFileStream.Read(aByteBuffer, 0, aByteBuffer.Length)) > 0)
                     {
-                        aReturnVersionFromFile = aEncodeUtf8.GetString(aByteBuffer);
+                        aReturnVersionFromFile += aEncodeUtf8.GetString(aByteBuffer, 0, aReadCount);
                     }
                 }
             }

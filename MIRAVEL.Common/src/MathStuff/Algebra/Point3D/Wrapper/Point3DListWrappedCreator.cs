@@ -16,7 +16,7 @@ namespace MIRAVEL.Common.MathStuff.Algebra.Point3D.Wrapper
         /// </summary>
         public IPoint3DList Create(IPoint3DList aInputList)
         {
-            IPoint3DList returnedList = null;
+            IPoint3DList returnedList = new Point3DList();
 
             foreach (IPoint3D point in aInputList.Points)
             {
