@@ -9,6 +9,7 @@ using MIRAVEL.Common.Interface;
 using MIRAVEL.Gui.DevExp.Dialogs;
 using MIRAVEL.Gui.DevExp.Hardware;
 using MIRAVEL.Gui.Dialogs;
+using MIRAVEL.Gui.Interface.Common;
 using MIRAVEL.Gui.Interface.Dialogs;
 using MIRAVEL.Gui.Interface.Video;
 using MIRAVEL.Hardware.Interface.Common;
@@ -172,6 +173,114 @@ namespace MIRAVEL.Tests.GuiDevExp
                 liftCenter.AutomaticCenteringLiftProcess = Hardware.Interface.Bob.Device.BP2Base.AutomaticLiftControl.EAutomaticCenteringLiftProcess.Lower;
 
                 Assert.NotNull(Find<LabelControl>(liftCenter, l => l.Name == "labelControlInfoImage").ImageOptions.Image);
+            }
+        }
+
+        [Fact]
+        public void DpsPackerPopUpLightsTheHoldButtonForHoldAndNoneForNeither()
+        {
+            using (var popUp = new MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps.ucDpsPackerPopUp())
+            {
+                var hold = Find<MIRAVEL.Gui.DevExp.Bob.CameraButton>(popUp, b => b.Name == "cameraButtonHold");
+
+                popUp.PackerValveState = Hardware.Interface.Dps.EPressureAirValveState.Hold;
+                Assert.True(hold.On);
+                popUp.PackerValveState = Hardware.Interface.Dps.EPressureAirValveState.Neither;
+                Assert.False(hold.On);
+            }
+        }
+
+        [Fact]
+        public void CameraSpeedometerMovesTheBarToTheOtherEdgeWhenOnlyTheSignChanges()
+        {
+            using (var speedometer = new MIRAVEL.Gui.DevExp.Bob.CameraSpeedometer())
+            {
+                var bar = Find<Control>(speedometer, c => c.Name == "panelControl1");
+
+                speedometer.SpeedLeft = 50;
+                Assert.Equal(20, bar.Top);   // 16 px standing on y = 36
+                speedometer.SpeedLeft = -50;
+                Assert.Equal(5, bar.Top);    // the same 16 px hanging from y = 5
+            }
+        }
+
+        [Fact]
+        public void EdeSecondLevelContainerWithoutAPageViewCanBeLeft()
+        {
+            using (var container = new MIRAVEL.Gui.DevExp.Ede.ucEdeSecondLevelConfigContainer())
+            {
+                Assert.True(container.CanLeave);
+                Assert.True(container.CanClose);
+            }
+        }
+
+        [Fact]
+        public void VideoCounterShowsTheTimeCounterAndTheStorageBarForAll()
+        {
+            using (var form = new Form { Width = 300, Height = 100 })
+            {
+                var counter = new MIRAVEL.Gui.DevExp.Video.ucVideoCounter();
+                form.Controls.Add(counter);
+                form.Show();
+
+                counter.InfoMode = EInfoMode.All;
+
+                Assert.True(Find<Control>(counter, c => c.Name == "lcVideocounter").Visible);
+                Assert.True(Find<Control>(counter, c => c.Name == "panelControl1").Visible);
+            }
+        }
+
+        [Fact]
+        public void MiniLiteProConfigTakesNoCameraOrNoTractorJoystick()
+        {
+            using (var form = new Form { Width = 800, Height = 600 })
+            {
+                var config = new MIRAVEL.Gui.DevExp.Bob.Device.MiniLitePro.ucMiniLiteProConfig { Dock = DockStyle.Fill };
+                form.Controls.Add(config);
+                form.Show();
+                var first = new JoystickInfo { Name = "Eins", Guid = Guid.NewGuid() };
+                var second = new JoystickInfo { Name = "Zwei", Guid = Guid.NewGuid() };
+                config.JoystickKraVisible = true;
+                config.Devices = new List<JoystickInfo> { null, first, second };
+                config.CurrentJoystickCamera = first;
+                config.CurrentJoystickKra = second;
+                ComboBoxEdit Combo(string aPart) => Find<ComboBoxEdit>(Find<Control>(config, c => c.Name == aPart), c => c.Name == "comboBoxJoystickDevice");
+
+                // the empty entry chosen for the camera, then for the tractor
+                Combo("ucJoystickDeviceConfigCamera").EditValue = null;
+                Assert.Null(config.CurrentJoystickCamera);
+                Assert.Same(second, config.CurrentJoystickKra);
+                Combo("ucJoystickDeviceConfigKra").EditValue = null;
+                Assert.Null(config.CurrentJoystickKra);
+                Assert.Null(config.CurrentJoystickCamera);
+            }
+        }
+
+        [Fact]
+        public void CameraControlConfigReadsAnEmptyCleaningDurationAsZero()
+        {
+            using (var config = new MIRAVEL.Gui.DevExp.Bob.ucConfigCameraControl())
+            {
+                Assert.Equal(0, config.CameraCleaningDuration);
+                config.CameraCleaningDuration = 12;
+                Assert.Equal(12, config.CameraCleaningDuration);
+            }
+        }
+
+        [Fact]
+        public void TwoLaserDeformationCaptionsTheHeightRowsAsHeightForANonCircularProfile()
+        {
+            using (var view = new MIRAVEL.Gui.DevExp.Measurement.ucMeasurementDiameter2Laser())
+            {
+                view.Measurement2LaserUseVersion = MIRAVEL.Gui.Interface.Measurement.EMeasurement2LaserUseVersion.Deformation;
+                view.SetShapeType(MIRAVEL.Common.Interface.MathStuff.Geometry.Shapes2D3D.EShapeType.Egg303005);
+
+                foreach (var name in new[] { "lci_BSplineDiameter_Width", "lci_BSplineDiameter_Height" })
+                {
+                    var item = (DevExpress.XtraLayout.BaseLayoutItem)typeof(MIRAVEL.Gui.DevExp.Measurement.ucMeasurementDiameter2Laser)
+                        .GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+                    Assert.Equal(MIRAVEL.Gui.DevExp.Measurement.resMessageText.Measurement_DeformationHeightCaption, item.Text);
+                }
             }
         }
 

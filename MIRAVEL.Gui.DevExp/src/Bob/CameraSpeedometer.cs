@@ -166,20 +166,20 @@ namespace MIRAVEL.Gui.DevExp.Bob
 
             var height = (int)Math.Abs(d);
 
-            // Top is only moved when the height changes. A sign flip with the same magnitude, such
-            // as 20 to -20, leaves the bar at its old position.
+            // Top is moved on every value, so a sign flip with the same magnitude, such as 20 to
+            // -20, also moves the bar to the other edge.
             if (aControl.Height != height)
             {
                 aControl.Height = height;
-                // Zero counts as positive, so a zero-height bar sits at the bottom point.
-                if (d >= 0)
-                {
-                    aControl.Top = BUTTOMPOINT - height;
-                }
-                else
-                {
-                    aControl.Top = TOPPOINT;
-                }
+            }
+            // Zero counts as positive, so a zero-height bar sits at the bottom point.
+            if (d >= 0)
+            {
+                aControl.Top = BUTTOMPOINT - height;
+            }
+            else
+            {
+                aControl.Top = TOPPOINT;
             }
         }
 

@@ -605,12 +605,12 @@ public bool NanoGatorAlternateJoystickChecked
 /// <summary>
 /// Gets or sets the time the camera wiper (IHB) ist active.
 /// </summary>
-/// <value>The time the camera wiper (IHB) ist active.</value>
+/// <value>The time the camera wiper (IHB) ist active; 0 while the entry is empty.</value>
     public int CameraCleaningDuration
     {
     get
         {
-        return (int)dxVerySimpleTextboxCleaningDuration.EditValue;
+        return (int?)dxVerySimpleTextboxCleaningDuration.EditValue ?? 0;
         }
     set
         {

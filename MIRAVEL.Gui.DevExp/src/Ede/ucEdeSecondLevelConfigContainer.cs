@@ -26,15 +26,13 @@ namespace MIRAVEL.Gui.DevExp.Ede
 
         public bool CanLeave
         {
-            // Unlike the other checks, leaving is refused unless the hosted view is a scrollable
-            // page that allows it; with no view, or one that is not a page, the user cannot leave.
-            get { return this.m_View != null && this.m_View is IScrollablePage && ((IScrollablePage) this.m_View).CanLeave; }
+            get { return this.m_View == null || !(this.m_View is IScrollablePage) || ((IScrollablePage) this.m_View).CanLeave; }
         }
 
         public bool CanClose
         {
-            // With no hosted page view, closing, entering and the show/hide starts are allowed;
-            // otherwise the view decides.
+            // With no hosted page view, leaving, closing, entering and the show/hide starts are
+            // allowed; otherwise the view decides.
             get { return this.m_View == null || !(this.m_View is IScrollablePage) || ((IScrollablePage) this.m_View).CanClose; }
         }
 

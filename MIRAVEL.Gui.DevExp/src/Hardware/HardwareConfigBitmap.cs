@@ -44,7 +44,7 @@ namespace MIRAVEL.Gui.DevExp.Hardware
                 case EDeviceStatus.RUNNING:
                     return this.Run;
                 case EDeviceStatus.ERROR:
-                    return this.Stop ?? (this.Stop = this.Run.AddSymbolToBitmap(ESymbolType.LOADING, EBitmapPosition.CENTER_CENTER));
+                    return this.Stop ?? (this.Stop = this.Run.AddSymbolToBitmap(ESymbolType.Stop_16, EBitmapPosition.CENTER_CENTER));
                 // Any unlisted status shows the plain running icon.
                 default:
                     return this.Run;

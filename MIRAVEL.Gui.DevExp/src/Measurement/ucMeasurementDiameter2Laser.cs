@@ -542,12 +542,12 @@ namespace MIRAVEL.Gui.DevExp.Measurement
                 lcg_Referencecontour.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 lcg_GisobjectDiameter_Width.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
                 // Non-circular profiles have a separate width, so the width rows appear and both
-                // labels change from diameter to width.
+                // labels change from diameter to height.
                 if (ShapeType != EShapeType.CIRCLE_PROFILE)
                 {
                     lcg_BSplineDiameter_Width.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
-                    lci_BSplineDiameter_Height.Text = resMessageText.Measurement_DiameterWidth;
-                    lci_BSplineDiameter_Width.Text = resMessageText.Measurement_DiameterWidth;
+                    lci_BSplineDiameter_Height.Text = resMessageText.Measurement_DeformationHeightCaption;
+                    lci_BSplineDiameter_Width.Text = resMessageText.Measurement_DeformationHeightCaption;
                     lcg_GisobjectDiameter_Width.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 }
             }

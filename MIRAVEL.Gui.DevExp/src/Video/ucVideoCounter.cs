@@ -269,13 +269,13 @@ namespace MIRAVEL.Gui.DevExp.Video
             set
             {
                 m_InfoMode = value;
-                // All shows only the storage bar and hides the time counter; RecorderTimeOnly and
-                // every other value show only the counter.
+                // All shows both the storage bar and the time counter; RecorderTimeOnly and every
+                // other value show only the counter.
                 switch (value)
                 {
                     case EInfoMode.All:
                         panelControl1.Visible = true;
-                        lcVideocounter.Visible = false;
+                        lcVideocounter.Visible = true;
                         break;
                     case EInfoMode.RecorderTimeOnly:
                         panelControl1.Visible = false;

@@ -137,7 +137,7 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps
                 {
                     case EPressureAirValveState.Hold:
                         cameraButtonFill.On = false;
-                        cameraButtonHold.On = false;
+                        cameraButtonHold.On = true;
                         cameraButtonVent.On = false;
                         break;
                     case EPressureAirValveState.Fill:
@@ -147,7 +147,7 @@ namespace MIRAVEL.Gui.DevExp.Bob.BopControlForm.PopUps
                         break;
                     case EPressureAirValveState.Neither:
                         cameraButtonFill.On = false;
-                        cameraButtonHold.On = true;
+                        cameraButtonHold.On = false;
                         cameraButtonVent.On = false;
                         break;
                     case EPressureAirValveState.Vent:

@@ -172,7 +172,7 @@ namespace MIRAVEL.Gui.DevExp.Bob.Device.MiniLitePro
             // visible. A change on the tractor side always moves the camera to another device.
             if (ucJoystickDeviceConfigKra.Visible)
             {
-                if (CurrentJoystickCamera.Guid == CurrentJoystickKra?.Guid)
+                if (CurrentJoystickCamera != null && CurrentJoystickCamera.Guid == CurrentJoystickKra?.Guid)
                 {
                     var lNewJoystickInfoForTraktor = GetOtherJoystick(CurrentJoystickCamera.Guid);
                     CurrentJoystickKra = lNewJoystickInfoForTraktor;
@@ -195,7 +195,7 @@ namespace MIRAVEL.Gui.DevExp.Bob.Device.MiniLitePro
 
             // The camera and tractor must not share a device, so the camera is moved to another
             // joystick, which may be null.
-            if (CurrentJoystickCamera?.Guid == CurrentJoystickKra.Guid)
+            if (CurrentJoystickKra != null && CurrentJoystickCamera?.Guid == CurrentJoystickKra.Guid)
             {
                 var lNewJoystickInfoForCamera = GetOtherJoystick(CurrentJoystickKra.Guid);
                 CurrentJoystickCamera = lNewJoystickInfoForCamera;
