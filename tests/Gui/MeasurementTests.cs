@@ -1,14 +1,21 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Threading.Tasks;
 using MIRAVEL.Common.Interface;
+using MIRAVEL.Common.Interface.Configuration;
 using MIRAVEL.Common.Interface.Container;
 using MIRAVEL.Common.Interface.Video;
 using MIRAVEL.Common.Interface.UnitSystem;
+using MIRAVEL.Gui.Interface.Common;
 using MIRAVEL.Gui.Interface.Measurement;
 using MIRAVEL.Gui.Measurement;
 using MIRAVEL.Hardware.Interface.Bob;
 using MIRAVEL.Hardware.Interface.Common;
+using MIRAVEL.Hardware.Interface.Measurement;
 using MIRAVEL.Hardware.Interface.Video;
 using MIRAVEL.Measurement;
 using MIRAVEL.Measurement.Interface;
@@ -97,6 +104,100 @@ namespace MIRAVEL.Tests.Gui
             measurement.ResetMeasPoints();
             Assert.Equal(1, measurement.GetNextMeasPointIdx());
             Assert.True(double.IsNaN(measurement.GetDN()));
+        }
+
+        [Fact]
+        public void TwoLaserDnPointReleasesThePictureItWasTakenFrom()
+        {
+            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            var tempPath = Directory.CreateDirectory(Path.Combine(folder, "temp")).FullName;
+            var picture = tempPath + "\\DNDF2LaserTemp.bmp";   // what the grabber wrote, as the view model names it
+            using (var frame = new Bitmap(8, 8))
+            {
+                // written through both file layers: under MONO_IOMAP only the managed one reads "\\" as a separator
+                frame.Save(picture);
+                using (var file = File.Create(picture))
+                    frame.Save(file, ImageFormat.Bmp);
+            }
+            Bitmap measured = null;
+            ContainerProvider.RegisterInstance(new Fake<ITwoLaserLibWrapper>
+            {
+                OnCall = (m, a) => { if (m == "SetImage") measured = (Bitmap)a[0]; return m == "GetDistanceToPipeWallByImageId" ? (object)15.0 : null; }
+            }.Object);
+            ContainerProvider.RegisterInstance(Fake.Of<IServiceSystemData>(), "ServiceSystemData");
+            var grabber = Fake.Of<IVideoDeviceBase>(new Dictionary<string, object> { ["DeviceStatus"] = EDeviceStatus.Connected, ["GrabToFile"] = true });
+            var devices = Fake.Of<IVideoDevices>(new Dictionary<string, object> { ["CaptureDevice"] = grabber });
+            ContextRegistry.RegisterContext(new Fake<IApplicationContext> { OnCall = (m, a) => (string)a[0] == "VideoDevices" ? devices : null }.Object);
+            MIRAVELApplication.Instance = Fake.Of<IIBAKApplication>(new Dictionary<string, object> { ["TempPath"] = tempPath });
+            try
+            {
+                var measurement = new VmMeasurement2LaserDNDFPointMeasurement { View = Fake.Of<IViMeasurementLaser>(), MeasurementMode = EMeasurementMode.Manual };
+                Assert.True(measurement.Measurement2LaserDNDFPoint.Init(ECameraDevices.Orion2, EVideoNorm.BT709_1080p_50, ""));
+                measurement.OnClickMessKnopf();
+
+                Assert.Equal(2, measurement.Measurement2LaserDNDFPoint.GetNextMeasPointIdx());
+                Assert.Throws<ArgumentException>(() => measured.Width);   // disposed: the file is free for the next point
+            }
+            finally
+            {
+                MIRAVELApplication.Instance = null;
+                ContextRegistry.Clear();
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void ACalibrationFileWithoutK2LeavesTheLoadedCalibrationAsItWas()
+        {
+            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            string good = Path.Combine(folder, "NR12.KAL"), bad = Path.Combine(folder, "NR13.KAL");
+            File.WriteAllText(good, "1.5\n2.5\n");
+            File.WriteAllText(bad, "3.5\n");
+            var dialog = new Dictionary<string, object> { ["Show"] = true };
+            var open = Fake.Of<IDialogOpenFile>(dialog);
+            ContextRegistry.RegisterContext(new Fake<IApplicationContext> { OnCall = (m, a) => (string)a[0] == "DialogOpenFile" ? open : null }.Object);
+            try
+            {
+                var hardware = new MIRAVEL.Gui.Hardware.VmHardwareMeasurement { ConfigManager = Fake.Of<IConfigurationManager>() };
+                dialog["FileName"] = good;
+                hardware.OnLoadArgusCalib();
+                Assert.True(hardware.Argus4CalibValid);
+
+                dialog["FileName"] = bad;
+                Assert.Throws<ArgumentNullException>(() => hardware.OnLoadArgusCalib());
+                Assert.Equal(1.5, hardware.Argus4CalibK1);
+                Assert.Equal(2.5, hardware.Argus4CalibK2);
+            }
+            finally
+            {
+                ContextRegistry.Clear();
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void AMoveControlAfterTheFirstIsHitAndGivesItsDirection()
+        {
+            var line = new LineWithMoveControls(new Point(0, 50), new Point(20, 50), new Point(50, 80), new Point(70, 80));
+            Assert.True(line.Hit(new Point(60, 80)));
+            Assert.Equal(EGraphicObjectMoveDirection.Down, line.MoveDirection);
+            Assert.True(line.Hit(new Point(50, 0)));   // the line itself still counts
+            Assert.Equal(EGraphicObjectMoveDirection.None, line.MoveDirection);
+            Assert.False(line.Hit(new Point(50, 30)));
+        }
+
+        /// <summary>A line from (0,0) to (100,0) with one move control per pair of end points given.</summary>
+        private class LineWithMoveControls : MIRAVEL.Gui.Common.GraphicObject.MyLine
+        {
+            public LineWithMoveControls(params Point[] aEnds) : base(Pens.Black, new Point(0, 0), new Point(100, 0))
+            {
+                for (int i = 0; i < aEnds.Length; i += 2)
+                {
+                    var control = new GraphicsPath();
+                    control.AddLine(aEnds[i], aEnds[i + 1]);
+                    PathMoveControl.Add(control);
+                }
+            }
         }
 
         [Fact]

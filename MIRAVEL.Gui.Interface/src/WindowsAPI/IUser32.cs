@@ -14,11 +14,11 @@ namespace MIRAVEL.Gui.Interface.WindowsAPI
         Win32.DPI_AWARENESS_CONTEXT SetThreadDpiAwarenessContext(Win32.DPI_AWARENESS_CONTEXT aAwarenessContext);
 
         // LogicalToPhysicalPointForPerMonitorDPI and PhysicalToLogicalPointForPerMonitorDPI must need the original WindowsHandle of the control!!!
-        bool LogicalToPhysicalPointForPerMonitorDPI([In] IntPtr aHwnd, out Win32.PointStructure aPoint);
+        bool LogicalToPhysicalPointForPerMonitorDPI([In] IntPtr aHwnd, ref Win32.PointStructure aPoint);
 
         /// <summary>
         /// The point is converted in place; returns false when the conversion fails.
         /// </summary>
-        bool PhysicalToLogicalPointForPerMonitorDPI([In] IntPtr aHwnd, out Win32.PointStructure aPoint);
+        bool PhysicalToLogicalPointForPerMonitorDPI([In] IntPtr aHwnd, ref Win32.PointStructure aPoint);
     }
 }

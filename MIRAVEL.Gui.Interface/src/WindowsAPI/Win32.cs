@@ -43,9 +43,9 @@ namespace MIRAVEL.Gui.Interface.WindowsAPI.Win32
         public static extern DPI_AWARENESS_CONTEXT SetThreadDpiAwarenessContext(DPI_AWARENESS_CONTEXT aAwarenessContext);
 
         [DllImport("user32.dll")]
-        public static extern bool LogicalToPhysicalPointForPerMonitorDPI(IntPtr aHwnd, out PointStructure aPoint);
+        public static extern bool LogicalToPhysicalPointForPerMonitorDPI(IntPtr aHwnd, ref PointStructure aPoint);
 
         [DllImport("user32.dll")]
-        public static extern bool PhysicalToLogicalPointForPerMonitorDPI(IntPtr aHwnd, out PointStructure aPoint);
+        public static extern bool PhysicalToLogicalPointForPerMonitorDPI(IntPtr aHwnd, ref PointStructure aPoint);
     }
 }

@@ -254,16 +254,17 @@ namespace MIRAVEL.Gui.Hardware
                 {
                     // The first line holds K1, the second K2, both with a dot as decimal separator
                     // whatever the system culture. A missing or malformed line throws out of this
-                    // method after the reader is closed; a parse failure on K2 leaves the new K1
-                    // already stored in memory.
+                    // method after the reader is closed; both are parsed before either is stored,
+                    // so a bad file leaves the calibration in memory as it was.
                     var k1String = readerDMS.ReadLine();
                     var k2String = readerDMS.ReadLine();
-                    m_Argus4CalibK1 =
+                    var k1 =
                         double.Parse(k1String,
                                      CultureInfo.InvariantCulture);
                     m_Argus4CalibK2 =
                         double.Parse(k2String,
                                      CultureInfo.InvariantCulture);
+                    m_Argus4CalibK1 = k1;
                     m_Argus4CalibValid = true;
                     if (View != null)
                     {

@@ -108,7 +108,9 @@ namespace MIRAVEL.Gui.Measurement
                         }
                         if (VideoDevice.CaptureDevice.DeviceStatus == EDeviceStatus.Connected && CaptureDevice.GrabToFile(MIRAVELApplication.Instance.TempPath + "\\" + TEMPFILENAME, MIRAVELApplication.Instance.TempPath))
                         {
-                            Bitmap myBitmap = Image.FromFile(MIRAVELApplication.Instance.TempPath + "\\" + TEMPFILENAME) as Bitmap;
+                            // The bitmap is disposed after the checks below, so the temp file is
+                            // released before the next point is grabbed into it.
+                            using (Bitmap myBitmap = Image.FromFile(MIRAVELApplication.Instance.TempPath + "\\" + TEMPFILENAME) as Bitmap)
                             if (!Measurement2LaserDNDFPoint.SetMeasPoint(myBitmap, viewAngle))
                             {
                                 m_ErrorCode = resMessageText.MeasurementDNDFPoint_UnableToSetMeasPoint;

@@ -15,16 +15,16 @@ namespace MIRAVEL.Gui.WindowsAPI
     }
 
     /// <summary>
-    /// The point is an out parameter only, so whatever value the caller had is not passed in.
+    /// The caller's point is passed in and converted in place.
     /// </summary>
-    public bool LogicalToPhysicalPointForPerMonitorDPI(nint aHwnd, out PointStructure aPoint)
+    public bool LogicalToPhysicalPointForPerMonitorDPI(nint aHwnd, ref PointStructure aPoint)
     {
-      return User.LogicalToPhysicalPointForPerMonitorDPI(aHwnd, out aPoint);
+      return User.LogicalToPhysicalPointForPerMonitorDPI(aHwnd, ref aPoint);
     }
 
-    public bool PhysicalToLogicalPointForPerMonitorDPI(nint aHwnd, out PointStructure aPoint)
+    public bool PhysicalToLogicalPointForPerMonitorDPI(nint aHwnd, ref PointStructure aPoint)
     {
-      return User.PhysicalToLogicalPointForPerMonitorDPI(aHwnd, out aPoint);
+      return User.PhysicalToLogicalPointForPerMonitorDPI(aHwnd, ref aPoint);
     }
   }
 }

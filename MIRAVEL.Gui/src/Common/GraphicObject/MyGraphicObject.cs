@@ -432,13 +432,12 @@ namespace MIRAVEL.Gui.Common.GraphicObject
                         
                             return true;
                         }
-                        // When not restricted to move controls, the main outline is tested after
-                        // the first control misses and its result is returned, so later controls
-                        // are never reached.
-                        if (!m_MoveByMoveControlOnly)
-                        {
-                            return tmpPath.IsOutlineVisible(pt, m_HitTestPen);
-                        }
+                    }
+                    // When not restricted to move controls, the main outline is tested once all
+                    // controls miss.
+                    if (!m_MoveByMoveControlOnly)
+                    {
+                        return tmpPath.IsOutlineVisible(pt, m_HitTestPen);
                     }
                     return false;
                 }
