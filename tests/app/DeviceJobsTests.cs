@@ -10,6 +10,7 @@ using MIRAVEL.Gui.DevExp.Ede.Device.MIRAVEL79;
 using MIRAVEL.Gui.Ede.Device.MIRAVEL79;
 using MIRAVEL.Gui.Interface.Common;
 using MIRAVEL.Gui.Interface.Measurement;
+using MIRAVEL.Hardware.Interface.Ede.Device.MIRAVEL79;
 using Spring.Context.Support;
 using Xunit;
 
@@ -52,6 +53,12 @@ namespace MIRAVEL.Tests.App
                 vm.OnClickConfigSystemData();
                 Assert.Equal(EScrollablePages.ucEdeSecondLevelConfigDetail.ToString(), shell.Window.Pages.CurrentPage);
                 var detail = Assert.IsType<VmEde79ConfigSecondLevelSystemData>(Assert.IsType<ucEdeMIRAVEL7SecondLevelOverlays>(unit.SecondLevelDetailView).ViewModel);
+                // the operator's length-counter choice for a lateral inspection switches the unit's counters
+                RadioButton Radio(string aName) => (RadioButton)((Control)unit.SecondLevelDetailView).Controls.Find(aName, true).Single();
+                Radio("radioButtonNurLC2").PerformClick();
+                Assert.Equal((EEde79Toggle.Off, EEde79Toggle.On), (unit.SystemDataLC1, unit.SystemDataLC2));
+                Radio("radioButtonLC1UndLC2").PerformClick();
+                Assert.Equal((EEde79Toggle.On, EEde79Toggle.On), (unit.SystemDataLC1, unit.SystemDataLC2));
                 detail.OnClickConfigPositionSystemData();
                 Assert.Equal(EScrollablePages.ucEdeSecondLevelConfigSubDetail.ToString(), shell.Window.Pages.CurrentPage);
                 Assert.Empty(shell.Messages);
