@@ -13,6 +13,8 @@ namespace MIRAVEL
         {
             // Under Mono the two GUI threads (the touch panel has its own) draw text one at a time.
             GdiPlusSerial.Use();
+            // Under Mono a COM class that is not there comes back as a plain object instead of aborting the runtime.
+            Ole32.Use();
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             KIASApplication application = Startup.Initialize();

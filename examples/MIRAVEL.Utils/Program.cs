@@ -28,6 +28,7 @@ static class Program
 
     static void Main(string[] args)
     {
+        Ole32.Use();   // as the program's start does
         Console.WriteLine("MIRAVEL.Utils on the media stand-ins (DirectShowLib, MediaFoundation, MediaCoClasses): nothing is decoded");
         ConfigurationManager.Instance = (IConfigurationManager)new DefaultSettings().GetTransparentProxy();
         ContainerProvider.Container = new CompositeServiceLocator();
