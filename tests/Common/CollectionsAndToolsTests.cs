@@ -1,6 +1,12 @@
+using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.IO;
+using System.Threading;
+using System.Threading.Tasks;
+using MIRAVEL.Common.Collections;
 using MIRAVEL.Common.Extensions;
+using MIRAVEL.Common.Interface.IO.JSON;
 using MIRAVEL.Common.Tools;
 using Xunit;
 
@@ -35,6 +41,52 @@ namespace MIRAVEL.Tests.Common
         public void ExtensionPropertyIsNamedAfterTheCallingMember()
         {
             Assert.Equal("Weight", Weight.Name);
+        }
+
+        [Fact]
+        public void ReadingCountWhileEnumeratingKeepsTheEnumeratorsReadLock()
+        {
+            var list = new ConcurrentList<int> { 1 };
+            Task writer;
+            using (list.GetEnumerator())
+            {
+                Assert.Throws<LockRecursionException>(() => list.Count);
+                writer = Task.Run(() => list.Add(2));
+                Assert.False(writer.Wait(200)); // the writer still waits for the enumerator
+            } // disposing releases the read lock without throwing
+            Assert.True(writer.Wait(5000));
+        }
+
+        [Fact]
+        public void JsonWriteErrorsReachTheCaller()
+        {
+            var writer = CommonContainer.Get<IJsonCommonFactory>().CreateJsonFileWriter();
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), "missing", "x.json");
+
+            Assert.ThrowsAny<IOException>(() => writer.WriteJsonFile(file, new[] { 1 }, (IJsonConverterContainer)null));
+            Assert.ThrowsAny<IOException>(() => writer.WriteJsonFile(file, new[] { 1 }, new IJsonConverterContainer[0]));
+            Assert.ThrowsAny<IOException>(() => writer.Wrtie(file, "[1]"));
+        }
+
+        [Fact]
+        public void LocalCursorIsFoundAtTheSameRelativePlaceUnderTheAppFolder()
+        {
+            string sub = Guid.NewGuid().ToString("N");
+            string folder = Path.Combine(Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath), sub);
+            Directory.CreateDirectory(Path.Combine(folder, "to"));
+            File.WriteAllText(Path.Combine(folder, "to", "file.cur"), "");
+            try
+            {
+                var cursor = new MIRAVEL.Common.ExtCursor.ExtCursor();
+                cursor.BeginInit(); // no load, only the path
+                cursor.CursorLocationLocal = true;
+                cursor.CursorLocation = sub + @"\to\file.cur";
+                Assert.True(File.Exists(cursor.LocalPath));
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
         }
     }
 }

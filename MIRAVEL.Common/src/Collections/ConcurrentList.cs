@@ -22,9 +22,9 @@ namespace MIRAVEL.Common.Collections
     {
       get
       {
+        m_Lock.EnterReadLock();
         try
         {
-          m_Lock.EnterReadLock();
           return m_List.Count;
         }
         finally
@@ -49,9 +49,9 @@ namespace MIRAVEL.Common.Collections
     {
       get
       {
+        m_Lock.EnterReadLock();
         try
         {
-          m_Lock.EnterReadLock();
           return m_List[aIndex];
         }
         finally
@@ -61,9 +61,9 @@ namespace MIRAVEL.Common.Collections
       }
       set
       {
+        m_Lock.EnterWriteLock();
         try
         {
-          m_Lock.EnterWriteLock();
           m_List[aIndex] = value;
         }
         finally
@@ -96,9 +96,9 @@ namespace MIRAVEL.Common.Collections
     /// </summary>
     public virtual void Add(T aItem)
     {
+      m_Lock.EnterWriteLock();
       try
       {
-        m_Lock.EnterWriteLock();
         m_List.Add(aItem);
       }
       finally
@@ -109,9 +109,9 @@ namespace MIRAVEL.Common.Collections
 
     public virtual void Clear()
     {
+      m_Lock.EnterWriteLock();
       try
       {
-        m_Lock.EnterWriteLock();
         m_List.Clear();
       }
       finally
@@ -122,9 +122,9 @@ namespace MIRAVEL.Common.Collections
 
     public bool Contains(T aItem)
     {
+      m_Lock.EnterReadLock();
       try
       {
-        m_Lock.EnterReadLock();
         return m_List.Contains(aItem);
       }
       finally
@@ -135,9 +135,9 @@ namespace MIRAVEL.Common.Collections
 
     public void CopyTo(T[] aArray, int aArrayIndex)
     {
+      m_Lock.EnterReadLock();
       try
       {
-        m_Lock.EnterReadLock();
         m_List.CopyTo(aArray, aArrayIndex);
       }
       finally
@@ -162,9 +162,9 @@ namespace MIRAVEL.Common.Collections
 
     public int IndexOf(T aItem)
     {
+      m_Lock.EnterReadLock();
       try
       {
-        m_Lock.EnterReadLock();
         return m_List.IndexOf(aItem);
       }
       finally
@@ -175,9 +175,9 @@ namespace MIRAVEL.Common.Collections
 
     public virtual void Insert(int aIndex, T aItem)
     {
+      m_Lock.EnterWriteLock();
       try
       {
-        m_Lock.EnterWriteLock();
         m_List.Insert(aIndex, aItem);
       }
       finally
@@ -188,9 +188,9 @@ namespace MIRAVEL.Common.Collections
 
     public virtual bool Remove(T aItem)
     {
+      m_Lock.EnterWriteLock();
       try
       {
-        m_Lock.EnterWriteLock();
         return m_List.Remove(aItem);
       }
       finally
@@ -201,9 +201,9 @@ namespace MIRAVEL.Common.Collections
 
     public virtual void RemoveAt(int aIndex)
     {
+      m_Lock.EnterWriteLock();
       try
       {
-        m_Lock.EnterWriteLock();
         m_List.RemoveAt(aIndex);
       }
       finally

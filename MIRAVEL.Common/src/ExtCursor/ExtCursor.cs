@@ -1083,18 +1083,19 @@ namespace MIRAVEL.Common.ExtCursor
 						string lsRootPart = _CursorLocation;
 						string lsAppPathPart = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
 						string lsCursorFolderPart = System.IO.Path.GetDirectoryName(this._CursorLocation);
+						string lsTriedFolderPart = "";
 
-						// Each pass tries the file name under the current root and then appends
-						// the next folder taken from the end of the cursor's folder path. For
-						// example, with the app folder "c:\app" and the cursor "path\to\file.cur",
-						// the passes try "c:\app\file.cur", then "c:\app\to\file.cur", then
-						// "c:\app\to\path\file.cur". When the folder part runs out, the last path
-						// tried is returned even if it does not exist.
+						// Each pass tries the file name under the app folder and the folders tried
+						// so far, and then puts the next folder taken from the end of the cursor's
+						// folder path in front of those. For example, with the app folder "c:\app"
+						// and the cursor "path\to\file.cur", the passes try "c:\app\file.cur", then
+						// "c:\app\to\file.cur", then "c:\app\path\to\file.cur". When the folder
+						// part runs out, the last path tried is returned even if it does not exist.
 						bool lbMatch = false;
 						do
 						{
-							// c:\appfolder + \ + file.cur
-							lsRootPart = lsAppPathPart + @"\" + System.IO.Path.GetFileName(lsRootPart);
+							// c:\appfolder + folders tried so far + \ + file.cur
+							lsRootPart = lsAppPathPart + lsTriedFolderPart + @"\" + System.IO.Path.GetFileName(lsRootPart);
 
 							lbMatch = File.Exists(lsRootPart);
 
@@ -1103,9 +1104,9 @@ namespace MIRAVEL.Common.ExtCursor
 								if (string.IsNullOrEmpty(lsCursorFolderPart))
 									break;
 
-								// Append the last folder of the cursor path to the root path for the next pass.
-								// e.g. root = "c:\appfolder\path" + "file.cur"
-								lsAppPathPart = lsAppPathPart + @"\" + System.IO.Path.GetFileName(lsCursorFolderPart);
+								// Put the last folder of the cursor path in front of the folders tried so far for the next pass.
+								// e.g. "c:\appfolder" + "\path\to" + "\file.cur"
+								lsTriedFolderPart = @"\" + System.IO.Path.GetFileName(lsCursorFolderPart) + lsTriedFolderPart;
 								lsCursorFolderPart = System.IO.Path.GetDirectoryName(lsCursorFolderPart);
 							}
 						}

@@ -24,7 +24,7 @@ namespace MIRAVEL.Common.IO.JSON
         /// <inheritdoc />
         public void WriteJsonFile<T>(string aFullFilePath, T aObject) where T : class
         {
-            // Unlike the other overloads, write errors here propagate to the caller.
+            // Write errors propagate to the caller, as in the other overloads.
             LogHelper.LogDebugMethodEnterIfDebugEnabled(m_Log);
 
             string zJsonText = SerializeJson(aObject);
@@ -118,12 +118,13 @@ namespace MIRAVEL.Common.IO.JSON
         {
             try
             {
-                // Write errors are logged and not rethrown.
+                // Write errors are logged and rethrown to the caller.
                 File.WriteAllText(aFileName, aJsonText);
             }
             catch (Exception aException)
             {
                 m_Log.Error($"Fehler beim Screiben der JSON-Datei \"{aFileName}\"", aException);
+                throw;
             }
         }
 
