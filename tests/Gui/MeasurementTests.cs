@@ -176,6 +176,16 @@ namespace MIRAVEL.Tests.Gui
         }
 
         [Fact]
+        public void ABoardStatusChangeWithoutAViewOnlyUpdatesTheAvailability()
+        {
+            var board = new MIRAVEL.Devices.Stub.Dio24();
+            var hardware = new MIRAVEL.Gui.Hardware.VmHardwareMeasurement { Dio24 = board, ConfigManager = new Fake<IConfigurationManager> { OnCall = (m, a) => a[1] }.Object };
+            hardware.Init();
+            board.Initialize(0);   // raises OnStatusChanged
+            Assert.True(hardware.LisyBoardAvailable);
+        }
+
+        [Fact]
         public void AMoveControlAfterTheFirstIsHitAndGivesItsDirection()
         {
             var line = new LineWithMoveControls(new Point(0, 50), new Point(20, 50), new Point(50, 80), new Point(70, 80));

@@ -83,13 +83,16 @@ namespace MIRAVEL.Gui.Hardware
         }
 
         /// <summary>
-        /// Raised by the board object; View is not null-checked here, so the handler assumes a view
-        /// is attached.
+        /// Raised by the board object; mirrors the board availability into the view when one is
+        /// attached.
         /// </summary>
         private void Dio24_OnStatusChanged(object sender, EventArgs e)
         {
             m_LisyBoardAvailable = Dio24.BoardAvailable;
-            View.LisyBoardAvailable = m_LisyBoardAvailable;
+            if (View != null)
+            {
+                View.LisyBoardAvailable = m_LisyBoardAvailable;
+            }
         }
 
         /// <summary>
