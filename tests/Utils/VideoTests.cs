@@ -103,6 +103,29 @@ namespace MIRAVEL.Tests.Utils
         }
 
         [Fact]
+        public void MediaFoundationStopOfAFilePlayedWithoutPlaylistRewindsItAndPauses()
+        {
+            // The topology notice is posted to the current context: a plain one takes it on a pool thread.
+            // Deinterlacing is off: the stand-in filter node is no COM object that Close could release.
+            var context = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Threading.SynchronizationContext());
+            try
+            {
+                var player = new MFPlayer(m_Window, "");
+                Assert.True(player.Play(new miravelVideoFile { Filename = m_File }, false, true));
+                Assert.True(System.Threading.SpinWait.SpinUntil(() => player.State == EPlayState.Running, 5000));
+                Assert.True(player.Stop());
+                Assert.Equal(EPlayState.Paused, player.State);
+                Assert.Equal(m_File, player.Videofile.Filename);
+                player.Close();
+            }
+            finally
+            {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(context);
+            }
+        }
+
+        [Fact]
         public void PercentGotoSeeksWithinTheLoadedSecondClip()
         {
             var second = Path.GetTempFileName();

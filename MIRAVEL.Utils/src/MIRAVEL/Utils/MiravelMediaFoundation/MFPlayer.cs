@@ -790,13 +790,11 @@ namespace MIRAVEL.Utils.MiravelMediaFoundation
             if (m_State == EPlayState.Paused
                 || m_State == EPlayState.Running)
             {
-                // Index 0 is read even when the playlist is empty, so this path expects a
-                // non-empty playlist.
                 m_PlaylistPosition = 0;
                 // Stop does not just halt the session. It returns to the first playlist part,
                 // paused at its start. If another part is loaded, it reloads part 0, which needs a
-                // full rebuild.
-                if (m_Playlist.Count == 0 ||
+                // full rebuild. A file played without a playlist is simply rewound and paused.
+                if (m_Playlist.Count != 0 &&
                    !ReferenceEquals(m_Videofile, m_Playlist[m_PlaylistPosition]))
                 {
                     var hResult = DoAndWaitForFinish(() => { return m_mediaSession.Stop(); }, MediaEventType.MESessionStopped);
@@ -813,7 +811,8 @@ namespace MIRAVEL.Utils.MiravelMediaFoundation
                 }
                 else
                 {
-                    // Part 0 is already loaded, so a restart at 0 followed by Pause is enough.
+                    // Part 0, or the file played without a playlist, is already loaded, so a
+                    // restart at 0 followed by Pause is enough.
                     MediaSessionStart(0);
                     Pause();
                 }
