@@ -13,6 +13,15 @@ namespace MIRAVEL.Common.Interface.MathStuff.Geometry.Shapes2D3D.Parameters
     /// </summary>
     public class ShapeParametersConstructed2D : IShapeParametersConstructed2D
     {
+        public ShapeParametersConstructed2D(EShapeType aShapeType, double aCenterX, double aCenterY, double aRadius, double aRotationAngleRad)
+        {
+            ShapeType = aShapeType;
+            CenterX = aCenterX;
+            CenterY = aCenterY;
+            Radius = aRadius;
+            RotationAngleRad = aRotationAngleRad;
+        }
+
         /// <summary>
         /// Gets a value indicating whether this instance is null.
         /// </summary>
